@@ -1,0 +1,12 @@
+namespace CustomChartCtl
+{
+    public class SettingsGetter
+    {
+        string _FileName;
+        public SettingsGetter(string FName)
+        {
+            
+        }
+
+    }
+}

@@ -1,0 +1,181 @@
+namespace CompressDataNew
+{
+    public partial class KharidEn : System.Windows.Forms.Form
+    {
+        private DevComponents.DotNetBar.ButtonX buttonX3;
+        private DevComponents.DotNetBar.ButtonX buttonX2;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private System.Windows.Forms.DataGridViewImageColumn Delete;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.Button btnReplace;
+        private System.Windows.Forms.Button btnFind;
+        private System.Windows.Forms.DataGridView grdFind;
+        private System.Windows.Forms.TextBox txtFind;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.ComboBox txtSession;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Button btnGo;
+        private CompressDataNew.Template.PrivateTextbox txtYear;
+        private System.Windows.Forms.Button btnHazf;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Label txtAvarezB;
+        private System.Windows.Forms.Label txtMablaqB;
+        private System.Windows.Forms.Label txtVATB;
+        private System.Windows.Forms.Label txtAvarez;
+        private System.Windows.Forms.Label txtMablaq;
+        private System.Windows.Forms.Label txtVAT;
+        private System.Windows.Forms.Label txtCount;
+        private System.Windows.Forms.Label lblFasl;
+        private System.Windows.Forms.Label lblSal;
+        private System.Windows.Forms.Panel panelArz;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.ComboBox comArzType;
+        private College.M_TextBox ArztxtTakhfifPrice;
+        private College.M_TextBox ArzAvarezArzeshAfzoodeh;
+        private College.M_TextBox ArzMaliatArzeshAfzoodeh;
+        private System.Windows.Forms.Label label28;
+        private College.M_TextBox ArzPrice;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.ComboBox comBargashtType;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv FactorDate;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Button btnGoToFind;
+        private DevComponents.DotNetBar.Controls.TextBoxX KalaKhadamatName;
+        private System.Windows.Forms.ComboBox HCForoushandeType1Code;
+        private System.Windows.Forms.ComboBox StateCode;
+        private System.Windows.Forms.ComboBox CityCode;
+        private System.Windows.Forms.ComboBox HCForoushandeTypeCode;
+        private DevComponents.DotNetBar.Controls.TextBoxX ForoushandeAddress;
+        private DevComponents.DotNetBar.Controls.TextBoxX ForoushandeName;
+        private DevComponents.DotNetBar.Controls.TextBoxX ForoushandeLastNameSherkatName;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label lblState;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label lblCity;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblLastName;
+        private System.Windows.Forms.Label lblNationalCode;
+        private College.M_TextBox FactorNo;
+        private College.M_TextBox KalaCode;
+        private College.M_TextBox ForoushandePostCode;
+        private College.M_TextBox ForoushandeTell;
+        private College.M_TextBox ForoushandePerCityCode;
+        private College.M_TextBox ForoushandeNationalCode;
+        private College.M_TextBox ForoushandeEconomicNO;
+        private System.Windows.Forms.ComboBox comArz;
+        private System.Windows.Forms.Panel panelArzType;
+        private College.M_TextBox ArzBarabari_TakhfifPrice;
+        private System.Windows.Forms.Label label41;
+        private College.M_TextBox ArzBarabari_Price;
+        private College.M_TextBox Arz_SayerAvarez;
+        private System.Windows.Forms.Button btnArzBarabari;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Button btnFindWithEconomicNo;
+        private System.Windows.Forms.Label label11;
+        private College.M_TextBox txtSanadNO;
+        private System.Windows.Forms.CheckBox chkSarjam;
+        private System.Windows.Forms.ComboBox comboKalaType;
+        private System.Windows.Forms.Label label29;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv txtSanadDate;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Label label32;
+        private College.M_TextBox txtMoadelRialiTakhfifPrice;
+        private College.M_TextBox txtModelRialiPrice;
+        private System.Windows.Forms.Panel panelPriceTitle;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Panel panelRiali;
+        private System.Windows.Forms.Label lblRial;
+        private College.M_TextBox SayerAvarez;
+        private College.M_TextBox txtTakhfifPrice;
+        private College.M_TextBox AvarezArzeshAfzoodeh;
+        private College.M_TextBox MaliatArzeshAfzoodeh;
+        private College.M_TextBox Price;
+        private System.Windows.Forms.Label txtSumTakhfifBargashti;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label txtSumTakhfif;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label txtSayerAvarezB;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label txtSayerAvarez;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn1;
+        private System.Windows.Forms.CheckBox chkIsHagholAmalKari;
+        private System.Windows.Forms.RadioButton radioBtnEconomicNo;
+        private System.Windows.Forms.RadioButton radioBtnNationalcode;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.Panel panelSearchItem;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column5;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column6;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column7;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column8;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column11;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column12;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column13;
+        private System.Windows.Forms.Label lblAlert;
+        private College.M_TextBox txtMoadelRialiSayerAvarez;
+        private College.M_TextBox txtMoadelRialiAvarez;
+        private College.M_TextBox txtMoadelRialiMaliat;
+        private College.M_TextBox ArzBarabari_SayerAvarez;
+        private College.M_TextBox ArzBarabari_AvarezArzeshAfzoodeh;
+        private College.M_TextBox ArzBarabari_MaliatArzeshAfzoodeh;
+        private System.Windows.Forms.Label label63;
+        private College.M_TextBox txtMoadelRialiMaksoorePrice;
+        private College.M_TextBox ArzBarabari_MaksoorePrice;
+        private College.M_TextBox ArztxtMaksoorePrice;
+        private College.M_TextBox txtMaksoorePrice;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label txtSumMaksooreBargashti;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.Label txtSumMaksoore;
+        private System.Windows.Forms.Label label49;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

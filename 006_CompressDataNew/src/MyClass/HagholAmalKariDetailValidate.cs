@@ -1,0 +1,12 @@
+using Compression.Properties;
+using FarsiLibrary.Utils;
+using System.Windows.Forms;
+using Compression;
+using System.Data.OleDb;
+
+namespace CompressDataNew.MyClass
+{
+    public class HagholAmalKariDetailValidate
+    {
+    }
+}

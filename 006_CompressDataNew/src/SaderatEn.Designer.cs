@@ -1,0 +1,184 @@
+namespace CompressDataNew
+{
+    public partial class SaderatEn : System.Windows.Forms.Form
+    {
+        private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
+        private System.Windows.Forms.DataGridViewImageColumn Delete;
+        private System.Windows.Forms.Label txtCount;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label txtAvarezB;
+        private System.Windows.Forms.Label txtMablaqB;
+        private System.Windows.Forms.Label txtVATB;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Button btnGoToFind;
+        private College.M_TextBox Kotaj_No;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label txtAvarez;
+        private System.Windows.Forms.Label txtVAT;
+        private System.Windows.Forms.Label txtMablaq;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.ComboBox comArzType;
+        private College.M_TextBox txtArzTakhfifPrice;
+        private College.M_TextBox KalaCode;
+        private College.M_TextBox KharidarNationalCode;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txtFind;
+        private System.Windows.Forms.Button btnReplace;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.Button btnFind;
+        private System.Windows.Forms.DataGridView grdFind;
+        private System.Windows.Forms.ComboBox comArz;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.Label lblFasl;
+        private System.Windows.Forms.Label lblSal;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Button btnHazf;
+        private System.Windows.Forms.ComboBox txtSession;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Button btnGo;
+        private CompressDataNew.Template.PrivateTextbox txtYear;
+        private System.Windows.Forms.TabPage tabPage1;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv Kotaj_Date;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Panel panelArz;
+        private College.M_TextBox txtArzAvarezArzeshAfzoodeh;
+        private College.M_TextBox txtArzMaliatArzeshAfzoodeh;
+        private College.M_TextBox txtArzPriceDafater;
+        private DevComponents.DotNetBar.Controls.TextBoxX KalaKhadamatName;
+        private System.Windows.Forms.ComboBox ForoushType;
+        private System.Windows.Forms.ComboBox CityCode;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private System.Windows.Forms.ComboBox HCKharidarTypeCode;
+        private DevComponents.DotNetBar.ButtonX buttonX2;
+        private DevComponents.DotNetBar.ButtonX buttonX3;
+        private DevComponents.DotNetBar.Controls.TextBoxX KharidarName;
+        private DevComponents.DotNetBar.Controls.TextBoxX KharidarLastNameSherkatName;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label lblCity;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblLastName;
+        private System.Windows.Forms.Label lblNationalCode;
+        private System.Windows.Forms.DataGridViewImageColumn dataGridViewImageColumn1;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv LC_Date;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label6;
+        private College.M_TextBox LC_No;
+        private System.Windows.Forms.Label label9;
+        private College.M_TextBox Gomrok_khoruj;
+        private System.Windows.Forms.Label label8;
+        private College.M_TextBox Gomrok_Arzyabi;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column9;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
+        private System.Windows.Forms.Label txtSumTakhfifPrice;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label txtTakhfifPriceB;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Panel panelArzType;
+        private College.M_TextBox ArzBarabari_TakhfifPrice;
+        private System.Windows.Forms.Label label41;
+        private College.M_TextBox ArzBarabari_PriceDafater;
+        private College.M_TextBox txtArzSayerAvarez;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Button btnArzBarabari;
+        private System.Windows.Forms.ComboBox comboKalaType;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label18;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv txtSanadDate;
+        private System.Windows.Forms.Label label30;
+        private College.M_TextBox txtSanadNO;
+        private College.M_TextBox ArzBarabari_PriceParvane;
+        private College.M_TextBox txtArzPriceParvane;
+        private System.Windows.Forms.Panel panelPriceTitle;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label lblVat;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label lblKhales;
+        private System.Windows.Forms.Label lblAvarez;
+        private System.Windows.Forms.Panel panelRiali;
+        private College.M_TextBox txtSayerAvarez;
+        private College.M_TextBox txtTakhfifPrice;
+        private College.M_TextBox txtAvarezArzeshAfzoodeh;
+        private College.M_TextBox txtMaliatArzeshAfzoodeh;
+        private College.M_TextBox txtPriceParvane;
+        private College.M_TextBox txtPriceDafater;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label34;
+        private College.M_TextBox txtMoadelRiali_TakhfifPrice;
+        private College.M_TextBox txtMoadelRiali_PriceParvane;
+        private College.M_TextBox txtMoadelRiali_PriceDafater;
+        private System.Windows.Forms.Panel panelGomrokInfo;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv FactorDate;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label38;
+        private College.M_TextBox FactorNo;
+        private System.Windows.Forms.Label txtMablaqParvaneB;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label txtMablaqParvane;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.Label txtSumSayerAvarez;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.Label txtSayerAvarezB;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Panel panel_Address;
+        private System.Windows.Forms.ComboBox comboShahr;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtAddress;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.Label label51;
+        private System.Windows.Forms.ComboBox comboOstan;
+        private System.Windows.Forms.Label label50;
+        private System.Windows.Forms.CheckBox chk_IsMashmool;
+        private System.Windows.Forms.Label lblTozih;
+        private College.M_TextBox Tozih;
+        private College.M_TextBox txtMoadelRiali_SayerAvarez;
+        private College.M_TextBox txtMoadelRiali_AvarezArzeshAfzoodeh;
+        private College.M_TextBox txtMoadelRiali_MaliatArzeshAfzoodeh;
+        private College.M_TextBox ArzBarabari_SayerAvarez;
+        private College.M_TextBox ArzBarabari_AvarezArzeshAfzoodeh;
+        private College.M_TextBox ArzBarabari_MaliatArzeshAfzoodeh;
+        private System.Windows.Forms.Label label63;
+        private College.M_TextBox txtMoadelRialiMaksoorePrice;
+        private College.M_TextBox ArzBarabari_MaksoorePrice;
+        private College.M_TextBox ArztxtMaksoorePrice;
+        private College.M_TextBox txtMaksoorePrice;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label txtSumMaksooreBargashti;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.Label txtSumMaksoore;
+        private System.Windows.Forms.Label label47;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
