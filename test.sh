@@ -18,7 +18,7 @@ for dll in tests/*/bin/Debug/net48/*.Tests.dll; do
   name=$(basename "$dll" .dll)
   echo "== $name"
   ( cd "$(dirname "$dll")" && timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" \
-      mono "$OLDPWD/$runner" "$(basename "$dll")" -noshadow -parallel none -xml "$OLDPWD/$out/$name.xml" ) || status=1
+      mono "$runner" "$(basename "$dll")" -noshadow -parallel none -xml "$OLDPWD/$out/$name.xml" ) || status=1
 done
 python3 - "$out" <<'PY' || status=1
 import glob, sys, xml.etree.ElementTree as ET

@@ -31,6 +31,8 @@ namespace IWshRuntimeLibrary
 
         public WshShortcut(string fullName) { FullName = fullName; }
 
+        public string FullName { get; }
+
         public string TargetPath { get; set; } = "";
         public string WorkingDirectory { get; set; } = "";
         public string Description { get; set; } = "";
