@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Media;

@@ -4,7 +4,7 @@ using System.Threading;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using System.Globalization;

@@ -25,7 +25,7 @@ using Net.DRANELIA.UIManager.Forms.Pannels.PanellList;
 using System;
 using System.Data;
 
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@ namespace Net.DRANELIA.UIManager.Forms
     using System.Data;
     using System.Threading;
     using System.Windows.Forms;
-    using System.Data.SqlClient;
+    using SqlServer.Data.SqlClient;
     using System.IO;
     using System.Diagnostics.CodeAnalysis;
     using System.IO.Ports;

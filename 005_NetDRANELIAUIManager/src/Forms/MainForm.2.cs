@@ -5,7 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.IO.Ports;
 using System.Data;
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 using System.Diagnostics;
 using System.Threading;
 using Telerik.WinControls;

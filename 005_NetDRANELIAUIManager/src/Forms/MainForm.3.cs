@@ -2,7 +2,7 @@ namespace Net.DRANELIA.UIManager.Forms
 {
     using System;
     using System.Data;
-    using System.Data.SqlClient;
+    using SqlServer.Data.SqlClient;
     using System.Drawing;
     using System.Windows.Forms;
     using System.Drawing.Design;

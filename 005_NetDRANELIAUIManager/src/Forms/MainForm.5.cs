@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 
 using Net.Landedor.Utils;
 using Net.Landedor.UIManager;

@@ -13,7 +13,7 @@ using Net.Landedor.UIManager.Controls;
 using System.Reflection;
 using Net.Landedor.UIManager.Panels;
 using TD.Eyefinder;
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 using Net.DRANELIA.Management.UI.Panels;
 using Net.Landedor.UIManager.Controls.Menu;
 using Net.Landedor.UIManager.Controls.Overriden;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.IO;
 using System.Data;
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;

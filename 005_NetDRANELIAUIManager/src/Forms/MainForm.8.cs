@@ -861,7 +861,7 @@ namespace Net.DRANELIA.UIManager.Forms
                                     }
 
                                     SO.OpenCloseConnection(SO.FiscalSqlConnection);
-                                    System.Data.SqlClient.SqlCommand myCom3 = new System.Data.SqlClient.SqlCommand(SQLSentence, SO.FiscalSqlConnection);
+                                    SqlServer.Data.SqlClient.SqlCommand myCom3 = new SqlServer.Data.SqlClient.SqlCommand(SQLSentence, SO.FiscalSqlConnection);
                                     // A null duration is passed as DBNull.Value, because a
                                     // parameter whose value is null is treated as not supplied
                                     // rather than as SQL NULL.
@@ -1353,7 +1353,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
                         SO.OpenCloseConnection(SO.FiscalSqlConnection);
 
-                        System.Data.SqlClient.SqlCommand x = new System.Data.SqlClient.SqlCommand("InsertLogCaller", SO.FiscalSqlConnection);
+                        SqlServer.Data.SqlClient.SqlCommand x = new SqlServer.Data.SqlClient.SqlCommand("InsertLogCaller", SO.FiscalSqlConnection);
 
 
                         x.CommandType = CommandType.StoredProcedure;
@@ -1429,7 +1429,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         }
 
                         SO.OpenCloseConnection(SO.FiscalSqlConnection);
-                        System.Data.SqlClient.SqlCommand myCom = new System.Data.SqlClient.SqlCommand(SQLSentence, SO.FiscalSqlConnection);
+                        SqlServer.Data.SqlClient.SqlCommand myCom = new SqlServer.Data.SqlClient.SqlCommand(SQLSentence, SO.FiscalSqlConnection);
                         myCom.Parameters.AddWithValue("@DurationTime", (object)durationTime ?? DBNull.Value);
                         myCom.Parameters.AddWithValue("@LogID", logId);
 

@@ -24,7 +24,7 @@ using RalleMex;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using SqlServer.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;

@@ -305,7 +305,7 @@ namespace Net.DRANELIA.UIManager.Forms
         {
             // Probes the THR catalog on the given server and SharedObjects.dbInstance.
             string connstr = "Data Source=" + ServerName + "\\" + SharedObjects.dbInstance + "; Initial Catalog=THR;Integrated Security=False; User ID=sa; Password=" + SharedObjects.sPD;
-            System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(connstr);
+            SqlServer.Data.SqlClient.SqlConnection con = new SqlServer.Data.SqlClient.SqlConnection(connstr);
 
             // The connection is opened only as a probe and is disposed on both paths. True means
             // Open succeeded.

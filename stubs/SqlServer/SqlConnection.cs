@@ -1,0 +1,109 @@
+// Stand-in for System.Data.SqlClient.SqlConnection (SQL Server): opens the MariaDB server that the
+// setting "MariaDbServer" names (app setting, else environment variable; "127.0.0.1:3306" when unset)
+// through MySqlConnector. Data Source's host\instance is not used; Initial Catalog is the database.
+using System;
+using System.Configuration;
+using System.Data;
+using System.Data.Common;
+using MySqlConnector;
+
+namespace SqlServer.Data.SqlClient
+{
+    public sealed class SqlConnection : DbConnection
+    {
+        private string _connectionString = "";
+        internal MySqlConnection Inner = new MySqlConnection();
+
+        public SqlConnection() { }
+
+        public SqlConnection(string connectionString)
+        {
+            ConnectionString = connectionString;
+        }
+
+        public override string ConnectionString
+        {
+            get { return _connectionString; }
+            set
+            {
+                _connectionString = value ?? "";
+                Inner.ConnectionString = ToMariaDb(_connectionString);
+            }
+        }
+
+        public override string Database => Inner.Database;
+        public override string DataSource => Inner.DataSource;
+        public override string ServerVersion => Inner.ServerVersion;
+        public override ConnectionState State => Inner.State;
+
+        public override void Open()
+        {
+            try
+            {
+                Inner.Open();
+            }
+            catch (MySqlException ex)
+            {
+                throw new SqlException(ex);
+            }
+        }
+
+        public override void Close() => Inner.Close();
+
+        public override void ChangeDatabase(string databaseName) => Inner.ChangeDatabase(databaseName);
+
+        public new SqlTransaction BeginTransaction() => new SqlTransaction(this, Inner.BeginTransaction());
+
+        public new SqlTransaction BeginTransaction(IsolationLevel iso) => new SqlTransaction(this, Inner.BeginTransaction(iso));
+
+        protected override DbTransaction BeginDbTransaction(IsolationLevel iso) => BeginTransaction(iso);
+
+        public new SqlCommand CreateCommand() => new SqlCommand(null, this);
+
+        protected override DbCommand CreateDbCommand() => CreateCommand();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Inner.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>Turns a SQL Server connection string into MySqlConnector's, keeping the
+        /// catalog, login and timeout and pointing the host at the MariaDbServer setting.</summary>
+        private static string ToMariaDb(string connectionString)
+        {
+            var given = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            string server = ConfigurationManager.AppSettings["MariaDbServer"] ?? Environment.GetEnvironmentVariable("MariaDbServer") ?? "127.0.0.1:3306";
+            string[] hostPort = server.Split(':');
+            var mariaDb = new MySqlConnectionStringBuilder { Server = hostPort[0], Port = hostPort.Length > 1 ? uint.Parse(hostPort[1]) : 3306 };
+            foreach (string key in given.Keys)
+            {
+                string value = given[key].ToString();
+                switch (key.ToLowerInvariant())
+                {
+                    case "initial catalog":
+                    case "database":
+                        // SQL Server's system catalog has no MariaDB twin: no database is selected.
+                        if (!value.Equals("master", StringComparison.OrdinalIgnoreCase))
+                            mariaDb.Database = value;
+                        break;
+                    case "user id":
+                    case "uid":
+                        mariaDb.UserID = value;
+                        break;
+                    case "password":
+                    case "pwd":
+                        mariaDb.Password = value;
+                        break;
+                    case "timeout":
+                    case "connect timeout":
+                    case "connection timeout":
+                        mariaDb.ConnectionTimeout = uint.Parse(value);
+                        break;
+                }
+            }
+            return mariaDb.ConnectionString;
+        }
+    }
+}
