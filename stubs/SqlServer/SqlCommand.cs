@@ -113,7 +113,7 @@ namespace SqlServer.Data.SqlClient
         private MySqlCommand ToMariaDb()
         {
             if (_connection == null)
-                throw new InvalidOperationException("ExecuteNonQuery: Connection property has not been initialized.");
+                throw new InvalidOperationException("Connection property has not been initialized.");
             bool procedure = CommandType == CommandType.StoredProcedure;
             var command = new MySqlCommand(procedure ? CommandText : TSql.ToMariaDb(CommandText), _connection.Inner, _transaction?.Inner)
             {
