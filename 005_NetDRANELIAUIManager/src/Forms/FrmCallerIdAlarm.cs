@@ -8,13 +8,11 @@ using System.Media;
 using System.Text;
 using System.Windows.Forms;
 using Net.Landedor.Utils;
-using Net.DRANELIA.Dep;
 using Net.DRANELIA.Environment;
 using Net.DRANELIA.Foundation.Logic.Sc;
 using Net.DRANELIA.Management;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Net.DRANELIA.UIManager.Controls;
 
 namespace Net.DRANELIA.UIManager.Forms
 {

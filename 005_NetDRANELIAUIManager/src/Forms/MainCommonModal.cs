@@ -1,12 +1,4 @@
-using Eyefinder;
-using Net.DRANELIA.ObjectLibrary;
-using Net.DRANELIA.System.Forms;
-using Net.DRANELIA.UIManager.Docking;
 using Net.DRANELIA.UIManager.Forms.Misc;
-using RalleMex.Controls.MaskedPanel;
-using RalleMex.UIManager.Docking;
-using RalleMex.UIManager.Forms;
-using RalleMex.UIManager.Forms.Controls.Library;
 using Stimulsoft.Report;
 using System.Windows.Forms;
 

@@ -1,27 +1,12 @@
-using Net.Landedor.Dll.Tools;
 using Net.Landedor.UIManager.Forms.Base;
 using Net.Landedor.UIManager.Forms.Base.Message;
-using Net.Landedor.UIManager.Tools;
-using Net.DRANELIA.Accounting.UI.Forms.A;
-using Net.DRANELIA.Accounting.UI.Forms.Others;
 using Net.DRANELIA.CRM.UI.Forms.B;
-using Net.DRANELIA.CRM.UI.Forms.C;
-using Net.DRANELIA.CRM.UI.Forms.Marketer;
-using Net.DRANELIA.CRM.UI.Forms.Promotions;
-using Net.DRANELIA.DEP.UI.Forms.F;
-using Net.DRANELIA.Environment.UI.Forms.a;
 using Net.DRANELIA.Foundation.Logic.Accounting.UParam;
-using Net.DRANELIA.Foundation.Logic.Sc.U;
 using Net.DRANELIA.Foundation.Logic.UI;
 using Net.DRANELIA.Foundation.Logic.Utils;
-using Net.DRANELIA.Foundation.UI.Calendar;
-using Net.DRANELIA.HR.UI.Form.Hr;
-using Net.DRANELIA.Management.UI.Forms.Accounting;
 using Net.DRANELIA.Management.UI.Forms.BackupRestore;
 using Net.DRANELIA.Management.UI.Forms.PhoneBook;
-using Net.DRANELIA.UIManager.Forms.Cpl.F;
-using Net.DRANELIA.UIManager.Forms.Pannels;
-using Net.DRANELIA.UIManager.Forms.Pannels.PanellList;
+using Net.DRANELIA.Management.UI.Forms.Settings;
 using System;
 using System.Data;
 
@@ -30,11 +15,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Net.DRANELIA.UIManager.Utilities;
 using Net.DRANELIA.Foundation.Logic.Global;
-using Net.DRANELIA.UIManager.Tools;
-using Net.DRANELIA.Foundation.Logic.Sc.MainForm;
-using Net.DRANELIA.Foundation.Logic.Sc.EachTrx;
 using Stimulsoft.Report;
 
 namespace Net.DRANELIA.UIManager.Forms
@@ -268,7 +249,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         sqlcommand.Parameters["TimeofCall"].Value = System.DateTime.Now.ToString("HH:mm tt");
                         sqlcommand.Parameters["Time"].Value = "0";
                         sqlcommand.Parameters["status"].Value = 0;
-                        sqlcommand.Parameters["Comment"].Value = callerIdState == CallerIdState.ANSWERED ? "" : "تماس برقرار نشده";
+                        sqlcommand.Parameters["Comment"].Value = callerIdState == CallerIdState.Answer ? "" : "تماس برقرار نشده";
                         sqlcommand.Parameters["CallerName"].Value = "";
                         sqlcommand.Parameters["UserName"].Value = SO.UMan.GetUserTitle(SO.UID, Net.DRANELIA.Foundation.Logic.Sc.U.TitleType.FamilyName);
                         sqlcommand.Parameters["ReplyComment"].Value = "";
@@ -323,7 +304,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         sqlcommand.Parameters["TimeofCall"].Value = System.DateTime.Now.ToString("HH:mm tt");
                         sqlcommand.Parameters["Time"].Value = "0";
                         sqlcommand.Parameters["status"].Value = 0;
-                        sqlcommand.Parameters["Comment"].Value = callerIdState == CallerIdState.ANSWERED ? "" : "تماس برقرار نشده";
+                        sqlcommand.Parameters["Comment"].Value = callerIdState == CallerIdState.Answer ? "" : "تماس برقرار نشده";
                         sqlcommand.Parameters["CallerName"].Value = "";
                         sqlcommand.Parameters["UserName"].Value = SO.UMan.GetUserTitle(SO.UID, Net.DRANELIA.Foundation.Logic.Sc.U.TitleType.FamilyName);
                         sqlcommand.Parameters["ReplyComment"].Value = "";
@@ -378,7 +359,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         sqlcommand.Parameters["TimeofCall"].Value = System.DateTime.Now.ToString("HH:mm tt");
                         sqlcommand.Parameters["Time"].Value = "0";
                         sqlcommand.Parameters["status"].Value = 0;
-                        sqlcommand.Parameters["Comment"].Value = callerIdState == CallerIdState.ANSWERED ? "" : "تماس برقرار نشده";
+                        sqlcommand.Parameters["Comment"].Value = callerIdState == CallerIdState.Answer ? "" : "تماس برقرار نشده";
                         sqlcommand.Parameters["CallerName"].Value = "";
                         sqlcommand.Parameters["UserName"].Value = SO.UMan.GetUserTitle(SO.UID, Net.DRANELIA.Foundation.Logic.Sc.U.TitleType.FamilyName);
                         sqlcommand.Parameters["ReplyComment"].Value = "";

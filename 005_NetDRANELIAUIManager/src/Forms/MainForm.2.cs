@@ -14,16 +14,9 @@ using Net.Landedor.UIManager.Controls.Menu;
 using Net.Landedor.UIManager.Forms.Base;
 using Net.Landedor.Utils;
 using Net.DRANELIA.Foundation.Logic;
-using Net.DRANELIA.FO.UI;
-using Net.DRANELIA.HR.UI;
-using Net.DRANELIA.Environment.UI;
 using Net.DRANELIA.Foundation.Logic.UI;
-using Net.DRANELIA.Dep.UI;
-using Net.DRANELIA.UIManager.Controls.Description;
 using Net.Landedor.UIManager.Forms.Base.Message;
 using Net.DRANELIA.UIManager.Forms.Misc;
-using Net.DRANELIA.Utils.UI;
-using Net.DRANELIA.Utils.Models;
 using Net.DRANELIA.UIManager.Forms.UpdateVersion;
 
 namespace Net.DRANELIA.UIManager.Forms
@@ -61,7 +54,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
             // Start matches no case in FreeWorkSpace, so a FreeWorkSpace call made while in this
             // state disposes nothing.
-            TARAMainFormState = TARAMainFormStateEnum.Start;
+            DRANELIAMainFormState = DRANELIAMainFormStateEnum.Start;
             try
             {
                 // Each tick only sets the next interval. The first tick comes after 10 s, and
@@ -94,7 +87,7 @@ namespace Net.DRANELIA.UIManager.Forms
                             break;
                     }
 
-                    TARAMainFormState = TARAMainFormStateEnum.Menu;
+                    DRANELIAMainFormState = DRANELIAMainFormStateEnum.Menu;
 
                     PrepareMenu();
                 }
@@ -113,7 +106,7 @@ namespace Net.DRANELIA.UIManager.Forms
                             break;
                     }
                     
-                    TARAMainFormState = TARAMainFormStateEnum.Management;
+                    DRANELIAMainFormState = DRANELIAMainFormStateEnum.Management;
                     PrepareManagement();
                 }
 
@@ -278,9 +271,9 @@ namespace Net.DRANELIA.UIManager.Forms
 
             base.SuspendLayout();
 
-            switch (TARAMainFormState)
+            switch (DRANELIAMainFormState)
             {
-                case TARAMainFormStateEnum.Login:
+                case DRANELIAMainFormStateEnum.Login:
                     tbUN.Dispose();
                     tbPW.Dispose();
                     cbFiscal.Dispose();
@@ -292,10 +285,10 @@ namespace Net.DRANELIA.UIManager.Forms
                     _bmpLoginLayout.Dispose();
                     _pxLoginMain.Dispose();
                     break;
-                case TARAMainFormStateEnum.Menu:
+                case DRANELIAMainFormStateEnum.Menu:
                     base.Controls.Clear();
                     break;
-                case TARAMainFormStateEnum.Panel:
+                case DRANELIAMainFormStateEnum.Panel:
                     base.Controls.Clear();
                     if (currentController != null)
                     {
@@ -303,7 +296,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         currentController.Dispose();
                     }
                     break;
-                case TARAMainFormStateEnum.Management:
+                case DRANELIAMainFormStateEnum.Management:
                     base.Controls.Clear();
                     break;
             }
@@ -361,7 +354,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 this.FreeWorkSpace();
                 this.DialogResult = DialogResult.OK;
                 
-                this.TARAMainFormState = TARAMainFormStateEnum.Start;
+                this.DRANELIAMainFormState = DRANELIAMainFormStateEnum.Start;
                 Close();
                 ProcessThreadCollection ptc = Process.GetCurrentProcess().Threads;
                 foreach (ProcessThread pt in ptc)
@@ -721,7 +714,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 tbPW.Focus();
                 Landedor.UIManager.Forms.Base.BaseForm.SelectLang("us");
 
-                TARAMainFormState = TARAMainFormStateEnum.Login;
+                DRANELIAMainFormState = DRANELIAMainFormStateEnum.Login;
 
                 _isFirstTime = true;
             }

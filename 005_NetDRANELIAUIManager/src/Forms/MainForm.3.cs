@@ -7,31 +7,13 @@ namespace Net.DRANELIA.UIManager.Forms
     using System.Windows.Forms;
     using System.Drawing.Design;
     using Net.Landedor.UIManager.Forms.Base;
-    using Net.Landedor.UIManager.Forms.Base.Dialog;
-    using Net.Landedor.UIManager.Forms.Base.Wizard;
     using Net.Landedor.UIManager.Forms.Base.Message;
-    using Net.Landedor.UIManager.Forms.Base.No_Selected_Value;
-    using Net.Landedor.UIManager.Toolkit;
     using Net.Landedor.UIManager.Controls.Overriden;
     using Net.Landedor.Utils;
-    using Net.Landedor.Report.SourceForm;
-    using Net.Landedor.Report.Report_Option;
-    using Net.Landedor.Report.DragDrop;
     using Net.DRANELIA.Foundation.Logic;
-    using Net.DRANELIA.Foundation.Logic.Accounts;
     using Net.DRANELIA.Foundation.Logic.Accounting;
-    using Net.DRANELIA.Foundation.Logic.Accounting.Reports.Account_Reports;
-    using Net.DRANELIA.Foundation.Logic.DataSet;
     using Net.DRANELIA.Foundation.Logic.Global;
-    using Net.DRANELIA.Foundation.Logic.Package;
-    using Net.DRANELIA.Foundation.Logic.Records;
-    using Net.DRANELIA.Foundation.Logic.Records.Sub_Classes;
-    using Net.DRANELIA.Foundation.Logic.Report;
-    using Net.DRANELIA.Foundation.Logic.Report.AccReports;
     using Net.DRANELIA.Foundation.Logic.UI;
-    using Net.DRANELIA.Foundation.Logic.Users;
-    using Net.DRANELIA.Foundation.Logic.Accounting.Reports.Envirment_Reports;
-    using Net.DRANELIA.Foundation.Logic.User;
     using Net.DRANELIA.Environment;
 
     /// <summary>
@@ -631,7 +613,7 @@ namespace Net.DRANELIA.UIManager.Forms
             // The UI language is always set to Farsi here, even though the prompts below check
             // LanguageCode for English.
             SelectLang("Farsi");
-            TARAMainFormState = TARAMainFormStateEnum.Menu;
+            DRANELIAMainFormState = DRANELIAMainFormStateEnum.Menu;
 
             if (firstTime)
             {

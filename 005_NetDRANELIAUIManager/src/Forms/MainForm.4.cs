@@ -1,13 +1,7 @@
 using Net.Landedor.UIManager.Forms.Base;
 using Net.Landedor.Utils;
-using Net.DRANELIA.AccountManagement.Forms;
 using Net.DRANELIA.Foundation.Logic;
 using Net.DRANELIA.Foundation.Logic.UI;
-using Net.DRANELIA.Foundation.Logic.Users;
-using Net.DRANELIA.FO.Forms;
-using Net.DRANELIA.HR.Forms;
-using Net.DRANELIA.DEP.Forms;
-using Net.DRANELIA.Utils;
 using Net.DRANELIA.Environment;
 using Telerik.WinControls.UI;
 using System;
@@ -16,11 +10,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using Net.DRANELIA.UIManager.Forms.Reports;
-using NET.TARA.FO.Forms;
-using Net.DRANELIA.Management.Forms.Reports;
-using Net.DRANELIA.Utils.StiObject;
-using Net.DRANELIA.FO.Forms.Slip.VoucherBook;
 
 namespace Net.DRANELIA.UIManager.Forms
 {
@@ -634,7 +623,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
 		private void MainForm_KeyUp(object sender, KeyEventArgs e)
 		{
-			if (TARAMainFormState == TARAMainFormStateEnum.Menu)
+			if (DRANELIAMainFormState == DRANELIAMainFormStateEnum.Menu)
 			{
 				if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
 				{

@@ -13,14 +13,10 @@ using Net.Landedor.UIManager.Forms.Base;
 using Net.Landedor.UIManager.Forms.Base.Message;
 using Net.DRANELIA.UIManager;
 using Net.DRANELIA.Foundation;
-using Net.DRANELIA.Foundation.DB;
-using Net.DRANELIA.Foundation.DB.Objects;
 using Net.DRANELIA.Foundation.Logic;
 using Net.DRANELIA.Foundation.Logic.UI;
-using Net.DRANELIA.Foundation.Panels.HR;
 
 using System.ComponentModel;
-using Telerik.WinControls.UI.Export;
 using TD.Eyefinder;
 using System.IO;
 using System.Windows.Input;
@@ -137,7 +133,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     if (dr[0]["d"].ToString().StartsWith("D-") && (dr[0]["d"].ToString() != "D-BH" && dr[0]["d"].ToString() != "D-BHH"))
                     {
                         main2.AppSharedObjects = AppSharedObjects;
-                        TARA.Accounting.Publisher Tmp = new TARA.Accounting.Publisher(main2, SO);
+                        Net.DRANELIA.Accounting.Publisher Tmp = new Net.DRANELIA.Accounting.Publisher(main2, SO);
                         int tmpres = Tmp.Publish(Code, dr[0]["d"].ToString());
                         if (tmpres == 1)
                         {
@@ -202,7 +198,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     else
                     {
                         // حل مشکل اشغال حافظه
-                        TARA.Accounting.Publisher Tmp = new TARA.Accounting.Publisher(this, SO);
+                        Net.DRANELIA.Accounting.Publisher Tmp = new Net.DRANELIA.Accounting.Publisher(this, SO);
                         int tmpres = Tmp.Publish(Code, dr[0]["d"].ToString());
                         if (tmpres == 1)
                             Selected_Items(_sender, null);
@@ -339,7 +335,7 @@ namespace Net.DRANELIA.UIManager.Forms
             try
             {
                 // The menu is reopened only while the form is in menu state.
-                if (TARAMainFormState == TARAMainFormStateEnum.Menu)
+                if (DRANELIAMainFormState == DRANELIAMainFormStateEnum.Menu)
                 {
                     // Menu items are named by code prefixes of 1, 3, 5 and 7 characters. For
                     // "10301" the dropdowns "1" and "103" are opened and "10301" is selected.
@@ -407,7 +403,7 @@ namespace Net.DRANELIA.UIManager.Forms
         }
         public void tmCardexMethod2()
         {
-            if (this.TARAMainFormState == TARAMainFormStateEnum.Menu)
+            if (this.DRANELIAMainFormState == DRANELIAMainFormStateEnum.Menu)
             {
                 DataTable dtl = new DataTable();
                 // This only changes the timeout when the connection string holds the exact text
@@ -446,7 +442,7 @@ namespace Net.DRANELIA.UIManager.Forms
         public void tmCardexMethod()
         {
             System.Threading.Thread.Sleep(10);
-            if (this.TARAMainFormState == TARAMainFormStateEnum.Menu)
+            if (this.DRANELIAMainFormState == DRANELIAMainFormStateEnum.Menu)
             {
                 if (Prg1 != null)
                 {
@@ -509,7 +505,7 @@ namespace Net.DRANELIA.UIManager.Forms
             // The current workspace is freed before the state changes to Panel, so menu-only
             // timers such as the log progress checks stop updating the bar.
             FreeWorkSpace();
-            this.TARAMainFormState = TARAMainFormStateEnum.Panel;
+            this.DRANELIAMainFormState = DRANELIAMainFormStateEnum.Panel;
         }
 
         void CreateWorkingArea(object argument)

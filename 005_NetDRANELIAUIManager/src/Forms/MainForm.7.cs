@@ -14,7 +14,6 @@ using Net.DRANELIA.Foundation.Logic;
 using Net.DRANELIA.Foundation.Logic.Global;
 using Net.DRANELIA.Foundation.Logic.Sc;
 using Net.Landedor.Utils;
-using Net.DRANELIA.Utils;
 using Stimulsoft.Report;
 namespace Net.DRANELIA.UIManager.Forms
 {
@@ -362,7 +361,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         SharedObjects.FiscalName = SO.dbName;
                         SO.MySetting = new Options(SO);
 
-                        if (!CheckLoginAllowed()) {
+                        if (!LoginValidateUser()) {
                             return;
                         }
 
@@ -575,7 +574,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         return;
                 }
 
-                if (!CheckLoginAllowed()) {
+                if (!LoginValidateUser()) {
                     return;
                 }
 

@@ -1,23 +1,7 @@
 using Net.DRANELIA.Foundation.Logic;
-using Net.DRANELIA.Foundation.Logic.Sc.Folder;
-using Net.DRANELIA.Foundation.Logic.Sc.Fun;
-using Net.DRANELIA.Foundation.Logic.Sc.IT;
-using Net.DRANELIA.Foundation.Logic.Sc.Log;
-using Net.DRANELIA.Foundation.Logic.Sc.U;
-using Net.DRANELIA.Foundation.Logic.Sc.Unt;
+using static Net.DRANELIA.Foundation.Logic.Sc.U;
 using Net.DRANELIA.Foundation.Logic.UI;
-using Net.DRANELIA.Management.Logic.BaseInformation;
-using Net.DRANELIA.Management.Logic.PhoneBook;
-using Net.DRANELIA.Management.UI.Forms.Location;
 using Net.DRANELIA.Management.UI.Forms.PhoneBook;
-using Net.DRANELIA.Utils.ApceTools;
-using Net.DRANELIA.Utils.ApceTools.Shamsi;
-using Net.DRANELIA.Utils.ComponentTools.BasicControls;
-using Net.DRANELIA.Utils.ComponentTools.SpecialControls;
-using Net.DRANELIA.Utils.SmsSoftWare.Eyefinder;
-using Net.DRANELIA.Utils.StandartTools;
-using Net.DRANELIA.Utils.StandartTools.CtrlManager;
-using Net.DRANELIA.Utils.StandartTools.TableManager;
 using Net.Landedor.UIManager.Forms.Base;
 using Net.Landedor.Utils;
 using RalleMex;
@@ -32,7 +16,6 @@ using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Telerik.WinControls;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 
 namespace Net.DRANELIA.UIManager.Forms

@@ -136,11 +136,7 @@ namespace Net.DRANELIA.UIManager.Forms {
         }
         private bool _shouldClose;
 
-        /// <summary>
-        /// This field is not initialized, so it holds 0, which matches no member, until something
-        /// assigns it.
-        /// </summary>
-        public TARAMainFormStateEnum TARAMainFormState;
+        public DRANELIAMainFormStateEnum DRANELIAMainFormState;
         private XmlNode panelN;
         private HMainMenu menuPanel;
         private UserControl currentController;
@@ -652,7 +648,7 @@ namespace Net.DRANELIA.UIManager.Forms {
         /// </summary>
         private bool IsWindows11() {
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows)) {
-                var version = Environment.OSVersion.Version;
+                var version = System.Environment.OSVersion.Version;
                 if (version.Major == 10 && version.Build >= 22000) {
                     return true; // Windows 11
                 }

@@ -54,7 +54,7 @@ namespace Net.DRANELIA.UIManager.Forms
       {
         // When _IsLogin is 2, the form closes with OK and the state reset to Start instead of
         // going back to login.
-        this.TARAMainFormState = MainForm.TARAMainFormStateEnum.Start;
+        this.DRANELIAMainFormState = MainForm.DRANELIAMainFormStateEnum.Start;
         this.DialogResult = DialogResult.OK;
         this.Close();
       }

@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using Net.DRANELIA.UIManager.Forms;
 using System.Globalization;
 using System.Threading;
-using Net.DRANELIA.Foundation.Logic.Communication;
 using Net.DRANELIA.Foundation.Logic.Utility;
 using Microsoft.Win32;
 using Net.DRANELIA.Foundation.Logic;
 using Net.DRANELIA.Foundation.Logic.Global;
-using Net.DRANELIA.Foundation.Logic.Global.Package;
 namespace Net.DRANELIA.UIManager.Main
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using Net.DRANELIA.ObjectLibrary;
 using System.Drawing;
 using System.Windows.Forms;
 
