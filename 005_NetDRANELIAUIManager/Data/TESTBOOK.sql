@@ -65,6 +65,7 @@ CREATE TABLE rp (
   TelAddress2 NVARCHAR(20) NULL,
   MobileNumber NVARCHAR(20) NULL,
   sendDatess INT NULL,
+  BirthDate NVARCHAR(8) NULL,
   BirthDateLog NVARCHAR(10) NULL
 );
 
@@ -77,10 +78,64 @@ CREATE TABLE CommentList (
   IsNotify BOOLEAN NOT NULL DEFAULT FALSE
 );
 
--- Vouchers (RecordMan): b = Jalali date yyyymmdd.
+-- Vouchers (RecordMan): b = Jalali date yyyymmdd, c = voucher type, Deleted = deleted voucher.
 CREATE TABLE v (
   a INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  b INT NOT NULL
+  b INT NOT NULL,
+  c INT NOT NULL DEFAULT 4,
+  Deleted BOOLEAN NOT NULL DEFAULT FALSE
+);
+
+-- Inventory vouchers (RecordMan.GetFirstRecordEnv): Env_b = Jalali date yyyymmdd.
+CREATE TABLE ev (
+  a INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Env_b INT NOT NULL
+);
+
+-- Document separation codes (RecordMan.GetSeperation): a = code, b = title.
+CREATE TABLE sep (
+  a INT NOT NULL PRIMARY KEY,
+  b NVARCHAR(100) NOT NULL
+);
+
+-- Book settings (Options): a = name, b = value ('1' = on).
+CREATE TABLE Options (
+  a NVARCHAR(100) NOT NULL PRIMARY KEY,
+  b NVARCHAR(500) NULL
+);
+
+-- Goods: quantity in the inventory (EnvQuantity) and in the accounts (AccQuantity), order point,
+-- sale price.
+CREATE TABLE Good (
+  a INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  b NVARCHAR(200) NOT NULL,
+  EnvQuantity DECIMAL(18, 2) NOT NULL DEFAULT 0,
+  AccQuantity DECIMAL(18, 2) NOT NULL DEFAULT 0,
+  OrderPoint DECIMAL(18, 2) NOT NULL DEFAULT 0,
+  SalePrice DECIMAL(18, 0) NOT NULL DEFAULT 0
+);
+
+-- Accounts: a = code, b = title.
+CREATE TABLE Account (
+  a INT NOT NULL PRIMARY KEY,
+  b NVARCHAR(200) NOT NULL,
+  OpeningBalance DECIMAL(18, 0) NOT NULL DEFAULT 0
+);
+
+-- Cheques: DueDate = Jalali yyyymmdd.
+CREATE TABLE Cheque (
+  a INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Number NVARCHAR(30) NOT NULL,
+  Amount DECIMAL(18, 0) NOT NULL,
+  DueDate INT NOT NULL
+);
+
+-- Foreign orders.
+CREATE TABLE FOrder (
+  a INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  b NVARCHAR(200) NOT NULL,
+  Country NVARCHAR(100) NULL,
+  Amount DECIMAL(18, 2) NOT NULL DEFAULT 0
 );
 
 -- Version of the scripts run on this book (GetDBScriptCurrentFiscal).
@@ -89,6 +144,14 @@ CREATE TABLE ScriptVersion (
 );
 
 -- Seed --------------------------------------------------------------------------------------
+
+-- test rows: a few goods, accounts, a cheque, a voucher and a foreign order for the panels.
+INSERT INTO Good (b, EnvQuantity, AccQuantity, OrderPoint, SalePrice) VALUES
+  (N'کالای ۱ (test)', 10, 10, 2, 150000), (N'کالای ۲ (test)', 1, 3, 5, 90000);
+INSERT INTO Account (a, b, OpeningBalance) VALUES (1101, N'صندوق (test)', 5000000), (1102, N'بانک (test)', 0);
+INSERT INTO Cheque (Number, Amount, DueDate) VALUES ('100001', 2500000, 14051001);
+INSERT INTO v (b) VALUES (14050101);
+INSERT INTO FOrder (b, Country, Amount) VALUES (N'سفارش ۱ (test)', 'DE', 1200);
 
 -- test row: script version of this book.
 INSERT INTO ScriptVersion (b) VALUES (1);

@@ -39,7 +39,8 @@ CREATE TABLE u (
   FirstName NVARCHAR(50) NULL,
   LastName NVARCHAR(50) NULL,
   Signature LONGBLOB NULL,
-  NoruzBackGroundDate NVARCHAR(10) NULL
+  NoruzBackGroundDate NVARCHAR(10) NULL,
+  LastLogin DATETIME NULL
 );
 
 -- User-book access: b = user (u.a), c = book (f.a), DefaultShortCut as in f.
@@ -132,6 +133,25 @@ CREATE TABLE OnlineUsers (
   PackageCode INT NULL,
   HostName NVARCHAR(100) NULL,
   LoginTime DATETIME NOT NULL DEFAULT NOW()
+);
+
+-- Logins made (OnlinManager.InsertOnlineLoginInfo); the login counter counts them. JalaliDate = yyyymmdd.
+CREATE TABLE LoginInfo (
+  a INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  u_a INT NOT NULL,
+  f_a INT NULL,
+  PackageCode INT NULL,
+  HostName NVARCHAR(100) NULL,
+  JalaliDate INT NOT NULL,
+  LoginTime DATETIME NOT NULL DEFAULT NOW()
+);
+
+-- News from the vendor's site shown once after login (OnlinManager.GetMessageToShowUser).
+CREATE TABLE OnlineMessages (
+  a INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  bodyText NVARCHAR(2000) NULL,
+  Link NVARCHAR(500) NULL,
+  Disabled BOOLEAN NOT NULL DEFAULT FALSE
 );
 
 -- Version of the scripts run on this catalog (GetDBScriptTR85).
