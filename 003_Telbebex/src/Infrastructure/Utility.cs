@@ -160,7 +160,7 @@ namespace Infrastructure
         /// those three are treated as padding and the 4 digits before them are shown. Any other
         /// length comes back unmasked.
         /// </summary>
-        public static string GetMasked(string pan)
+        public static string GetMasked(this string pan)
         {
             if (pan.Length == 16)
             {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Ports;
+using SerialPorts;
 using System.Linq;
 using System.Text;
 using System.Threading;
@@ -1049,7 +1049,7 @@ namespace Telbebex.Pc2Pos
             }
             catch (Exception ex)
             {
-                LogHelper.DebugLog.InfoFormat("Method : GetAuthorizationId Wrong Config File masg: \"{0}\"", Environment.NewLine, ex.InnerException);
+                LogHelper.DebugLog.InfoFormat("Method : GetAuthorizationId Wrong Config File masg:{0}\"{1}\"", Environment.NewLine, ex.InnerException);
             }
             // Returns the value just written and then advances the static counter. The next call
             // reads the file again, so the file stays the source of truth.
@@ -1151,7 +1151,7 @@ namespace Telbebex.Pc2Pos
                     switch ((MessageState)recieve[0])
                     {
                         case MessageState.MsgNak:
-                            break;
+                            return;
                         case MessageState.MsgAck:
                             // ACK of the 0x91 amount frame. The 0x92 result is still expected, so
                             // State stays unchanged.

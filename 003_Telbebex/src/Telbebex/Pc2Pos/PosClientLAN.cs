@@ -63,7 +63,7 @@ namespace Telbebex.Pc2Pos
             IPHostEntry ipHost;
             ipHost = Dns.Resolve(Dns.GetHostName());
 
-            ipHost.AddressList.ToList().ForEach(x =>
+            ipHost.AddressList.Concat(new[] { IPAddress.Loopback }).ToList().ForEach(x =>
             {
                 if (x.ToString() == IP)
                     ipFound = true;
@@ -761,7 +761,7 @@ namespace Telbebex.Pc2Pos
             }
             catch (Exception ex)
             {
-                LogHelper.DebugLog.InfoFormat("Method : GetAuthorizationId Wrong Config File masg: \"{0}\"", Environment.NewLine, ex.InnerException);
+                LogHelper.DebugLog.InfoFormat("Method : GetAuthorizationId Wrong Config File masg:{0}\"{1}\"", Environment.NewLine, ex.InnerException);
             }
 
             return _AuthorizationId++;
@@ -947,7 +947,7 @@ namespace Telbebex.Pc2Pos
                             }
                             return;
                         case 0x15://21
-                            break;
+                            return;
                         default:
                             return;
                     }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Telbebex.Pc2Pos.Infrastructure;
-using Telbebex.Pc2Pos.Internal;
 using System.Runtime.InteropServices;
 
 namespace Telbebex.Pc2Pos.Infrastructure
@@ -132,7 +131,8 @@ namespace Telbebex.Pc2Pos.Infrastructure
             if (_PosClientRS232 == null)
             {
                 _PosClientRS232 = new PosClient();
-                _PosClientRS232.PortName = comPort;
+                if (!string.IsNullOrEmpty(comPort))
+                    _PosClientRS232.PortName = comPort;
                 _PosClientRS232.Language = lang;
             }
             if (_PosClientLAN == null)
