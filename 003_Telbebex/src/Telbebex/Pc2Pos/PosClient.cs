@@ -687,7 +687,7 @@ namespace Telbebex.Pc2Pos
                     Transaction.TraceNumber = TraceNumber;
                     Transaction.SerialId = SerialId;
                     Transaction.TerminalId = TerminalId;
-                    Transaction.TxnDate = Transaction.CreatedDateTime.ToString("yyyy/MM/dd hh:mm:ss");
+                    Transaction.TxnDate = Transaction.CreatedDateTime.ToString("yyyy/MM/dd HH:mm:ss");
                     int tmpResponseCode;
                     if (int.TryParse(ResponseCode, out tmpResponseCode))
                     {

@@ -467,7 +467,7 @@ namespace Telbebex.Pc2Pos
                     Transaction.TraceNumber = traceNumber;
                     Transaction.SerialId = serialId;
                     Transaction.TerminalId = terminalId;
-                    Transaction.TxnDate = Transaction.CreatedDateTime.ToString("yyyy/MM/dd hh:mm:ss");
+                    Transaction.TxnDate = Transaction.CreatedDateTime.ToString("yyyy/MM/dd HH:mm:ss");
                     int code;
                     if (int.TryParse(responseCode, out code))
                         isSuccessful = code == 0;
