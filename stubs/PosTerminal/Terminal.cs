@@ -80,7 +80,7 @@ namespace PosTerminal
                     return true;
                 }
                 string code = Outcome.Length == 2 ? Outcome : "00";
-                string paid = Outcome.StartsWith("paid=") ? Outcome.Substring(5) : Amount;
+                string paid = Outcome.StartsWith("paid=") ? Outcome.Substring(5) : code == "00" ? Amount : "0";
                 Say(string.Format("result {0}, paid {1}", code, paid));
                 link.Send(Result(code, paid));
                 Expect(link, ACK, 5000);
@@ -89,7 +89,7 @@ namespace PosTerminal
                 Say("done");
                 return true;
             }
-            catch (ProtocolException ex)
+            catch (Exception ex) when (ex is ProtocolException || ex is System.IO.IOException || ex is System.Net.Sockets.SocketException)
             {
                 return Fail(ex.Message);
             }

@@ -45,10 +45,18 @@ namespace Telbebex.Tests
             Assert.True(pos.WaitForPos());
             var terminal = new Thread(() =>
             {
-                if (serial)
-                    using (pty) run.Terminal.Run(pty.WaitForPc(5000) ? pty : null);
-                else
-                    using (var link = new TcpLink(port)) run.Terminal.Run(link);
+                try
+                {
+                    using (Link link = serial ? pty : (Link)new TcpLink(port, 5000))
+                        if (!serial || pty.WaitForPc(5000))
+                            run.Terminal.Run(link);
+                        else
+                            run.Terminal.Failure = "the PC did not open the port";
+                }
+                catch (Exception ex)
+                {
+                    run.Terminal.Failure = ex.Message;
+                }
             });
             terminal.Start();
             Assert.True(terminal.Join(30000), "the transaction did not end");
