@@ -6,7 +6,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace CompressDataNew
 {

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Data.Sql;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;

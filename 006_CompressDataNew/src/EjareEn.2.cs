@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using FarsiLibrary.Utils;
 using CompressDataNew.MyClass;
-using System.Data.OleDb;
+using Jet.OleDb;
 using ADOX;
 using SabteAhvalLibrary;
 using System.Management;

@@ -6,7 +6,7 @@ using DataTable = System.Data.DataTable;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using CompressDataNew.MyClass;
 
-using System.Data.OleDb;
+using Jet.OleDb;
 using DevComponents.DotNetBar.Controls;
 namespace CompressDataNew
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using Jet.OleDb;
 using CompressDataNew.MyClass;
 using DevComponents.DotNetBar;
 using System.Data;

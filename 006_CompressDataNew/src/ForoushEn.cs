@@ -5,7 +5,7 @@ using College;
 using CompressDataNew.Template;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using CompressDataNew.MyClass;

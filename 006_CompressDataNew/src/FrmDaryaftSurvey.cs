@@ -3,7 +3,7 @@ using CompressDataNew.MyClass;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using CompressDataNew.MyClass;

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CompressDataNew.MyClass;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Security.Cryptography;
 using System.Resources;
 namespace CompressDataNew

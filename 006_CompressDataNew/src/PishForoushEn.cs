@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using Jet.OleDb;
 using DevComponents.DotNetBar.Controls;
 using TFMCheck;
 using College;

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Windows.Forms;
 using College;
 using CompressDataNew.MyClass;

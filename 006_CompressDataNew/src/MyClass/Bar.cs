@@ -4,7 +4,7 @@ using FarsiLibrary.Utils;
 using System.Data;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace CompressDataNew.MyClass
 {

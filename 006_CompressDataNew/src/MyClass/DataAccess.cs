@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 
 namespace CompressDataNew.MyClass

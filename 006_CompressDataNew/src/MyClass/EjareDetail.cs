@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using FarsiLibrary.Utils;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace CompressDataNew.MyClass
 {

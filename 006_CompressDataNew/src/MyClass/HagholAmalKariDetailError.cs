@@ -2,7 +2,7 @@ using Compression.Properties;
 using FarsiLibrary.Utils;
 using System.Windows.Forms;
 using Compression;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace CompressDataNew.MyClass
 {
