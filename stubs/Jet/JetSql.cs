@@ -18,7 +18,7 @@ namespace Jet.OleDb
         private static readonly Regex AlterColumnStatement = new Regex(@"^\s*ALTER\s+TABLE\s+(\[[^\]]+\]|\S+)\s+ALTER\s+(?:COLUMN\s+)?(\[[^\]]+\]|\S+)\s+(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         private static readonly Regex ColumnDef = new Regex(@"^\s*(\[[^\]]+\]|""[^""]+""|\S+)\s+([A-Za-z]+)(\s*\([^)]*\))?(.*)$", RegexOptions.Singleline);
 
-        /// <summary>SQLite's LEN: the length of the value's text, NULL for NULL.</summary>
+        /// <summary>Jet's LEN for SQLite: the length of the value's text, NULL for NULL.</summary>
         [SqliteFunction(Name = "LEN", Arguments = 1, FuncType = FunctionType.Scalar)]
         internal class Len : SqliteFunction
         {
