@@ -63,7 +63,7 @@ namespace Telbebex.Pc2Pos
             IPHostEntry ipHost;
             ipHost = Dns.Resolve(Dns.GetHostName());
 
-            ipHost.AddressList.ToList().ForEach(x =>
+            ipHost.AddressList.Concat(new[] { IPAddress.Loopback }).ToList().ForEach(x =>
             {
                 if (x.ToString() == IP)
                     ipFound = true;
@@ -467,7 +467,7 @@ namespace Telbebex.Pc2Pos
                     Transaction.TraceNumber = traceNumber;
                     Transaction.SerialId = serialId;
                     Transaction.TerminalId = terminalId;
-                    Transaction.TxnDate = Transaction.CreatedDateTime.ToString("yyyy/MM/dd hh:mm:ss");
+                    Transaction.TxnDate = Transaction.CreatedDateTime.ToString("yyyy/MM/dd HH:mm:ss");
                     int code;
                     if (int.TryParse(responseCode, out code))
                         isSuccessful = code == 0;
@@ -761,7 +761,7 @@ namespace Telbebex.Pc2Pos
             }
             catch (Exception ex)
             {
-                LogHelper.DebugLog.InfoFormat("Method : GetAuthorizationId Wrong Config File masg: \"{0}\"", Environment.NewLine, ex.InnerException);
+                LogHelper.DebugLog.InfoFormat("Method : GetAuthorizationId Wrong Config File masg:{0}\"{1}\"", Environment.NewLine, ex.InnerException);
             }
 
             return _AuthorizationId++;
@@ -947,7 +947,7 @@ namespace Telbebex.Pc2Pos
                             }
                             return;
                         case 0x15://21
-                            break;
+                            return;
                         default:
                             return;
                     }
