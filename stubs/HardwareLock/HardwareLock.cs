@@ -1,8 +1,6 @@
 // Stands in for the driver of the product's hardware locks (the server lock and the workstation
-// lock, USB dongles). It looks among the machine's USB devices for the product's lock of the kind
-// asked for; a machine without one has none, and the checks refuse.
-using System.IO;
-
+// lock, USB dongles). The driver and its locks cannot be had on this machine, so no lock of either
+// kind is ever found and the checks built on it refuse.
 namespace DongleDriver
 {
     public static class HardwareLock
@@ -12,17 +10,9 @@ namespace DongleDriver
             Server, Client
         }
 
+        /// <summary>Whether a lock of the kind is plugged in: never, here.</summary>
         public static bool Find(Kind kind)
         {
-            const string usb = "/sys/bus/usb/devices";
-            if (!Directory.Exists(usb))
-                return false;
-            foreach (string dev in Directory.GetDirectories(usb))
-            {
-                string product = Path.Combine(dev, "product");
-                if (File.Exists(product) && File.ReadAllText(product).Trim() == "DRANELIA " + kind + " Lock")
-                    return true;
-            }
             return false;
         }
     }
