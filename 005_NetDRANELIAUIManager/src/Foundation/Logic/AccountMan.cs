@@ -15,12 +15,12 @@ namespace Net.DRANELIA.Foundation.Logic
         }
 
         /// <summary>
-        ///     اشخاص برای نمایش تماس گیرنده؛ دو ستون اول نشان می دهند شخص از نوع ۱ (rp1id) یا ۲ (rp2id) است
+        ///     اشخاص برای نمایش تماس گیرنده؛ از دو ستون اول تنها یکی پر است: شخص از نوع ۱ (rp1id) یا ۲ (rp2id)
         /// </summary>
         public DataTable GetPersonDataTable_IDCaller()
         {
             return _so.Fill(_so.FiscalSqlConnection,
-                "SELECT rp2id IS NULL AS IsRp1, rp2id IS NOT NULL AS IsRp2, rp1id, rp2id, Name, LName, TelCode, Phone1, Phone2, Phone3, Fax, TelAddress2, MobileNumber, sendDatess FROM rp");
+                "SELECT CASE WHEN rp2id IS NULL THEN rp1id END AS Rp1, CASE WHEN rp2id IS NOT NULL THEN rp2id END AS Rp2, rp1id, rp2id, Name, LName, TelCode, Phone1, Phone2, Phone3, Fax, TelAddress2, MobileNumber, sendDatess FROM rp");
         }
     }
 }
