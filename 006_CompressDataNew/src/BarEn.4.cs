@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CompressDataNew.MyClass;
-using TFMCheck;
 
 namespace CompressDataNew
 {

@@ -3,7 +3,6 @@ using CompressDataNew.MyClass;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using FarsiLibrary.Utils;
 
 namespace CompressDataNew
 {

@@ -4,13 +4,10 @@ using System.Collections.Generic;
 using System.Data;
 using College;
 using CompressDataNew.MyClass;
-using CompressDataNew.MyClass.Stimulsoft;
 using System.Drawing;
 using System.IO.Compression;
 using System.Windows.Forms;
 using System.Linq;
-using SabteAhvalLibrary;
-using ClassLib;
 
 
 namespace CompressDataNew

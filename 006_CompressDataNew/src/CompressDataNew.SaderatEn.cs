@@ -7,7 +7,6 @@ using System.Linq;
 using CompressDataNew.MyClass;
 using System.Data.Common;
 using College;
-using FarsiLibrary.Utils;
 using CompressDataNew.Template;
 
 namespace CompressDataNew

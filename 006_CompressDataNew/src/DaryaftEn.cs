@@ -6,9 +6,7 @@ using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using College;
-using CompressDataNew.Report;
 using CompressDataNew.Template;
-using TFMCheck;
 
 namespace CompressDataNew
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using FarsiLibrary.Utils;
 using CompressDataNew.MyClass;
 using System.Data.OleDb;
 using ADOX;
-using SabteAhvalLibrary;
-using System.Management;
 
 namespace CompressDataNew
 {

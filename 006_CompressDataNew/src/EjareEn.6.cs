@@ -61,8 +61,6 @@ namespace CompressDataNew
         private College.M_TextBox txtMoadelRiali_AvarezArzeshAfzoodeh;
         private College.M_TextBox txtMoadelRiali_MaliatArzeshAfzoodeh;
 
-        private bool _isActiveCalculateMoadelRiali = false;
-
         /// <summary>
         /// The first two characters of the state code give the province number that
         /// FullMethod.Shahr uses to list cities. Value "0" or no selection loads the list for
@@ -396,8 +394,8 @@ namespace CompressDataNew
 
         private void btnArzBarabari_Click(object sender, EventArgs e)
         {
-            // The calculation only runs while this flag is true. Nothing in this file sets it, so
-            // it stays false unless other code sets it.
+            // The calculation only runs while this flag is true; it is cleared only while a
+            // stored row is being loaded.
             if (_isActiveCalculateMoadelRiali == false)
                 return;
 

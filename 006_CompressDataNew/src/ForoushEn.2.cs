@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using System.Data;
 using System.Drawing;
 using DevComponents.DotNetBar.SuperGrid;
-using FarsiLibrary.Utils;
 using System.Security.Cryptography;
 
 namespace CompressDataNew

@@ -9,7 +9,6 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using CompressDataNew.MyClass;
-using College.Classes;
 using System.Drawing;
 
 namespace CompressDataNew

@@ -7,8 +7,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using CompressDataNew.MyClass;
-using FarsiLibrary.Shared;
-using FarsiLibrary.Utils;
 
 namespace CompressDataNew
 {

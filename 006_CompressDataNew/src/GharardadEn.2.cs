@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
-using SabteAhvalLibrary;
 namespace CompressDataNew
 {
     public partial class GharardadEn : Form

@@ -1,6 +1,4 @@
 using DevComponents.DotNetBar;
-using FarsiLibrary.Utils;
-using PersianZarphCalendar;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

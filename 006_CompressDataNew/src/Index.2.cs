@@ -12,7 +12,6 @@ namespace CompressDataNew
 
         #region Defines
 
-        DataAccess _dataAccess;
 
         #endregion
 

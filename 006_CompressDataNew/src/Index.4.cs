@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using CompressDataNew.MyClass;
 using CompressDataNew.Properties;
-using DevComponents.DotNetBar.Ribbon;
 
 namespace CompressDataNew
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
-using FarsiLibrary.Utils;
 using CompressDataNew.MyClass;
 
 namespace CompressDataNew

@@ -5,9 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using CompressDataNew.MyClass;
-using CompressDataNew.Sabt;
-using CompressDataNew.Utility;
-using CompressDataNew.MyClass.Sending;
 using CompressDataNew.Properties;
 using DevComponents.DotNetBar;
 

@@ -1,4 +1,3 @@
-using FarsiLibrary.Utils;
 using System;
 using System.Drawing;
 using System.Linq;

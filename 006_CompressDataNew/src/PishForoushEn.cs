@@ -7,13 +7,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using DevComponents.DotNetBar.Controls;
-using TFMCheck;
 using College;
 using CompressDataNew.MyClass;
-using CompressDataNew.Enums;
-using CompressDataNew.TTMS;
-using CompressDataNew.TTMS_Old;
-using CompressDataNew.Helper;
 
 namespace CompressDataNew
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 using System.Windows.Forms;
-using CompressDataNew.BLL;
 using CompressDataNew.MyClass;
 using College;
 namespace CompressDataNew

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.SuperGrid;
 using System.Linq;
-using CompressDataNew.GalriRixWeb;
 
 
 namespace CompressDataNew

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CompressDataNew.Report;
-using CompressDataNew.WebReferenceEn;
-using FarsiLibrary.Utils;
 using DevComponents.DotNetBar.Controls;
 using CompressDataNew.MyClass;
 using CompressDataNew.Properties;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using EditableDataGridView;
 using System.Linq;
 
 namespace CompressDataNew

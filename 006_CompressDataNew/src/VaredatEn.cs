@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using CompressDataNew.Template;
 using CompressDataNew.MyClass;
-using CompressDataNew.MyClass.DataAccessLayer;
 using System.Collections;
 using System.Drawing;
-using CompressDataNew.MyClass.Unities;
 
 namespace CompressDataNew 
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FarsiLibrary.Utils;
 using System.Data;
-using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

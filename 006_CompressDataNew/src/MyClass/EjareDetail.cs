@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using FarsiLibrary.Utils;
-using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

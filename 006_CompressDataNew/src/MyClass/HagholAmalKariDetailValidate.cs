@@ -1,7 +1,4 @@
-using Compression.Properties;
-using FarsiLibrary.Utils;
 using System.Windows.Forms;
-using Compression;
 using System.Data.OleDb;
 
 namespace CompressDataNew.MyClass
