@@ -61,6 +61,8 @@ namespace CompressDataNew
         private College.M_TextBox txtMoadelRiali_AvarezArzeshAfzoodeh;
         private College.M_TextBox txtMoadelRiali_MaliatArzeshAfzoodeh;
 
+        private bool _isActiveCalculateMoadelRiali = false;
+
         /// <summary>
         /// The first two characters of the state code give the province number that
         /// FullMethod.Shahr uses to list cities. Value "0" or no selection loads the list for
