@@ -69,11 +69,16 @@ namespace CompressDataNew
             ResumeLayout(false);
         }
 
+        /// <summary>
+        /// Index runs in this window's message loop; closing it ends the program (Index calls
+        /// Application.Exit), and this window closes with it.
+        /// </summary>
         private void btnIndex_Click(object sender, EventArgs e)
         {
+            Index index = new Index();
+            index.FormClosed += (s, a) => Close();
             Hide();
-            new Index().ShowDialog();
-            Close();
+            index.Show();
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -223,7 +223,10 @@ namespace CompressDataNew
         /// </summary>
         private void Index_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            // Application.Exit closes this window itself; calling it again from that close
+            // recurses on Mono until the stack overflows.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
         private void rbnBarHagholAmal_Click(object sender, EventArgs e)
