@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using CompressDataNew.MyClass;
-using System.Data.OleDb;
+using Jet.OleDb;
 using ADOX;
 
 namespace CompressDataNew

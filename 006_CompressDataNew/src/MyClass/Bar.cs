@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace CompressDataNew.MyClass
 {

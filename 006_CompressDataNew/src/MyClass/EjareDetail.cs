@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace CompressDataNew.MyClass
 {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace CompressDataNew.MyClass
 {
