@@ -9,6 +9,7 @@ using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Jet.OleDb;
 
 namespace CompressDataNew.MyClass
 {
@@ -110,13 +111,13 @@ namespace CompressDataNew.MyClass
         /// "" when the table exists in the open file with every column the program expects of
         /// it; else a line naming the missing table or columns.
         /// </summary>
-        public static string CheckStructureTableOffline(string tableName, IDbConnection connection)
+        public static string CheckStructureTableOffline(string tableName, OleDbConnection connection)
         {
             List<string> expected;
             if (!Structure.TryGetValue(tableName, out expected))
                 return "ساختار مرجع جدول " + tableName + " در برنامه موجود نیست" + Environment.NewLine;
 
-            var present = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            DataTable columns;
             bool opened = false;
             try
             {
@@ -125,26 +126,17 @@ namespace CompressDataNew.MyClass
                     connection.Open();
                     opened = true;
                 }
-                using (IDbCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = "select * from [" + tableName + "] where 1=0";
-                    using (IDataReader reader = command.ExecuteReader())
-                    {
-                        for (int i = 0; i < reader.FieldCount; i++)
-                            present.Add(reader.GetName(i));
-                    }
-                }
-            }
-            catch (Exception)
-            {
-                return "جدول " + tableName + " در فایل اکسس موجود نیست" + Environment.NewLine;
+                columns = connection.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tableName, null });
             }
             finally
             {
                 if (opened)
                     connection.Close();
             }
+            if (columns.Rows.Count == 0)
+                return "جدول " + tableName + " در فایل اکسس موجود نیست" + Environment.NewLine;
 
+            var present = new HashSet<string>(columns.Rows.Cast<DataRow>().Select(r => r["COLUMN_NAME"].ToString()), StringComparer.OrdinalIgnoreCase);
             List<string> missing = expected.Where(c => !present.Contains(c)).ToList();
             if (missing.Count == 0)
                 return "";
@@ -156,7 +148,7 @@ namespace CompressDataNew.MyClass
         /// unsent, so a NULL IsSent left by an older file is set to false here. A table without
         /// the column is passed over.
         /// </summary>
-        public static void Check_Constraints(IDbConnection connection)
+        public static void Check_Constraints(OleDbConnection connection)
         {
             string[] tables =
             {
@@ -176,11 +168,7 @@ namespace CompressDataNew.MyClass
                 {
                     try
                     {
-                        using (IDbCommand command = connection.CreateCommand())
-                        {
-                            command.CommandText = "UPDATE [" + table + "] SET IsSent = 0 WHERE IsSent IS NULL";
-                            command.ExecuteNonQuery();
-                        }
+                        new OleDbCommand("UPDATE [" + table + "] SET IsSent = 0 WHERE IsSent IS NULL", connection).ExecuteNonQuery();
                     }
                     catch (Exception)
                     {
