@@ -35,7 +35,9 @@ namespace CompressDataNew.MyClass
         /// </summary>
         private static bool TryAmount(string text, out decimal value)
         {
-            string s = (text ?? "").Trim().Replace(NumberGroupSeparator, "").Replace(",", "");
+            string s = (text ?? "").Trim().Replace(NumberGroupSeparator, "");
+            if (DecimalSeparator != ",")
+                s = s.Replace(",", "");
             if (DecimalSeparator != ".")
                 s = s.Replace(DecimalSeparator, ".");
             return decimal.TryParse(s, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out value);
