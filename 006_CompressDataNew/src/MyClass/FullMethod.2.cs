@@ -698,13 +698,12 @@ namespace CompressDataNew.MyClass
         }
 
         /// <summary>
-        /// Person types 1 to 3; kinds 6, 7 and 8 are persons only. A final consumer (8) may leave
-        /// the type empty.
+        /// Person types 1 to 3, always given; kinds 6, 7 and 8 are persons only.
         /// </summary>
         public static string HCKharidarTypeCode(string value, short type1)
         {
             if ((value ?? "").Trim() == "" || value.Trim() == "0")
-                return type1 == 8 ? "" : "نوع شخص خریدار وارد نشده است";
+                return "نوع شخص خریدار وارد نشده است";
             string result = InRange(value, 1, 3, "نوع شخص خریدار");
             if (result == "" && type1 >= 6 && value.Trim() != "1")
                 return "نوع شخص با نوع خریدار هماهنگی ندارد";
