@@ -89,21 +89,36 @@ namespace CompressDataNew.MyClass
 
         /// <summary>
         /// A currency amount: a number that is not negative, at most 20 digits before the point
-        /// and two after it. Empty passes.
+        /// and two after it. The forms check only the amounts the row must have (they skip the
+        /// levy where it does not apply), so an empty amount fails.
         /// </summary>
         public static string Check_ArzPrice(string value, string label)
         {
             string s = (value ?? "").Trim();
-            if (s == "" || CheckAshar(s))
+            if (s == "")
+                return "مبلغ ارزی " + label + " وارد نشده است";
+            if (CheckAshar(s))
                 return "";
             return "مبلغ ارزی " + label + " معتبر نیست (حداکثر دو رقم اعشار)";
         }
 
         /// <summary>
         /// An exchange rate: a number greater than 0 with at most 8 digits before the point and
-        /// five after it, as column ArzBarabari_* (Decimal(13,5)) holds. Empty passes.
+        /// five after it, as column ArzBarabari_* (Decimal(13,5)) holds. As with Check_ArzPrice,
+        /// an empty rate fails.
         /// </summary>
         public static string Check_ArzBarabari(string value, string label)
+        {
+            if ((value ?? "").Trim() == "")
+                return "نرخ برابری " + label + " وارد نشده است";
+            return ArzBarabari(value, label);
+        }
+
+        /// <summary>
+        /// The validation forms' rate check: as Check_ArzBarabari, but an empty rate passes (the
+        /// forms store it as null).
+        /// </summary>
+        public static string ArzBarabari(string value, string label)
         {
             string s = (value ?? "").Trim();
             decimal rate;
@@ -112,14 +127,6 @@ namespace CompressDataNew.MyClass
             if (!HasDecimals(s, 5) || !TryAmount(s, out rate) || rate <= 0 || rate >= 100000000m)
                 return label + " معتبر نیست (عدد مثبت با حداکثر پنج رقم اعشار)";
             return "";
-        }
-
-        /// <summary>
-        /// The validation forms' name of Check_ArzBarabari.
-        /// </summary>
-        public static string ArzBarabari(string value, string label)
-        {
-            return Check_ArzBarabari(value, label);
         }
 
         /// <summary>
