@@ -34,6 +34,7 @@ namespace RalleMex
             // Both outcomes set DialogResult in the handler, so the OK button does not need its
             // own DialogResult.
             this.btnOk.Click += new EventHandler(this.btnOk_Click);
+            this.btnOk.DialogResult = DialogResult.None;
             this.linkLabel1.Links[0].LinkData = "www.softwarevendor.example/activecode.aspx";
         }
 
@@ -45,6 +46,7 @@ namespace RalleMex
             this._Pass = Password;
             this.sebPassword.Select();
             this.btnOk.Click += new EventHandler(this.btnOk_Click);
+            this.btnOk.DialogResult = DialogResult.None;
             this.linkLabel1.Links[0].LinkData = "www.softwarevendor.example/activecode.aspx";
         }
 
@@ -62,7 +64,7 @@ namespace RalleMex
             }
             else
             {
-                Box1 box = new Box1("كد ورودي صحيح نمي باشد");
+                Box box = new Box("كد ورودي صحيح نمي باشد");
                 box.ShowDialog();
                 box.Dispose();
                 // Setting DialogResult closes the modal form, so a wrong code ends the dialog as

@@ -7,7 +7,6 @@ namespace Net.DRANELIA.UIManager.Forms
     using System.Windows.Forms;
     using System.Drawing.Design;
     using Net.Landedor.UIManager.Forms.Base;
-    using Net.Landedor.UIManager.Forms.Base.Dialog;
     using Net.Landedor.UIManager.Forms.Base.Wizard;
     using Net.Landedor.UIManager.Forms.Base.Message;
     using Net.Landedor.UIManager.Forms.Base.No_Selected_Value;

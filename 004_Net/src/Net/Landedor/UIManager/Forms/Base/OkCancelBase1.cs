@@ -9,7 +9,7 @@ namespace Net.Landedor.UIManager.Forms.Base
     /// OK/Cancel shell: content goes into spcMain.Panel1, and the buttons sit in a fixed strip
     /// below it.
     /// </summary>
-    public class OkCancelBase1 : BaseSkinForm1, IInnerPanelProto1
+    public class OkCancelBase1 : BaseSkinForm, IInnerPanelProto1
     {
         public Button btnCancel;
         protected internal Button btnOk;
@@ -53,8 +53,9 @@ namespace Net.Landedor.UIManager.Forms.Base
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            // IsValidated comes first: Mono closes the form as soon as DialogResult is set.
             IsValidated = true;
+            DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
         private void btnCancel_Click_1(object sender, EventArgs e)

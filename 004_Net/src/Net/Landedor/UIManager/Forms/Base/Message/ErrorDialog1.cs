@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Net.Landedor.UIManager.Forms.Base.Message
 {
-    public class ErrorDialog1 : Dialog1
+    public class ErrorDialog1 : Dialog
     {
         private System.Windows.Forms.Button btnReturn;
         private System.ComponentModel.IContainer components;

@@ -7,7 +7,7 @@ namespace Net.Landedor.UIManager.Forms.Base
     /// Borderless form with a 34-pixel title strip inset one pixel, so the outline drawn in OnPaint
     /// stays visible on every side.
     /// </summary>
-    public class BaseSkinForm1 : BaseForm1
+    public class BaseSkinForm : BaseForm
     {
         private string _text;
         private Font _titleFont;
@@ -46,7 +46,7 @@ namespace Net.Landedor.UIManager.Forms.Base
             get { return this.pnText.Height + 2; }
         }
 
-        public BaseSkinForm1()
+        public BaseSkinForm()
         {
             components = null;
             InitializeComponent();
@@ -61,7 +61,7 @@ namespace Net.Landedor.UIManager.Forms.Base
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = 
-                new System.ComponentModel.ComponentResourceManager(typeof(BaseSkinForm1));
+                new System.ComponentModel.ComponentResourceManager(typeof(BaseSkinForm));
             this.pnText = new System.Windows.Forms.Panel();
             this.lbTitle = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);

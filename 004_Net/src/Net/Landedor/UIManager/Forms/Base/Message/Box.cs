@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Net.Landedor.UIManager.Forms.Base.Message
 {
-    public class Box1 : Dialog1
+    public class Box : Dialog
     {
         private System.Windows.Forms.Button btnReturn;
         private System.ComponentModel.IContainer components;
@@ -50,7 +50,7 @@ namespace Net.Landedor.UIManager.Forms.Base.Message
             }
         }
 
-        public Box1(string paramMessage)
+        public Box(string paramMessage)
         {
             components = null;
             InitializeComponent();
@@ -75,7 +75,7 @@ namespace Net.Landedor.UIManager.Forms.Base.Message
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = 
-                new System.ComponentModel.ComponentResourceManager(typeof(Box1));
+                new System.ComponentModel.ComponentResourceManager(typeof(Box));
             this.btnReturn = new System.Windows.Forms.Button();
             this.lbMessage = new System.Windows.Forms.Label();
             this.pxAlert = new System.Windows.Forms.PictureBox();

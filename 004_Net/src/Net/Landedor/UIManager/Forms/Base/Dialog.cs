@@ -7,19 +7,19 @@ namespace Net.Landedor.UIManager.Forms.Base
     /// <summary>
     /// Modal dialog base that turns the shared shadow flag on for as long as it is open.
     /// </summary>
-    public class Dialog1 : BaseForm1
+    public class Dialog : BaseForm
     {
         private System.ComponentModel.IContainer components;
         private bool _oldShadowState;
 
-        public Dialog1()
+        public Dialog()
         {
             this.components = null;
 
-            // UseShadow is static and shared by every BaseForm1, so the previous value is saved
+            // UseShadow is static and shared by every BaseForm, so the previous value is saved
             // here and restored on closing.
-            _oldShadowState = BaseForm1.UseShadow;
-            BaseForm1.UseShadow = true;
+            _oldShadowState = BaseForm.UseShadow;
+            BaseForm.UseShadow = true;
 
             this.InitializeComponent();
 
@@ -28,12 +28,12 @@ namespace Net.Landedor.UIManager.Forms.Base
 
         void Dialog_FormClosing(object sender, FormClosingEventArgs e)
         {
-            BaseForm1.UseShadow = _oldShadowState;
+            BaseForm.UseShadow = _oldShadowState;
         }
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dialog1));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dialog));
             this.SuspendLayout();
             // Dialog
             this.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("$this.BackgroundImage")));

@@ -9,10 +9,10 @@ namespace Net.Landedor.UIManager.Forms.Base
     using System.Windows.Forms;
     using System.Xml;
 
-    public class BaseForm1 : FadeForm.FadeForm
+    public class BaseForm : FadeForm.FadeForm
     {
         private const int CS_DROPSHADOW = 0x20000;
-        public static ParentDisableMode1 FormDisableMode1 = ParentDisableMode1.None;
+        public static ParentDisableMode FormDisableMode = ParentDisableMode.None;
         private List<bool> _cEnL;
         private List<Control> _cL;
         private XmlDocument _keyDoc;
@@ -23,7 +23,7 @@ namespace Net.Landedor.UIManager.Forms.Base
         public ToolTip tpMain;
         public static bool UseShadow = false;
 
-        public BaseForm1(bool isDoubleBuffer)
+        public BaseForm(bool isDoubleBuffer)
         {
             this.components = null;
             base.DoubleBuffered = true;
@@ -32,7 +32,7 @@ namespace Net.Landedor.UIManager.Forms.Base
             base.KeyPreview = true;
         }
 
-        public BaseForm1() : this(true)
+        public BaseForm() : this(true)
         {
         }
 
@@ -40,14 +40,14 @@ namespace Net.Landedor.UIManager.Forms.Base
         {
             // The mode is static and is read again here, so it must be the same as when this form
             // loaded. Buttons mode depends on the lists that OnLoad filled.
-            if (((FormDisableMode1 != ParentDisableMode1.None) && !base.DesignMode) && (base.Owner != null))
+            if (((FormDisableMode != ParentDisableMode.None) && !base.DesignMode) && (base.Owner != null))
             {
                 base.Owner.SuspendLayout();
-                if (FormDisableMode1 == ParentDisableMode1.All)
+                if (FormDisableMode == ParentDisableMode.All)
                 {
                     base.Owner.Enabled = true;
                 }
-                else if (FormDisableMode1 == ParentDisableMode1.Buttons)
+                else if (FormDisableMode == ParentDisableMode.Buttons)
                 {
                     this.ReturnEnabled();
                 }
@@ -58,10 +58,10 @@ namespace Net.Landedor.UIManager.Forms.Base
         private void BaseForm_Load(object sender, EventArgs e)
         {
             // Every owned form except one named MainForm takes the owner's shared objects, so that
-            // owner must be a BaseForm1 or the cast throws.
+            // owner must be a BaseForm or the cast throws.
             if ((!base.GetType().Name.Equals("MainForm") && !base.DesignMode) && (base.Owner != null))
             {
-                this.AppSharedObjects = ((BaseForm1) base.Owner).AppSharedObjects;
+                this.AppSharedObjects = ((BaseForm) base.Owner).AppSharedObjects;
             }
             if (!base.DesignMode)
             {
@@ -286,11 +286,9 @@ namespace Net.Landedor.UIManager.Forms.Base
             return base.IsInputKey(keyData);
         }
 
-        /// <summary>
-        /// The base call is left out, so KeyDown subscribers on this form are not raised.
-        /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            base.OnKeyDown(e);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -298,14 +296,14 @@ namespace Net.Landedor.UIManager.Forms.Base
             // The base call runs the Load handlers, including the key file setup, before the owner
             // is disabled.
             base.OnLoad(e);
-            if (((FormDisableMode1 != ParentDisableMode1.None) && !base.DesignMode) && (base.Owner != null))
+            if (((FormDisableMode != ParentDisableMode.None) && !base.DesignMode) && (base.Owner != null))
             {
                 base.Owner.SuspendLayout();
-                if (FormDisableMode1 == ParentDisableMode1.All)
+                if (FormDisableMode == ParentDisableMode.All)
                 {
                     base.Owner.Enabled = false;
                 }
-                else if (FormDisableMode1 == ParentDisableMode1.Buttons)
+                else if (FormDisableMode == ParentDisableMode.Buttons)
                 {
                     // New lists are created on each load so that only this form's changes are
                     // undone on close.
