@@ -14,6 +14,7 @@ namespace Net.Landedor.UIManager.Forms.Base
         private const int CS_DROPSHADOW = 0x20000;
         public static ParentDisableMode FormDisableMode = ParentDisableMode.None;
         private List<bool> _cEnL;
+        private Form _grayLayer;
         private List<Control> _cL;
         private XmlDocument _keyDoc;
         public object AppSharedObjects;
@@ -50,6 +51,16 @@ namespace Net.Landedor.UIManager.Forms.Base
                 else if (FormDisableMode == ParentDisableMode.Buttons)
                 {
                     this.ReturnEnabled();
+                }
+                else
+                {
+                    // ToRight and GrayOut: the owner comes back, without its gray layer.
+                    base.Owner.Enabled = true;
+                    if (this._grayLayer != null)
+                    {
+                        this._grayLayer.Close();
+                        this._grayLayer = null;
+                    }
                 }
                 base.Owner.ResumeLayout();
             }
@@ -235,6 +246,14 @@ namespace Net.Landedor.UIManager.Forms.Base
             }
         }
 
+        /// <summary>
+        /// Plays the system's notification sound, e.g. before a message that a field is empty.
+        /// </summary>
+        public static void PlayNotifSound()
+        {
+            System.Media.SystemSounds.Asterisk.Play();
+        }
+
         public static void SelectLang(string name)
         {
             bool flag = true;
@@ -310,6 +329,29 @@ namespace Net.Landedor.UIManager.Forms.Base
                     this._cL = new List<Control>();
                     this._cEnL = new List<bool>();
                     this.SetEnabled(false, base.Owner, "Button");
+                }
+                else
+                {
+                    base.Owner.Enabled = false;
+                    if (FormDisableMode == ParentDisableMode.ToRight)
+                    {
+                        // The form stands against the right edge of its owner, vertically centred.
+                        base.StartPosition = FormStartPosition.Manual;
+                        base.Location = new System.Drawing.Point(base.Owner.Right - base.Width, base.Owner.Top + ((base.Owner.Height - base.Height) / 2));
+                    }
+                    else
+                    {
+                        // GrayOut: a half-transparent gray layer covers the owner under this form.
+                        this._grayLayer = new Form();
+                        this._grayLayer.FormBorderStyle = FormBorderStyle.None;
+                        this._grayLayer.ShowInTaskbar = false;
+                        this._grayLayer.StartPosition = FormStartPosition.Manual;
+                        this._grayLayer.BackColor = System.Drawing.Color.Gray;
+                        this._grayLayer.Opacity = 0.5;
+                        this._grayLayer.Bounds = base.Owner.Bounds;
+                        this._grayLayer.Show(base.Owner);
+                        base.Shown += (sender, e) => this.BringToFront();
+                    }
                 }
                 base.Owner.ResumeLayout();
             }
