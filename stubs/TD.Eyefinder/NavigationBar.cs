@@ -59,7 +59,7 @@ namespace TD.Eyefinder
         {
             base.OnControlAdded(e);
             NavigationPane pane = e.Control as NavigationPane;
-            if (pane == null) return;
+            if (pane == null || _panes.Contains(pane)) return;
             _panes.Add(pane);
             if (_selectedPane == null) _selectedPane = pane;
         }
