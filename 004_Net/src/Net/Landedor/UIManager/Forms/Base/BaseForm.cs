@@ -9,11 +9,12 @@ namespace Net.Landedor.UIManager.Forms.Base
     using System.Windows.Forms;
     using System.Xml;
 
-    public class BaseForm1 : FadeForm.FadeForm
+    public class BaseForm : FadeForm.FadeForm
     {
         private const int CS_DROPSHADOW = 0x20000;
-        public static ParentDisableMode1 FormDisableMode1 = ParentDisableMode1.None;
+        public static ParentDisableMode FormDisableMode = ParentDisableMode.None;
         private List<bool> _cEnL;
+        private Form _grayLayer;
         private List<Control> _cL;
         private XmlDocument _keyDoc;
         public object AppSharedObjects;
@@ -23,7 +24,7 @@ namespace Net.Landedor.UIManager.Forms.Base
         public ToolTip tpMain;
         public static bool UseShadow = false;
 
-        public BaseForm1(bool isDoubleBuffer)
+        public BaseForm(bool isDoubleBuffer)
         {
             this.components = null;
             base.DoubleBuffered = true;
@@ -32,7 +33,7 @@ namespace Net.Landedor.UIManager.Forms.Base
             base.KeyPreview = true;
         }
 
-        public BaseForm1() : this(true)
+        public BaseForm() : this(true)
         {
         }
 
@@ -40,16 +41,26 @@ namespace Net.Landedor.UIManager.Forms.Base
         {
             // The mode is static and is read again here, so it must be the same as when this form
             // loaded. Buttons mode depends on the lists that OnLoad filled.
-            if (((FormDisableMode1 != ParentDisableMode1.None) && !base.DesignMode) && (base.Owner != null))
+            if (((FormDisableMode != ParentDisableMode.None) && !base.DesignMode) && (base.Owner != null))
             {
                 base.Owner.SuspendLayout();
-                if (FormDisableMode1 == ParentDisableMode1.All)
+                if (FormDisableMode == ParentDisableMode.All)
                 {
                     base.Owner.Enabled = true;
                 }
-                else if (FormDisableMode1 == ParentDisableMode1.Buttons)
+                else if (FormDisableMode == ParentDisableMode.Buttons)
                 {
                     this.ReturnEnabled();
+                }
+                else
+                {
+                    // ToRight and GrayOut: the owner comes back, without its gray layer.
+                    base.Owner.Enabled = true;
+                    if (this._grayLayer != null)
+                    {
+                        this._grayLayer.Close();
+                        this._grayLayer = null;
+                    }
                 }
                 base.Owner.ResumeLayout();
             }
@@ -58,10 +69,10 @@ namespace Net.Landedor.UIManager.Forms.Base
         private void BaseForm_Load(object sender, EventArgs e)
         {
             // Every owned form except one named MainForm takes the owner's shared objects, so that
-            // owner must be a BaseForm1 or the cast throws.
+            // owner must be a BaseForm or the cast throws.
             if ((!base.GetType().Name.Equals("MainForm") && !base.DesignMode) && (base.Owner != null))
             {
-                this.AppSharedObjects = ((BaseForm1) base.Owner).AppSharedObjects;
+                this.AppSharedObjects = ((BaseForm) base.Owner).AppSharedObjects;
             }
             if (!base.DesignMode)
             {
@@ -235,6 +246,14 @@ namespace Net.Landedor.UIManager.Forms.Base
             }
         }
 
+        /// <summary>
+        /// Plays the system's notification sound, e.g. before a message that a field is empty.
+        /// </summary>
+        public static void PlayNotifSound()
+        {
+            System.Media.SystemSounds.Asterisk.Play();
+        }
+
         public static void SelectLang(string name)
         {
             bool flag = true;
@@ -286,11 +305,9 @@ namespace Net.Landedor.UIManager.Forms.Base
             return base.IsInputKey(keyData);
         }
 
-        /// <summary>
-        /// The base call is left out, so KeyDown subscribers on this form are not raised.
-        /// </summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            base.OnKeyDown(e);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -298,20 +315,43 @@ namespace Net.Landedor.UIManager.Forms.Base
             // The base call runs the Load handlers, including the key file setup, before the owner
             // is disabled.
             base.OnLoad(e);
-            if (((FormDisableMode1 != ParentDisableMode1.None) && !base.DesignMode) && (base.Owner != null))
+            if (((FormDisableMode != ParentDisableMode.None) && !base.DesignMode) && (base.Owner != null))
             {
                 base.Owner.SuspendLayout();
-                if (FormDisableMode1 == ParentDisableMode1.All)
+                if (FormDisableMode == ParentDisableMode.All)
                 {
                     base.Owner.Enabled = false;
                 }
-                else if (FormDisableMode1 == ParentDisableMode1.Buttons)
+                else if (FormDisableMode == ParentDisableMode.Buttons)
                 {
                     // New lists are created on each load so that only this form's changes are
                     // undone on close.
                     this._cL = new List<Control>();
                     this._cEnL = new List<bool>();
                     this.SetEnabled(false, base.Owner, "Button");
+                }
+                else
+                {
+                    base.Owner.Enabled = false;
+                    if (FormDisableMode == ParentDisableMode.ToRight)
+                    {
+                        // The form stands against the right edge of its owner, vertically centred.
+                        base.StartPosition = FormStartPosition.Manual;
+                        base.Location = new System.Drawing.Point(base.Owner.Right - base.Width, base.Owner.Top + ((base.Owner.Height - base.Height) / 2));
+                    }
+                    else
+                    {
+                        // GrayOut: a half-transparent gray layer covers the owner under this form.
+                        this._grayLayer = new Form();
+                        this._grayLayer.FormBorderStyle = FormBorderStyle.None;
+                        this._grayLayer.ShowInTaskbar = false;
+                        this._grayLayer.StartPosition = FormStartPosition.Manual;
+                        this._grayLayer.BackColor = System.Drawing.Color.Gray;
+                        this._grayLayer.Opacity = 0.5;
+                        this._grayLayer.Bounds = base.Owner.Bounds;
+                        this._grayLayer.Show(base.Owner);
+                        base.Shown += (sender, e) => this.BringToFront();
+                    }
                 }
                 base.Owner.ResumeLayout();
             }
