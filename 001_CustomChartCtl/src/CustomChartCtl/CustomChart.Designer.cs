@@ -945,7 +945,7 @@ namespace CustomChartCtl {
             comboSeriesType.Size = new System.Drawing.Size(75, 60);
             comboSeriesType.ToolTipText = "نوع نمايش گروه مقادير";
             comboSeriesType.Visible = false;
-            comboSeriesType.SelectedIndexChanged += new System.EventHandler(btnPage_Click);
+            comboSeriesType.SelectedIndexChanged += new System.EventHandler(comboSeriesType_SelectedIndexChanged);
             comboSeriesType.Click += new System.EventHandler(comboSeriesType_Click);
             // 
             // btnCloseIE

@@ -820,6 +820,24 @@ namespace CustomChartCtl
             }
         }
 
+        private void DisableToolStrips(Control except)
+        {
+            foreach (Control c in toolStrip1.Controls)
+            {
+                if (c != except)
+                {
+                    c.Enabled = false;
+                }
+            }
+            foreach (Control c in toolStrip2.Controls)
+            {
+                if (c != except)
+                {
+                    c.Enabled = false;
+                }
+            }
+        }
+
         private void btnSettings_Click(object sender, EventArgs e)
         {
             // The button toggles. While the chart is hidden, it disposes the settings form and
@@ -932,19 +950,19 @@ namespace CustomChartCtl
             }
             else if (s == "عادي")
             {
-                this.chart1.YAxis.Scale = Scale.Normal;
+                this.chart1.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Normal;
             }
             else if (s == "طبقه اي")
             {
-                this.chart1.YAxis.Scale = Scale.Stacked;
+                this.chart1.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Stacked;
             }
             else if (s == "زماني")
             {
-                this.chart1.YAxis.Scale = Scale.Time;
+                this.chart1.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Time;
             }
             else if (s == "محدوده اي")
             {
-                this.chart1.YAxis.Scale = Scale.Range;
+                this.chart1.YAxis.Scale = dotnetCHARTING.WinForms.Scale.Range;
             }
             // A text matching no entry leaves the scale unchanged. The chart's scale is read back
             // into _YScale either way.
@@ -1105,7 +1123,7 @@ namespace CustomChartCtl
 
         private void mnuSinglePie_Click(object sender, EventArgs e)
         {
-            this.chart1.Type = dotnetCHARTING.WinForms.ChartType.Pie;
+            this.SetChartType(dotnetCHARTING.WinForms.ChartType.Pie);
             if (bTitlesReplaced)
             {
                 ReplaceAxisTitles(false);
@@ -1115,7 +1133,7 @@ namespace CustomChartCtl
 
         private void mnuMultiPie_Click(object sender, EventArgs e)
         {
-            this.chart1.Type = dotnetCHARTING.WinForms.ChartType.Pies;
+            this.SetChartType(dotnetCHARTING.WinForms.ChartType.Pies);
             if (bTitlesReplaced)
             {
                 ReplaceAxisTitles(false);
@@ -1290,12 +1308,12 @@ namespace CustomChartCtl
                 this.chart1.YAxis.Scale = _YScale;
                 // Only Stacked and Normal have entries in comboYScale. Selecting one raises the
                 // combo's handler, which applies the scale to the chart again.
-                if (_YScale == Scale.Stacked)
+                if (_YScale == dotnetCHARTING.WinForms.Scale.Stacked)
                 {
                     int sel = comboYScale.Items.IndexOf("طبقه اي");
                     comboYScale.SelectedIndex = sel;
                 }
-                else if (_YScale == Scale.Normal)
+                else if (_YScale == dotnetCHARTING.WinForms.Scale.Normal)
                 {
                     int sel = comboYScale.Items.IndexOf("عادي");
                     comboYScale.SelectedIndex = sel;
@@ -1792,6 +1810,8 @@ namespace CustomChartCtl
                 DataColumn dc0 = dt.Columns[c];
                 dt.Columns.Remove(dc0);
             }
+            // Each copy joins _DataSet, which needs distinct table names.
+            dt.TableName = ColumnName;
 
             return dt;
         }
@@ -1966,7 +1986,7 @@ namespace CustomChartCtl
             root[StLineWidth].InnerText = txtLineWidth.Text;
             root[StAnnot].InnerText = ShowAnnotations.ToString();
             root[StValues].InnerText = ShowValues.ToString();
-            root[StShadowEffect].InnerText = this.chart1.ShadingEffectMode.ToString();
+            root[StShadowEffect].InnerText = this.chart1.ShadingEffect ? this.chart1.ShadingEffectMode.ToString() : "";
             root[StUse3D].InnerText = this.chart1.Use3D.ToString();            
             // ChartType and SeriesType come from the fields set by SetChartType and SetSeriesType,
             // not from chart1.
