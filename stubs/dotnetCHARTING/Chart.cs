@@ -127,8 +127,9 @@ namespace dotnetCHARTING.WinForms
             // 3D: the full chart, then the shapes alone darkened at a growing offset, the shapes
             // again in front, and the labels on top.
             using (Bitmap full = Layer(master, rect, 0, ChartArea.Background.Color))
-            using (Bitmap shapes = Layer(master, rect, 1, Color.Transparent))
             using (Bitmap labels = Layer(master, rect, 2, Color.Empty))
+            using (Bitmap shapes = Layer(master, rect, 1, Color.Transparent))
+            using (Bitmap sides = Layer(master, rect, 3, Color.Transparent))
             using (ImageAttributes dark = new ImageAttributes())
             {
                 dark.SetColorMatrix(new ColorMatrix(new float[][] {
@@ -137,7 +138,7 @@ namespace dotnetCHARTING.WinForms
                 g.DrawImage(full, rect);
                 for (int k = Depth; k > 0; k--)
                 {
-                    g.DrawImage(shapes, new Rectangle(rect.X + k, rect.Y - k, rect.Width, rect.Height),
+                    g.DrawImage(sides, new Rectangle(rect.X + k, rect.Y - k, rect.Width, rect.Height),
                         0, 0, rect.Width, rect.Height, GraphicsUnit.Pixel, dark);
                 }
                 g.DrawImage(shapes, rect);
@@ -145,7 +146,8 @@ namespace dotnetCHARTING.WinForms
             }
         }
 
-        // kind 0: everything; 1: the curves alone; 2: the text objects alone.
+        // kind 0: everything; 1: the curves alone; 2: the text objects alone; 3: the curves without
+        // their outlines.
         private Bitmap Layer(MasterPane master, Rectangle rect, int kind, Color hole)
         {
             Bitmap bmp = new Bitmap(rect.Width, rect.Height);
@@ -168,10 +170,14 @@ namespace dotnetCHARTING.WinForms
                         p.YAxis.IsVisible = false;
                         p.XAxis.MajorGrid.IsVisible = false;
                         p.YAxis.MajorGrid.IsVisible = false;
-                        p.GraphObjList.RemoveAll(o => kind == 1 || !(o is TextObj));
+                        p.GraphObjList.RemoveAll(o => kind != 2 || !(o is TextObj));
                         foreach (CurveItem c in p.CurveList)
                         {
-                            c.IsVisible = kind == 1;
+                            c.IsVisible = kind != 2;
+                            if (kind == 3 && c is BarItem)
+                            {
+                                ((BarItem)c).Bar.Border.IsVisible = false;
+                            }
                             if (c is PieItem)
                             {
                                 ((PieItem)c).LabelType = PieLabelType.None;
@@ -327,6 +333,9 @@ namespace dotnetCHARTING.WinForms
             cat.Type = AxisType.Text;
             cat.Scale.TextLabels = names;
             p.BarSettings.Base = horizontal ? BarBase.Y : BarBase.X;
+            p.XAxis.MajorGrid.IsVisible = horizontal;
+            p.YAxis.MajorGrid.IsVisible = !horizontal;
+            p.XAxis.MajorGrid.Color = Color.LightGray;
             if (YAxis.Scale == dotnetCHARTING.WinForms.Scale.Stacked)
             {
                 p.BarSettings.Type = BarType.Stack;
@@ -360,6 +369,10 @@ namespace dotnetCHARTING.WinForms
         private void AddPie(GraphPane p, List<Series> series)
         {
             int n = series.Count == 0 ? 0 : series.Max(s => s.Elements.Count);
+            if (series.Sum(s => s.Elements.Sum(e => e.YValue)) == 0)
+            {
+                return;
+            }
             for (int i = 0; i < n; i++)
             {
                 double v = series.Where(s => i < s.Elements.Count).Sum(s => s.Elements[i].YValue);
@@ -402,7 +415,11 @@ namespace dotnetCHARTING.WinForms
                     }
                 }
             }
+            // Bar centres in ordinal units, placed as ZedGraph clusters them.
             ValueHandler vh = new ValueHandler(p, false);
+            BarSettings bs = p.BarSettings;
+            int nBars = bs.Type == BarType.Cluster ? p.CurveList.Count(c => c.IsBar) : 1;
+            double w = 1.0 / (nBars + (nBars - 1) * bs.MinBarGap + bs.MinClusterGap);
             int bars = 0;
             foreach (CurveItem c in p.CurveList)
             {
@@ -411,7 +428,9 @@ namespace dotnetCHARTING.WinForms
                 {
                     double baseVal, lowVal, hiVal;
                     vh.GetValues(c, i, out baseVal, out lowVal, out hiVal);
-                    double center = c.IsBar ? vh.BarCenterValue(c, c.GetBarWidth(p), i, baseVal, bars) : baseVal;
+                    double center = c.IsBar && nBars > 1
+                        ? baseVal - 0.5 + w * (bs.MinClusterGap / 2 + bars * (1 + bs.MinBarGap) + 0.5)
+                        : baseVal;
                     double x = horizontal ? hiVal : center;
                     double y = horizontal ? center : hiVal;
                     Element el = s.Elements[i];

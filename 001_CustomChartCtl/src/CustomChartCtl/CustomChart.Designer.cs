@@ -350,6 +350,7 @@ namespace CustomChartCtl {
             // 
             txtPage.Name = "txtPage";
             txtPage.Size = new System.Drawing.Size(30, 47);
+            txtPage.TextBox.MinimumSize = new System.Drawing.Size(30, 0);
             txtPage.KeyDown += new System.Windows.Forms.KeyEventHandler(txtPage_KeyDown);
             // 
             // toolStripLabel2
@@ -363,6 +364,7 @@ namespace CustomChartCtl {
             txtTotalPages.Name = "txtTotalPages";
             txtTotalPages.ReadOnly = true;
             txtTotalPages.Size = new System.Drawing.Size(30, 47);
+            txtTotalPages.TextBox.MinimumSize = new System.Drawing.Size(30, 0);
             // 
             // toolStrip1
             // 
@@ -782,6 +784,7 @@ namespace CustomChartCtl {
             // 
             txtNumElm.Name = "txtNumElm";
             txtNumElm.Size = new System.Drawing.Size(50, 60);
+            txtNumElm.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             txtNumElm.ToolTipText = "تعداد عناصر در هر صفحه";
             txtNumElm.KeyDown += new System.Windows.Forms.KeyEventHandler(txtNumElm_KeyDown);
             // 
@@ -925,6 +928,7 @@ namespace CustomChartCtl {
             // 
             txtLineWidth.Name = "txtLineWidth";
             txtLineWidth.Size = new System.Drawing.Size(40, 60);
+            txtLineWidth.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
             txtLineWidth.Text = "1";
             txtLineWidth.ToolTipText = "كلفتي خط";
             txtLineWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(txtLineWidth_KeyDown);
