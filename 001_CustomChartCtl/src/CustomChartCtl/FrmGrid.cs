@@ -52,8 +52,17 @@ namespace CustomChartCtl
             }
             if (!Grid1.IsDisposed)
             {
+                // The grid's empty last row is only added when something was typed into it.
                 Grid1.EndEdit();
-                ((CurrencyManager)Grid1.BindingContext[_DataSource]).EndCurrentEdit();
+                CurrencyManager cm = (CurrencyManager)Grid1.BindingContext[_DataSource];
+                if (Grid1.CurrentRow != null && Grid1.CurrentRow.IsNewRow)
+                {
+                    cm.CancelCurrentEdit();
+                }
+                else
+                {
+                    cm.EndCurrentEdit();
+                }
             }
             _Chart.DataSource = _DataSource;
         }
