@@ -371,6 +371,9 @@ namespace dotnetCHARTING.WinForms
             int n = series.Count == 0 ? 0 : series.Max(s => s.Elements.Count);
             if (series.Sum(s => s.Elements.Sum(e => e.YValue)) == 0)
             {
+                p.XAxis.IsVisible = false;
+                p.YAxis.IsVisible = false;
+                p.Chart.Border.IsVisible = false;
                 return;
             }
             for (int i = 0; i < n; i++)

@@ -292,6 +292,8 @@ namespace CustomChartCtl.Tests
             grid.CurrentCell = grid.Rows[11].Cells[1];
             grid.BeginEdit(true);
             grid.EditingControl.Text = "5000";
+            // Return moves on to the grid's empty last row, which adds no row to the chart.
+            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
             Click("btnGrid");
             Assert.True(chart1.Visible);
             Assert.Equal(5000, Values(1)[11]);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CustomChartCtl
@@ -52,17 +53,14 @@ namespace CustomChartCtl
             }
             if (!Grid1.IsDisposed)
             {
-                // The grid's empty last row is only added when something was typed into it.
                 Grid1.EndEdit();
-                CurrencyManager cm = (CurrencyManager)Grid1.BindingContext[_DataSource];
-                if (Grid1.CurrentRow != null && Grid1.CurrentRow.IsNewRow)
-                {
-                    cm.CancelCurrentEdit();
-                }
-                else
-                {
-                    cm.EndCurrentEdit();
-                }
+                ((CurrencyManager)Grid1.BindingContext[_DataSource]).EndCurrentEdit();
+            }
+            // A row with no value at all is the grid's empty last row: Mono's grid adds it to the
+            // table as soon as it is entered.
+            foreach (DataRow dr in _DataSource.Select().Where(r => r.ItemArray.All(v => v == DBNull.Value)).ToArray())
+            {
+                _DataSource.Rows.Remove(dr);
             }
             _Chart.DataSource = _DataSource;
         }
