@@ -396,8 +396,8 @@ namespace CompressDataNew
 
         private void btnArzBarabari_Click(object sender, EventArgs e)
         {
-            // The calculation only runs while this flag is true. Nothing in this file sets it, so
-            // it stays false unless other code sets it.
+            // The calculation only runs while this flag is true; it is cleared only while a
+            // stored row is being loaded.
             if (_isActiveCalculateMoadelRiali == false)
                 return;
 
