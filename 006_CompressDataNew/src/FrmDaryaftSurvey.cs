@@ -667,7 +667,7 @@ namespace CompressDataNew
                             // نرخ برابری ارز مبلغ خالص
                             strErrorGet = FullMethod.ArzBarabari(item["ArzBarabari_Khales"].ToString(), "نرخ برابری ارز مبلغ خالص");
                             if (strErrorGet == string.Empty)
-                                daryaftDetail.ArzBarabari_NaKhales = decimal.Parse(item["ArzBarabari_NaKhales"].ToString());
+                                daryaftDetail.ArzBarabari_Khales = decimal.Parse(item["ArzBarabari_Khales"].ToString());
                             else error += strErrorGet + ",";
 
                             // نرخ برابری ارز کسورات

@@ -453,7 +453,7 @@ namespace CompressDataNew
 
                                     result = FullMethod.ArzBarabari(row["ArzBarabari_MaliatMaksoore"].ToString(), "نرخ برابری ارز مالیات مکسوره");
                                     if (result == string.Empty)
-                                        item.ArzBarabari_MaliatMaksoore = string.IsNullOrEmpty(row["ArzBarabari_MaliatMaksoore"].ToString()) ? (decimal?)null : decimal.Parse(row["ArzBarabari_Price"].ToString());
+                                        item.ArzBarabari_MaliatMaksoore = string.IsNullOrEmpty(row["ArzBarabari_MaliatMaksoore"].ToString()) ? (decimal?)null : decimal.Parse(row["ArzBarabari_MaliatMaksoore"].ToString());
                                     else
                                         Des += result + ",";
 
@@ -483,7 +483,7 @@ namespace CompressDataNew
                                     if (string.IsNullOrEmpty(row["MoadelRialiTakhfifPrice"].ToString()) || result != string.Empty)
                                         Des += (result != string.Empty) ? result : "فیلد معادل ریالی مبلغ تخفیف در بخش مبالغ ارزی فاقد مقدار معتبر می باشد,";
                                     else
-                                        item.ModelRialiPrice = decimal.Parse(row["MoadelRialiTakhfifPrice"].ToString());
+                                        item.MoadelRialiTakhfifPrice = decimal.Parse(row["MoadelRialiTakhfifPrice"].ToString());
 
 
                                     result = FullMethod.ArzBarabari(row["ArzBarabari_MaliatArzeshAfzoodeh"].ToString(), "نرخ برابری ارز مالیات");
@@ -979,7 +979,7 @@ namespace CompressDataNew
 
                                     result = FullMethod.ArzBarabari(row["ArzBarabari_MaliatMaksoore"].ToString(), "نرخ برابری ارز مالیات مکسوره");
                                     if (result == string.Empty)
-                                        item.ArzBarabari_MaliatMaksoore = string.IsNullOrEmpty(row["ArzBarabari_MaliatMaksoore"].ToString()) ? (decimal?)null : decimal.Parse(row["ArzBarabari_Price"].ToString());
+                                        item.ArzBarabari_MaliatMaksoore = string.IsNullOrEmpty(row["ArzBarabari_MaliatMaksoore"].ToString()) ? (decimal?)null : decimal.Parse(row["ArzBarabari_MaliatMaksoore"].ToString());
                                     else
                                         Des += result + ",";
 
