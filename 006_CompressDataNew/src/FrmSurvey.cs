@@ -672,8 +672,9 @@ namespace CompressDataNew
         protected string Arz(DataRow row, string[] required, string[,] prices, string[,] rates, string incomplete, string ratePrefix, string suffix, bool allAvarez = false)
         {
             // The VAT levy fields count only in the periods that have the levy, unless the form
-            // asks for them always (allAvarez).
-            Func<string, bool> skip = column => !VisibleAvarez && !allAvarez && column.Contains("AvarezArzeshAfzoodeh");
+            // asks for them always (allAvarez); an empty column name stands for a field the row's
+            // kind does not have.
+            Func<string, bool> skip = column => column == "" || !VisibleAvarez && !allAvarez && column.Contains("AvarezArzeshAfzoodeh");
             foreach (var column in required)
                 if (!skip(column) && (V(row, column) == "" || V(row, column) == "0" && column.EndsWith("ArzType")))
                     return M(incomplete);
