@@ -627,39 +627,48 @@ namespace CompressDataNew
         }
 
         /// <summary>
-        /// The national code and economic number of a party: at least one of them; a foreign
-        /// party's national code is its foreign-national number and it has no economic number; a
-        /// person's code has 10 digits, a company's 11; neither may be on the forbidden lists.
+        /// The national code and economic number of a party whose type (1 a person) and
+        /// nationality (2 foreign) columns hold the entry form's index plus one: at least one of
+        /// them; a foreign party's national code is its foreign-national number and it has no
+        /// economic number; a person's code has 10 digits, a company's 11; where the form asks
+        /// (forbidden), neither may be on the forbidden lists. titr names the party in the
+        /// messages, foreignTitle in the one about a foreign party's economic number.
         /// </summary>
-        protected static string Codes(DataRow row, string nationalCode, string economicNo, bool person, bool foreign, string lastName, string titr)
+        protected static string Codes(DataRow row, string prefix, string titr, string foreignTitle, bool forbidden)
         {
-            var code = V(row, nationalCode);
-            var eco = V(row, economicNo);
-            var zan = person ? "کد " : "شناسه ";
+            int typeCode;
+            int.TryParse(V(row, prefix + "TypeCode"), out typeCode);
+            var foreign = V(row, prefix + "Tabeiat") == "2";
+            var code = V(row, prefix + "NationalCode");
+            var eco = V(row, prefix + "EconomicNO");
+            var zan = typeCode == 1 ? "کد " : "شناسه ";
+            var t = titr == "" ? "" : " " + titr;
+            var faragir = "شماره فراگیر اتباع خارجی" + (titr == "" ? "" : " (" + titr + ")") + " معتبر نیست";
             if (code == "" && eco == "")
-                return M(foreign ? "شماره فراگیر اتباع خارجی (" + titr + ") معتبر نیست" : zan + "ملی و کد اقتصادی " + titr + " معتبر نیست");
+                return M(foreign ? faragir : zan + "ملی و کد اقتصادی" + t + " معتبر نیست");
             var error = "";
             if (code != "")
             {
                 if (foreign)
                 {
                     if (!FullMethod.VerifyPCode(code))
-                        error += M("شماره فراگیر اتباع خارجی (" + titr + ") معتبر نیست");
+                        error += M(faragir);
                 }
-                else if (person ? !FullMethod.isValidateNationalCode10digits(code) : !FullMethod.isValidateNationalCode11digits(code))
-                    error += M(zan + " ملی " + titr + " معتبر نیست");
-                else
+                else if (typeCode == 1 ? !FullMethod.isValidateNationalCode10digits(code) : !FullMethod.isValidateNationalCode11digits(code))
+                    error += M(zan + " ملی" + t + " معتبر نیست");
+                else if (forbidden)
                     error += M(FullMethod.CheckForbiddenNationalCode(code));
             }
             if (eco != "")
             {
                 if (foreign)
-                    error += M(titr + " خارجی است و اعلام کداقتصادی نیاز نیست");
+                    error += M(foreignTitle + " خارجی است و اعلام کداقتصادی نیاز نیست");
                 else
                 {
-                    error += M(FullMethod.CheckForbiddenEconomic(eco));
-                    if (!FullMethod.isValidateTIN(eco, person ? 0 : 1, V(row, lastName)))
-                        error += M(" کداقتصادی " + titr + " معتبر نیست");
+                    if (forbidden)
+                        error += M(FullMethod.CheckForbiddenEconomic(eco));
+                    if (!FullMethod.isValidateTIN(eco, typeCode - 1, V(row, prefix + "LastNameSherkatName")))
+                        error += M(" کداقتصادی" + t + " معتبر نیست");
                 }
             }
             return error;
