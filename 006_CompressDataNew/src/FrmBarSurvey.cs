@@ -43,27 +43,6 @@ namespace CompressDataNew
             return new BarDetailError { DecError = error, Radif = row["Radif"], G_LastNameSherkatName = row["G_LastNameSherkatName"], F_LastNameSherkatName = row["F_LastNameSherkatName"], Price = row["Price"], Com_Price = row["Arz_Price"] };
         }
 
-        /// <summary>
-        /// The currency amounts of one section (the waybill "B_" or the commission ""), in every
-        /// period with the VAT levy.
-        /// </summary>
-        private string Section(DataRow row, string p, string prices, string incomplete, string suffix)
-        {
-            if (V(row, p + "ArzType") == "")
-                return "";
-            return Arz(row,
-                new[] { p + "ArzType", p + "Arz_Price", p + "Arz_MaliatArzeshAfzoodeh", p + "Arz_AvarezArzeshAfzoodeh", p + "Arz_SayerAvarez", p + "Arz_TakhfifPrice", p + "ArzBarabari_Price", p + "ArzBarabari_MaliatArzeshAfzoodeh", p + "ArzBarabari_AvarezArzeshAfzoodeh", p + "ArzBarabari_SayerAvarez", p + "ArzBarabari_TakhfifPrice" },
-                new[,] { { prices + "Price", p == "" ? "کارمزد/کمیسیون دریافتی" : "کرایه حمل" }, { prices + "MaliatArzeshAfzoodeh", "مالیات ارزش افزوده" }, { prices + "AvarezArzeshAfzoodeh", "عوارض ارزش افزوده" }, { prices + "SayerAvarez", "سایر عوارض" }, { prices + "TakhfifPrice", "تخفیف" } },
-                new[,] { { p + "ArzBarabari_Price", p == "" ? "کارمزد/کمیسیون دریافتی" : "کرایه حمل" }, { p + "ArzBarabari_MaliatArzeshAfzoodeh", "مالیات ارزش افزوده" }, { p + "ArzBarabari_AvarezArzeshAfzoodeh", "عوارض ارزش افزوده" }, { p + "ArzBarabari_SayerAvarez", "سایر عوارض" }, { p + "ArzBarabari_TakhfifPrice", "تخفیف" } },
-                incomplete, "", suffix, true);
-        }
-
-        /// <summary>Discount, VAT and duties of one section against its amount.</summary>
-        private static string Vat(DataRow row, string p, string title)
-        {
-            return M(FullMethod.CheckPrice_VAT(V(row, p + "TakhfifPrice"), V(row, p + "Price"), V(row, p + "MaliatArzeshAfzoodeh"), V(row, p + "AvarezArzeshAfzoodeh"), V(row, p + "SayerAvarez"), title));
-        }
-
         protected override string CheckRow(DataRow row)
         {
             var error = "";
@@ -87,8 +66,8 @@ namespace CompressDataNew
             error += City(row, "G_StateCode", "G_CityCode", "لطفا شهر گیرنده را مشخص نمایید");
 
             // The form checks the waybill's rial boxes and the commission's currency boxes here.
-            error += Section(row, "B_", "B_", "اطلاعات ارزی بخش اطلاعات بارنامه را کامل نمایید", " بخش اطلاعات بارنامه ");
-            error += Section(row, "", "Arz_", "اطلاعات ارزی بخش حمل کالا را کامل نمایید", " بخش کارمزد(کمیسیون)حمل کالا ");
+            error += Section(row, "B_", "B_", "کرایه حمل", "اطلاعات ارزی بخش اطلاعات بارنامه را کامل نمایید", "", " بخش اطلاعات بارنامه ");
+            error += Section(row, "", "Arz_", "کارمزد/کمیسیون دریافتی", "اطلاعات ارزی بخش حمل کالا را کامل نمایید", "", " بخش کارمزد(کمیسیون)حمل کالا ");
             error += Vat(row, "B_", "ریالی بخش بارنامه ");
             error += Vat(row, "B_Arz_", "ارزی بخش بارنامه ");
             error += Vat(row, "", "ریالی بخش حمل ");

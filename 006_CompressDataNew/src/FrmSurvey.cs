@@ -632,7 +632,8 @@ namespace CompressDataNew
         /// them; a foreign party's national code is its foreign-national number and it has no
         /// economic number; a person's code has 10 digits, a company's 11; where the form asks
         /// (forbidden), neither may be on the forbidden lists. titr names the party in the
-        /// messages, foreignTitle in the one about a foreign party's economic number.
+        /// messages (put in brackets after the foreign-national number unless it has its own),
+        /// foreignTitle in the one about a foreign party's economic number.
         /// </summary>
         protected static string Codes(DataRow row, string prefix, string titr, string foreignTitle, bool forbidden)
         {
@@ -643,7 +644,7 @@ namespace CompressDataNew
             var eco = V(row, prefix + "EconomicNO");
             var zan = typeCode == 1 ? "کد " : "شناسه ";
             var t = titr == "" ? "" : " " + titr;
-            var faragir = "شماره فراگیر اتباع خارجی" + (titr == "" ? "" : " (" + titr + ")") + " معتبر نیست";
+            var faragir = "شماره فراگیر اتباع خارجی" + (titr == "" ? "" : titr.StartsWith("(") ? t : " (" + titr + ")") + " معتبر نیست";
             if (code == "" && eco == "")
                 return M(foreign ? faragir : zan + "ملی و کد اقتصادی" + t + " معتبر نیست");
             var error = "";
@@ -697,6 +698,28 @@ namespace CompressDataNew
                 if (!skip(rates[i, 0]))
                     error += FullMethod.Check_ArzBarabari(V(row, rates[i, 0]), rates[i, 1]);
             return error.Trim().Length > 0 ? M(ratePrefix + error + suffix) : "";
+        }
+
+        /// <summary>
+        /// The currency amounts of one section of two-section rows (Bar, Mosafer): p is the
+        /// section's column prefix, prices the prefix of the amounts the form checks, title the
+        /// section's amount; every period checks the VAT levy here.
+        /// </summary>
+        protected string Section(DataRow row, string p, string prices, string title, string incomplete, string ratePrefix, string suffix)
+        {
+            if (V(row, p + "ArzType") == "")
+                return "";
+            return Arz(row,
+                new[] { p + "ArzType", p + "Arz_Price", p + "Arz_MaliatArzeshAfzoodeh", p + "Arz_AvarezArzeshAfzoodeh", p + "Arz_SayerAvarez", p + "Arz_TakhfifPrice", p + "ArzBarabari_Price", p + "ArzBarabari_MaliatArzeshAfzoodeh", p + "ArzBarabari_AvarezArzeshAfzoodeh", p + "ArzBarabari_SayerAvarez", p + "ArzBarabari_TakhfifPrice" },
+                new[,] { { prices + "Price", title }, { prices + "MaliatArzeshAfzoodeh", "مالیات ارزش افزوده" }, { prices + "AvarezArzeshAfzoodeh", "عوارض ارزش افزوده" }, { prices + "SayerAvarez", "سایر عوارض" }, { prices + "TakhfifPrice", "تخفیف" } },
+                new[,] { { p + "ArzBarabari_Price", title }, { p + "ArzBarabari_MaliatArzeshAfzoodeh", "مالیات ارزش افزوده" }, { p + "ArzBarabari_AvarezArzeshAfzoodeh", "عوارض ارزش افزوده" }, { p + "ArzBarabari_SayerAvarez", "سایر عوارض" }, { p + "ArzBarabari_TakhfifPrice", "تخفیف" } },
+                incomplete, ratePrefix, suffix, true);
+        }
+
+        /// <summary>Discount, VAT and duties of one section (column prefix p) against its amount.</summary>
+        protected static string Vat(DataRow row, string p, string title)
+        {
+            return M(FullMethod.CheckPrice_VAT(V(row, p + "TakhfifPrice"), V(row, p + "Price"), V(row, p + "MaliatArzeshAfzoodeh"), V(row, p + "AvarezArzeshAfzoodeh"), V(row, p + "SayerAvarez"), title));
         }
 
         /// <summary>
