@@ -639,7 +639,8 @@ namespace CompressDataNew
         {
             int typeCode;
             int.TryParse(V(row, prefix + "TypeCode"), out typeCode);
-            var foreign = V(row, prefix + "Tabeiat") == "2";
+            // A party without a nationality column (an insurance agency) is Iranian.
+            var foreign = row.Table.Columns.Contains(prefix + "Tabeiat") && V(row, prefix + "Tabeiat") == "2";
             var code = V(row, prefix + "NationalCode");
             var eco = V(row, prefix + "EconomicNO");
             var zan = typeCode == 1 ? "کد " : "شناسه ";
@@ -677,9 +678,10 @@ namespace CompressDataNew
 
         /// <summary>
         /// A currency row: every listed field filled, then each currency amount and each exchange
-        /// rate checked. The columns come as (column, title) pairs.
+        /// rate checked. The columns come as (column, title) pairs; the rates' message may end
+        /// otherwise than the amounts' (rateSuffix).
         /// </summary>
-        protected string Arz(DataRow row, string[] required, string[,] prices, string[,] rates, string incomplete, string ratePrefix, string suffix, bool allAvarez = false)
+        protected string Arz(DataRow row, string[] required, string[,] prices, string[,] rates, string incomplete, string ratePrefix, string suffix, bool allAvarez = false, string rateSuffix = null)
         {
             // The VAT levy fields count only in the periods that have the levy, unless the form
             // asks for them always (allAvarez); an empty column name stands for a field the row's
@@ -697,7 +699,7 @@ namespace CompressDataNew
             for (int i = 0; i < rates.GetLength(0); i++)
                 if (!skip(rates[i, 0]))
                     error += FullMethod.Check_ArzBarabari(V(row, rates[i, 0]), rates[i, 1]);
-            return error.Trim().Length > 0 ? M(ratePrefix + error + suffix) : "";
+            return error.Trim().Length > 0 ? M(ratePrefix + error + (rateSuffix ?? suffix)) : "";
         }
 
         /// <summary>
