@@ -97,32 +97,13 @@ namespace CompressDataNew
             // The codes are not checked in sarjam mode; with none given only seller kind 5 fails.
             if (!sarjam)
             {
-                var code = V(row, "ForoushandeNationalCode");
-                var eco = V(row, "ForoushandeEconomicNO");
-                var zan = person ? "کد " : "شناسه ";
-                if (code == "" && eco == "")
+                if (V(row, "ForoushandeNationalCode") == "" && V(row, "ForoushandeEconomicNO") == "")
                 {
                     if (type1 == "5")
-                        error += M(zan + "ملی و کد اقتصادی معتبر نیست");
+                        error += M((person ? "کد " : "شناسه ") + "ملی و کد اقتصادی معتبر نیست");
                 }
                 else
-                {
-                    if (code != "")
-                    {
-                        if (person && !FullMethod.isValidateNationalCode10digits(code) || V(row, "HCForoushandeTypeCode") == "2" && !FullMethod.isValidateNationalCode11digits(code))
-                            error += M(zan + " ملی معتبر نیست");
-                        else
-                            error += M(FullMethod.CheckForbiddenNationalCode(code));
-                    }
-                    if (eco != "")
-                    {
-                        error += M(FullMethod.CheckForbiddenEconomic(eco));
-                        int typeCode;
-                        int.TryParse(V(row, "HCForoushandeTypeCode"), out typeCode);
-                        if (!FullMethod.isValidateTIN(eco, typeCode - 1, V(row, "ForoushandeLastNameSherkatName")))
-                            error += M(" کداقتصادی معتبر نیست");
-                    }
-                }
+                    error += IndexCodes(row, "ForoushandeNationalCode", "ForoushandeEconomicNO", "HCForoushandeTypeCode", "ForoushandeLastNameSherkatName");
             }
             return error;
         }

@@ -677,6 +677,37 @@ namespace CompressDataNew
         }
 
         /// <summary>
+        /// The national code and economic number of a party whose type column holds the entry
+        /// form's index (1 a person with a 10-digit code, 2 a company with an 11-digit id), as
+        /// KharidEn and HagholAmalEn check them: each one given is valid and not on the forbidden
+        /// lists.
+        /// </summary>
+        protected static string IndexCodes(DataRow row, string nationalCode, string economicNo, string typeCode, string lastName)
+        {
+            var code = V(row, nationalCode);
+            var eco = V(row, economicNo);
+            var type = V(row, typeCode);
+            var zan = type == "1" ? "کد " : "شناسه ";
+            var error = "";
+            if (code != "")
+            {
+                if (type == "1" && !FullMethod.isValidateNationalCode10digits(code) || type == "2" && !FullMethod.isValidateNationalCode11digits(code))
+                    error += M(zan + " ملی معتبر نیست");
+                else
+                    error += M(FullMethod.CheckForbiddenNationalCode(code));
+            }
+            if (eco != "")
+            {
+                error += M(FullMethod.CheckForbiddenEconomic(eco));
+                int typeIndex;
+                int.TryParse(type, out typeIndex);
+                if (!FullMethod.isValidateTIN(eco, typeIndex - 1, V(row, lastName)))
+                    error += M(" کداقتصادی معتبر نیست");
+            }
+            return error;
+        }
+
+        /// <summary>
         /// A currency row: every listed field filled, then each currency amount and each exchange
         /// rate checked. The columns come as (column, title) pairs; the rates' message may end
         /// otherwise than the amounts' (rateSuffix).
@@ -747,11 +778,11 @@ namespace CompressDataNew
         }
 
         /// <summary>The accounting document: digits only, a Shamsi date.</summary>
-        protected static string Sanad(DataRow row, string number, string date)
+        protected static string Sanad(DataRow row, string number, string date, string title = "شماره سند")
         {
             var error = "";
             if (V(row, number) != "" && !FullMethod.IsDigitsOnly(V(row, number)))
-                error += M("مقدار وارد شده برای شماره سند نمی تواند مقدار غیر عددی دریافت نماید.");
+                error += M("مقدار وارد شده برای " + title + " نمی تواند مقدار غیر عددی دریافت نماید.");
             if (V(row, date) != "" && FullMethod.FormatShamsi(V(row, date)) == "false")
                 error += M("تاریخ وارد شده به عنوان تاریخ سند حسابداری طبق فرمت صحیح تاریخ شمسی(مثال: 1396/01/01) نمیباشد");
             return error;
