@@ -406,11 +406,20 @@ namespace CompressDataNew
 
         /// <summary>
         /// Sum of a rial column and its rial-equivalent column over the normal (bargasht false) or
-        /// the returned (true) rows.
+        /// the returned (true) rows. In a table without BargashtType (Saderat, Varedat, Ejare,
+        /// Bar, Mosafer) every row is a normal one, summed from the whole table read.
         /// </summary>
         protected decimal Sum(string column, string moadelRiali, bool bargasht)
         {
-            return FullMethod.Mohasebat(Table + "_Detail", column, bargasht) + (moadelRiali == "" ? 0 : FullMethod.Mohasebat(Table + "_Detail", moadelRiali, bargasht));
+            if (Data2.Columns.Contains("BargashtType"))
+                return FullMethod.Mohasebat(Table + "_Detail", column, bargasht) + (moadelRiali == "" ? 0 : FullMethod.Mohasebat(Table + "_Detail", moadelRiali, bargasht));
+            decimal sum = 0, value;
+            if (!bargasht)
+                foreach (DataRow row in Data2.Rows)
+                    foreach (var c in new[] { column, moadelRiali })
+                        if (c != "" && decimal.TryParse(V(row, c), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value))
+                            sum += value;
+            return sum;
         }
 
         private void SetDataDetailToGrid()
