@@ -38,6 +38,11 @@ namespace CompressDataNew
             get { return FrmEjareSurvey.EjareData2; }
         }
 
+        protected override bool Khales
+        {
+            get { return true; }
+        }
+
         /// <summary>
         /// T_ is the other party of the lease and Melk_ the property.
         /// </summary>

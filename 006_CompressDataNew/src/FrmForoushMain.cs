@@ -308,7 +308,7 @@ namespace CompressDataNew
             this.lblMMB.Location = new Point(78, 128);
             this.lblMMB.Name = "lblMMB";
             this.lblMMB.RightToLeft = RightToLeft.No;
-            this.lblMMB.Size = new Size(133, 14);
+            this.lblMMB.Size = new Size(133, 16);
             this.lblMMB.TabIndex = 87;
             this.lblMMB.Text = "_";
             this.lblMMB.TextAlign = ContentAlignment.MiddleRight;
@@ -321,7 +321,7 @@ namespace CompressDataNew
             this.lblAB.Location = new Point(78, 102);
             this.lblAB.Name = "lblAB";
             this.lblAB.RightToLeft = RightToLeft.No;
-            this.lblAB.Size = new Size(133, 14);
+            this.lblAB.Size = new Size(133, 16);
             this.lblAB.TabIndex = 86;
             this.lblAB.Text = "_";
             this.lblAB.TextAlign = ContentAlignment.MiddleRight;
@@ -333,7 +333,7 @@ namespace CompressDataNew
             this.lblAAB.Location = new Point(78, 80);
             this.lblAAB.Name = "lblAAB";
             this.lblAAB.RightToLeft = RightToLeft.No;
-            this.lblAAB.Size = new Size(133, 14);
+            this.lblAAB.Size = new Size(133, 16);
             this.lblAAB.TabIndex = 85;
             this.lblAAB.Text = "_";
             this.lblAAB.TextAlign = ContentAlignment.MiddleRight;
@@ -345,7 +345,7 @@ namespace CompressDataNew
             this.lblMB.Location = new Point(78, 58);
             this.lblMB.Name = "lblMB";
             this.lblMB.RightToLeft = RightToLeft.No;
-            this.lblMB.Size = new Size(133, 14);
+            this.lblMB.Size = new Size(133, 16);
             this.lblMB.TabIndex = 84;
             this.lblMB.Text = "_";
             this.lblMB.TextAlign = ContentAlignment.MiddleRight;
@@ -357,7 +357,7 @@ namespace CompressDataNew
             this.lblMM.Location = new Point(78, 36);
             this.lblMM.Name = "lblMM";
             this.lblMM.RightToLeft = RightToLeft.No;
-            this.lblMM.Size = new Size(133, 14);
+            this.lblMM.Size = new Size(133, 16);
             this.lblMM.TabIndex = 83;
             this.lblMM.Text = "_";
             this.lblMM.TextAlign = ContentAlignment.MiddleRight;
@@ -370,7 +370,7 @@ namespace CompressDataNew
             this.lblASH.Location = new Point(80, 151);
             this.lblASH.Name = "lblASH";
             this.lblASH.RightToLeft = RightToLeft.No;
-            this.lblASH.Size = new Size(131, 14);
+            this.lblASH.Size = new Size(131, 16);
             this.lblASH.TabIndex = 82;
             this.lblASH.Text = "_";
             this.lblASH.TextAlign = ContentAlignment.MiddleRight;
@@ -382,7 +382,7 @@ namespace CompressDataNew
             this.lblMAA.Location = new Point(362, 151);
             this.lblMAA.Name = "lblMAA";
             this.lblMAA.RightToLeft = RightToLeft.No;
-            this.lblMAA.Size = new Size(131, 14);
+            this.lblMAA.Size = new Size(131, 16);
             this.lblMAA.TabIndex = 81;
             this.lblMAA.Text = "_";
             this.lblMAA.TextAlign = ContentAlignment.MiddleRight;
@@ -394,7 +394,7 @@ namespace CompressDataNew
             this.lblMablagh.Location = new Point(362, 128);
             this.lblMablagh.Name = "lblMablagh";
             this.lblMablagh.RightToLeft = RightToLeft.No;
-            this.lblMablagh.Size = new Size(131, 14);
+            this.lblMablagh.Size = new Size(131, 16);
             this.lblMablagh.TabIndex = 80;
             this.lblMablagh.Text = "_";
             this.lblMablagh.TextAlign = ContentAlignment.MiddleRight;
@@ -506,7 +506,7 @@ namespace CompressDataNew
             this.lblTedad.Location = new Point(365, 101);
             this.lblTedad.Name = "lblTedad";
             this.lblTedad.RightToLeft = RightToLeft.No;
-            this.lblTedad.Size = new Size(128, 14);
+            this.lblTedad.Size = new Size(128, 16);
             this.lblTedad.TabIndex = 70;
             this.lblTedad.Text = "_";
             this.lblTedad.TextAlign = ContentAlignment.MiddleRight;
@@ -529,7 +529,7 @@ namespace CompressDataNew
             this.lblM.Location = new Point(351, 79);
             this.lblM.Name = "lblM";
             this.lblM.RightToLeft = RightToLeft.No;
-            this.lblM.Size = new Size(142, 14);
+            this.lblM.Size = new Size(142, 16);
             this.lblM.TabIndex = 68;
             this.lblM.Text = "_";
             this.lblM.TextAlign = ContentAlignment.MiddleRight;
@@ -541,7 +541,7 @@ namespace CompressDataNew
             this.lbly.Location = new Point(351, 58);
             this.lbly.Name = "lbly";
             this.lbly.RightToLeft = RightToLeft.No;
-            this.lbly.Size = new Size(142, 14);
+            this.lbly.Size = new Size(142, 16);
             this.lbly.TabIndex = 67;
             this.lbly.Text = "_";
             this.lbly.TextAlign = ContentAlignment.MiddleRight;
