@@ -325,6 +325,9 @@ namespace CompressDataNew
             M_ArztxtTakhfifPrice.TextChanged += new System.EventHandler(ArzJam_M);
 
         }
+        /// <summary>
+        /// Id of the record loaded for editing; it is set from cell 1 when a row is clicked.
+        /// </summary>
         int Id = -1;
 
         void dataGridViewX1_CellFormatting(object sender, System.Windows.Forms.DataGridViewCellFormattingEventArgs e)

@@ -7,12 +7,6 @@ namespace CompressDataNew
 {
     public partial class BarEn : Form
     {
-        DataAccess _dataAccess = new DataAccess();
-        /// <summary>
-        /// Id of the record loaded for editing; it is set from cell 1 when a row is clicked.
-        /// </summary>
-        int Id ;
-
         /// <summary>
         /// Handles grid clicks. Column 0 deletes after a confirmation, and any other column loads
         /// the row into the form for editing. Every field is read by its fixed cell position, 1 to
@@ -217,78 +211,5 @@ namespace CompressDataNew
         }
       
        
-        private DevComponents.DotNetBar.ButtonX buttonX1;
-        private System.Windows.Forms.ComboBox F_StateCode;
-        private System.Windows.Forms.ComboBox F_CityCode;
-        private System.Windows.Forms.ComboBox F_TypeCode;
-        private DevComponents.DotNetBar.Controls.TextBoxX F_Address;
-        private DevComponents.DotNetBar.Controls.TextBoxX F_Name;
-        private DevComponents.DotNetBar.Controls.TextBoxX F_LastNameSherkatName;
-        private M_TextBox F_PostCode;
-        private M_TextBox F_Tell;
-        private M_TextBox F_TellPishCode;
-        private M_TextBox F_NationalCode;
-        private M_TextBox F_EconomicNO;
-        private System.Windows.Forms.ComboBox G_StateCode;
-        private System.Windows.Forms.ComboBox G_CityCode;
-        private System.Windows.Forms.ComboBox G_TypeCode;
-        private DevComponents.DotNetBar.Controls.TextBoxX G_Address;
-        private DevComponents.DotNetBar.Controls.TextBoxX G_Name;
-        private DevComponents.DotNetBar.Controls.TextBoxX G_LastNameSherkatName;
-        private M_TextBox G_PostCode;
-        private M_TextBox G_Tell;
-        private M_TextBox G_TellPishCode;
-        private M_TextBox G_NationalCode;
-        private M_TextBox G_EconomicNO;
-        private System.Windows.Forms.ComboBox comArz_M;
-        private M_TextBox M_ArztxtTakhfifPrice;
-        private M_TextBox M_ArzAvarezArzeshAfzoodeh;
-        private M_TextBox M_ArzMaliatArzeshAfzoodeh;
-        private M_TextBox M_ArzPrice;
-        private M_TextBox M_txtTakhfifPrice;
-        private M_TextBox M_AvarezArzeshAfzoodeh;
-        private M_TextBox M_MaliatArzeshAfzoodeh;
-        private M_TextBox M_Price;
-        private System.Windows.Forms.ComboBox comArzType_M;
-        private System.Windows.Forms.ComboBox G_Tabeiat;
-        private System.Windows.Forms.ComboBox F_Tabeiat;
-        private System.Windows.Forms.ComboBox comArzType_B;
-        private System.Windows.Forms.ComboBox comArz_B;
-        private M_TextBox B_ArztxtTakhfifPrice;
-        private M_TextBox B_ArzAvarezArzeshAfzoodeh;
-        private M_TextBox B_ArzMaliatArzeshAfzoodeh;
-        private M_TextBox B_ArzPrice;
-        private M_TextBox B_txtTakhfifPrice;
-        private M_TextBox B_AvarezArzeshAfzoodeh;
-        private M_TextBox B_MaliatArzeshAfzoodeh;
-        private M_TextBox B_Price;
-        private TextBoxX BarnameTozih;
-        private DataGridViewX dataGridViewX1;
-        private DataGridViewImageColumn Delete;
-        private M_TextBox M_ArzBarabari_SayerAvarez;
-        private M_TextBox M_ArzBarabari_AvarezArzeshAfzoodeh;
-        private M_TextBox M_ArzBarabari_MaliatArzeshAfzoodeh;
-        private M_TextBox M_ArzBarabari_TakhfifPrice;
-        private M_TextBox M_ArzBarabari_Price;
-        private M_TextBox M_SayerAvarez;
-        private M_TextBox M_Arz_SayerAvarez;
-        private M_TextBox B_ArzBarabari_SayerAvarez;
-        private M_TextBox B_ArzBarabari_AvarezArzeshAfzoodeh;
-        private M_TextBox B_ArzBarabari_MaliatArzeshAfzoodeh;
-        private M_TextBox B_ArzBarabari_TakhfifPrice;
-        private M_TextBox B_ArzBarabari_Price;
-        private M_TextBox B_SayerAvarez;
-        private M_TextBox B_Arz_SayerAvarez;
-        private MaskedTextBoxAdv BarnameDate;
-        private M_TextBox BarnameNumber;
-        private System.Windows.Forms.ComboBox H_Tabeiat;
-        private System.Windows.Forms.ComboBox H_TypeCode;
-        private DevComponents.DotNetBar.Controls.TextBoxX H_Name;
-        private DevComponents.DotNetBar.Controls.TextBoxX H_LastNameSherkatName;
-        private M_TextBox H_NationalCode;
-        private M_TextBox H_EconomicNO;
-        private System.Windows.Forms.ComboBox H_Vasile;
-        private M_TextBox VIN;
-        private M_TextBox Pelak;
     }
 }

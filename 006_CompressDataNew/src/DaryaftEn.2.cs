@@ -12,7 +12,6 @@ namespace CompressDataNew
 {
     public partial class DaryaftEn : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer components = null;
 
         int Id = -1;
         MyClass.DataAccess _dataAccess = new MyClass.DataAccess();

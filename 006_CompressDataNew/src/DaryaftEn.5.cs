@@ -5,61 +5,6 @@ using CompressDataNew.MyClass;
 
 namespace CompressDataNew {
     public partial class DaryaftEn : Form {
-        private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
-        private College.M_TextBox GharardadNumber;
-        private College.M_TextBox PostCode;
-        private College.M_TextBox Tell;
-        private College.M_TextBox PerCityCode;
-        private College.M_TextBox NationalCode;
-        private College.M_TextBox EconomicNO;
-        private System.Windows.Forms.ComboBox HCTarafGaradadTypeCode;
-        private System.Windows.Forms.ComboBox CityCode;
-        private System.Windows.Forms.ComboBox StateCode;
-        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv GharardadDate;
-        private DevComponents.DotNetBar.Controls.TextBoxX LastNameSherkatName;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtName;
-        private DevComponents.DotNetBar.Controls.TextBoxX Address;
-        private System.Windows.Forms.ComboBox HCTarafGharardadType1Code;
-        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv SuratVaziatDate;
-        private System.Windows.Forms.ComboBox comArzType;
-        private College.M_TextBox SuratVaziatNumber;
-        private System.Windows.Forms.ComboBox comArz;
-        private System.Windows.Forms.ComboBox ComReportType;
-        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv DaryaftDate;
-        private College.M_TextBox SayerAvarez;
-        private College.M_TextBox txtKhales;
-        private College.M_TextBox MaliatMaksooreh;
-        private College.M_TextBox AvarezArzeshAfzoodeh;
-        private College.M_TextBox MaliatArzeshAfzoodeh;
-        private College.M_TextBox NaKhales;
-        private College.M_TextBox TotalPrice;
-        private College.M_TextBox txtMoadelRiali_NaKhales;
-        private College.M_TextBox txtMoadelRiali_Khales;
-        private College.M_TextBox txtMoadelRiali_MaliatMaksooreh;
-        private College.M_TextBox ArzBarabari_Khales;
-        private College.M_TextBox ArzBarabari_MaliatMaksooreh;
-        private College.M_TextBox ArzBarabari_NaKhales;
-        private College.M_TextBox Arz_SayerAvarez;
-        private College.M_TextBox Arz_TotalPrice;
-        private College.M_TextBox Arz_NaKhales;
-        private College.M_TextBox Arz_MaliatArzeshAfzoodeh;
-        private College.M_TextBox Arz_Khales;
-        private College.M_TextBox Arz_AvarezArzeshAfzoodeh;
-        private College.M_TextBox Arz_MaliatMaksooreh;
-        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv txtSanadDate;
-        private College.M_TextBox txtSanadNO;
-        private DevComponents.DotNetBar.Controls.TextBoxX GharardadSubject;
-        private College.M_TextBox txtMoadelRiali_SayerAvarez;
-        private College.M_TextBox txtMoadelRiali_AvarezArzeshAfzoodeh;
-        private College.M_TextBox txtMoadelRiali_MaliatArzeshAfzoodeh;
-        private College.M_TextBox ArzBarabari_SayerAvarez;
-        private College.M_TextBox ArzBarabari_AvarezArzeshAfzoodeh;
-        private College.M_TextBox ArzBarabari_MaliatArzeshAfzoodeh;
-        private System.Windows.Forms.ComboBox comBargashtType;
-        private System.Windows.Forms.ComboBox TarafGharardadTabeiatStateCode;
-        private System.Windows.Forms.ComboBox GharardadActivityTypeCode;
-        private DataAccess _dataAccess;
-
         /// <summary>
         /// Saves one received-payment row from the form's current values, then reloads the grid,
         /// clears the form and selects the last grid row. Any exception, from parameter building,

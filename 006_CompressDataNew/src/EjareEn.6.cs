@@ -10,58 +10,6 @@ namespace CompressDataNew
 {
     public partial class EjareEn : Form
     {
-        private ComboBox txtSession;
-        private PrivateTextbox txtYear;
-        private ComboBox MozuType;
-        private Panel panelArzType;
-        private ComboBox comArzType;
-        private ComboBox comArz;
-        private GroupBox groupBox_Melk;
-        private ComboBox Melk_StateCode;
-        private ComboBox Melk_CityCode;
-        private DevComponents.DotNetBar.Controls.TextBoxX Melk_Address;
-        private College.M_TextBox BakhshSabti;
-        private College.M_TextBox ShenaseMelk;
-        private College.M_TextBox PelakSabtiFari;
-        private College.M_TextBox PelakSabtiAsli;
-        private ComboBox T_Tabeiat;
-        private Label lblT_Titr;
-        private ComboBox T_StateCode;
-        private ComboBox T_CityCode;
-        private ComboBox T_TypeCode;
-        private DevComponents.DotNetBar.Controls.TextBoxX T_Address;
-        private DevComponents.DotNetBar.Controls.TextBoxX T_Name;
-        private DevComponents.DotNetBar.Controls.TextBoxX T_LastNameSherkatName;
-        private Label T_lblState;
-        private Label T_lblCity;
-        private Label T_lblNationalCode;
-        private College.M_TextBox T_NationalCode;
-        private College.M_TextBox T_EconomicNO;
-        private Label lblTozih;
-        private ComboBox EjariType;
-        private ComboBox TarafeGharardadType;
-        private College.M_TextBox Tozih;
-        private Panel panelRiali;
-        private Label lblPrice;
-        private Panel panelArz;
-        private College.M_TextBox Arz_NaKhales;
-        private Button btnArzBarabari;
-        private College.M_TextBox ArzBarabari_NaKhales;
-        private College.M_TextBox txtModelRialiNaKhales;
-        private College.M_TextBox txt_Maliat;
-        private College.M_TextBox txt_Avarez;
-        private College.M_TextBox txt_ArzAvarez;
-        private College.M_TextBox txt_ArzMaliat;
-        private Panel panelNoeEstefade;
-        private ComboBox KarbariType;
-        private Panel panelVasile;
-        private ComboBox Vasile;
-        private College.M_TextBox ArzBarabari_AvarezArzeshAfzoodeh;
-        private College.M_TextBox ArzBarabari_MaliatArzeshAfzoodeh;
-        private College.M_TextBox txtMoadelRiali_AvarezArzeshAfzoodeh;
-        private College.M_TextBox txtMoadelRiali_MaliatArzeshAfzoodeh;
-
-        private bool _isActiveCalculateMoadelRiali = false;
 
         /// <summary>
         /// The first two characters of the state code give the province number that

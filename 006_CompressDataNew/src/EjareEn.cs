@@ -13,7 +13,6 @@ namespace CompressDataNew
     public partial class EjareEn : Form
     {
         // Fields
-        private IContainer components = null;
         private DataAccess _dataAccess = new DataAccess();
         private int Id = -1;
         private bool _isActiveCalculateMoadelRiali = true;

@@ -9,7 +9,6 @@ namespace CompressDataNew
 {
     public partial class KharidEn : Form
     {
-        private System.Windows.Forms.ComboBox txtSession;
 
         #region Validations
         /// <summary>

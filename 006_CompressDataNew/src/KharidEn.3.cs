@@ -10,8 +10,6 @@ namespace CompressDataNew
 {
     public partial class KharidEn : Form
     {
-        private MyClass.DataAccess _dataAccess;
-
         private void Add()
         {
             try

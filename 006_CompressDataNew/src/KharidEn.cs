@@ -16,7 +16,7 @@ namespace CompressDataNew
     public partial class KharidEn : Form
     {
         private IContainer components = null;
-        private readonly DataAccess _dataAccess = new DataAccess();
+        private DataAccess _dataAccess = new DataAccess();
         private int Id = -1;
         private bool _fromSearch=false;
         private int _panelArziLocation = 0;

@@ -205,7 +205,7 @@ namespace CompressDataNew
         private ComboBox Vasile;
         private Label label20;
         private Label label26;
-        private readonly DataAccess _dataAccess = new DataAccess();
+        private DataAccess _dataAccess = new DataAccess();
         private int Id = -1;
         /// <summary>
         /// Required designer variable.
