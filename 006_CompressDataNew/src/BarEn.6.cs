@@ -275,7 +275,7 @@ namespace CompressDataNew
             F_CityCode.DataSource = FullMethod.Shahr(StateCode);
             F_CityCode.DisplayMember = "Shahr";
             F_CityCode.ValueMember = "ShahrCode";
-            F_CityCode.SelectedValue = "0";
+            F_CityCode.SelectedValue = 0;
         }
 
 

@@ -313,7 +313,7 @@ namespace CompressDataNew
             G_CityCode.ValueMember = "ShahrCode";
             // The city is reset whenever the state changes, so a city from the previous state
             // never stays selected.
-            G_CityCode.SelectedValue = "0";
+            G_CityCode.SelectedValue = 0;
 
         }
         private void G_TypeCode_SelectedIndexChanged(object sender, EventArgs e)

@@ -290,7 +290,7 @@ namespace CompressDataNew
             BGar_CityCode.DataSource = FullMethod.Shahr(StateCode);
             BGar_CityCode.DisplayMember = "Shahr";
             BGar_CityCode.ValueMember = "ShahrCode";
-            BGar_CityCode.SelectedValue = "0";
+            BGar_CityCode.SelectedValue = 0;
 
 
         }

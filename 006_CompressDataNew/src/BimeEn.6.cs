@@ -20,28 +20,28 @@ namespace CompressDataNew
         #region btn
         /// <summary>
         /// Copies the selected search row into the insured-party fields. Grid columns are
-        /// positional: 2 name, 3 national code, 4 economic number, 5 address, 6 post code, 7 phone
-        /// prefix, 8 phone, 9 state, 10 city, 12 nationality (1-based).
+        /// positional, as the search query returns them: 1 name, 2 national code, 3 economic number,
+        /// 4 address, 5 post code, 6 phone prefix, 7 phone, 8 state, 9 city, 11 nationality.
         /// </summary>
         private void btnReplace_BGar_Click(object sender, EventArgs e)
         {
             if (grdFind.Rows.Count == 0)
                 return;
-            BGar_LastNameSherkatName.Text = grdFind.CurrentRow.Cells[2].Value.ToString();
-            BGar_NationalCode.Text = grdFind.CurrentRow.Cells[3].Value.ToString();
-            BGar_EconomicNO.Text = grdFind.CurrentRow.Cells[4].Value.ToString();
-            BGar_Address.Text = grdFind.CurrentRow.Cells[5].Value.ToString();
-            BGar_PostCode.Text = grdFind.CurrentRow.Cells[6].Value.ToString();
-            BGar_TellPishCode.Text = grdFind.CurrentRow.Cells[7].Value.ToString();
-            BGar_Tell.Text = grdFind.CurrentRow.Cells[8].Value.ToString();
+            BGar_LastNameSherkatName.Text = grdFind.CurrentRow.Cells[1].Value.ToString();
+            BGar_NationalCode.Text = grdFind.CurrentRow.Cells[2].Value.ToString();
+            BGar_EconomicNO.Text = grdFind.CurrentRow.Cells[3].Value.ToString();
+            BGar_Address.Text = grdFind.CurrentRow.Cells[4].Value.ToString();
+            BGar_PostCode.Text = grdFind.CurrentRow.Cells[5].Value.ToString();
+            BGar_TellPishCode.Text = grdFind.CurrentRow.Cells[6].Value.ToString();
+            BGar_Tell.Text = grdFind.CurrentRow.Cells[7].Value.ToString();
             // The grid stores nationality 1-based, so a stored 1 selects the first entry; a value
             // of 0 would give index -1 and clear the selection.
-            BGar_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[12].Value.ToString()) - 1;
+            BGar_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString()) - 1;
 
             // State is set before city because a state change reloads the city list, which would
             // discard a city chosen first.
-            BGar_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
-            BGar_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[10].Value.ToString());
+            BGar_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString());
+            BGar_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
 
             Enable(false, "");
             tabControl1.SelectedIndex = 1;
@@ -410,7 +410,7 @@ namespace CompressDataNew
             BGozar_CityCode.DisplayMember = "Shahr";
             BGozar_CityCode.ValueMember = "ShahrCode";
             // Resets the city so a city from the previous state never stays selected.
-            BGozar_CityCode.SelectedValue = "0";
+            BGozar_CityCode.SelectedValue = 0;
         }
 
         /// <summary>
@@ -597,7 +597,7 @@ namespace CompressDataNew
                     }
                 }
                 if (ii == 1)
-                    BGozar_Type1Code.SelectedValue = noe;
+                    BGozar_Type1Code.SelectedValue = int.Parse(noe);
                 else
                     BGozar_Type1Code.SelectedValue = 0;
 
@@ -615,7 +615,7 @@ namespace CompressDataNew
                 BGozar_Type1Code.DataSource = FullMethod.NoeKharidar(2);
 
                 AddHandler();
-                BGozar_Type1Code.SelectedValue = noe;
+                BGozar_Type1Code.SelectedValue = int.Parse(noe);
 
             }
 
@@ -626,28 +626,28 @@ namespace CompressDataNew
         #region btn
         #region Replace
         /// <summary>
-        /// Same column layout as the insured-party copy, with column 1 the first name and column 11
+        /// Same column layout as the insured-party copy, with column 0 the first name and column 10
         /// the 1-based person/company type.
         /// </summary>
         private void btnReplace_BGozar_Click(object sender, EventArgs e)
         {
             if (grdFind.Rows.Count == 0)
                 return;
-            BGozar_Name.Text = grdFind.CurrentRow.Cells[1].Value.ToString();
-            BGozar_LastNameSherkatName.Text = grdFind.CurrentRow.Cells[2].Value.ToString();
-            BGozar_NationalCode.Text = grdFind.CurrentRow.Cells[3].Value.ToString();
-            BGozar_EconomicNO.Text = grdFind.CurrentRow.Cells[4].Value.ToString();
-            BGozar_Address.Text = grdFind.CurrentRow.Cells[5].Value.ToString();
-            BGozar_PostCode.Text = grdFind.CurrentRow.Cells[6].Value.ToString();
-            BGozar_TellPishCode.Text = grdFind.CurrentRow.Cells[7].Value.ToString();
-            BGozar_Tell.Text = grdFind.CurrentRow.Cells[8].Value.ToString();
+            BGozar_Name.Text = grdFind.CurrentRow.Cells[0].Value.ToString();
+            BGozar_LastNameSherkatName.Text = grdFind.CurrentRow.Cells[1].Value.ToString();
+            BGozar_NationalCode.Text = grdFind.CurrentRow.Cells[2].Value.ToString();
+            BGozar_EconomicNO.Text = grdFind.CurrentRow.Cells[3].Value.ToString();
+            BGozar_Address.Text = grdFind.CurrentRow.Cells[4].Value.ToString();
+            BGozar_PostCode.Text = grdFind.CurrentRow.Cells[5].Value.ToString();
+            BGozar_TellPishCode.Text = grdFind.CurrentRow.Cells[6].Value.ToString();
+            BGozar_Tell.Text = grdFind.CurrentRow.Cells[7].Value.ToString();
             // Type and nationality are set before state and city because their change handlers
             // reset the state selection and relabel the fields.
-            BGozar_TypeCode.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString()) - 1;
-            BGozar_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[12].Value.ToString()) - 1;
+            BGozar_TypeCode.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[10].Value.ToString()) - 1;
+            BGozar_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString()) - 1;
             
-            BGozar_StateCode.SelectedValue =int.Parse( grdFind.CurrentRow.Cells[9].Value.ToString());
-            BGozar_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[10].Value.ToString());
+            BGozar_StateCode.SelectedValue =int.Parse( grdFind.CurrentRow.Cells[8].Value.ToString());
+            BGozar_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
 
             // Recolors the policyholder fields to their required/optional look after the values
             // have been filled in.
@@ -679,7 +679,7 @@ namespace CompressDataNew
                 N_CityCode.DataSource = FullMethod.Shahr(StateCode);
                         N_CityCode.DisplayMember = "Shahr";
             N_CityCode.ValueMember = "ShahrCode";
-            N_CityCode.SelectedValue = "0";
+            N_CityCode.SelectedValue = 0;
         }
 
         /// <summary>
@@ -770,21 +770,21 @@ namespace CompressDataNew
 
                 if (grdFind.Rows.Count == 0)
                     return;
-                N_Name.Text = grdFind.CurrentRow.Cells[1].Value.ToString();
-                N_LastNameSherkatName.Text = grdFind.CurrentRow.Cells[2].Value.ToString();
-                N_NationalCode.Text = grdFind.CurrentRow.Cells[3].Value.ToString();
-                N_EconomicNO.Text = grdFind.CurrentRow.Cells[4].Value.ToString();
-                N_Address.Text = grdFind.CurrentRow.Cells[5].Value.ToString();
-                N_PostCode.Text = grdFind.CurrentRow.Cells[6].Value.ToString();
-                N_TellPishCode.Text = grdFind.CurrentRow.Cells[7].Value.ToString();
-                N_Tell.Text = grdFind.CurrentRow.Cells[8].Value.ToString();
-                // Column 11 holds the 1-based person/company type; the agent section has no
+                N_Name.Text = grdFind.CurrentRow.Cells[0].Value.ToString();
+                N_LastNameSherkatName.Text = grdFind.CurrentRow.Cells[1].Value.ToString();
+                N_NationalCode.Text = grdFind.CurrentRow.Cells[2].Value.ToString();
+                N_EconomicNO.Text = grdFind.CurrentRow.Cells[3].Value.ToString();
+                N_Address.Text = grdFind.CurrentRow.Cells[4].Value.ToString();
+                N_PostCode.Text = grdFind.CurrentRow.Cells[5].Value.ToString();
+                N_TellPishCode.Text = grdFind.CurrentRow.Cells[6].Value.ToString();
+                N_Tell.Text = grdFind.CurrentRow.Cells[7].Value.ToString();
+                // Column 10 holds the 1-based person/company type; the agent section has no
                 // nationality column.
-                N_TypeCode.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString())-1;
+                N_TypeCode.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[10].Value.ToString())-1;
 
 
-                N_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
-                N_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[10].Value.ToString());
+                N_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString());
+                N_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
                 tabControl1.SelectedIndex = 1;
 
             }

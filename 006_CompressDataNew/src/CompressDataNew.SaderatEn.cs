@@ -558,7 +558,7 @@ namespace CompressDataNew
                 DataRow drow = (CityCode.DataSource as DataTable).Rows[(CityCode.DataSource as DataTable).Rows.Count - 1];
                 if (drow[0].ToString() != "1")
                     (CityCode.DataSource as DataTable).Rows.Add(1, "ایران");
-                CityCode.SelectedValue = "1";
+                CityCode.SelectedValue = 1;
             }
 
             // Only destination 1 shows the address panel. Provinces are reloaded from
@@ -601,7 +601,7 @@ namespace CompressDataNew
             comboShahr.DataSource = CompressDataNew.MyClass.FullMethod.Shahr(OstanCode);
             comboShahr.DisplayMember = "Shahr";
             comboShahr.ValueMember = "ShahrCode";
-            comboShahr.SelectedValue = "0";
+            comboShahr.SelectedValue = 0;
         }
         private void chk_IsMashmool_CheckStateChanged(object sender, EventArgs e)
         {

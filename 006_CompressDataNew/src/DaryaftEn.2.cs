@@ -96,10 +96,10 @@ namespace CompressDataNew
 
         private void dataGridViewX1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Columns 17 and 21 to 25 are shown as whole numbers with thousands separators. A
+            // Columns 18 and 22 to 26 are shown as whole numbers with thousands separators. A
             // value that fails to parse leaves val at 0 and the cell is shown unchanged, so zeros
             // and non-numeric text both keep their raw form.
-            if (((e.ColumnIndex >= 21 && e.ColumnIndex <= 25) || e.ColumnIndex == 17)
+            if (((e.ColumnIndex >= 22 && e.ColumnIndex <= 26) || e.ColumnIndex == 18)
                 && e.RowIndex != dataGridViewX1.NewRowIndex)
             {
                 double val;
@@ -109,11 +109,11 @@ namespace CompressDataNew
                     e.Value = val.ToString("#,##0");
             }
 
-            // Columns 27 to 35 may hold fractions; the stored point is swapped for the current
+            // Columns 28 to 36 may hold fractions; the stored point is swapped for the current
             // decimal separator before parsing so the decimal.Parse call follows the active
             // culture. For example, "1234.5" is shown as "1,234.5". A value that still fails to
             // parse throws here.
-            if (e.ColumnIndex >= 27 && e.ColumnIndex <= 35
+            if (e.ColumnIndex >= 28 && e.ColumnIndex <= 36
                 && e.RowIndex != dataGridViewX1.NewRowIndex)
                 if (e.Value != DBNull.Value && e.Value.ToString() != "")
                 {
@@ -182,10 +182,10 @@ namespace CompressDataNew
             comArzType.BackColor = Color.FromArgb(192, 255, 192);
             comBargashtType.SelectedIndex = 0;
             comBargashtType.Focus();
-            TarafGharardadTabeiatStateCode.SelectedValue = "0";
+            TarafGharardadTabeiatStateCode.SelectedValue = 0;
             TarafGharardadTabeiatStateCode.Enabled = false;
             TarafGharardadTabeiatStateCode.BackColor = Color.Gray;
-            GharardadActivityTypeCode.SelectedValue = "0";
+            GharardadActivityTypeCode.SelectedValue = 0;
             // Visibility of the value-added duty fields depends on the selected year and the
             // one-based session number.
             ChangeVisibilityAvarezArzeshAfzoode(txtYear.Text, (txtSession.SelectedIndex + 1).ToString(), ref AvarezArzeshAfzoodeh
@@ -316,7 +316,7 @@ namespace CompressDataNew
                 }
                 catch (Exception ex)
                 {
-                    TarafGharardadTabeiatStateCode.SelectedValue = "0";
+                    TarafGharardadTabeiatStateCode.SelectedValue = 0;
                 }
                 try
                 {
@@ -324,7 +324,7 @@ namespace CompressDataNew
                 }
                 catch (Exception ex)
                 {
-                    GharardadActivityTypeCode.SelectedValue = "0";
+                    GharardadActivityTypeCode.SelectedValue = 0;
                 }
 
                 // Suppresses rial-equivalent recalculation while the loaded values are reformatted
@@ -377,21 +377,21 @@ namespace CompressDataNew
             StateCode.DisplayMember = "Ostan";
             StateCode.ValueMember = "OstanCode";
             StateCode.DataSource = MyClass.FullMethod.OstanHa("2");
-            StateCode.SelectedValue = "0";
+            StateCode.SelectedValue = 0;
 
             TarafGharardadTabeiatStateCode.DisplayMember = "Shahr";
             TarafGharardadTabeiatStateCode.ValueMember = "ShahrCode";
             // The city list is filled for code 98 and the control is kept disabled; it is reset to
             // "0" on each refresh.
             TarafGharardadTabeiatStateCode.DataSource = MyClass.FullMethod.Shahr(98);
-            TarafGharardadTabeiatStateCode.SelectedValue = "0";
+            TarafGharardadTabeiatStateCode.SelectedValue = 0;
             TarafGharardadTabeiatStateCode.Enabled = false;
             TarafGharardadTabeiatStateCode.BackColor = Color.Gray;
 
             GharardadActivityTypeCode.DisplayMember = "Title";
             GharardadActivityTypeCode.ValueMember = "ID";
             GharardadActivityTypeCode.DataSource = MyClass.FullMethod.GetGharardadActivityTypes();
-            GharardadActivityTypeCode.SelectedValue = "0";
+            GharardadActivityTypeCode.SelectedValue = 0;
 
             _dataAccess.Createcommand("SELECT Code, Name FROM Arz");
             comArzType.DisplayMember = "Name";

@@ -185,8 +185,8 @@ namespace CompressDataNew
             dataGridViewX1.Columns["KhalesPrice"].HeaderText = "مبلغ خالص";
             dataGridViewX1.Columns["KhalesPrice"].ReadOnly = true;
 
-            dataGridViewX1.Columns["Arz_khales"].HeaderText = "مبلغ خالص ارزی";
-            dataGridViewX1.Columns["Arz_khales"].ReadOnly = true;
+            dataGridViewX1.Columns["Arz_Khales"].HeaderText = "مبلغ خالص ارزی";
+            dataGridViewX1.Columns["Arz_Khales"].ReadOnly = true;
 
 
             dataGridViewX1.Columns["TarafGharardadTabeiatStateCode"].HeaderText = "کشور محل تابعیت";
@@ -223,7 +223,7 @@ namespace CompressDataNew
             CityCode.ValueMember = "ShahrCode";
             // The city resets to "0" after every state change, so a city chosen for an earlier
             // state never carries over.
-            CityCode.SelectedValue = "0";
+            CityCode.SelectedValue = 0;
         }
 
         /// <summary>

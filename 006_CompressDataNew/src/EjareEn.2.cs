@@ -203,8 +203,8 @@ namespace CompressDataNew
                 // checks show a message but do not return; the else-chain is what stops the save.
                 if (!groupBox_Melk.Enabled)
                 {
-                    Melk_StateCode.SelectedValue = "0";
-                    Melk_CityCode.SelectedValue = "0";
+                    Melk_StateCode.SelectedValue = 0;
+                    Melk_CityCode.SelectedValue = 0;
                 }
 
                 // حذف کردن نقطه اعشار در مقدار مبالغ

@@ -324,7 +324,7 @@ namespace CompressDataNew
             T_CityCode.DisplayMember = "Shahr";
             T_CityCode.ValueMember = "ShahrCode";
             // The city resets to the "0" placeholder for the new list.
-            T_CityCode.SelectedValue = "0";
+            T_CityCode.SelectedValue = 0;
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace CompressDataNew
             Melk_CityCode.DataSource = FullMethod.Shahr(ustan);
             Melk_CityCode.DisplayMember = "Shahr";
             Melk_CityCode.ValueMember = "ShahrCode";
-            Melk_CityCode.SelectedValue = "0";
+            Melk_CityCode.SelectedValue = 0;
             ChangeValidationStatus();
         }
 

@@ -140,7 +140,7 @@ namespace CompressDataNew
                 {
                     // Buyer type 5 disables the buyer fields.
                     case "5":
-                        Enable(false);
+                        Enable(false, "");
                         break;
                     // For types 6, 7 and 8, everything is disabled first and then the "NotMashmul"
                     // group is turned back on. The order matters: swapping the two calls would
@@ -148,7 +148,7 @@ namespace CompressDataNew
                     case "6":
                     case "7":
                     case "8":
-                        Enable(false);
+                        Enable(false, "");
                         Enable(true, "NotMashmul");
                         break;
 
@@ -334,7 +334,7 @@ namespace CompressDataNew
             CityCode.ValueMember = "ShahrCode";
             // The city selection resets to "0" on every province change, so a city code has to be
             // assigned after the province.
-            CityCode.SelectedValue = "0";
+            CityCode.SelectedValue = 0;
         }
     }
 }

@@ -197,7 +197,7 @@ namespace CompressDataNew
 
                 // Runs after the loop so the state combo ends on the value "0" even if it was
                 // tagged and reset to index 0 above.
-                StateCode.SelectedValue = "0";
+                StateCode.SelectedValue = 0;
             }
             else
             {

@@ -191,7 +191,7 @@ namespace CompressDataNew
             comBargashtType.SelectedIndex = 0;
             panelArz.Visible = false;
             comArz.SelectedIndex = 0;
-            StateCode.SelectedValue = "0";
+            StateCode.SelectedValue = 0;
 
             chkIsHagholAmalKari.CheckState = CheckState.Unchecked;
             // After the reset, the levy fields are shown or hidden again for the current year and

@@ -128,8 +128,8 @@ namespace CompressDataNew
             dataGridViewX1.Columns["SanadDate"].ReadOnly = true;
             dataGridViewX1.Columns["KhalesPrice"].HeaderText = "مبلغ خالص";
             dataGridViewX1.Columns["KhalesPrice"].ReadOnly = true;
-            dataGridViewX1.Columns["Arz_khales"].HeaderText = "مبلغ خالص ارزی";
-            dataGridViewX1.Columns["Arz_khales"].ReadOnly = true;
+            dataGridViewX1.Columns["Arz_Khales"].HeaderText = "مبلغ خالص ارزی";
+            dataGridViewX1.Columns["Arz_Khales"].ReadOnly = true;
             dataGridViewX1.Columns["TarafGharardadTabeiatStateCode"].HeaderText = "کشور محل تابعیت";
             dataGridViewX1.Columns["TarafGharardadTabeiatStateCode"].ReadOnly = true;
             dataGridViewX1.Columns["GharardadActivityTypeCode"].HeaderText = "نوع فعالیت موضوع قرارداد";
@@ -155,7 +155,7 @@ namespace CompressDataNew
             CityCode.DisplayMember = "Shahr";
             CityCode.ValueMember = "ShahrCode";
             // Resets the city to the "0" entry so no city is left over from the previous province.
-            CityCode.SelectedValue = "0";
+            CityCode.SelectedValue = 0;
         }
 
         /// <summary>

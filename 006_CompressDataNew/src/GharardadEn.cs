@@ -99,19 +99,19 @@ namespace CompressDataNew
 
         void dataGridViewX1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Columns 17 and 21 to 25 are rial amounts shown as whole numbers with thousands
+            // Columns 18 and 22 to 26 are rial amounts shown as whole numbers with thousands
             // separators, e.g. 1234567 becomes 1,234,567. A zero or unparsable value is left as
             // stored because TryParse yields 0.
-            if ((e.ColumnIndex >= 21 && e.ColumnIndex <= 25 || e.ColumnIndex == 17) && e.RowIndex != dataGridViewX1.NewRowIndex)
+            if ((e.ColumnIndex >= 22 && e.ColumnIndex <= 26 || e.ColumnIndex == 18) && e.RowIndex != dataGridViewX1.NewRowIndex)
             {
                 double out_number;
                 double.TryParse(e.Value.ToString(), out out_number);
                 if (out_number != 0)
                     e.Value = out_number.ToString("#,##0");
             }
-            // Columns 27 to 35 hold foreign-currency amounts with up to two decimals. Null and
+            // Columns 28 to 36 hold foreign-currency amounts with up to two decimals. Null and
             // empty cells are skipped so decimal.Parse only sees text.
-            if (e.ColumnIndex >= 27 && e.ColumnIndex <= 35 && e.RowIndex != dataGridViewX1.NewRowIndex && e.Value != DBNull.Value && e.Value.ToString() != "")
+            if (e.ColumnIndex >= 28 && e.ColumnIndex <= 36 && e.RowIndex != dataGridViewX1.NewRowIndex && e.Value != DBNull.Value && e.Value.ToString() != "")
             {
                 // The stored value uses '.' as decimal point; it is swapped for the separator the
                 // parse expects, so 1234.5 is shown as 1,234.5.
@@ -186,11 +186,11 @@ namespace CompressDataNew
             comBargashtType.SelectedIndex = 0;
             comBargashtType.Focus();
 
-            TarafGharardadTabeiatStateCode.SelectedValue = "0";
+            TarafGharardadTabeiatStateCode.SelectedValue = 0;
             TarafGharardadTabeiatStateCode.Enabled = false;
             TarafGharardadTabeiatStateCode.BackColor = Color.Gray;
 
-            GharardadActivityTypeCode.SelectedValue = "0";
+            GharardadActivityTypeCode.SelectedValue = 0;
             // Session index is 0-based, so adding 1 gives the session number used to decide
             // whether the VAT-duty fields are shown.
             ChangeVisibilityAvarezArzeshAfzoode(txtYear.Text, (txtSession.SelectedIndex + 1).ToString(), ref AvarezArzeshAfzoodeh, ref Arz_AvarezArzeshAfzoodeh, ref ArzBarabari_AvarezArzeshAfzoodeh, ref txtMoadelRiali_AvarezArzeshAfzoodeh);
@@ -327,7 +327,7 @@ namespace CompressDataNew
                 }
                 catch (Exception ex)
                 {
-                    TarafGharardadTabeiatStateCode.SelectedValue = "0";
+                    TarafGharardadTabeiatStateCode.SelectedValue = 0;
                 }
                 try
                 {
@@ -335,7 +335,7 @@ namespace CompressDataNew
                 }
                 catch (Exception ex)
                 {
-                    GharardadActivityTypeCode.SelectedValue = "0";
+                    GharardadActivityTypeCode.SelectedValue = 0;
                 }
                 // Suppresses rial-equivalent recalculation while the Leave handlers below reformat
                 // the loaded values, so stored equivalents are shown as saved and not recomputed
@@ -385,7 +385,7 @@ namespace CompressDataNew
             // The province list is bound after its display and value members are set so the combo
             // shows names rather than row objects.
             StateCode.DataSource = MyClass.FullMethod.OstanHa("2");
-            StateCode.SelectedValue = "0";
+            StateCode.SelectedValue = 0;
 
 
             TarafGharardadTabeiatStateCode.Enabled = false;
@@ -394,13 +394,13 @@ namespace CompressDataNew
             // Bound to the list from Shahr(98) and kept disabled and grey, so CheckValidate, which
             // only looks at enabled green fields, does not require it.
             TarafGharardadTabeiatStateCode.DataSource = MyClass.FullMethod.Shahr(98);
-            TarafGharardadTabeiatStateCode.SelectedValue = "0";
+            TarafGharardadTabeiatStateCode.SelectedValue = 0;
             TarafGharardadTabeiatStateCode.BackColor = Color.Gray;
 
             GharardadActivityTypeCode.DisplayMember = "Title";
             GharardadActivityTypeCode.ValueMember = "ID";
             GharardadActivityTypeCode.DataSource = MyClass.FullMethod.GetGharardadActivityTypes();
-            GharardadActivityTypeCode.SelectedValue = "0";
+            GharardadActivityTypeCode.SelectedValue = 0;
 
             _dataAccess.Createcommand("SELECT Code, Name FROM Arz");
 

@@ -85,7 +85,7 @@ namespace CompressDataNew
                 }
                 // Runs after the loop so the province combo ends on the "no province" value even
                 // if it has no IsTottaly tag.
-                StateCode.SelectedValue = "0";//بدون تعيین استان
+                StateCode.SelectedValue = 0;//بدون تعيین استان
             }
             else
             {

@@ -221,7 +221,7 @@ namespace CompressDataNew
             panelArz.Visible = false;
             comArz.SelectedIndex = 0;
             // "0" is the sentinel that Virayesh treats as no province.
-            StateCode.SelectedValue = "0";
+            StateCode.SelectedValue = 0;
             chkIsHagholAmalKari.CheckState = CheckState.Unchecked;
             // The session number is 1-based, so the first entry in txtSession is passed as "1".
             // The year and session decide whether the VAT levy fields are shown.

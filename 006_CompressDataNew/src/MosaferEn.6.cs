@@ -198,7 +198,7 @@ namespace CompressDataNew {
             E_CityCode.ValueMember = "ShahrCode";
             // Resets the city to the "0" entry so a city from the previous state is never left
             // selected.
-            E_CityCode.SelectedValue = "0";
+            E_CityCode.SelectedValue = 0;
         }
 
         private void E_TypeCode_SelectedIndexChanged(object sender, EventArgs e)

@@ -342,7 +342,7 @@ namespace CompressDataNew
             G_CityCode.DisplayMember = "Shahr";
             G_CityCode.ValueMember = "ShahrCode";
             // The city list is rebound on every state change, so any city choice resets to "0".
-            G_CityCode.SelectedValue = "0";
+            G_CityCode.SelectedValue = 0;
         }
         private void G_TypeCode_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -498,7 +498,7 @@ namespace CompressDataNew
                     }
                 }
                 if (CheckSelectedValue == 1)
-                    G_Type1Code.SelectedValue = MoshtariNo;
+                    G_Type1Code.SelectedValue = int.Parse(MoshtariNo);
                 else
                     G_Type1Code.SelectedValue = 0;
             }
@@ -524,7 +524,7 @@ namespace CompressDataNew
                     }
                 }
                 if (CheckSelectedValue == 1)
-                    G_Type1Code.SelectedValue = MoshtariNo;
+                    G_Type1Code.SelectedValue = int.Parse(MoshtariNo);
                 else
                     G_Type1Code.SelectedValue = 0;
             }

@@ -134,7 +134,7 @@ namespace CompressDataNew
             T_CityCode.ValueMember = "ShahrCode";
             // Resetting the city to "0" after rebinding keeps a city from another province from
             // staying selected.
-            T_CityCode.SelectedValue = "0";
+            T_CityCode.SelectedValue = 0;
         }
         private void T_TypeCode_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
@@ -522,7 +522,7 @@ namespace CompressDataNew
             Melk_CityCode.DataSource = FullMethod.Shahr(code);
             Melk_CityCode.DisplayMember = "Shahr";
             Melk_CityCode.ValueMember = "ShahrCode";
-            Melk_CityCode.SelectedValue = "0";
+            Melk_CityCode.SelectedValue = 0;
         }
         private void comArz_M_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {

@@ -542,7 +542,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
             // A counterparty with T_Tabeiat index 1 must have state value "98" and a city value
             // whose first two characters are "98". Any other combination is rejected as a wrong
             // country of residence.
-            if (T_Tabeiat.SelectedIndex == 1 && (T_StateCode.SelectedValue.ToString() != "98" || T_CityCode.SelectedValue.ToString().Substring(0, 2) != "98"))
+            if (T_Tabeiat.SelectedIndex == 1 && (T_StateCode.SelectedValue.ToString() != "98" || !T_CityCode.SelectedValue.ToString().StartsWith("98")))
             {
                 MessageBox.Show("کشور محل اقامت طرف قرارداد خارجی اشتباه است");
                 return;

@@ -137,7 +137,7 @@ namespace CompressDataNew
             dataGridViewX1.Columns["Gomrok_khoruj"].HeaderText = "کد گمرک خروجی"; dataGridViewX1.Columns["Gomrok_khoruj"].ReadOnly = true;
             dataGridViewX1.Columns["SanadNO"].HeaderText = "شماره سند"; dataGridViewX1.Columns["SanadNO"].ReadOnly = true;
             dataGridViewX1.Columns["SanadDate"].HeaderText = "تاریخ سند"; dataGridViewX1.Columns["SanadDate"].ReadOnly = true;
-            dataGridViewX1.Columns["FactorNO"].HeaderText = "شماره فاکتور"; dataGridViewX1.Columns["FactorNO"].ReadOnly = true;
+            dataGridViewX1.Columns["FactorNo"].HeaderText = "شماره فاکتور"; dataGridViewX1.Columns["FactorNo"].ReadOnly = true;
             dataGridViewX1.Columns["FactorDate"].HeaderText = "تاریخ فاکتور"; dataGridViewX1.Columns["FactorDate"].ReadOnly = true;
             dataGridViewX1.Columns["Tozih"].HeaderText = "توضیحات"; dataGridViewX1.Columns["Tozih"].ReadOnly = true;
             dataGridViewX1.Columns["IsSent"].HeaderText = "ارسال شده"; dataGridViewX1.Columns["IsSent"].ReadOnly = true;
@@ -148,7 +148,7 @@ namespace CompressDataNew
             CityCode.DataSource = FullMethod.Shahr(98);
             CityCode.DisplayMember = "Shahr";
             CityCode.ValueMember = "ShahrCode";
-            CityCode.SelectedValue = "0";
+            CityCode.SelectedValue = 0;
 
             // The reused data-access object gets a new command. The currency table is read after
             // the display and value members are set, and DataSource is assigned last so binding

@@ -112,20 +112,20 @@ namespace CompressDataNew
         }
         private void dataGridViewX1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Columns 11 to 15 are shown as whole numbers with thousands grouping, so 1234567.8
+            // Columns 10 to 14 are shown as whole numbers with thousands grouping, so 1234567.8
             // displays as "1,235,568"... actually "1,234,568", since the "#,##0" format rounds
             // away the fraction. The check on NewRowIndex and the DBNull and empty checks keep
             // Double.Parse from running on the blank new row or on null cells.
-            if (e.ColumnIndex >= 11 && e.ColumnIndex <= 15 && e.RowIndex != dataGridViewX1.NewRowIndex
+            if (e.ColumnIndex >= 10 && e.ColumnIndex <= 14 && e.RowIndex != dataGridViewX1.NewRowIndex
                 && e.Value != DBNull.Value && e.Value.ToString() != "")
             {
                 double Result = Double.Parse(e.Value.ToString());
                 e.Value = Result.ToString("#,##0");
             }
-            if (e.ColumnIndex >= 18 && e.ColumnIndex <= 23 && e.RowIndex != dataGridViewX1.NewRowIndex
+            if (e.ColumnIndex >= 16 && e.ColumnIndex <= 22 && e.RowIndex != dataGridViewX1.NewRowIndex
            && e.Value != DBNull.Value && e.Value.ToString() != "")
             {
-                // Columns 18 to 23 are stored with "." as the decimal point. It is swapped for the
+                // Columns 16 to 22 are stored with "." as the decimal point. It is swapped for the
                 // current culture's separator before decimal.Parse, so "12.5" still parses where
                 // the separator is a comma. The result is shown with at most two decimals, for
                 // example "1,234.5".
@@ -277,7 +277,7 @@ namespace CompressDataNew
                     // only when IsVisibleAvarezArzeshAfzoode reports it is in use for this year
                     // and season.
                     string msg = FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق دفاتر") +
-                                FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق پروانه")
+                                FullMethod.Check_ArzPrice(txtArzPriceParvane.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق پروانه")
                      + FullMethod.Check_ArzPrice(txtArzMaliatArzeshAfzoodeh.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
                      (!IsVisibleArzeshAfzoode ? "" : FullMethod.Check_ArzPrice(txtArzAvarezArzeshAfzoodeh.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده")) +
                      FullMethod.Check_ArzPrice(txtArzSayerAvarez.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +

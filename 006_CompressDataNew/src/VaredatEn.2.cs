@@ -116,7 +116,7 @@ namespace CompressDataNew
                         {
                             // مبالغ ارزی
                             string Message = MyClass.FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق دفاتر") +
-                                             MyClass.FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق پروانه") +
+                                             MyClass.FullMethod.Check_ArzPrice(txtArzPriceParvane.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق پروانه") +
                                              MyClass.FullMethod.Check_ArzPrice(txtArzMaliatArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
                                              (isVisibleAvarezArzeshAfzoode ? MyClass.FullMethod.Check_ArzPrice(txtArzAvarezArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +
                                              MyClass.FullMethod.Check_ArzPrice(txtArzSayerAvarez.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +

@@ -142,8 +142,8 @@ namespace CompressDataNew
             dataGridViewX1.Columns["SanadNO"].ReadOnly = true;
             dataGridViewX1.Columns["SanadDate"].HeaderText = "تاریخ سند";
             dataGridViewX1.Columns["SanadDate"].ReadOnly = true;
-            dataGridViewX1.Columns["FactorNO"].HeaderText = "شماره فاکتور";
-            dataGridViewX1.Columns["FactorNO"].ReadOnly = true;
+            dataGridViewX1.Columns["FactorNo"].HeaderText = "شماره فاکتور";
+            dataGridViewX1.Columns["FactorNo"].ReadOnly = true;
             dataGridViewX1.Columns["FactorDate"].HeaderText = "تاریخ فاکتور";
             dataGridViewX1.Columns["FactorDate"].ReadOnly = true;
             dataGridViewX1.Columns["Tozih"].HeaderText = "توضیحات";
@@ -157,7 +157,7 @@ namespace CompressDataNew
             CityCode.DataSource = FullMethod.Shahr(98);
             CityCode.DisplayMember = "Shahr";
             CityCode.ValueMember = "ShahrCode";
-            CityCode.SelectedValue = "0";
+            CityCode.SelectedValue = 0;
 
             _dataAccess.Createcommand("SELECT Code, Name FROM Arz");
             comArzType.DisplayMember = "Name";

@@ -572,7 +572,7 @@ namespace CompressDataNew
                 DataRow row = ((DataTable)CityCode.DataSource).Rows[((DataTable)CityCode.DataSource).Rows.Count - 1];
                 if (row[0].ToString() != "1")
                     ((DataTable)CityCode.DataSource).Rows.Add(1, "ایران");
-                CityCode.SelectedValue = "1";
+                CityCode.SelectedValue = 1;
             }
             if (CityCode.SelectedValue != null && CityCode.SelectedValue.ToString() == "1")
             {
@@ -614,7 +614,7 @@ namespace CompressDataNew
             comboShahr.DataSource = MyClass.FullMethod.Shahr(comboOstanvalue);
             comboShahr.DisplayMember = "Shahr";
             comboShahr.ValueMember = "ShahrCode";
-            comboShahr.SelectedValue = "0";
+            comboShahr.SelectedValue = 0;
         }
 
         private void chk_IsMashmool_CheckStateChanged(object sender, EventArgs e)

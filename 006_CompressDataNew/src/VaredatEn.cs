@@ -127,8 +127,8 @@ namespace CompressDataNew
         #region Private Events
 
         /// <summary>
-        /// Formats amount columns 11–14 with thousands separators and whole numbers, and quantity
-        /// columns 18–23 with up to two decimals. The placeholder new row and DBNull or empty
+        /// Formats amount columns 10–14 with thousands separators and whole numbers, and quantity
+        /// columns 16–22 with up to two decimals. The placeholder new row and DBNull or empty
         /// values are left as they are. A non-numeric cell value would make Parse throw.
         /// </summary>
         private void dataGridViewX1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -136,7 +136,7 @@ namespace CompressDataNew
             #region FormattingKeyMablagh
             // Column indexes are positional, so reordering or inserting grid columns shifts which
             // cells get number formatting.
-            if ((e.ColumnIndex >= 11
+            if ((e.ColumnIndex >= 10
             && e.ColumnIndex <= 14)
             && e.RowIndex != dataGridViewX1.NewRowIndex
             && e.Value != DBNull.Value && e.Value.ToString() != "")
@@ -149,8 +149,8 @@ namespace CompressDataNew
             #endregion
 
             #region FormattingKeyTedad
-            if ((e.ColumnIndex >= 18
-            && e.ColumnIndex <= 23)
+            if ((e.ColumnIndex >= 16
+            && e.ColumnIndex <= 22)
             && e.RowIndex != dataGridViewX1.NewRowIndex
             && e.Value != DBNull.Value && e.Value.ToString() != "")
             {
