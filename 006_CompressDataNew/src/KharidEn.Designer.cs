@@ -1506,6 +1506,7 @@ namespace CompressDataNew
             this.radioBtnEconomicNo.Size = new System.Drawing.Size(290, 22);
             this.radioBtnEconomicNo.TabIndex = 1;
             this.radioBtnEconomicNo.Text = "شماره اقتصادی";
+            this.radioBtnEconomicNo.CheckedChanged += new System.EventHandler(this.radioBtnSearchItem_CheckedChanged);
             // 
             // radioBtnNationalcode
             // 
@@ -1514,6 +1515,8 @@ namespace CompressDataNew
             this.radioBtnNationalcode.Size = new System.Drawing.Size(290, 22);
             this.radioBtnNationalcode.TabIndex = 2;
             this.radioBtnNationalcode.Text = "کد/شناسه ملی";
+            this.radioBtnNationalcode.Checked = true;
+            this.radioBtnNationalcode.CheckedChanged += new System.EventHandler(this.radioBtnSearchItem_CheckedChanged);
             // 
             // label43
             // 

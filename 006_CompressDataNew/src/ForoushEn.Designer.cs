@@ -1,0 +1,1767 @@
+namespace CompressDataNew
+{
+    partial class ForoushEn
+    {
+        private College.M_TextBox Price;
+        private College.M_TextBox MaliatArzeshAfzoodeh;
+        private College.M_TextBox AvarezArzeshAfzoodeh;
+        private College.M_TextBox SayerAvarez;
+        private College.M_TextBox txtTakhfifPrice;
+        private College.M_TextBox txtMaksoorePrice;
+        private College.M_TextBox ArzPrice;
+        private College.M_TextBox ArzMaliatArzeshAfzoodeh;
+        private College.M_TextBox ArzAvarezArzeshAfzoodeh;
+        private College.M_TextBox Arz_SayerAvarez;
+        private College.M_TextBox ArztxtTakhfifPrice;
+        private College.M_TextBox ArztxtMaksoorePrice;
+        private College.M_TextBox ArzBarabari_Price;
+        private College.M_TextBox ArzBarabari_TakhfifPrice;
+        private College.M_TextBox ArzBarabari_MaliatArzeshAfzoodeh;
+        private College.M_TextBox ArzBarabari_AvarezArzeshAfzoodeh;
+        private College.M_TextBox ArzBarabari_SayerAvarez;
+        private College.M_TextBox ArzBarabari_MaksoorePrice;
+        private College.M_TextBox txtModelRialiPrice;
+        private College.M_TextBox txtMoadelRialiTakhfifPrice;
+        private College.M_TextBox txtMoadelRialiMaliat;
+        private College.M_TextBox txtMoadelRialiAvarez;
+        private College.M_TextBox txtMoadelRialiSayerAvarez;
+        private College.M_TextBox txtMoadelRialiMaksoorePrice;
+        private College.M_TextBox KalaCode;
+        private College.M_TextBox FactorNo;
+        private College.M_TextBox txtSanadNO;
+        private College.M_TextBox KharidarPostCode;
+        private College.M_TextBox KharidarPerCityCode;
+        private College.M_TextBox KharidarTell;
+        private College.M_TextBox KharidarEconomicNO;
+        private College.M_TextBox KharidarNationalCode;
+        private DevComponents.DotNetBar.Controls.TextBoxX KalaKhadamatName;
+        private DevComponents.DotNetBar.Controls.TextBoxX KharidarAddress;
+        private DevComponents.DotNetBar.Controls.TextBoxX KharidarName;
+        private DevComponents.DotNetBar.Controls.TextBoxX KharidarLastNameSherkatName;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv FactorDate;
+        private DevComponents.DotNetBar.Controls.MaskedTextBoxAdv txtSanadDate;
+        private System.Windows.Forms.ComboBox HCKharidarTypeCode;
+        private System.Windows.Forms.ComboBox HCKharidarType1Code;
+        private System.Windows.Forms.ComboBox StateCode;
+        private System.Windows.Forms.ComboBox CityCode;
+        private System.Windows.Forms.ComboBox comArz;
+        private System.Windows.Forms.ComboBox comBargashtType;
+        private System.Windows.Forms.ComboBox comboKalaType;
+        private System.Windows.Forms.ComboBox comArzType;
+        private System.Windows.Forms.ComboBox txtSession;
+        private System.Windows.Forms.CheckBox chkSarjam;
+        private System.Windows.Forms.CheckBox chkIsHagholAmalKari;
+        private System.Windows.Forms.RadioButton radioBtnNationalcode;
+        private System.Windows.Forms.RadioButton radioBtnEconomicNo;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label lblLastName;
+        private System.Windows.Forms.Label lblNationalCode;
+        private System.Windows.Forms.Label lblAlert;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lblFasl;
+        private System.Windows.Forms.Label lblSal;
+        private System.Windows.Forms.Label txtMablaq;
+        private System.Windows.Forms.Label txtMablaqB;
+        private System.Windows.Forms.Label txtVAT;
+        private System.Windows.Forms.Label txtVATB;
+        private System.Windows.Forms.Label txtAvarez;
+        private System.Windows.Forms.Label txtAvarezB;
+        private System.Windows.Forms.Label txtSumTakhfif;
+        private System.Windows.Forms.Label txtSumTakhfifBargashti;
+        private System.Windows.Forms.Label txtSumMaksoore;
+        private System.Windows.Forms.Label txtSumMaksooreBargashti;
+        private System.Windows.Forms.Label txtSayerAvarez;
+        private System.Windows.Forms.Label txtSayerAvarezB;
+        private System.Windows.Forms.Label txtCount;
+        private System.Windows.Forms.TextBox txtFind;
+        private System.Windows.Forms.DataGridView grdFind;
+        private DevComponents.DotNetBar.Controls.DataGridViewX dataGridViewX1;
+        private System.Windows.Forms.DataGridViewImageColumn Delete;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPage1;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.TabPage tabPage4;
+        private CompressDataNew.Template.PrivateTextbox txtYear;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private DevComponents.DotNetBar.ButtonX buttonX2;
+        private DevComponents.DotNetBar.ButtonX buttonX3;
+        private System.Windows.Forms.Button btnGoToFind;
+        private System.Windows.Forms.Button btnFindWithEconomicNo;
+        private System.Windows.Forms.Button btnGo;
+        private System.Windows.Forms.Button btnHazf;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Button btnFind;
+        private System.Windows.Forms.Button btnReplace;
+        private System.Windows.Forms.Button btnArzBarabari;
+        private System.Windows.Forms.Panel panelArz;
+        private System.Windows.Forms.Panel panelArzType;
+        private System.Windows.Forms.Panel panelRiali;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.Label label50;
+        private System.Windows.Forms.Label label51;
+        private System.Windows.Forms.Label label52;
+        private System.Windows.Forms.Label label53;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.Label label55;
+        private System.Windows.Forms.Label label56;
+        private System.Windows.Forms.Label label57;
+        private System.Windows.Forms.Label label58;
+        private System.Windows.Forms.Label label59;
+        private System.Windows.Forms.Label label60;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.Price = new College.M_TextBox();
+            this.MaliatArzeshAfzoodeh = new College.M_TextBox();
+            this.AvarezArzeshAfzoodeh = new College.M_TextBox();
+            this.SayerAvarez = new College.M_TextBox();
+            this.txtTakhfifPrice = new College.M_TextBox();
+            this.txtMaksoorePrice = new College.M_TextBox();
+            this.ArzPrice = new College.M_TextBox();
+            this.ArzMaliatArzeshAfzoodeh = new College.M_TextBox();
+            this.ArzAvarezArzeshAfzoodeh = new College.M_TextBox();
+            this.Arz_SayerAvarez = new College.M_TextBox();
+            this.ArztxtTakhfifPrice = new College.M_TextBox();
+            this.ArztxtMaksoorePrice = new College.M_TextBox();
+            this.ArzBarabari_Price = new College.M_TextBox();
+            this.ArzBarabari_TakhfifPrice = new College.M_TextBox();
+            this.ArzBarabari_MaliatArzeshAfzoodeh = new College.M_TextBox();
+            this.ArzBarabari_AvarezArzeshAfzoodeh = new College.M_TextBox();
+            this.ArzBarabari_SayerAvarez = new College.M_TextBox();
+            this.ArzBarabari_MaksoorePrice = new College.M_TextBox();
+            this.txtModelRialiPrice = new College.M_TextBox();
+            this.txtMoadelRialiTakhfifPrice = new College.M_TextBox();
+            this.txtMoadelRialiMaliat = new College.M_TextBox();
+            this.txtMoadelRialiAvarez = new College.M_TextBox();
+            this.txtMoadelRialiSayerAvarez = new College.M_TextBox();
+            this.txtMoadelRialiMaksoorePrice = new College.M_TextBox();
+            this.KalaCode = new College.M_TextBox();
+            this.FactorNo = new College.M_TextBox();
+            this.txtSanadNO = new College.M_TextBox();
+            this.KharidarPostCode = new College.M_TextBox();
+            this.KharidarPerCityCode = new College.M_TextBox();
+            this.KharidarTell = new College.M_TextBox();
+            this.KharidarEconomicNO = new College.M_TextBox();
+            this.KharidarNationalCode = new College.M_TextBox();
+            this.KalaKhadamatName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.KharidarAddress = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.KharidarName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.KharidarLastNameSherkatName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.FactorDate = new DevComponents.DotNetBar.Controls.MaskedTextBoxAdv();
+            this.txtSanadDate = new DevComponents.DotNetBar.Controls.MaskedTextBoxAdv();
+            this.HCKharidarTypeCode = new System.Windows.Forms.ComboBox();
+            this.HCKharidarType1Code = new System.Windows.Forms.ComboBox();
+            this.StateCode = new System.Windows.Forms.ComboBox();
+            this.CityCode = new System.Windows.Forms.ComboBox();
+            this.comArz = new System.Windows.Forms.ComboBox();
+            this.comBargashtType = new System.Windows.Forms.ComboBox();
+            this.comboKalaType = new System.Windows.Forms.ComboBox();
+            this.comArzType = new System.Windows.Forms.ComboBox();
+            this.txtSession = new System.Windows.Forms.ComboBox();
+            this.chkSarjam = new System.Windows.Forms.CheckBox();
+            this.chkIsHagholAmalKari = new System.Windows.Forms.CheckBox();
+            this.radioBtnNationalcode = new System.Windows.Forms.RadioButton();
+            this.radioBtnEconomicNo = new System.Windows.Forms.RadioButton();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.lblLastName = new System.Windows.Forms.Label();
+            this.lblNationalCode = new System.Windows.Forms.Label();
+            this.lblAlert = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.lblFasl = new System.Windows.Forms.Label();
+            this.lblSal = new System.Windows.Forms.Label();
+            this.txtMablaq = new System.Windows.Forms.Label();
+            this.txtMablaqB = new System.Windows.Forms.Label();
+            this.txtVAT = new System.Windows.Forms.Label();
+            this.txtVATB = new System.Windows.Forms.Label();
+            this.txtAvarez = new System.Windows.Forms.Label();
+            this.txtAvarezB = new System.Windows.Forms.Label();
+            this.txtSumTakhfif = new System.Windows.Forms.Label();
+            this.txtSumTakhfifBargashti = new System.Windows.Forms.Label();
+            this.txtSumMaksoore = new System.Windows.Forms.Label();
+            this.txtSumMaksooreBargashti = new System.Windows.Forms.Label();
+            this.txtSayerAvarez = new System.Windows.Forms.Label();
+            this.txtSayerAvarezB = new System.Windows.Forms.Label();
+            this.txtCount = new System.Windows.Forms.Label();
+            this.txtFind = new System.Windows.Forms.TextBox();
+            this.grdFind = new System.Windows.Forms.DataGridView();
+            this.dataGridViewX1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.txtYear = new CompressDataNew.Template.PrivateTextbox();
+            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonX3 = new DevComponents.DotNetBar.ButtonX();
+            this.btnGoToFind = new System.Windows.Forms.Button();
+            this.btnFindWithEconomicNo = new System.Windows.Forms.Button();
+            this.btnGo = new System.Windows.Forms.Button();
+            this.btnHazf = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
+            this.btnFind = new System.Windows.Forms.Button();
+            this.btnReplace = new System.Windows.Forms.Button();
+            this.btnArzBarabari = new System.Windows.Forms.Button();
+            this.panelArz = new System.Windows.Forms.Panel();
+            this.panelArzType = new System.Windows.Forms.Panel();
+            this.panelRiali = new System.Windows.Forms.Panel();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label29 = new System.Windows.Forms.Label();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.label36 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.label44 = new System.Windows.Forms.Label();
+            this.label45 = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.label48 = new System.Windows.Forms.Label();
+            this.label49 = new System.Windows.Forms.Label();
+            this.label50 = new System.Windows.Forms.Label();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label52 = new System.Windows.Forms.Label();
+            this.label53 = new System.Windows.Forms.Label();
+            this.label54 = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.label57 = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.label59 = new System.Windows.Forms.Label();
+            this.label60 = new System.Windows.Forms.Label();
+            this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.panelArz.SuspendLayout();
+            this.panelArzType.SuspendLayout();
+            this.panelRiali.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdFind)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // Price
+            // 
+            this.Price.Location = new System.Drawing.Point(634, 8);
+            this.Price.Name = "Price";
+            this.Price.Size = new System.Drawing.Size(170, 22);
+            this.Price.TabIndex = 1;
+            // 
+            // MaliatArzeshAfzoodeh
+            // 
+            this.MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(324, 8);
+            this.MaliatArzeshAfzoodeh.Name = "MaliatArzeshAfzoodeh";
+            this.MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.MaliatArzeshAfzoodeh.TabIndex = 2;
+            // 
+            // AvarezArzeshAfzoodeh
+            // 
+            this.AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(14, 8);
+            this.AvarezArzeshAfzoodeh.Name = "AvarezArzeshAfzoodeh";
+            this.AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.AvarezArzeshAfzoodeh.TabIndex = 3;
+            // 
+            // SayerAvarez
+            // 
+            this.SayerAvarez.Location = new System.Drawing.Point(634, 36);
+            this.SayerAvarez.Name = "SayerAvarez";
+            this.SayerAvarez.Size = new System.Drawing.Size(170, 22);
+            this.SayerAvarez.TabIndex = 4;
+            // 
+            // txtTakhfifPrice
+            // 
+            this.txtTakhfifPrice.Location = new System.Drawing.Point(324, 36);
+            this.txtTakhfifPrice.Name = "txtTakhfifPrice";
+            this.txtTakhfifPrice.Size = new System.Drawing.Size(170, 22);
+            this.txtTakhfifPrice.TabIndex = 5;
+            // 
+            // txtMaksoorePrice
+            // 
+            this.txtMaksoorePrice.Location = new System.Drawing.Point(14, 36);
+            this.txtMaksoorePrice.Name = "txtMaksoorePrice";
+            this.txtMaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoorePrice.TabIndex = 6;
+            // 
+            // ArzPrice
+            // 
+            this.ArzPrice.Location = new System.Drawing.Point(446, 8);
+            this.ArzPrice.Name = "ArzPrice";
+            this.ArzPrice.Size = new System.Drawing.Size(170, 22);
+            this.ArzPrice.TabIndex = 1;
+            // 
+            // ArzMaliatArzeshAfzoodeh
+            // 
+            this.ArzMaliatArzeshAfzoodeh.Location = new System.Drawing.Point(136, 8);
+            this.ArzMaliatArzeshAfzoodeh.Name = "ArzMaliatArzeshAfzoodeh";
+            this.ArzMaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.ArzMaliatArzeshAfzoodeh.TabIndex = 2;
+            // 
+            // ArzAvarezArzeshAfzoodeh
+            // 
+            this.ArzAvarezArzeshAfzoodeh.Location = new System.Drawing.Point(446, 36);
+            this.ArzAvarezArzeshAfzoodeh.Name = "ArzAvarezArzeshAfzoodeh";
+            this.ArzAvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.ArzAvarezArzeshAfzoodeh.TabIndex = 3;
+            // 
+            // Arz_SayerAvarez
+            // 
+            this.Arz_SayerAvarez.Location = new System.Drawing.Point(136, 36);
+            this.Arz_SayerAvarez.Name = "Arz_SayerAvarez";
+            this.Arz_SayerAvarez.Size = new System.Drawing.Size(170, 22);
+            this.Arz_SayerAvarez.TabIndex = 4;
+            // 
+            // ArztxtTakhfifPrice
+            // 
+            this.ArztxtTakhfifPrice.Location = new System.Drawing.Point(446, 64);
+            this.ArztxtTakhfifPrice.Name = "ArztxtTakhfifPrice";
+            this.ArztxtTakhfifPrice.Size = new System.Drawing.Size(170, 22);
+            this.ArztxtTakhfifPrice.TabIndex = 5;
+            // 
+            // ArztxtMaksoorePrice
+            // 
+            this.ArztxtMaksoorePrice.Location = new System.Drawing.Point(136, 64);
+            this.ArztxtMaksoorePrice.Name = "ArztxtMaksoorePrice";
+            this.ArztxtMaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.ArztxtMaksoorePrice.TabIndex = 6;
+            // 
+            // ArzBarabari_Price
+            // 
+            this.ArzBarabari_Price.Location = new System.Drawing.Point(446, 92);
+            this.ArzBarabari_Price.Name = "ArzBarabari_Price";
+            this.ArzBarabari_Price.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_Price.TabIndex = 7;
+            // 
+            // ArzBarabari_TakhfifPrice
+            // 
+            this.ArzBarabari_TakhfifPrice.Location = new System.Drawing.Point(136, 92);
+            this.ArzBarabari_TakhfifPrice.Name = "ArzBarabari_TakhfifPrice";
+            this.ArzBarabari_TakhfifPrice.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_TakhfifPrice.TabIndex = 8;
+            // 
+            // ArzBarabari_MaliatArzeshAfzoodeh
+            // 
+            this.ArzBarabari_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(446, 120);
+            this.ArzBarabari_MaliatArzeshAfzoodeh.Name = "ArzBarabari_MaliatArzeshAfzoodeh";
+            this.ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 9;
+            // 
+            // ArzBarabari_AvarezArzeshAfzoodeh
+            // 
+            this.ArzBarabari_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(136, 120);
+            this.ArzBarabari_AvarezArzeshAfzoodeh.Name = "ArzBarabari_AvarezArzeshAfzoodeh";
+            this.ArzBarabari_AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 10;
+            // 
+            // ArzBarabari_SayerAvarez
+            // 
+            this.ArzBarabari_SayerAvarez.Location = new System.Drawing.Point(446, 148);
+            this.ArzBarabari_SayerAvarez.Name = "ArzBarabari_SayerAvarez";
+            this.ArzBarabari_SayerAvarez.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_SayerAvarez.TabIndex = 11;
+            // 
+            // ArzBarabari_MaksoorePrice
+            // 
+            this.ArzBarabari_MaksoorePrice.Location = new System.Drawing.Point(136, 148);
+            this.ArzBarabari_MaksoorePrice.Name = "ArzBarabari_MaksoorePrice";
+            this.ArzBarabari_MaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_MaksoorePrice.TabIndex = 12;
+            // 
+            // txtModelRialiPrice
+            // 
+            this.txtModelRialiPrice.Location = new System.Drawing.Point(446, 176);
+            this.txtModelRialiPrice.Name = "txtModelRialiPrice";
+            this.txtModelRialiPrice.Size = new System.Drawing.Size(170, 22);
+            this.txtModelRialiPrice.TabIndex = 13;
+            // 
+            // txtMoadelRialiTakhfifPrice
+            // 
+            this.txtMoadelRialiTakhfifPrice.Location = new System.Drawing.Point(136, 176);
+            this.txtMoadelRialiTakhfifPrice.Name = "txtMoadelRialiTakhfifPrice";
+            this.txtMoadelRialiTakhfifPrice.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRialiTakhfifPrice.TabIndex = 14;
+            // 
+            // txtMoadelRialiMaliat
+            // 
+            this.txtMoadelRialiMaliat.Location = new System.Drawing.Point(446, 204);
+            this.txtMoadelRialiMaliat.Name = "txtMoadelRialiMaliat";
+            this.txtMoadelRialiMaliat.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRialiMaliat.TabIndex = 15;
+            // 
+            // txtMoadelRialiAvarez
+            // 
+            this.txtMoadelRialiAvarez.Location = new System.Drawing.Point(136, 204);
+            this.txtMoadelRialiAvarez.Name = "txtMoadelRialiAvarez";
+            this.txtMoadelRialiAvarez.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRialiAvarez.TabIndex = 16;
+            // 
+            // txtMoadelRialiSayerAvarez
+            // 
+            this.txtMoadelRialiSayerAvarez.Location = new System.Drawing.Point(446, 232);
+            this.txtMoadelRialiSayerAvarez.Name = "txtMoadelRialiSayerAvarez";
+            this.txtMoadelRialiSayerAvarez.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRialiSayerAvarez.TabIndex = 17;
+            // 
+            // txtMoadelRialiMaksoorePrice
+            // 
+            this.txtMoadelRialiMaksoorePrice.Location = new System.Drawing.Point(136, 232);
+            this.txtMoadelRialiMaksoorePrice.Name = "txtMoadelRialiMaksoorePrice";
+            this.txtMoadelRialiMaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRialiMaksoorePrice.TabIndex = 18;
+            // 
+            // KalaCode
+            // 
+            this.KalaCode.Location = new System.Drawing.Point(650, 8);
+            this.KalaCode.Name = "KalaCode";
+            this.KalaCode.Size = new System.Drawing.Size(170, 22);
+            this.KalaCode.TabIndex = 1;
+            this.KalaCode.Tag = "IsTottaly";
+            // 
+            // FactorNo
+            // 
+            this.FactorNo.Location = new System.Drawing.Point(340, 8);
+            this.FactorNo.Name = "FactorNo";
+            this.FactorNo.Size = new System.Drawing.Size(170, 22);
+            this.FactorNo.TabIndex = 2;
+            this.FactorNo.Tag = "IsTottaly";
+            // 
+            // txtSanadNO
+            // 
+            this.txtSanadNO.Location = new System.Drawing.Point(30, 8);
+            this.txtSanadNO.Name = "txtSanadNO";
+            this.txtSanadNO.Size = new System.Drawing.Size(170, 22);
+            this.txtSanadNO.TabIndex = 3;
+            // 
+            // KharidarPostCode
+            // 
+            this.KharidarPostCode.Location = new System.Drawing.Point(650, 36);
+            this.KharidarPostCode.Name = "KharidarPostCode";
+            this.KharidarPostCode.Size = new System.Drawing.Size(170, 22);
+            this.KharidarPostCode.TabIndex = 4;
+            this.KharidarPostCode.Tag = "NotMashmul IsTottaly";
+            // 
+            // KharidarPerCityCode
+            // 
+            this.KharidarPerCityCode.Location = new System.Drawing.Point(340, 36);
+            this.KharidarPerCityCode.Name = "KharidarPerCityCode";
+            this.KharidarPerCityCode.Size = new System.Drawing.Size(170, 22);
+            this.KharidarPerCityCode.TabIndex = 5;
+            this.KharidarPerCityCode.Tag = "NotMashmul IsTottaly";
+            // 
+            // KharidarTell
+            // 
+            this.KharidarTell.Location = new System.Drawing.Point(30, 36);
+            this.KharidarTell.Name = "KharidarTell";
+            this.KharidarTell.Size = new System.Drawing.Size(170, 22);
+            this.KharidarTell.TabIndex = 6;
+            this.KharidarTell.Tag = "NotMashmul IsTottaly";
+            // 
+            // KharidarEconomicNO
+            // 
+            this.KharidarEconomicNO.BackColor = System.Drawing.Color.PaleGoldenrod;
+            this.KharidarEconomicNO.Location = new System.Drawing.Point(650, 64);
+            this.KharidarEconomicNO.Name = "KharidarEconomicNO";
+            this.KharidarEconomicNO.Size = new System.Drawing.Size(170, 22);
+            this.KharidarEconomicNO.TabIndex = 7;
+            this.KharidarEconomicNO.Tag = "NotMashmul IsTottaly";
+            // 
+            // KharidarNationalCode
+            // 
+            this.KharidarNationalCode.BackColor = System.Drawing.Color.PaleGoldenrod;
+            this.KharidarNationalCode.Location = new System.Drawing.Point(340, 64);
+            this.KharidarNationalCode.Name = "KharidarNationalCode";
+            this.KharidarNationalCode.Size = new System.Drawing.Size(170, 22);
+            this.KharidarNationalCode.TabIndex = 8;
+            this.KharidarNationalCode.Tag = "NotMashmul IsTottaly";
+            // 
+            // KalaKhadamatName
+            // 
+            this.KalaKhadamatName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.KalaKhadamatName.Location = new System.Drawing.Point(30, 64);
+            this.KalaKhadamatName.Name = "KalaKhadamatName";
+            this.KalaKhadamatName.Size = new System.Drawing.Size(170, 22);
+            this.KalaKhadamatName.TabIndex = 9;
+            this.KalaKhadamatName.Tag = "IsTottaly";
+            // 
+            // KharidarAddress
+            // 
+            this.KharidarAddress.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.KharidarAddress.Location = new System.Drawing.Point(650, 92);
+            this.KharidarAddress.Name = "KharidarAddress";
+            this.KharidarAddress.Size = new System.Drawing.Size(170, 22);
+            this.KharidarAddress.TabIndex = 10;
+            this.KharidarAddress.Tag = "NotMashmul IsTottaly";
+            // 
+            // KharidarName
+            // 
+            this.KharidarName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.KharidarName.Location = new System.Drawing.Point(340, 92);
+            this.KharidarName.Name = "KharidarName";
+            this.KharidarName.Size = new System.Drawing.Size(170, 22);
+            this.KharidarName.TabIndex = 11;
+            this.KharidarName.Tag = "NotMashmul IsTottaly";
+            // 
+            // KharidarLastNameSherkatName
+            // 
+            this.KharidarLastNameSherkatName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.KharidarLastNameSherkatName.Location = new System.Drawing.Point(30, 92);
+            this.KharidarLastNameSherkatName.Name = "KharidarLastNameSherkatName";
+            this.KharidarLastNameSherkatName.Size = new System.Drawing.Size(170, 22);
+            this.KharidarLastNameSherkatName.TabIndex = 12;
+            this.KharidarLastNameSherkatName.Tag = "NotMashmul IsTottaly";
+            // 
+            // FactorDate
+            // 
+            this.FactorDate.Location = new System.Drawing.Point(650, 120);
+            this.FactorDate.Mask = "13##/##/##";
+            this.FactorDate.Name = "FactorDate";
+            this.FactorDate.Size = new System.Drawing.Size(170, 22);
+            this.FactorDate.TabIndex = 13;
+            this.FactorDate.Tag = "IsTottaly";
+            // 
+            // txtSanadDate
+            // 
+            this.txtSanadDate.Location = new System.Drawing.Point(340, 120);
+            this.txtSanadDate.Mask = "13##/##/##";
+            this.txtSanadDate.Name = "txtSanadDate";
+            this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
+            this.txtSanadDate.TabIndex = 14;
+            // 
+            // HCKharidarTypeCode
+            // 
+            this.HCKharidarTypeCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.HCKharidarTypeCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.HCKharidarTypeCode.FormattingEnabled = true;
+            this.HCKharidarTypeCode.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "حقیقی",
+            "حقوقی"});
+            this.HCKharidarTypeCode.Location = new System.Drawing.Point(30, 120);
+            this.HCKharidarTypeCode.Name = "HCKharidarTypeCode";
+            this.HCKharidarTypeCode.Size = new System.Drawing.Size(170, 22);
+            this.HCKharidarTypeCode.TabIndex = 15;
+            this.HCKharidarTypeCode.Tag = "IsTottaly";
+            this.HCKharidarTypeCode.SelectedIndexChanged += new System.EventHandler(this.HCKharidarTypeCode_SelectedIndexChanged);
+            // 
+            // HCKharidarType1Code
+            // 
+            this.HCKharidarType1Code.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.HCKharidarType1Code.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.HCKharidarType1Code.FormattingEnabled = true;
+            this.HCKharidarType1Code.Location = new System.Drawing.Point(650, 148);
+            this.HCKharidarType1Code.Name = "HCKharidarType1Code";
+            this.HCKharidarType1Code.Size = new System.Drawing.Size(170, 22);
+            this.HCKharidarType1Code.TabIndex = 16;
+            this.HCKharidarType1Code.Tag = "IsTottaly";
+            // 
+            // StateCode
+            // 
+            this.StateCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.StateCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.StateCode.FormattingEnabled = true;
+            this.StateCode.Location = new System.Drawing.Point(340, 148);
+            this.StateCode.Name = "StateCode";
+            this.StateCode.Size = new System.Drawing.Size(170, 22);
+            this.StateCode.TabIndex = 17;
+            this.StateCode.Tag = "NotMashmul IsTottaly";
+            this.StateCode.SelectedIndexChanged += new System.EventHandler(this.StateCode_SelectedIndexChanged);
+            // 
+            // CityCode
+            // 
+            this.CityCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.CityCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CityCode.FormattingEnabled = true;
+            this.CityCode.Location = new System.Drawing.Point(30, 148);
+            this.CityCode.Name = "CityCode";
+            this.CityCode.Size = new System.Drawing.Size(170, 22);
+            this.CityCode.TabIndex = 18;
+            this.CityCode.Tag = "NotMashmul IsTottaly";
+            // 
+            // comArz
+            // 
+            this.comArz.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.comArz.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comArz.FormattingEnabled = true;
+            this.comArz.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "ریالی",
+            "ارزی",
+            "ریالی و ارزی"});
+            this.comArz.Location = new System.Drawing.Point(650, 176);
+            this.comArz.Name = "comArz";
+            this.comArz.Size = new System.Drawing.Size(170, 22);
+            this.comArz.TabIndex = 19;
+            this.comArz.Tag = "Required";
+            this.comArz.SelectedIndexChanged += new System.EventHandler(this.comArz_SelectedIndexChanged);
+            // 
+            // comBargashtType
+            // 
+            this.comBargashtType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.comBargashtType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comBargashtType.FormattingEnabled = true;
+            this.comBargashtType.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "عادی",
+            "برگشتی"});
+            this.comBargashtType.Location = new System.Drawing.Point(340, 176);
+            this.comBargashtType.Name = "comBargashtType";
+            this.comBargashtType.Size = new System.Drawing.Size(170, 22);
+            this.comBargashtType.TabIndex = 20;
+            this.comBargashtType.Tag = "Required";
+            // 
+            // comboKalaType
+            // 
+            this.comboKalaType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.comboKalaType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboKalaType.FormattingEnabled = true;
+            this.comboKalaType.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "دارو",
+            "دخانیات",
+            "موبایل",
+            "لوازم خانگی برقی",
+            "قطعات مصرفی و یدکی وسایل نقلیه",
+            "فراورده ها و مشتقات نفتی و گازی و پتروشیمیایی",
+            "طلا اعم از شمش ،مسکوکات و مصنوعات زینتی",
+            "منسوجات و پوشاک",
+            "اسباب بازی",
+            "دام زنده، گوشت سفید و قرمز",
+            "محصولات اساسی کشاورزی",
+            "سایر کالا ها"});
+            this.comboKalaType.Location = new System.Drawing.Point(30, 176);
+            this.comboKalaType.Name = "comboKalaType";
+            this.comboKalaType.Size = new System.Drawing.Size(170, 22);
+            this.comboKalaType.TabIndex = 21;
+            this.comboKalaType.Tag = "IsTottaly";
+            // 
+            // comArzType
+            // 
+            this.comArzType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comArzType.FormattingEnabled = true;
+            this.comArzType.Location = new System.Drawing.Point(634, 8);
+            this.comArzType.Name = "comArzType";
+            this.comArzType.Size = new System.Drawing.Size(170, 22);
+            this.comArzType.TabIndex = 1;
+            // 
+            // txtSession
+            // 
+            this.txtSession.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.txtSession.FormattingEnabled = true;
+            this.txtSession.Items.AddRange(new object[] {
+            "بهار",
+            "تابستان",
+            "پاییز",
+            "زمستان"});
+            this.txtSession.Location = new System.Drawing.Point(650, 8);
+            this.txtSession.Name = "txtSession";
+            this.txtSession.Size = new System.Drawing.Size(170, 22);
+            this.txtSession.TabIndex = 1;
+            // 
+            // chkSarjam
+            // 
+            this.chkSarjam.Location = new System.Drawing.Point(666, 204);
+            this.chkSarjam.Name = "chkSarjam";
+            this.chkSarjam.Size = new System.Drawing.Size(290, 22);
+            this.chkSarjam.TabIndex = 22;
+            this.chkSarjam.Text = "سرجمع";
+            this.chkSarjam.CheckStateChanged += new System.EventHandler(this.chkSarjam_CheckStateChanged);
+            // 
+            // chkIsHagholAmalKari
+            // 
+            this.chkIsHagholAmalKari.Location = new System.Drawing.Point(356, 204);
+            this.chkIsHagholAmalKari.Name = "chkIsHagholAmalKari";
+            this.chkIsHagholAmalKari.Size = new System.Drawing.Size(290, 22);
+            this.chkIsHagholAmalKari.TabIndex = 23;
+            this.chkIsHagholAmalKari.Text = "انجام معامله از طریق حق العملکار";
+            this.chkIsHagholAmalKari.CheckedChanged += new System.EventHandler(this.chkIsHagholAmalKari_CheckedChanged);
+            // 
+            // radioBtnNationalcode
+            // 
+            this.radioBtnNationalcode.Location = new System.Drawing.Point(666, 8);
+            this.radioBtnNationalcode.Name = "radioBtnNationalcode";
+            this.radioBtnNationalcode.Size = new System.Drawing.Size(290, 22);
+            this.radioBtnNationalcode.TabIndex = 1;
+            this.radioBtnNationalcode.Text = "کد/شناسه ملی";
+            this.radioBtnNationalcode.Checked = true;
+            this.radioBtnNationalcode.CheckedChanged += new System.EventHandler(this.radioBtnSearchItem_CheckedChanged);
+            // 
+            // radioBtnEconomicNo
+            // 
+            this.radioBtnEconomicNo.Location = new System.Drawing.Point(356, 8);
+            this.radioBtnEconomicNo.Name = "radioBtnEconomicNo";
+            this.radioBtnEconomicNo.Size = new System.Drawing.Size(290, 22);
+            this.radioBtnEconomicNo.TabIndex = 2;
+            this.radioBtnEconomicNo.Text = "شماره اقتصادی";
+            this.radioBtnEconomicNo.CheckedChanged += new System.EventHandler(this.radioBtnSearchItem_CheckedChanged);
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(206, 123);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(130, 18);
+            this.label1.Text = "نوع شخص خریدار:";
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(826, 151);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(130, 18);
+            this.label7.Text = "نوع خریدار:";
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(516, 95);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(130, 18);
+            this.label8.Text = "نام خریدار:";
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(826, 67);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(130, 18);
+            this.label9.Text = "شماره اقتصادی خریدار:";
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(826, 95);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(130, 18);
+            this.label12.Text = "نشانی خریدار:";
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(826, 39);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(130, 18);
+            this.label13.Text = "کد پستی خریدار:";
+            // 
+            // lblLastName
+            // 
+            this.lblLastName.Location = new System.Drawing.Point(206, 95);
+            this.lblLastName.Name = "lblLastName";
+            this.lblLastName.Size = new System.Drawing.Size(130, 18);
+            this.lblLastName.Text = "نام خانوادگی:";
+            // 
+            // lblNationalCode
+            // 
+            this.lblNationalCode.Location = new System.Drawing.Point(516, 67);
+            this.lblNationalCode.Name = "lblNationalCode";
+            this.lblNationalCode.Size = new System.Drawing.Size(130, 18);
+            this.lblNationalCode.Text = "کد ملی خریدار(10رقم) :";
+            // 
+            // lblAlert
+            // 
+            this.lblAlert.Location = new System.Drawing.Point(46, 207);
+            this.lblAlert.Name = "lblAlert";
+            this.lblAlert.Size = new System.Drawing.Size(290, 18);
+            this.lblAlert.Text = "برای این نوع خریدار، نوع کالا اختیاری است";
+            this.lblAlert.Visible = false;
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(206, 11);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(130, 18);
+            this.label3.Text = "کد/شناسه ملی";
+            // 
+            // lblFasl
+            // 
+            this.lblFasl.Location = new System.Drawing.Point(932, 9);
+            this.lblFasl.Name = "lblFasl";
+            this.lblFasl.Size = new System.Drawing.Size(60, 18);
+            this.lblFasl.Text = "";
+            // 
+            // lblSal
+            // 
+            this.lblSal.Location = new System.Drawing.Point(862, 9);
+            this.lblSal.Name = "lblSal";
+            this.lblSal.Size = new System.Drawing.Size(60, 18);
+            this.lblSal.Text = "";
+            // 
+            // txtMablaq
+            // 
+            this.txtMablaq.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq.Location = new System.Drawing.Point(650, 8);
+            this.txtMablaq.Name = "txtMablaq";
+            this.txtMablaq.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq.Text = "";
+            // 
+            // txtMablaqB
+            // 
+            this.txtMablaqB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaqB.Location = new System.Drawing.Point(340, 8);
+            this.txtMablaqB.Name = "txtMablaqB";
+            this.txtMablaqB.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaqB.Text = "";
+            // 
+            // txtVAT
+            // 
+            this.txtVAT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVAT.Location = new System.Drawing.Point(30, 8);
+            this.txtVAT.Name = "txtVAT";
+            this.txtVAT.Size = new System.Drawing.Size(170, 22);
+            this.txtVAT.Text = "";
+            // 
+            // txtVATB
+            // 
+            this.txtVATB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVATB.Location = new System.Drawing.Point(650, 36);
+            this.txtVATB.Name = "txtVATB";
+            this.txtVATB.Size = new System.Drawing.Size(170, 22);
+            this.txtVATB.Text = "";
+            // 
+            // txtAvarez
+            // 
+            this.txtAvarez.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez.Location = new System.Drawing.Point(340, 36);
+            this.txtAvarez.Name = "txtAvarez";
+            this.txtAvarez.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez.Text = "";
+            // 
+            // txtAvarezB
+            // 
+            this.txtAvarezB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarezB.Location = new System.Drawing.Point(30, 36);
+            this.txtAvarezB.Name = "txtAvarezB";
+            this.txtAvarezB.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarezB.Text = "";
+            // 
+            // txtSumTakhfif
+            // 
+            this.txtSumTakhfif.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtSumTakhfif.Location = new System.Drawing.Point(650, 64);
+            this.txtSumTakhfif.Name = "txtSumTakhfif";
+            this.txtSumTakhfif.Size = new System.Drawing.Size(170, 22);
+            this.txtSumTakhfif.Text = "";
+            // 
+            // txtSumTakhfifBargashti
+            // 
+            this.txtSumTakhfifBargashti.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtSumTakhfifBargashti.Location = new System.Drawing.Point(340, 64);
+            this.txtSumTakhfifBargashti.Name = "txtSumTakhfifBargashti";
+            this.txtSumTakhfifBargashti.Size = new System.Drawing.Size(170, 22);
+            this.txtSumTakhfifBargashti.Text = "";
+            // 
+            // txtSumMaksoore
+            // 
+            this.txtSumMaksoore.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtSumMaksoore.Location = new System.Drawing.Point(30, 64);
+            this.txtSumMaksoore.Name = "txtSumMaksoore";
+            this.txtSumMaksoore.Size = new System.Drawing.Size(170, 22);
+            this.txtSumMaksoore.Text = "";
+            // 
+            // txtSumMaksooreBargashti
+            // 
+            this.txtSumMaksooreBargashti.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtSumMaksooreBargashti.Location = new System.Drawing.Point(650, 92);
+            this.txtSumMaksooreBargashti.Name = "txtSumMaksooreBargashti";
+            this.txtSumMaksooreBargashti.Size = new System.Drawing.Size(170, 22);
+            this.txtSumMaksooreBargashti.Text = "";
+            // 
+            // txtSayerAvarez
+            // 
+            this.txtSayerAvarez.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtSayerAvarez.Location = new System.Drawing.Point(340, 92);
+            this.txtSayerAvarez.Name = "txtSayerAvarez";
+            this.txtSayerAvarez.Size = new System.Drawing.Size(170, 22);
+            this.txtSayerAvarez.Text = "";
+            // 
+            // txtSayerAvarezB
+            // 
+            this.txtSayerAvarezB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtSayerAvarezB.Location = new System.Drawing.Point(30, 92);
+            this.txtSayerAvarezB.Name = "txtSayerAvarezB";
+            this.txtSayerAvarezB.Size = new System.Drawing.Size(170, 22);
+            this.txtSayerAvarezB.Text = "";
+            // 
+            // txtCount
+            // 
+            this.txtCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtCount.Location = new System.Drawing.Point(650, 120);
+            this.txtCount.Name = "txtCount";
+            this.txtCount.Size = new System.Drawing.Size(170, 22);
+            this.txtCount.Text = "";
+            // 
+            // txtFind
+            // 
+            this.txtFind.Location = new System.Drawing.Point(30, 8);
+            this.txtFind.Name = "txtFind";
+            this.txtFind.Size = new System.Drawing.Size(170, 22);
+            this.txtFind.TabIndex = 3;
+            this.txtFind.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFind_KeyPress);
+            // 
+            // grdFind
+            // 
+            this.grdFind.AllowUserToAddRows = false;
+            this.grdFind.AllowUserToDeleteRows = false;
+            this.grdFind.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdFind.ReadOnly = true;
+            this.grdFind.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdFind.Location = new System.Drawing.Point(8, 64);
+            this.grdFind.Name = "grdFind";
+            this.grdFind.Size = new System.Drawing.Size(948, 220);
+            this.grdFind.TabIndex = 4;
+            this.grdFind.DoubleClick += new System.EventHandler(this.grdFind_DoubleClick);
+            // 
+            // dataGridViewX1
+            // 
+            this.dataGridViewX1.AllowUserToAddRows = false;
+            this.dataGridViewX1.AllowUserToDeleteRows = false;
+            this.dataGridViewX1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewX1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Delete});
+            this.dataGridViewX1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewX1.Location = new System.Drawing.Point(8, 714);
+            this.dataGridViewX1.Name = "dataGridViewX1";
+            this.dataGridViewX1.Size = new System.Drawing.Size(948, 220);
+            this.dataGridViewX1.TabIndex = 24;
+            this.dataGridViewX1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellClick);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabControl1.Location = new System.Drawing.Point(4, 34);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(992, 680);
+            this.tabControl1.TabIndex = 1;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.panelRiali);
+            this.tabPage1.Controls.Add(this.panelArzType);
+            this.tabPage1.Controls.Add(this.panelArz);
+            this.tabPage1.Controls.Add(this.btnFindWithEconomicNo);
+            this.tabPage1.Controls.Add(this.btnGoToFind);
+            this.tabPage1.Controls.Add(this.buttonX3);
+            this.tabPage1.Controls.Add(this.buttonX2);
+            this.tabPage1.Controls.Add(this.buttonX1);
+            this.tabPage1.Controls.Add(this.dataGridViewX1);
+            this.tabPage1.Controls.Add(this.lblAlert);
+            this.tabPage1.Controls.Add(this.chkIsHagholAmalKari);
+            this.tabPage1.Controls.Add(this.chkSarjam);
+            this.tabPage1.Controls.Add(this.label57);
+            this.tabPage1.Controls.Add(this.comboKalaType);
+            this.tabPage1.Controls.Add(this.label56);
+            this.tabPage1.Controls.Add(this.comBargashtType);
+            this.tabPage1.Controls.Add(this.label55);
+            this.tabPage1.Controls.Add(this.comArz);
+            this.tabPage1.Controls.Add(this.label54);
+            this.tabPage1.Controls.Add(this.CityCode);
+            this.tabPage1.Controls.Add(this.label53);
+            this.tabPage1.Controls.Add(this.StateCode);
+            this.tabPage1.Controls.Add(this.label7);
+            this.tabPage1.Controls.Add(this.HCKharidarType1Code);
+            this.tabPage1.Controls.Add(this.label1);
+            this.tabPage1.Controls.Add(this.HCKharidarTypeCode);
+            this.tabPage1.Controls.Add(this.label52);
+            this.tabPage1.Controls.Add(this.txtSanadDate);
+            this.tabPage1.Controls.Add(this.label51);
+            this.tabPage1.Controls.Add(this.FactorDate);
+            this.tabPage1.Controls.Add(this.lblLastName);
+            this.tabPage1.Controls.Add(this.KharidarLastNameSherkatName);
+            this.tabPage1.Controls.Add(this.label8);
+            this.tabPage1.Controls.Add(this.KharidarName);
+            this.tabPage1.Controls.Add(this.label12);
+            this.tabPage1.Controls.Add(this.KharidarAddress);
+            this.tabPage1.Controls.Add(this.label50);
+            this.tabPage1.Controls.Add(this.KalaKhadamatName);
+            this.tabPage1.Controls.Add(this.lblNationalCode);
+            this.tabPage1.Controls.Add(this.KharidarNationalCode);
+            this.tabPage1.Controls.Add(this.label9);
+            this.tabPage1.Controls.Add(this.KharidarEconomicNO);
+            this.tabPage1.Controls.Add(this.label49);
+            this.tabPage1.Controls.Add(this.KharidarTell);
+            this.tabPage1.Controls.Add(this.label48);
+            this.tabPage1.Controls.Add(this.KharidarPerCityCode);
+            this.tabPage1.Controls.Add(this.label13);
+            this.tabPage1.Controls.Add(this.KharidarPostCode);
+            this.tabPage1.Controls.Add(this.label47);
+            this.tabPage1.Controls.Add(this.txtSanadNO);
+            this.tabPage1.Controls.Add(this.label46);
+            this.tabPage1.Controls.Add(this.FactorNo);
+            this.tabPage1.Controls.Add(this.label45);
+            this.tabPage1.Controls.Add(this.KalaCode);
+            this.tabPage1.AutoScroll = true;
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(980, 0);
+            this.tabPage1.TabIndex = 1;
+            this.tabPage1.Text = "ثبت اطلاعات";
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.txtCount);
+            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.txtSayerAvarezB);
+            this.tabPage2.Controls.Add(this.label18);
+            this.tabPage2.Controls.Add(this.txtSayerAvarez);
+            this.tabPage2.Controls.Add(this.label17);
+            this.tabPage2.Controls.Add(this.txtSumMaksooreBargashti);
+            this.tabPage2.Controls.Add(this.label16);
+            this.tabPage2.Controls.Add(this.txtSumMaksoore);
+            this.tabPage2.Controls.Add(this.label15);
+            this.tabPage2.Controls.Add(this.txtSumTakhfifBargashti);
+            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.txtSumTakhfif);
+            this.tabPage2.Controls.Add(this.label11);
+            this.tabPage2.Controls.Add(this.txtAvarezB);
+            this.tabPage2.Controls.Add(this.label10);
+            this.tabPage2.Controls.Add(this.txtAvarez);
+            this.tabPage2.Controls.Add(this.label6);
+            this.tabPage2.Controls.Add(this.txtVATB);
+            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.txtVAT);
+            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.txtMablaqB);
+            this.tabPage2.Controls.Add(this.label2);
+            this.tabPage2.Controls.Add(this.txtMablaq);
+            this.tabPage2.AutoScroll = true;
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(980, 0);
+            this.tabPage2.TabIndex = 2;
+            this.tabPage2.Text = "جمع";
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Controls.Add(this.btnReplace);
+            this.tabPage3.Controls.Add(this.btnFind);
+            this.tabPage3.Controls.Add(this.grdFind);
+            this.tabPage3.Controls.Add(this.label3);
+            this.tabPage3.Controls.Add(this.txtFind);
+            this.tabPage3.Controls.Add(this.radioBtnEconomicNo);
+            this.tabPage3.Controls.Add(this.radioBtnNationalcode);
+            this.tabPage3.AutoScroll = true;
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage3.Size = new System.Drawing.Size(980, 0);
+            this.tabPage3.TabIndex = 3;
+            this.tabPage3.Text = "جستجو";
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Controls.Add(this.btnHazf);
+            this.tabPage4.Controls.Add(this.btnGo);
+            this.tabPage4.Controls.Add(this.label60);
+            this.tabPage4.Controls.Add(this.txtYear);
+            this.tabPage4.Controls.Add(this.label59);
+            this.tabPage4.Controls.Add(this.txtSession);
+            this.tabPage4.AutoScroll = true;
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage4.Size = new System.Drawing.Size(980, 0);
+            this.tabPage4.TabIndex = 4;
+            this.tabPage4.Text = "دوره";
+            // 
+            // txtYear
+            // 
+            this.txtYear.Location = new System.Drawing.Point(340, 8);
+            this.txtYear.MaxLength = 4;
+            this.txtYear.Name = "txtYear";
+            this.txtYear.Size = new System.Drawing.Size(170, 22);
+            this.txtYear.TabIndex = 2;
+            this.txtYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtYear_KeyPress);
+            // 
+            // buttonX1
+            // 
+            this.buttonX1.Location = new System.Drawing.Point(806, 232);
+            this.buttonX1.Name = "buttonX1";
+            this.buttonX1.Size = new System.Drawing.Size(150, 24);
+            this.buttonX1.TabIndex = 25;
+            this.buttonX1.Text = "ثبت";
+            this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
+            // 
+            // buttonX2
+            // 
+            this.buttonX2.Location = new System.Drawing.Point(496, 232);
+            this.buttonX2.Name = "buttonX2";
+            this.buttonX2.Size = new System.Drawing.Size(150, 24);
+            this.buttonX2.TabIndex = 26;
+            this.buttonX2.Text = "بستن";
+            this.buttonX2.Click += new System.EventHandler(this.buttonX2_Click);
+            // 
+            // buttonX3
+            // 
+            this.buttonX3.Location = new System.Drawing.Point(186, 232);
+            this.buttonX3.Name = "buttonX3";
+            this.buttonX3.Size = new System.Drawing.Size(150, 24);
+            this.buttonX3.TabIndex = 27;
+            this.buttonX3.Text = "جدید";
+            this.buttonX3.Click += new System.EventHandler(this.buttonX3_Click);
+            // 
+            // btnGoToFind
+            // 
+            this.btnGoToFind.Location = new System.Drawing.Point(806, 262);
+            this.btnGoToFind.Name = "btnGoToFind";
+            this.btnGoToFind.Size = new System.Drawing.Size(150, 24);
+            this.btnGoToFind.TabIndex = 28;
+            this.btnGoToFind.Text = "جستجو با کد ملی";
+            this.btnGoToFind.UseVisualStyleBackColor = true;
+            this.btnGoToFind.Click += new System.EventHandler(this.btnGoToFind_Click);
+            // 
+            // btnFindWithEconomicNo
+            // 
+            this.btnFindWithEconomicNo.Location = new System.Drawing.Point(496, 262);
+            this.btnFindWithEconomicNo.Name = "btnFindWithEconomicNo";
+            this.btnFindWithEconomicNo.Size = new System.Drawing.Size(150, 24);
+            this.btnFindWithEconomicNo.TabIndex = 29;
+            this.btnFindWithEconomicNo.Text = "جستجو با شماره اقتصادی";
+            this.btnFindWithEconomicNo.UseVisualStyleBackColor = true;
+            this.btnFindWithEconomicNo.Click += new System.EventHandler(this.btnFindWithEconomicNo_Click);
+            // 
+            // btnGo
+            // 
+            this.btnGo.Location = new System.Drawing.Point(186, 8);
+            this.btnGo.Name = "btnGo";
+            this.btnGo.Size = new System.Drawing.Size(150, 24);
+            this.btnGo.TabIndex = 3;
+            this.btnGo.Text = "ثبت دوره";
+            this.btnGo.UseVisualStyleBackColor = true;
+            this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
+            // 
+            // btnHazf
+            // 
+            this.btnHazf.Location = new System.Drawing.Point(806, 38);
+            this.btnHazf.Name = "btnHazf";
+            this.btnHazf.Size = new System.Drawing.Size(150, 24);
+            this.btnHazf.TabIndex = 4;
+            this.btnHazf.Text = "حذف دوره";
+            this.btnHazf.UseVisualStyleBackColor = true;
+            this.btnHazf.Click += new System.EventHandler(this.btnHazf_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.Location = new System.Drawing.Point(752, 6);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(100, 24);
+            this.btnExit.TabIndex = 2;
+            this.btnExit.Text = "خروج";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // btnFind
+            // 
+            this.btnFind.Location = new System.Drawing.Point(806, 36);
+            this.btnFind.Name = "btnFind";
+            this.btnFind.Size = new System.Drawing.Size(150, 24);
+            this.btnFind.TabIndex = 5;
+            this.btnFind.Text = "جستجو";
+            this.btnFind.UseVisualStyleBackColor = true;
+            this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // btnReplace
+            // 
+            this.btnReplace.Location = new System.Drawing.Point(496, 36);
+            this.btnReplace.Name = "btnReplace";
+            this.btnReplace.Size = new System.Drawing.Size(150, 24);
+            this.btnReplace.TabIndex = 6;
+            this.btnReplace.Text = "انتقال به فرم";
+            this.btnReplace.UseVisualStyleBackColor = true;
+            this.btnReplace.Click += new System.EventHandler(this.btnReplace_Click);
+            // 
+            // btnArzBarabari
+            // 
+            this.btnArzBarabari.Location = new System.Drawing.Point(602, 260);
+            this.btnArzBarabari.Name = "btnArzBarabari";
+            this.btnArzBarabari.Size = new System.Drawing.Size(150, 24);
+            this.btnArzBarabari.TabIndex = 19;
+            this.btnArzBarabari.Text = "محاسبه معادل ریالی";
+            this.btnArzBarabari.UseVisualStyleBackColor = true;
+            this.btnArzBarabari.Click += new System.EventHandler(this.btnArzBarabari_Click);
+            // 
+            // panelArz
+            // 
+            this.panelArz.Controls.Add(this.btnArzBarabari);
+            this.panelArz.Controls.Add(this.label44);
+            this.panelArz.Controls.Add(this.txtMoadelRialiMaksoorePrice);
+            this.panelArz.Controls.Add(this.label43);
+            this.panelArz.Controls.Add(this.txtMoadelRialiSayerAvarez);
+            this.panelArz.Controls.Add(this.label42);
+            this.panelArz.Controls.Add(this.txtMoadelRialiAvarez);
+            this.panelArz.Controls.Add(this.label41);
+            this.panelArz.Controls.Add(this.txtMoadelRialiMaliat);
+            this.panelArz.Controls.Add(this.label40);
+            this.panelArz.Controls.Add(this.txtMoadelRialiTakhfifPrice);
+            this.panelArz.Controls.Add(this.label39);
+            this.panelArz.Controls.Add(this.txtModelRialiPrice);
+            this.panelArz.Controls.Add(this.label38);
+            this.panelArz.Controls.Add(this.ArzBarabari_MaksoorePrice);
+            this.panelArz.Controls.Add(this.label37);
+            this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
+            this.panelArz.Controls.Add(this.label36);
+            this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label35);
+            this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label34);
+            this.panelArz.Controls.Add(this.ArzBarabari_TakhfifPrice);
+            this.panelArz.Controls.Add(this.label33);
+            this.panelArz.Controls.Add(this.ArzBarabari_Price);
+            this.panelArz.Controls.Add(this.label32);
+            this.panelArz.Controls.Add(this.ArztxtMaksoorePrice);
+            this.panelArz.Controls.Add(this.label31);
+            this.panelArz.Controls.Add(this.ArztxtTakhfifPrice);
+            this.panelArz.Controls.Add(this.label30);
+            this.panelArz.Controls.Add(this.Arz_SayerAvarez);
+            this.panelArz.Controls.Add(this.label29);
+            this.panelArz.Controls.Add(this.ArzAvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label28);
+            this.panelArz.Controls.Add(this.ArzMaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label27);
+            this.panelArz.Controls.Add(this.ArzPrice);
+            this.panelArz.Location = new System.Drawing.Point(8, 366);
+            this.panelArz.Name = "panelArz";
+            this.panelArz.Size = new System.Drawing.Size(760, 294);
+            this.panelArz.TabIndex = 30;
+            this.panelArz.Visible = false;
+            this.panelArz.VisibleChanged += new System.EventHandler(this.panelArz_VisibleChanged);
+            // 
+            // panelArzType
+            // 
+            this.panelArzType.Controls.Add(this.label58);
+            this.panelArzType.Controls.Add(this.comArzType);
+            this.panelArzType.Location = new System.Drawing.Point(8, 666);
+            this.panelArzType.Name = "panelArzType";
+            this.panelArzType.Size = new System.Drawing.Size(948, 42);
+            this.panelArzType.TabIndex = 31;
+            this.panelArzType.Visible = false;
+            // 
+            // panelRiali
+            // 
+            this.panelRiali.Controls.Add(this.label26);
+            this.panelRiali.Controls.Add(this.txtMaksoorePrice);
+            this.panelRiali.Controls.Add(this.label25);
+            this.panelRiali.Controls.Add(this.txtTakhfifPrice);
+            this.panelRiali.Controls.Add(this.label24);
+            this.panelRiali.Controls.Add(this.SayerAvarez);
+            this.panelRiali.Controls.Add(this.label23);
+            this.panelRiali.Controls.Add(this.AvarezArzeshAfzoodeh);
+            this.panelRiali.Controls.Add(this.label22);
+            this.panelRiali.Controls.Add(this.MaliatArzeshAfzoodeh);
+            this.panelRiali.Controls.Add(this.label21);
+            this.panelRiali.Controls.Add(this.Price);
+            this.panelRiali.Location = new System.Drawing.Point(8, 290);
+            this.panelRiali.Name = "panelRiali";
+            this.panelRiali.Size = new System.Drawing.Size(948, 70);
+            this.panelRiali.TabIndex = 32;
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(826, 11);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(130, 18);
+            this.label2.Text = "جمع مبلغ:";
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(516, 11);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(130, 18);
+            this.label4.Text = "جمع مبلغ برگشتی:";
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(206, 11);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(130, 18);
+            this.label5.Text = "مالیات ارزش افزوده:";
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(826, 39);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(130, 18);
+            this.label6.Text = "مالیات ارزش افزوده برگشتی:";
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(516, 39);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(130, 18);
+            this.label10.Text = "عوارض:";
+            // 
+            // label11
+            // 
+            this.label11.Location = new System.Drawing.Point(206, 39);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(130, 18);
+            this.label11.Text = "عوارض برگشتی:";
+            // 
+            // label14
+            // 
+            this.label14.Location = new System.Drawing.Point(826, 67);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(130, 18);
+            this.label14.Text = "تخفیف:";
+            // 
+            // label15
+            // 
+            this.label15.Location = new System.Drawing.Point(516, 67);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(130, 18);
+            this.label15.Text = "تخفیف برگشتی:";
+            // 
+            // label16
+            // 
+            this.label16.Location = new System.Drawing.Point(206, 67);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(130, 18);
+            this.label16.Text = "مالیات مکسوره:";
+            // 
+            // label17
+            // 
+            this.label17.Location = new System.Drawing.Point(826, 95);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(130, 18);
+            this.label17.Text = "مالیات مکسوره برگشتی:";
+            // 
+            // label18
+            // 
+            this.label18.Location = new System.Drawing.Point(516, 95);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(130, 18);
+            this.label18.Text = "سایر عوارض:";
+            // 
+            // label19
+            // 
+            this.label19.Location = new System.Drawing.Point(206, 95);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(130, 18);
+            this.label19.Text = "سایر عوارض برگشتی:";
+            // 
+            // label20
+            // 
+            this.label20.Location = new System.Drawing.Point(826, 123);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(130, 18);
+            this.label20.Text = "تعداد ردیف ها:";
+            // 
+            // label21
+            // 
+            this.label21.Location = new System.Drawing.Point(810, 11);
+            this.label21.Name = "label21";
+            this.label21.Size = new System.Drawing.Size(130, 18);
+            this.label21.Text = "مبلغ:";
+            // 
+            // label22
+            // 
+            this.label22.Location = new System.Drawing.Point(500, 11);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(130, 18);
+            this.label22.Text = "مالیات ارزش افزوده:";
+            // 
+            // label23
+            // 
+            this.label23.Location = new System.Drawing.Point(190, 11);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(130, 18);
+            this.label23.Text = "عوارض ارزش افزوده:";
+            // 
+            // label24
+            // 
+            this.label24.Location = new System.Drawing.Point(810, 39);
+            this.label24.Name = "label24";
+            this.label24.Size = new System.Drawing.Size(130, 18);
+            this.label24.Text = "سایر عوارض:";
+            // 
+            // label25
+            // 
+            this.label25.Location = new System.Drawing.Point(500, 39);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(130, 18);
+            this.label25.Text = "تخفیف:";
+            // 
+            // label26
+            // 
+            this.label26.Location = new System.Drawing.Point(190, 39);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(130, 18);
+            this.label26.Text = "مالیات مکسوره:";
+            // 
+            // label27
+            // 
+            this.label27.Location = new System.Drawing.Point(622, 11);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(130, 18);
+            this.label27.Text = "ارزی مبلغ:";
+            // 
+            // label28
+            // 
+            this.label28.Location = new System.Drawing.Point(312, 11);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(130, 18);
+            this.label28.Text = "ارزی مالیات ارزش افزوده:";
+            // 
+            // label29
+            // 
+            this.label29.Location = new System.Drawing.Point(622, 39);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(130, 18);
+            this.label29.Text = "ارزی عوارض ارزش افزوده:";
+            // 
+            // label30
+            // 
+            this.label30.Location = new System.Drawing.Point(312, 39);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(130, 18);
+            this.label30.Text = "ارزی سایر عوارض:";
+            // 
+            // label31
+            // 
+            this.label31.Location = new System.Drawing.Point(622, 67);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(130, 18);
+            this.label31.Text = "ارزی تخفیف:";
+            // 
+            // label32
+            // 
+            this.label32.Location = new System.Drawing.Point(312, 67);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(130, 18);
+            this.label32.Text = "ارزی مالیات مکسوره:";
+            // 
+            // label33
+            // 
+            this.label33.Location = new System.Drawing.Point(622, 95);
+            this.label33.Name = "label33";
+            this.label33.Size = new System.Drawing.Size(130, 18);
+            this.label33.Text = "نرخ برابری مبلغ:";
+            // 
+            // label34
+            // 
+            this.label34.Location = new System.Drawing.Point(312, 95);
+            this.label34.Name = "label34";
+            this.label34.Size = new System.Drawing.Size(130, 18);
+            this.label34.Text = "نرخ برابری تخفیف:";
+            // 
+            // label35
+            // 
+            this.label35.Location = new System.Drawing.Point(622, 123);
+            this.label35.Name = "label35";
+            this.label35.Size = new System.Drawing.Size(130, 18);
+            this.label35.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
+            // label36
+            // 
+            this.label36.Location = new System.Drawing.Point(312, 123);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(130, 18);
+            this.label36.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
+            // label37
+            // 
+            this.label37.Location = new System.Drawing.Point(622, 151);
+            this.label37.Name = "label37";
+            this.label37.Size = new System.Drawing.Size(130, 18);
+            this.label37.Text = "نرخ برابری سایر عوارض:";
+            // 
+            // label38
+            // 
+            this.label38.Location = new System.Drawing.Point(312, 151);
+            this.label38.Name = "label38";
+            this.label38.Size = new System.Drawing.Size(130, 18);
+            this.label38.Text = "نرخ برابری مالیات مکسوره:";
+            // 
+            // label39
+            // 
+            this.label39.Location = new System.Drawing.Point(622, 179);
+            this.label39.Name = "label39";
+            this.label39.Size = new System.Drawing.Size(130, 18);
+            this.label39.Text = "معادل ریالی مبلغ:";
+            // 
+            // label40
+            // 
+            this.label40.Location = new System.Drawing.Point(312, 179);
+            this.label40.Name = "label40";
+            this.label40.Size = new System.Drawing.Size(130, 18);
+            this.label40.Text = "معادل ریالی تخفیف:";
+            // 
+            // label41
+            // 
+            this.label41.Location = new System.Drawing.Point(622, 207);
+            this.label41.Name = "label41";
+            this.label41.Size = new System.Drawing.Size(130, 18);
+            this.label41.Text = "معادل ریالی مالیات:";
+            // 
+            // label42
+            // 
+            this.label42.Location = new System.Drawing.Point(312, 207);
+            this.label42.Name = "label42";
+            this.label42.Size = new System.Drawing.Size(130, 18);
+            this.label42.Text = "معادل ریالی عوارض:";
+            // 
+            // label43
+            // 
+            this.label43.Location = new System.Drawing.Point(622, 235);
+            this.label43.Name = "label43";
+            this.label43.Size = new System.Drawing.Size(130, 18);
+            this.label43.Text = "معادل ریالی سایر عوارض:";
+            // 
+            // label44
+            // 
+            this.label44.Location = new System.Drawing.Point(312, 235);
+            this.label44.Name = "label44";
+            this.label44.Size = new System.Drawing.Size(130, 18);
+            this.label44.Text = "معادل ریالی مالیات مکسوره:";
+            // 
+            // label45
+            // 
+            this.label45.Location = new System.Drawing.Point(826, 11);
+            this.label45.Name = "label45";
+            this.label45.Size = new System.Drawing.Size(130, 18);
+            this.label45.Text = "شناسه کالا:";
+            // 
+            // label46
+            // 
+            this.label46.Location = new System.Drawing.Point(516, 11);
+            this.label46.Name = "label46";
+            this.label46.Size = new System.Drawing.Size(130, 18);
+            this.label46.Text = "شماره صورتحساب:";
+            // 
+            // label47
+            // 
+            this.label47.Location = new System.Drawing.Point(206, 11);
+            this.label47.Name = "label47";
+            this.label47.Size = new System.Drawing.Size(130, 18);
+            this.label47.Text = "شماره سند:";
+            // 
+            // label48
+            // 
+            this.label48.Location = new System.Drawing.Point(516, 39);
+            this.label48.Name = "label48";
+            this.label48.Size = new System.Drawing.Size(130, 18);
+            this.label48.Text = "پیش شماره:";
+            // 
+            // label49
+            // 
+            this.label49.Location = new System.Drawing.Point(206, 39);
+            this.label49.Name = "label49";
+            this.label49.Size = new System.Drawing.Size(130, 18);
+            this.label49.Text = "تلفن:";
+            // 
+            // label50
+            // 
+            this.label50.Location = new System.Drawing.Point(206, 67);
+            this.label50.Name = "label50";
+            this.label50.Size = new System.Drawing.Size(130, 18);
+            this.label50.Text = "نام کالا/خدمت:";
+            // 
+            // label51
+            // 
+            this.label51.Location = new System.Drawing.Point(826, 123);
+            this.label51.Name = "label51";
+            this.label51.Size = new System.Drawing.Size(130, 18);
+            this.label51.Text = "تاریخ صورتحساب:";
+            // 
+            // label52
+            // 
+            this.label52.Location = new System.Drawing.Point(516, 123);
+            this.label52.Name = "label52";
+            this.label52.Size = new System.Drawing.Size(130, 18);
+            this.label52.Text = "تاریخ سند:";
+            // 
+            // label53
+            // 
+            this.label53.Location = new System.Drawing.Point(516, 151);
+            this.label53.Name = "label53";
+            this.label53.Size = new System.Drawing.Size(130, 18);
+            this.label53.Text = "استان:";
+            // 
+            // label54
+            // 
+            this.label54.Location = new System.Drawing.Point(206, 151);
+            this.label54.Name = "label54";
+            this.label54.Size = new System.Drawing.Size(130, 18);
+            this.label54.Text = "شهر:";
+            // 
+            // label55
+            // 
+            this.label55.Location = new System.Drawing.Point(826, 179);
+            this.label55.Name = "label55";
+            this.label55.Size = new System.Drawing.Size(130, 18);
+            this.label55.Text = "نوع مبلغ:";
+            // 
+            // label56
+            // 
+            this.label56.Location = new System.Drawing.Point(516, 179);
+            this.label56.Name = "label56";
+            this.label56.Size = new System.Drawing.Size(130, 18);
+            this.label56.Text = "نوع معامله:";
+            // 
+            // label57
+            // 
+            this.label57.Location = new System.Drawing.Point(206, 179);
+            this.label57.Name = "label57";
+            this.label57.Size = new System.Drawing.Size(130, 18);
+            this.label57.Text = "نوع کالا:";
+            // 
+            // label58
+            // 
+            this.label58.Location = new System.Drawing.Point(810, 11);
+            this.label58.Name = "label58";
+            this.label58.Size = new System.Drawing.Size(130, 18);
+            this.label58.Text = "نوع ارز:";
+            // 
+            // label59
+            // 
+            this.label59.Location = new System.Drawing.Point(826, 11);
+            this.label59.Name = "label59";
+            this.label59.Size = new System.Drawing.Size(130, 18);
+            this.label59.Text = "فصل:";
+            // 
+            // label60
+            // 
+            this.label60.Location = new System.Drawing.Point(516, 11);
+            this.label60.Name = "label60";
+            this.label60.Size = new System.Drawing.Size(130, 18);
+            this.label60.Text = "سال:";
+            // 
+            // Delete
+            // 
+            this.Delete.HeaderText = "حذف";
+            this.Delete.Name = "Delete";
+            this.Delete.Width = 40;
+            // 
+            // ForoushEn
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.Controls.Add(this.btnExit);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.lblSal);
+            this.Controls.Add(this.lblFasl);
+            this.Controls.Add(this.tabControl1);
+            this.Name = "ForoushEn";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "اطلاعات فروش";
+            this.Load += new System.EventHandler(this.ForoushEn_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ForoushEn_FormClosing);
+            ((System.ComponentModel.ISupportInitialize)(this.grdFind)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).EndInit();
+            this.panelRiali.ResumeLayout(false);
+            this.panelRiali.PerformLayout();
+            this.panelArzType.ResumeLayout(false);
+            this.panelArzType.PerformLayout();
+            this.panelArz.ResumeLayout(false);
+            this.panelArz.PerformLayout();
+            this.tabPage4.ResumeLayout(false);
+            this.tabPage4.PerformLayout();
+            this.tabPage3.ResumeLayout(false);
+            this.tabPage3.PerformLayout();
+            this.tabPage2.ResumeLayout(false);
+            this.tabPage2.PerformLayout();
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
