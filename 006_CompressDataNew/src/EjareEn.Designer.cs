@@ -22,7 +22,2049 @@ namespace CompressDataNew
 
         #region Windows Form Designer generated code
 
-        
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPage1 = new System.Windows.Forms.TabPage();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.label27 = new System.Windows.Forms.Label();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtFind = new System.Windows.Forms.TextBox();
+            this.btnFind = new System.Windows.Forms.Button();
+            this.grdFind = new System.Windows.Forms.DataGridView();
+            this.btnReplace_T = new System.Windows.Forms.Button();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.txtSession = new System.Windows.Forms.ComboBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.btnGo = new System.Windows.Forms.Button();
+            this.txtYear = new CompressDataNew.Template.PrivateTextbox();
+            this.btnHazf = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
+            this.txtCount = new System.Windows.Forms.Label();
+            this.lblFasl = new System.Windows.Forms.Label();
+            this.lblSal = new System.Windows.Forms.Label();
+            this.txtMablaq_Mujer_Ejare = new System.Windows.Forms.Label();
+            this.label86 = new System.Windows.Forms.Label();
+            this.dataGridViewX1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.label29 = new System.Windows.Forms.Label();
+            this.txtMablaq_Mostajer_Ejare = new System.Windows.Forms.Label();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label35 = new System.Windows.Forms.Label();
+            this.groupBox_P = new System.Windows.Forms.GroupBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.MozuType = new System.Windows.Forms.ComboBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.panelArzType = new System.Windows.Forms.Panel();
+            this.comArzType = new System.Windows.Forms.ComboBox();
+            this.label41 = new System.Windows.Forms.Label();
+            this.label49 = new System.Windows.Forms.Label();
+            this.comArz = new System.Windows.Forms.ComboBox();
+            this.groupBox_Melk = new System.Windows.Forms.GroupBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.Melk_StateCode = new System.Windows.Forms.ComboBox();
+            this.Melk_CityCode = new System.Windows.Forms.ComboBox();
+            this.Melk_Address = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.G_lblState = new System.Windows.Forms.Label();
+            this.G_lblCity = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.BakhshSabti = new College.M_TextBox();
+            this.ShenaseMelk = new College.M_TextBox();
+            this.PelakSabtiFari = new College.M_TextBox();
+            this.PelakSabtiAsli = new College.M_TextBox();
+            this.Melk_PostCode = new College.M_TextBox();
+            this.Melk_Tell = new College.M_TextBox();
+            this.Melk_TellPishCode = new College.M_TextBox();
+            this.groupBox_T = new System.Windows.Forms.GroupBox();
+            this.T_Tabeiat = new System.Windows.Forms.ComboBox();
+            this.label51 = new System.Windows.Forms.Label();
+            this.lblT_Titr = new System.Windows.Forms.Label();
+            this.btnGoToFind = new System.Windows.Forms.Button();
+            this.T_StateCode = new System.Windows.Forms.ComboBox();
+            this.T_CityCode = new System.Windows.Forms.ComboBox();
+            this.T_TypeCode = new System.Windows.Forms.ComboBox();
+            this.T_Address = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.T_Name = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.T_LastNameSherkatName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.T_lblState = new System.Windows.Forms.Label();
+            this.T_lblCity = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label31 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.label34 = new System.Windows.Forms.Label();
+            this.label37 = new System.Windows.Forms.Label();
+            this.label39 = new System.Windows.Forms.Label();
+            this.lblT_LastNameSherkatName = new System.Windows.Forms.Label();
+            this.T_lblNationalCode = new System.Windows.Forms.Label();
+            this.T_PostCode = new College.M_TextBox();
+            this.T_Tell = new College.M_TextBox();
+            this.T_TellPishCode = new College.M_TextBox();
+            this.T_NationalCode = new College.M_TextBox();
+            this.T_EconomicNO = new College.M_TextBox();
+            this.groupBox_M = new System.Windows.Forms.GroupBox();
+            this.lblTozih = new System.Windows.Forms.Label();
+            this.EjariType = new System.Windows.Forms.ComboBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.GharardadTypeCode = new System.Windows.Forms.ComboBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.GharardadDate = new DevComponents.DotNetBar.Controls.MaskedTextBoxAdv();
+            this.label10 = new System.Windows.Forms.Label();
+            this.TarafeGharardadType = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.Tozih = new College.M_TextBox();
+            this.GharardadNumber = new College.M_TextBox();
+            this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonX3 = new DevComponents.DotNetBar.ButtonX();
+            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
+            this.lblShoraka = new System.Windows.Forms.Label();
+            this.txtShoraka = new College.M_TextBox();
+            this.panelShoraka = new System.Windows.Forms.Panel();
+            this.panelRiali = new System.Windows.Forms.Panel();
+            this.NaKhales = new College.M_TextBox();
+            this.label18 = new System.Windows.Forms.Label();
+            this.lblPrice = new System.Windows.Forms.Label();
+            this.panelArz = new System.Windows.Forms.Panel();
+            this.Arz_NaKhales = new College.M_TextBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.btnArzBarabari = new System.Windows.Forms.Button();
+            this.label30 = new System.Windows.Forms.Label();
+            this.label36 = new System.Windows.Forms.Label();
+            this.ArzBarabari_NaKhales = new College.M_TextBox();
+            this.txtModelRialiNaKhales = new College.M_TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.txt_Maliat = new College.M_TextBox();
+            this.txt_Avarez = new College.M_TextBox();
+            this.txt_ArzAvarez = new College.M_TextBox();
+            this.txt_ArzMaliat = new College.M_TextBox();
+            this.panelNoeEstefade = new System.Windows.Forms.Panel();
+            this.KarbariType = new System.Windows.Forms.ComboBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.panelVasile = new System.Windows.Forms.Panel();
+            this.Vasile = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.txtSanadDate = new DevComponents.DotNetBar.Controls.MaskedTextBoxAdv();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.txtSanadNO = new College.M_TextBox();
+            this.txtAvarez_Mostajer_Ejare = new System.Windows.Forms.Label();
+            this.label46 = new System.Windows.Forms.Label();
+            this.txtVat_Mostajer_Ejare = new System.Windows.Forms.Label();
+            this.label48 = new System.Windows.Forms.Label();
+            this.txtAvarez_Mujer_Ejare = new System.Windows.Forms.Label();
+            this.label44 = new System.Windows.Forms.Label();
+            this.txtVat_Mujer_Ejare = new System.Windows.Forms.Label();
+            this.label40 = new System.Windows.Forms.Label();
+            this.label42 = new System.Windows.Forms.Label();
+            this.ArzBarabari_AvarezArzeshAfzoodeh = new College.M_TextBox();
+            this.ArzBarabari_MaliatArzeshAfzoodeh = new College.M_TextBox();
+            this.txtMoadelRiali_AvarezArzeshAfzoodeh = new College.M_TextBox();
+            this.txtMoadelRiali_MaliatArzeshAfzoodeh = new College.M_TextBox();
+            this.txtAvarez_Mostajer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.txtVat_Mostajer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.txtMablaq_Mostajer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.txtAvarez_Mujer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.txtVat_Mujer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.txtMablaq_Mujer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.label55 = new System.Windows.Forms.Label();
+            this.label56 = new System.Windows.Forms.Label();
+            this.txtAvarez_Mostajer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.txtVat_Mostajer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.txtMablaq_Mostajer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.txtAvarez_Mostajer_Vadie = new System.Windows.Forms.Label();
+            this.txtVat_Mostajer_Vadie = new System.Windows.Forms.Label();
+            this.txtMablaq_Mostajer_Vadie = new System.Windows.Forms.Label();
+            this.label57 = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.txtAvarez_Mujer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.label47 = new System.Windows.Forms.Label();
+            this.txtVat_Mujer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.txtMablaq_Mujer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.txtAvarez_Mujer_Vadie = new System.Windows.Forms.Label();
+            this.txtVat_Mujer_Vadie = new System.Windows.Forms.Label();
+            this.txtMablaq_Mujer_Vadie = new System.Windows.Forms.Label();
+            this.label60 = new System.Windows.Forms.Label();
+            this.label61 = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.label45 = new System.Windows.Forms.Label();
+            this.txtMaksoorePrice = new College.M_TextBox();
+            this.txtMoadelRialiMaksoorePrice = new College.M_TextBox();
+            this.ArzBarabari_MaksoorePrice = new College.M_TextBox();
+            this.ArztxtMaksoorePrice = new College.M_TextBox();
+            this.txtMaksoore_Mujer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.txtMaksoore_Mujer_Ejare = new System.Windows.Forms.Label();
+            this.label53 = new System.Windows.Forms.Label();
+            this.txtMaksoore_Mostajer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.txtMaksoore_Mostajer_Vadie = new System.Windows.Forms.Label();
+            this.label54 = new System.Windows.Forms.Label();
+            this.txtMaksoore_Mostajer_Bargashti_Ejare = new System.Windows.Forms.Label();
+            this.txtMaksoore_Mostajer_Ejare = new System.Windows.Forms.Label();
+            this.txtMaksoore_Mujer_Bargashti_Vadie = new System.Windows.Forms.Label();
+            this.txtMaksoore_Mujer_Vadie = new System.Windows.Forms.Label();
+            this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.tabControl1.SuspendLayout();
+            this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.groupBox_P.SuspendLayout();
+            this.panelArzType.SuspendLayout();
+            this.groupBox_Melk.SuspendLayout();
+            this.groupBox_T.SuspendLayout();
+            this.groupBox_M.SuspendLayout();
+            this.panelShoraka.SuspendLayout();
+            this.panelRiali.SuspendLayout();
+            this.panelArz.SuspendLayout();
+            this.panelNoeEstefade.SuspendLayout();
+            this.panelVasile.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grdFind)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabControl1.Location = new System.Drawing.Point(4, 34);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(992, 680);
+            this.tabControl1.TabIndex = 1;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPage1
+            // 
+            this.tabPage1.Controls.Add(this.txtSanadNO);
+            this.tabPage1.Controls.Add(this.txtSanadDate);
+            this.tabPage1.Controls.Add(this.buttonX1);
+            this.tabPage1.Controls.Add(this.buttonX3);
+            this.tabPage1.Controls.Add(this.buttonX2);
+            this.tabPage1.Controls.Add(this.lblT_Titr);
+            this.tabPage1.Controls.Add(this.dataGridViewX1);
+            this.tabPage1.Controls.Add(this.groupBox_P);
+            this.tabPage1.Controls.Add(this.groupBox_Melk);
+            this.tabPage1.Controls.Add(this.groupBox_T);
+            this.tabPage1.Controls.Add(this.groupBox_M);
+            this.tabPage1.AutoScroll = true;
+            this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1.Size = new System.Drawing.Size(980, 0);
+            this.tabPage1.TabIndex = 1;
+            this.tabPage1.Text = "ثبت اطلاعات";
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.label10);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Vadie);
+            this.tabPage2.Controls.Add(this.label6);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label16);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Ejare);
+            this.tabPage2.Controls.Add(this.label17);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label39);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Vadie);
+            this.tabPage2.Controls.Add(this.label37);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label34);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Ejare);
+            this.tabPage2.Controls.Add(this.label32);
+            this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label31);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Vadie);
+            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.txtVat_Mujer_Vadie);
+            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Vadie);
+            this.tabPage2.Controls.Add(this.label51);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label13);
+            this.tabPage2.Controls.Add(this.txtVat_Mujer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label12);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label9);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Vadie);
+            this.tabPage2.Controls.Add(this.label7);
+            this.tabPage2.Controls.Add(this.txtVat_Mostajer_Vadie);
+            this.tabPage2.Controls.Add(this.G_lblCity);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Vadie);
+            this.tabPage2.Controls.Add(this.G_lblState);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label11);
+            this.tabPage2.Controls.Add(this.txtVat_Mostajer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label15);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label21);
+            this.tabPage2.Controls.Add(this.txtVat_Mujer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label49);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label41);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label1);
+            this.tabPage2.Controls.Add(this.txtVat_Mostajer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label8);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label35);
+            this.tabPage2.Controls.Add(this.txtVat_Mujer_Ejare);
+            this.tabPage2.Controls.Add(this.label33);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Ejare);
+            this.tabPage2.Controls.Add(this.label29);
+            this.tabPage2.Controls.Add(this.txtVat_Mostajer_Ejare);
+            this.tabPage2.Controls.Add(this.label86);
+            this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Ejare);
+            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Ejare);
+            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Ejare);
+            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.txtCount);
+            this.tabPage2.AutoScroll = true;
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(980, 0);
+            this.tabPage2.TabIndex = 2;
+            this.tabPage2.Text = "جمع";
+            // 
+            // label27
+            // 
+            this.label27.Location = new System.Drawing.Point(826, 11);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(130, 18);
+            this.label27.Text = "تعداد ردیف ها:";
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Controls.Add(this.btnReplace_T);
+            this.tabPage3.Controls.Add(this.grdFind);
+            this.tabPage3.Controls.Add(this.btnFind);
+            this.tabPage3.Controls.Add(this.label3);
+            this.tabPage3.Controls.Add(this.txtFind);
+            this.tabPage3.AutoScroll = true;
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage3.Size = new System.Drawing.Size(980, 0);
+            this.tabPage3.TabIndex = 3;
+            this.tabPage3.Text = "جستجو";
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(826, 11);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(130, 18);
+            this.label3.Text = "کد/شناسه ملی";
+            // 
+            // txtFind
+            // 
+            this.txtFind.Location = new System.Drawing.Point(650, 8);
+            this.txtFind.Name = "txtFind";
+            this.txtFind.Size = new System.Drawing.Size(170, 22);
+            this.txtFind.TabIndex = 1;
+            this.txtFind.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFind_KeyPress);
+            // 
+            // btnFind
+            // 
+            this.btnFind.Location = new System.Drawing.Point(496, 8);
+            this.btnFind.Name = "btnFind";
+            this.btnFind.Size = new System.Drawing.Size(150, 24);
+            this.btnFind.TabIndex = 2;
+            this.btnFind.Text = "جستجو";
+            this.btnFind.UseVisualStyleBackColor = true;
+            this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // grdFind
+            // 
+            this.grdFind.AllowUserToAddRows = false;
+            this.grdFind.AllowUserToDeleteRows = false;
+            this.grdFind.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdFind.ReadOnly = true;
+            this.grdFind.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdFind.Location = new System.Drawing.Point(8, 38);
+            this.grdFind.Name = "grdFind";
+            this.grdFind.Size = new System.Drawing.Size(948, 220);
+            this.grdFind.TabIndex = 3;
+            this.grdFind.DoubleClick += new System.EventHandler(this.grdFind_DoubleClick);
+            // 
+            // btnReplace_T
+            // 
+            this.btnReplace_T.Location = new System.Drawing.Point(186, 8);
+            this.btnReplace_T.Name = "btnReplace_T";
+            this.btnReplace_T.Size = new System.Drawing.Size(150, 24);
+            this.btnReplace_T.TabIndex = 4;
+            this.btnReplace_T.Text = "انتقال به فرم";
+            this.btnReplace_T.UseVisualStyleBackColor = true;
+            this.btnReplace_T.Click += new System.EventHandler(this.btnReplace_T_Click);
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Controls.Add(this.btnHazf);
+            this.tabPage4.Controls.Add(this.label71);
+            this.tabPage4.Controls.Add(this.txtYear);
+            this.tabPage4.Controls.Add(this.btnGo);
+            this.tabPage4.Controls.Add(this.label2);
+            this.tabPage4.Controls.Add(this.txtSession);
+            this.tabPage4.AutoScroll = true;
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage4.Size = new System.Drawing.Size(980, 0);
+            this.tabPage4.TabIndex = 4;
+            this.tabPage4.Text = "دوره";
+            // 
+            // txtSession
+            // 
+            this.txtSession.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.txtSession.FormattingEnabled = true;
+            this.txtSession.Items.AddRange(new object[] {
+            "بهار",
+            "تابستان",
+            "پاییز",
+            "زمستان"});
+            this.txtSession.Location = new System.Drawing.Point(650, 8);
+            this.txtSession.Name = "txtSession";
+            this.txtSession.Size = new System.Drawing.Size(170, 22);
+            this.txtSession.TabIndex = 1;
+            // 
+            // label4
+            // 
+            this.label4.Location = new System.Drawing.Point(516, 11);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(130, 18);
+            this.label4.Text = "جمع مبلغ:";
+            // 
+            // label5
+            // 
+            this.label5.Location = new System.Drawing.Point(206, 11);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(130, 18);
+            this.label5.Text = "جمع مبلغ:";
+            // 
+            // btnGo
+            // 
+            this.btnGo.Location = new System.Drawing.Point(496, 8);
+            this.btnGo.Name = "btnGo";
+            this.btnGo.Size = new System.Drawing.Size(150, 24);
+            this.btnGo.TabIndex = 2;
+            this.btnGo.Text = "ثبت دوره";
+            this.btnGo.UseVisualStyleBackColor = true;
+            this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
+            // 
+            // txtYear
+            // 
+            this.txtYear.Location = new System.Drawing.Point(30, 8);
+            this.txtYear.MaxLength = 4;
+            this.txtYear.Name = "txtYear";
+            this.txtYear.Size = new System.Drawing.Size(170, 22);
+            this.txtYear.TabIndex = 3;
+            this.txtYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtYear_KeyPress);
+            // 
+            // btnHazf
+            // 
+            this.btnHazf.Location = new System.Drawing.Point(806, 36);
+            this.btnHazf.Name = "btnHazf";
+            this.btnHazf.Size = new System.Drawing.Size(150, 24);
+            this.btnHazf.TabIndex = 4;
+            this.btnHazf.Text = "حذف دوره";
+            this.btnHazf.UseVisualStyleBackColor = true;
+            this.btnHazf.Click += new System.EventHandler(this.btnHazf_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.Location = new System.Drawing.Point(892, 6);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(100, 24);
+            this.btnExit.TabIndex = 2;
+            this.btnExit.Text = "خروج";
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // txtCount
+            // 
+            this.txtCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtCount.Location = new System.Drawing.Point(650, 8);
+            this.txtCount.Name = "txtCount";
+            this.txtCount.Size = new System.Drawing.Size(170, 22);
+            this.txtCount.Text = "";
+            // 
+            // lblFasl
+            // 
+            this.lblFasl.Location = new System.Drawing.Point(822, 9);
+            this.lblFasl.Name = "lblFasl";
+            this.lblFasl.Size = new System.Drawing.Size(60, 18);
+            this.lblFasl.Text = "";
+            // 
+            // lblSal
+            // 
+            this.lblSal.Location = new System.Drawing.Point(752, 9);
+            this.lblSal.Name = "lblSal";
+            this.lblSal.Size = new System.Drawing.Size(60, 18);
+            this.lblSal.Text = "";
+            // 
+            // txtMablaq_Mujer_Ejare
+            // 
+            this.txtMablaq_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mujer_Ejare.Location = new System.Drawing.Point(340, 8);
+            this.txtMablaq_Mujer_Ejare.Name = "txtMablaq_Mujer_Ejare";
+            this.txtMablaq_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mujer_Ejare.Text = "";
+            // 
+            // label86
+            // 
+            this.label86.Location = new System.Drawing.Point(826, 39);
+            this.label86.Name = "label86";
+            this.label86.Size = new System.Drawing.Size(130, 18);
+            this.label86.Text = "عوارض:";
+            // 
+            // dataGridViewX1
+            // 
+            this.dataGridViewX1.AllowUserToAddRows = false;
+            this.dataGridViewX1.AllowUserToDeleteRows = false;
+            this.dataGridViewX1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewX1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Delete});
+            this.dataGridViewX1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewX1.Location = new System.Drawing.Point(8, 1016);
+            this.dataGridViewX1.Name = "dataGridViewX1";
+            this.dataGridViewX1.Size = new System.Drawing.Size(948, 220);
+            this.dataGridViewX1.TabIndex = 1;
+            this.dataGridViewX1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellClick);
+            // 
+            // label29
+            // 
+            this.label29.Location = new System.Drawing.Point(516, 39);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(130, 18);
+            this.label29.Text = "txtVat_Mostajer_Ejare:";
+            // 
+            // txtMablaq_Mostajer_Ejare
+            // 
+            this.txtMablaq_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mostajer_Ejare.Location = new System.Drawing.Point(30, 8);
+            this.txtMablaq_Mostajer_Ejare.Name = "txtMablaq_Mostajer_Ejare";
+            this.txtMablaq_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mostajer_Ejare.Text = "";
+            // 
+            // label33
+            // 
+            this.label33.Location = new System.Drawing.Point(206, 39);
+            this.label33.Name = "label33";
+            this.label33.Size = new System.Drawing.Size(130, 18);
+            this.label33.Text = "عوارض:";
+            // 
+            // label35
+            // 
+            this.label35.Location = new System.Drawing.Point(826, 67);
+            this.label35.Name = "label35";
+            this.label35.Size = new System.Drawing.Size(130, 18);
+            this.label35.Text = "txtVat_Mujer_Ejare:";
+            // 
+            // groupBox_P
+            // 
+            this.groupBox_P.Controls.Add(this.panelArz);
+            this.groupBox_P.Controls.Add(this.panelRiali);
+            this.groupBox_P.Controls.Add(this.label26);
+            this.groupBox_P.Controls.Add(this.comArz);
+            this.groupBox_P.Controls.Add(this.panelArzType);
+            this.groupBox_P.Controls.Add(this.lblShoraka);
+            this.groupBox_P.Controls.Add(this.MozuType);
+            this.groupBox_P.Location = new System.Drawing.Point(8, 614);
+            this.groupBox_P.Name = "groupBox_P";
+            this.groupBox_P.Size = new System.Drawing.Size(948, 396);
+            this.groupBox_P.TabIndex = 2;
+            this.groupBox_P.TabStop = false;
+            this.groupBox_P.Text = "مبالغ";
+            // 
+            // label8
+            // 
+            this.label8.Location = new System.Drawing.Point(516, 67);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(130, 18);
+            this.label8.Text = "عوارض برگشتی:";
+            // 
+            // MozuType
+            // 
+            this.MozuType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.MozuType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.MozuType.FormattingEnabled = true;
+            this.MozuType.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "اجاره",
+            "ودیعه",
+            "استرداد ودیعه",
+            "برگشت اجاره"});
+            this.MozuType.Location = new System.Drawing.Point(634, 20);
+            this.MozuType.Name = "MozuType";
+            this.MozuType.Size = new System.Drawing.Size(170, 22);
+            this.MozuType.TabIndex = 1;
+            this.MozuType.SelectedIndexChanged += new System.EventHandler(this.MozuType_SelectedIndexChanged);
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(206, 67);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(130, 18);
+            this.label1.Text = "برگشتی:";
+            // 
+            // panelArzType
+            // 
+            this.panelArzType.Controls.Add(this.label18);
+            this.panelArzType.Controls.Add(this.comArzType);
+            this.panelArzType.Location = new System.Drawing.Point(8, 124);
+            this.panelArzType.Name = "panelArzType";
+            this.panelArzType.Size = new System.Drawing.Size(932, 42);
+            this.panelArzType.TabIndex = 2;
+            this.panelArzType.Visible = false;
+            // 
+            // comArzType
+            // 
+            this.comArzType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comArzType.FormattingEnabled = true;
+            this.comArzType.Location = new System.Drawing.Point(618, 8);
+            this.comArzType.Name = "comArzType";
+            this.comArzType.Size = new System.Drawing.Size(170, 22);
+            this.comArzType.TabIndex = 1;
+            // 
+            // label41
+            // 
+            this.label41.Location = new System.Drawing.Point(826, 95);
+            this.label41.Name = "label41";
+            this.label41.Size = new System.Drawing.Size(130, 18);
+            this.label41.Text = "جمع مبلغ برگشتی:";
+            // 
+            // label49
+            // 
+            this.label49.Location = new System.Drawing.Point(516, 95);
+            this.label49.Name = "label49";
+            this.label49.Size = new System.Drawing.Size(130, 18);
+            this.label49.Text = "عوارض برگشتی:";
+            // 
+            // comArz
+            // 
+            this.comArz.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.comArz.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comArz.FormattingEnabled = true;
+            this.comArz.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "ریالی",
+            "ارزی",
+            "ریالی و ارزی"});
+            this.comArz.Location = new System.Drawing.Point(324, 20);
+            this.comArz.Name = "comArz";
+            this.comArz.Size = new System.Drawing.Size(170, 22);
+            this.comArz.TabIndex = 3;
+            this.comArz.SelectedIndexChanged += new System.EventHandler(this.comArz_M_SelectedIndexChanged);
+            // 
+            // groupBox_Melk
+            // 
+            this.groupBox_Melk.Controls.Add(this.label48);
+            this.groupBox_Melk.Controls.Add(this.Melk_TellPishCode);
+            this.groupBox_Melk.Controls.Add(this.label46);
+            this.groupBox_Melk.Controls.Add(this.Melk_Tell);
+            this.groupBox_Melk.Controls.Add(this.label25);
+            this.groupBox_Melk.Controls.Add(this.Melk_PostCode);
+            this.groupBox_Melk.Controls.Add(this.label24);
+            this.groupBox_Melk.Controls.Add(this.PelakSabtiAsli);
+            this.groupBox_Melk.Controls.Add(this.label28);
+            this.groupBox_Melk.Controls.Add(this.PelakSabtiFari);
+            this.groupBox_Melk.Controls.Add(this.label23);
+            this.groupBox_Melk.Controls.Add(this.ShenaseMelk);
+            this.groupBox_Melk.Controls.Add(this.label38);
+            this.groupBox_Melk.Controls.Add(this.BakhshSabti);
+            this.groupBox_Melk.Controls.Add(this.label22);
+            this.groupBox_Melk.Controls.Add(this.Melk_Address);
+            this.groupBox_Melk.Controls.Add(this.label36);
+            this.groupBox_Melk.Controls.Add(this.Melk_CityCode);
+            this.groupBox_Melk.Controls.Add(this.label30);
+            this.groupBox_Melk.Controls.Add(this.Melk_StateCode);
+            this.groupBox_Melk.Controls.Add(this.label70);
+            this.groupBox_Melk.Location = new System.Drawing.Point(8, 470);
+            this.groupBox_Melk.Name = "groupBox_Melk";
+            this.groupBox_Melk.Size = new System.Drawing.Size(948, 138);
+            this.groupBox_Melk.TabIndex = 3;
+            this.groupBox_Melk.TabStop = false;
+            this.groupBox_Melk.Text = "ملک";
+            // 
+            // label21
+            // 
+            this.label21.Location = new System.Drawing.Point(206, 95);
+            this.label21.Name = "label21";
+            this.label21.Size = new System.Drawing.Size(130, 18);
+            this.label21.Text = "برگشتی:";
+            // 
+            // label20
+            // 
+            this.label20.Location = new System.Drawing.Point(826, 123);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(130, 18);
+            this.label20.Text = "جمع مبلغ برگشتی:";
+            // 
+            // label15
+            // 
+            this.label15.Location = new System.Drawing.Point(516, 123);
+            this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(130, 18);
+            this.label15.Text = "عوارض برگشتی:";
+            // 
+            // label11
+            // 
+            this.label11.Location = new System.Drawing.Point(206, 123);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(130, 18);
+            this.label11.Text = "برگشتی:";
+            // 
+            // label70
+            // 
+            this.label70.Location = new System.Drawing.Point(650, 23);
+            this.label70.Name = "label70";
+            this.label70.Size = new System.Drawing.Size(290, 18);
+            this.label70.Text = "مشخصات ملک مورد اجاره";
+            // 
+            // Melk_StateCode
+            // 
+            this.Melk_StateCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.Melk_StateCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Melk_StateCode.FormattingEnabled = true;
+            this.Melk_StateCode.Location = new System.Drawing.Point(324, 20);
+            this.Melk_StateCode.Name = "Melk_StateCode";
+            this.Melk_StateCode.Size = new System.Drawing.Size(170, 22);
+            this.Melk_StateCode.TabIndex = 1;
+            this.Melk_StateCode.SelectedIndexChanged += new System.EventHandler(this.Melk_StateCode_SelectedIndexChanged);
+            // 
+            // Melk_CityCode
+            // 
+            this.Melk_CityCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.Melk_CityCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Melk_CityCode.FormattingEnabled = true;
+            this.Melk_CityCode.Location = new System.Drawing.Point(14, 20);
+            this.Melk_CityCode.Name = "Melk_CityCode";
+            this.Melk_CityCode.Size = new System.Drawing.Size(170, 22);
+            this.Melk_CityCode.TabIndex = 2;
+            // 
+            // Melk_Address
+            // 
+            this.Melk_Address.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.Melk_Address.Location = new System.Drawing.Point(634, 48);
+            this.Melk_Address.Name = "Melk_Address";
+            this.Melk_Address.Size = new System.Drawing.Size(170, 22);
+            this.Melk_Address.TabIndex = 3;
+            // 
+            // G_lblState
+            // 
+            this.G_lblState.Location = new System.Drawing.Point(826, 151);
+            this.G_lblState.Name = "G_lblState";
+            this.G_lblState.Size = new System.Drawing.Size(130, 18);
+            this.G_lblState.Text = "جمع مبلغ برگشتی:";
+            // 
+            // G_lblCity
+            // 
+            this.G_lblCity.Location = new System.Drawing.Point(516, 151);
+            this.G_lblCity.Name = "G_lblCity";
+            this.G_lblCity.Size = new System.Drawing.Size(130, 18);
+            this.G_lblCity.Text = "عوارض:";
+            // 
+            // label7
+            // 
+            this.label7.Location = new System.Drawing.Point(206, 151);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(130, 18);
+            this.label7.Text = "txtVat_Mostajer_Vadie:";
+            // 
+            // label9
+            // 
+            this.label9.Location = new System.Drawing.Point(826, 179);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(130, 18);
+            this.label9.Text = "جمع مبلغ:";
+            // 
+            // label12
+            // 
+            this.label12.Location = new System.Drawing.Point(516, 179);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(130, 18);
+            this.label12.Text = "عوارض برگشتی:";
+            // 
+            // label13
+            // 
+            this.label13.Location = new System.Drawing.Point(206, 179);
+            this.label13.Name = "label13";
+            this.label13.Size = new System.Drawing.Size(130, 18);
+            this.label13.Text = "برگشتی:";
+            // 
+            // BakhshSabti
+            // 
+            this.BakhshSabti.Location = new System.Drawing.Point(324, 48);
+            this.BakhshSabti.Name = "BakhshSabti";
+            this.BakhshSabti.Size = new System.Drawing.Size(170, 22);
+            this.BakhshSabti.TabIndex = 4;
+            // 
+            // ShenaseMelk
+            // 
+            this.ShenaseMelk.Location = new System.Drawing.Point(14, 48);
+            this.ShenaseMelk.Name = "ShenaseMelk";
+            this.ShenaseMelk.Size = new System.Drawing.Size(170, 22);
+            this.ShenaseMelk.TabIndex = 5;
+            // 
+            // PelakSabtiFari
+            // 
+            this.PelakSabtiFari.Location = new System.Drawing.Point(634, 76);
+            this.PelakSabtiFari.Name = "PelakSabtiFari";
+            this.PelakSabtiFari.Size = new System.Drawing.Size(170, 22);
+            this.PelakSabtiFari.TabIndex = 6;
+            // 
+            // PelakSabtiAsli
+            // 
+            this.PelakSabtiAsli.Location = new System.Drawing.Point(324, 76);
+            this.PelakSabtiAsli.Name = "PelakSabtiAsli";
+            this.PelakSabtiAsli.Size = new System.Drawing.Size(170, 22);
+            this.PelakSabtiAsli.TabIndex = 7;
+            // 
+            // Melk_PostCode
+            // 
+            this.Melk_PostCode.Location = new System.Drawing.Point(14, 76);
+            this.Melk_PostCode.Name = "Melk_PostCode";
+            this.Melk_PostCode.Size = new System.Drawing.Size(170, 22);
+            this.Melk_PostCode.TabIndex = 8;
+            // 
+            // Melk_Tell
+            // 
+            this.Melk_Tell.Location = new System.Drawing.Point(634, 104);
+            this.Melk_Tell.Name = "Melk_Tell";
+            this.Melk_Tell.Size = new System.Drawing.Size(170, 22);
+            this.Melk_Tell.TabIndex = 9;
+            // 
+            // Melk_TellPishCode
+            // 
+            this.Melk_TellPishCode.Location = new System.Drawing.Point(324, 104);
+            this.Melk_TellPishCode.Name = "Melk_TellPishCode";
+            this.Melk_TellPishCode.Size = new System.Drawing.Size(170, 22);
+            this.Melk_TellPishCode.TabIndex = 10;
+            // 
+            // groupBox_T
+            // 
+            this.groupBox_T.Controls.Add(this.panelShoraka);
+            this.groupBox_T.Controls.Add(this.label43);
+            this.groupBox_T.Controls.Add(this.T_EconomicNO);
+            this.groupBox_T.Controls.Add(this.T_lblNationalCode);
+            this.groupBox_T.Controls.Add(this.T_NationalCode);
+            this.groupBox_T.Controls.Add(this.label58);
+            this.groupBox_T.Controls.Add(this.T_TellPishCode);
+            this.groupBox_T.Controls.Add(this.label57);
+            this.groupBox_T.Controls.Add(this.T_Tell);
+            this.groupBox_T.Controls.Add(this.label56);
+            this.groupBox_T.Controls.Add(this.T_PostCode);
+            this.groupBox_T.Controls.Add(this.lblT_LastNameSherkatName);
+            this.groupBox_T.Controls.Add(this.T_LastNameSherkatName);
+            this.groupBox_T.Controls.Add(this.label55);
+            this.groupBox_T.Controls.Add(this.T_Name);
+            this.groupBox_T.Controls.Add(this.label42);
+            this.groupBox_T.Controls.Add(this.T_Address);
+            this.groupBox_T.Controls.Add(this.label40);
+            this.groupBox_T.Controls.Add(this.T_TypeCode);
+            this.groupBox_T.Controls.Add(this.T_lblCity);
+            this.groupBox_T.Controls.Add(this.T_CityCode);
+            this.groupBox_T.Controls.Add(this.T_lblState);
+            this.groupBox_T.Controls.Add(this.T_StateCode);
+            this.groupBox_T.Controls.Add(this.btnGoToFind);
+            this.groupBox_T.Controls.Add(this.label44);
+            this.groupBox_T.Controls.Add(this.T_Tabeiat);
+            this.groupBox_T.Location = new System.Drawing.Point(8, 250);
+            this.groupBox_T.Name = "groupBox_T";
+            this.groupBox_T.Size = new System.Drawing.Size(948, 214);
+            this.groupBox_T.TabIndex = 4;
+            this.groupBox_T.TabStop = false;
+            this.groupBox_T.Text = "طرف قرارداد";
+            // 
+            // T_Tabeiat
+            // 
+            this.T_Tabeiat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.T_Tabeiat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.T_Tabeiat.FormattingEnabled = true;
+            this.T_Tabeiat.Items.AddRange(new object[] {
+            "ایرانی",
+            "خارجی"});
+            this.T_Tabeiat.Location = new System.Drawing.Point(634, 20);
+            this.T_Tabeiat.Name = "T_Tabeiat";
+            this.T_Tabeiat.Size = new System.Drawing.Size(170, 22);
+            this.T_Tabeiat.TabIndex = 1;
+            this.T_Tabeiat.Tag = "Required";
+            this.T_Tabeiat.SelectedIndexChanged += new System.EventHandler(this.E_Tabeiat_SelectedIndexChanged);
+            // 
+            // label51
+            // 
+            this.label51.Location = new System.Drawing.Point(826, 207);
+            this.label51.Name = "label51";
+            this.label51.Size = new System.Drawing.Size(130, 18);
+            this.label51.Text = "جمع مبلغ برگشتی:";
+            // 
+            // lblT_Titr
+            // 
+            this.lblT_Titr.Location = new System.Drawing.Point(666, 11);
+            this.lblT_Titr.Name = "lblT_Titr";
+            this.lblT_Titr.Size = new System.Drawing.Size(290, 18);
+            this.lblT_Titr.Text = "";
+            // 
+            // btnGoToFind
+            // 
+            this.btnGoToFind.Location = new System.Drawing.Point(480, 20);
+            this.btnGoToFind.Name = "btnGoToFind";
+            this.btnGoToFind.Size = new System.Drawing.Size(150, 24);
+            this.btnGoToFind.TabIndex = 2;
+            this.btnGoToFind.Text = "جستجو با کد ملی";
+            this.btnGoToFind.UseVisualStyleBackColor = true;
+            this.btnGoToFind.Click += new System.EventHandler(this.btnGoToFind_Click);
+            // 
+            // T_StateCode
+            // 
+            this.T_StateCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.T_StateCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.T_StateCode.FormattingEnabled = true;
+            this.T_StateCode.Location = new System.Drawing.Point(14, 20);
+            this.T_StateCode.Name = "T_StateCode";
+            this.T_StateCode.Size = new System.Drawing.Size(170, 22);
+            this.T_StateCode.TabIndex = 3;
+            this.T_StateCode.Tag = "Required";
+            this.T_StateCode.SelectedIndexChanged += new System.EventHandler(this.T_StateCode_SelectedIndexChanged);
+            // 
+            // T_CityCode
+            // 
+            this.T_CityCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.T_CityCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.T_CityCode.FormattingEnabled = true;
+            this.T_CityCode.Location = new System.Drawing.Point(634, 48);
+            this.T_CityCode.Name = "T_CityCode";
+            this.T_CityCode.Size = new System.Drawing.Size(170, 22);
+            this.T_CityCode.TabIndex = 4;
+            this.T_CityCode.Tag = "Required";
+            // 
+            // T_TypeCode
+            // 
+            this.T_TypeCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.T_TypeCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.T_TypeCode.FormattingEnabled = true;
+            this.T_TypeCode.Items.AddRange(new object[] {
+            "حقیقی",
+            "حقوقی"});
+            this.T_TypeCode.Location = new System.Drawing.Point(324, 48);
+            this.T_TypeCode.Name = "T_TypeCode";
+            this.T_TypeCode.Size = new System.Drawing.Size(170, 22);
+            this.T_TypeCode.TabIndex = 5;
+            this.T_TypeCode.Tag = "Required";
+            this.T_TypeCode.SelectedIndexChanged += new System.EventHandler(this.T_TypeCode_SelectedIndexChanged);
+            // 
+            // T_Address
+            // 
+            this.T_Address.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.T_Address.Location = new System.Drawing.Point(14, 48);
+            this.T_Address.Name = "T_Address";
+            this.T_Address.Size = new System.Drawing.Size(170, 22);
+            this.T_Address.TabIndex = 6;
+            this.T_Address.Tag = "Required";
+            // 
+            // T_Name
+            // 
+            this.T_Name.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.T_Name.Location = new System.Drawing.Point(634, 76);
+            this.T_Name.Name = "T_Name";
+            this.T_Name.Size = new System.Drawing.Size(170, 22);
+            this.T_Name.TabIndex = 7;
+            this.T_Name.Tag = "Required";
+            // 
+            // T_LastNameSherkatName
+            // 
+            this.T_LastNameSherkatName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.T_LastNameSherkatName.Location = new System.Drawing.Point(324, 76);
+            this.T_LastNameSherkatName.Name = "T_LastNameSherkatName";
+            this.T_LastNameSherkatName.Size = new System.Drawing.Size(170, 22);
+            this.T_LastNameSherkatName.TabIndex = 8;
+            this.T_LastNameSherkatName.Tag = "Required";
+            // 
+            // T_lblState
+            // 
+            this.T_lblState.Location = new System.Drawing.Point(190, 23);
+            this.T_lblState.Name = "T_lblState";
+            this.T_lblState.Size = new System.Drawing.Size(130, 18);
+            this.T_lblState.Text = "استان:";
+            // 
+            // T_lblCity
+            // 
+            this.T_lblCity.Location = new System.Drawing.Point(810, 51);
+            this.T_lblCity.Name = "T_lblCity";
+            this.T_lblCity.Size = new System.Drawing.Size(130, 18);
+            this.T_lblCity.Text = "شهر:";
+            // 
+            // label14
+            // 
+            this.label14.Location = new System.Drawing.Point(516, 207);
+            this.label14.Name = "label14";
+            this.label14.Size = new System.Drawing.Size(130, 18);
+            this.label14.Text = "عوارض:";
+            // 
+            // label19
+            // 
+            this.label19.Location = new System.Drawing.Point(206, 207);
+            this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(130, 18);
+            this.label19.Text = "txtVat_Mujer_Vadie:";
+            // 
+            // label31
+            // 
+            this.label31.Location = new System.Drawing.Point(826, 235);
+            this.label31.Name = "label31";
+            this.label31.Size = new System.Drawing.Size(130, 18);
+            this.label31.Text = "جمع مبلغ:";
+            // 
+            // label32
+            // 
+            this.label32.Location = new System.Drawing.Point(516, 235);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(130, 18);
+            this.label32.Text = "مالیات مکسوره برگشتی:";
+            // 
+            // label34
+            // 
+            this.label34.Location = new System.Drawing.Point(206, 235);
+            this.label34.Name = "label34";
+            this.label34.Size = new System.Drawing.Size(130, 18);
+            this.label34.Text = "مالیات مکسوره:";
+            // 
+            // label37
+            // 
+            this.label37.Location = new System.Drawing.Point(826, 263);
+            this.label37.Name = "label37";
+            this.label37.Size = new System.Drawing.Size(130, 18);
+            this.label37.Text = "مالیات مکسوره برگشتی:";
+            // 
+            // label39
+            // 
+            this.label39.Location = new System.Drawing.Point(516, 263);
+            this.label39.Name = "label39";
+            this.label39.Size = new System.Drawing.Size(130, 18);
+            this.label39.Text = "مالیات مکسوره:";
+            // 
+            // lblT_LastNameSherkatName
+            // 
+            this.lblT_LastNameSherkatName.Location = new System.Drawing.Point(500, 79);
+            this.lblT_LastNameSherkatName.Name = "lblT_LastNameSherkatName";
+            this.lblT_LastNameSherkatName.Size = new System.Drawing.Size(130, 18);
+            this.lblT_LastNameSherkatName.Text = "نام خانوادگی/نام شرکت:";
+            // 
+            // T_lblNationalCode
+            // 
+            this.T_lblNationalCode.Location = new System.Drawing.Point(190, 107);
+            this.T_lblNationalCode.Name = "T_lblNationalCode";
+            this.T_lblNationalCode.Size = new System.Drawing.Size(130, 18);
+            this.T_lblNationalCode.Text = "کد/شناسه ملی:";
+            // 
+            // T_PostCode
+            // 
+            this.T_PostCode.Location = new System.Drawing.Point(14, 76);
+            this.T_PostCode.Name = "T_PostCode";
+            this.T_PostCode.Size = new System.Drawing.Size(170, 22);
+            this.T_PostCode.TabIndex = 9;
+            this.T_PostCode.Tag = "Required";
+            // 
+            // T_Tell
+            // 
+            this.T_Tell.Location = new System.Drawing.Point(634, 104);
+            this.T_Tell.Name = "T_Tell";
+            this.T_Tell.Size = new System.Drawing.Size(170, 22);
+            this.T_Tell.TabIndex = 10;
+            this.T_Tell.Tag = "Required";
+            // 
+            // T_TellPishCode
+            // 
+            this.T_TellPishCode.Location = new System.Drawing.Point(324, 104);
+            this.T_TellPishCode.Name = "T_TellPishCode";
+            this.T_TellPishCode.Size = new System.Drawing.Size(170, 22);
+            this.T_TellPishCode.TabIndex = 11;
+            this.T_TellPishCode.Tag = "Required";
+            // 
+            // T_NationalCode
+            // 
+            this.T_NationalCode.BackColor = System.Drawing.Color.PaleGoldenrod;
+            this.T_NationalCode.Location = new System.Drawing.Point(14, 104);
+            this.T_NationalCode.Name = "T_NationalCode";
+            this.T_NationalCode.Size = new System.Drawing.Size(170, 22);
+            this.T_NationalCode.TabIndex = 12;
+            this.T_NationalCode.Tag = "Required";
+            // 
+            // T_EconomicNO
+            // 
+            this.T_EconomicNO.BackColor = System.Drawing.Color.PaleGoldenrod;
+            this.T_EconomicNO.Location = new System.Drawing.Point(634, 132);
+            this.T_EconomicNO.Name = "T_EconomicNO";
+            this.T_EconomicNO.Size = new System.Drawing.Size(170, 22);
+            this.T_EconomicNO.TabIndex = 13;
+            this.T_EconomicNO.Tag = "Required";
+            // 
+            // groupBox_M
+            // 
+            this.groupBox_M.Controls.Add(this.panelVasile);
+            this.groupBox_M.Controls.Add(this.panelNoeEstefade);
+            this.groupBox_M.Controls.Add(this.label45);
+            this.groupBox_M.Controls.Add(this.GharardadNumber);
+            this.groupBox_M.Controls.Add(this.lblTozih);
+            this.groupBox_M.Controls.Add(this.Tozih);
+            this.groupBox_M.Controls.Add(this.label63);
+            this.groupBox_M.Controls.Add(this.TarafeGharardadType);
+            this.groupBox_M.Controls.Add(this.label61);
+            this.groupBox_M.Controls.Add(this.GharardadDate);
+            this.groupBox_M.Controls.Add(this.label60);
+            this.groupBox_M.Controls.Add(this.GharardadTypeCode);
+            this.groupBox_M.Controls.Add(this.label47);
+            this.groupBox_M.Controls.Add(this.EjariType);
+            this.groupBox_M.Location = new System.Drawing.Point(8, 66);
+            this.groupBox_M.Name = "groupBox_M";
+            this.groupBox_M.Size = new System.Drawing.Size(948, 178);
+            this.groupBox_M.TabIndex = 5;
+            this.groupBox_M.TabStop = false;
+            this.groupBox_M.Text = "مشخصات قرارداد";
+            // 
+            // lblTozih
+            // 
+            this.lblTozih.Location = new System.Drawing.Point(500, 51);
+            this.lblTozih.Name = "lblTozih";
+            this.lblTozih.Size = new System.Drawing.Size(130, 18);
+            this.lblTozih.Text = "توضیحات:";
+            this.lblTozih.Visible = false;
+            // 
+            // EjariType
+            // 
+            this.EjariType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.EjariType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.EjariType.FormattingEnabled = true;
+            this.EjariType.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "مسکونی",
+            "تجاری",
+            "اداری",
+            "صنعتی",
+            "کشاورزی",
+            "آموزشی",
+            "سایر (با توضیح)",
+            "بدون ملک",
+            "وسیله نقلیه"});
+            this.EjariType.Location = new System.Drawing.Point(634, 20);
+            this.EjariType.Name = "EjariType";
+            this.EjariType.Size = new System.Drawing.Size(170, 22);
+            this.EjariType.TabIndex = 1;
+            this.EjariType.SelectedIndexChanged += new System.EventHandler(this.EjariType_SelectedIndexChanged);
+            // 
+            // label17
+            // 
+            this.label17.Location = new System.Drawing.Point(206, 263);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(130, 18);
+            this.label17.Text = "مالیات مکسوره برگشتی:";
+            // 
+            // GharardadTypeCode
+            // 
+            this.GharardadTypeCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.GharardadTypeCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GharardadTypeCode.FormattingEnabled = true;
+            this.GharardadTypeCode.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "عادی",
+            "رسمی"});
+            this.GharardadTypeCode.Location = new System.Drawing.Point(324, 20);
+            this.GharardadTypeCode.Name = "GharardadTypeCode";
+            this.GharardadTypeCode.Size = new System.Drawing.Size(170, 22);
+            this.GharardadTypeCode.TabIndex = 2;
+            // 
+            // label16
+            // 
+            this.label16.Location = new System.Drawing.Point(826, 291);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(130, 18);
+            this.label16.Text = "مالیات مکسوره:";
+            // 
+            // label6
+            // 
+            this.label6.Location = new System.Drawing.Point(516, 291);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(130, 18);
+            this.label6.Text = "مالیات مکسوره برگشتی:";
+            // 
+            // GharardadDate
+            // 
+            this.GharardadDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.GharardadDate.Location = new System.Drawing.Point(14, 20);
+            this.GharardadDate.Mask = "13##/##/##";
+            this.GharardadDate.Name = "GharardadDate";
+            this.GharardadDate.Size = new System.Drawing.Size(170, 22);
+            this.GharardadDate.TabIndex = 3;
+            // 
+            // label10
+            // 
+            this.label10.Location = new System.Drawing.Point(206, 291);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(130, 18);
+            this.label10.Text = "مالیات مکسوره:";
+            // 
+            // TarafeGharardadType
+            // 
+            this.TarafeGharardadType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.TarafeGharardadType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TarafeGharardadType.FormattingEnabled = true;
+            this.TarafeGharardadType.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "موجر",
+            "مستاجر"});
+            this.TarafeGharardadType.Location = new System.Drawing.Point(634, 48);
+            this.TarafeGharardadType.Name = "TarafeGharardadType";
+            this.TarafeGharardadType.Size = new System.Drawing.Size(170, 22);
+            this.TarafeGharardadType.TabIndex = 4;
+            this.TarafeGharardadType.SelectedIndexChanged += new System.EventHandler(this.TarafeMoameleType_SelectedIndexChanged);
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(826, 11);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(130, 18);
+            this.label2.Text = "فصل:";
+            // 
+            // label71
+            // 
+            this.label71.Location = new System.Drawing.Point(206, 11);
+            this.label71.Name = "label71";
+            this.label71.Size = new System.Drawing.Size(130, 18);
+            this.label71.Text = "سال:";
+            // 
+            // Tozih
+            // 
+            this.Tozih.Location = new System.Drawing.Point(324, 48);
+            this.Tozih.Name = "Tozih";
+            this.Tozih.Size = new System.Drawing.Size(170, 22);
+            this.Tozih.TabIndex = 5;
+            this.Tozih.Visible = false;
+            this.Tozih.VisibleChanged += new System.EventHandler(this.Tozih_VisibleChanged);
+            // 
+            // GharardadNumber
+            // 
+            this.GharardadNumber.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.GharardadNumber.Location = new System.Drawing.Point(14, 48);
+            this.GharardadNumber.Name = "GharardadNumber";
+            this.GharardadNumber.Size = new System.Drawing.Size(170, 22);
+            this.GharardadNumber.TabIndex = 6;
+            // 
+            // buttonX2
+            // 
+            this.buttonX2.Location = new System.Drawing.Point(496, 8);
+            this.buttonX2.Name = "buttonX2";
+            this.buttonX2.Size = new System.Drawing.Size(150, 24);
+            this.buttonX2.TabIndex = 6;
+            this.buttonX2.Text = "بستن";
+            this.buttonX2.Click += new System.EventHandler(this.buttonX2_Click);
+            // 
+            // buttonX3
+            // 
+            this.buttonX3.Location = new System.Drawing.Point(186, 8);
+            this.buttonX3.Name = "buttonX3";
+            this.buttonX3.Size = new System.Drawing.Size(150, 24);
+            this.buttonX3.TabIndex = 7;
+            this.buttonX3.Text = "جدید";
+            this.buttonX3.Click += new System.EventHandler(this.buttonX3_Click);
+            // 
+            // buttonX1
+            // 
+            this.buttonX1.Location = new System.Drawing.Point(806, 38);
+            this.buttonX1.Name = "buttonX1";
+            this.buttonX1.Size = new System.Drawing.Size(150, 24);
+            this.buttonX1.TabIndex = 8;
+            this.buttonX1.Text = "ثبت";
+            this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
+            // 
+            // lblShoraka
+            // 
+            this.lblShoraka.Location = new System.Drawing.Point(810, 23);
+            this.lblShoraka.Name = "lblShoraka";
+            this.lblShoraka.Size = new System.Drawing.Size(130, 18);
+            this.lblShoraka.Text = "موضوع:";
+            // 
+            // txtShoraka
+            // 
+            this.txtShoraka.Location = new System.Drawing.Point(618, 8);
+            this.txtShoraka.Name = "txtShoraka";
+            this.txtShoraka.Size = new System.Drawing.Size(170, 22);
+            this.txtShoraka.TabIndex = 1;
+            // 
+            // panelShoraka
+            // 
+            this.panelShoraka.Controls.Add(this.label53);
+            this.panelShoraka.Controls.Add(this.txtShoraka);
+            this.panelShoraka.Location = new System.Drawing.Point(8, 160);
+            this.panelShoraka.Name = "panelShoraka";
+            this.panelShoraka.Size = new System.Drawing.Size(932, 42);
+            this.panelShoraka.TabIndex = 14;
+            // 
+            // panelRiali
+            // 
+            this.panelRiali.Controls.Add(this.lblPrice);
+            this.panelRiali.Controls.Add(this.txtMaksoorePrice);
+            this.panelRiali.Controls.Add(this.txt_Avarez);
+            this.panelRiali.Controls.Add(this.txt_Maliat);
+            this.panelRiali.Controls.Add(this.label54);
+            this.panelRiali.Controls.Add(this.NaKhales);
+            this.panelRiali.Location = new System.Drawing.Point(8, 48);
+            this.panelRiali.Name = "panelRiali";
+            this.panelRiali.Size = new System.Drawing.Size(932, 70);
+            this.panelRiali.TabIndex = 4;
+            // 
+            // NaKhales
+            // 
+            this.NaKhales.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.NaKhales.Location = new System.Drawing.Point(618, 8);
+            this.NaKhales.Name = "NaKhales";
+            this.NaKhales.Size = new System.Drawing.Size(170, 22);
+            this.NaKhales.TabIndex = 1;
+            this.NaKhales.Tag = "Riali";
+            // 
+            // label18
+            // 
+            this.label18.Location = new System.Drawing.Point(794, 11);
+            this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(130, 18);
+            this.label18.Text = "نوع ارز:";
+            // 
+            // lblPrice
+            // 
+            this.lblPrice.Location = new System.Drawing.Point(484, 39);
+            this.lblPrice.Name = "lblPrice";
+            this.lblPrice.Size = new System.Drawing.Size(130, 18);
+            this.lblPrice.Text = "مالیات مکسوره:";
+            // 
+            // panelArz
+            // 
+            this.panelArz.Controls.Add(this.ArztxtMaksoorePrice);
+            this.panelArz.Controls.Add(this.ArzBarabari_MaksoorePrice);
+            this.panelArz.Controls.Add(this.txtMoadelRialiMaksoorePrice);
+            this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.txt_ArzMaliat);
+            this.panelArz.Controls.Add(this.txt_ArzAvarez);
+            this.panelArz.Controls.Add(this.txtModelRialiNaKhales);
+            this.panelArz.Controls.Add(this.ArzBarabari_NaKhales);
+            this.panelArz.Controls.Add(this.btnArzBarabari);
+            this.panelArz.Controls.Add(this.Arz_NaKhales);
+            this.panelArz.Location = new System.Drawing.Point(8, 172);
+            this.panelArz.Name = "panelArz";
+            this.panelArz.Size = new System.Drawing.Size(700, 212);
+            this.panelArz.TabIndex = 5;
+            this.panelArz.Visible = false;
+            this.panelArz.VisibleChanged += new System.EventHandler(this.panelArz_VisibleChanged);
+            // 
+            // Arz_NaKhales
+            // 
+            this.Arz_NaKhales.Location = new System.Drawing.Point(386, 8);
+            this.Arz_NaKhales.Name = "Arz_NaKhales";
+            this.Arz_NaKhales.Size = new System.Drawing.Size(170, 22);
+            this.Arz_NaKhales.TabIndex = 1;
+            this.Arz_NaKhales.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.Arz_NaKhales, "ارزی مبلغ ناخالص");
+            // 
+            // label26
+            // 
+            this.label26.Location = new System.Drawing.Point(500, 23);
+            this.label26.Name = "label26";
+            this.label26.Size = new System.Drawing.Size(130, 18);
+            this.label26.Text = "نوع مبلغ:";
+            // 
+            // btnArzBarabari
+            // 
+            this.btnArzBarabari.Location = new System.Drawing.Point(232, 8);
+            this.btnArzBarabari.Name = "btnArzBarabari";
+            this.btnArzBarabari.Size = new System.Drawing.Size(150, 24);
+            this.btnArzBarabari.TabIndex = 2;
+            this.btnArzBarabari.Text = "محاسبه معادل ریالی";
+            this.btnArzBarabari.UseVisualStyleBackColor = true;
+            this.btnArzBarabari.Click += new System.EventHandler(this.btnArzBarabari_Click);
+            // 
+            // label30
+            // 
+            this.label30.Location = new System.Drawing.Point(500, 23);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(130, 18);
+            this.label30.Text = "ملک  استان:";
+            // 
+            // label36
+            // 
+            this.label36.Location = new System.Drawing.Point(190, 23);
+            this.label36.Name = "label36";
+            this.label36.Size = new System.Drawing.Size(130, 18);
+            this.label36.Text = "ملک  شهر:";
+            // 
+            // ArzBarabari_NaKhales
+            // 
+            this.ArzBarabari_NaKhales.Location = new System.Drawing.Point(386, 38);
+            this.ArzBarabari_NaKhales.Name = "ArzBarabari_NaKhales";
+            this.ArzBarabari_NaKhales.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_NaKhales.TabIndex = 3;
+            this.ArzBarabari_NaKhales.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.ArzBarabari_NaKhales, "نرخ برابری مبلغ ناخالص");
+            // 
+            // txtModelRialiNaKhales
+            // 
+            this.txtModelRialiNaKhales.Location = new System.Drawing.Point(76, 38);
+            this.txtModelRialiNaKhales.Name = "txtModelRialiNaKhales";
+            this.txtModelRialiNaKhales.Size = new System.Drawing.Size(170, 22);
+            this.txtModelRialiNaKhales.TabIndex = 4;
+            this.txtModelRialiNaKhales.Tag = "Arzi Control Disable";
+            this.toolTip1.SetToolTip(this.txtModelRialiNaKhales, "معادل ریالی مبلغ ناخالص");
+            // 
+            // label22
+            // 
+            this.label22.Location = new System.Drawing.Point(810, 51);
+            this.label22.Name = "label22";
+            this.label22.Size = new System.Drawing.Size(130, 18);
+            this.label22.Text = "ملک  نشانی:";
+            // 
+            // label38
+            // 
+            this.label38.Location = new System.Drawing.Point(500, 51);
+            this.label38.Name = "label38";
+            this.label38.Size = new System.Drawing.Size(130, 18);
+            this.label38.Text = "BakhshSabti:";
+            // 
+            // txt_Maliat
+            // 
+            this.txt_Maliat.Location = new System.Drawing.Point(308, 8);
+            this.txt_Maliat.Name = "txt_Maliat";
+            this.txt_Maliat.Size = new System.Drawing.Size(170, 22);
+            this.txt_Maliat.TabIndex = 2;
+            this.txt_Maliat.Tag = "Riali";
+            this.toolTip1.SetToolTip(this.txt_Maliat, "مالیات");
+            // 
+            // txt_Avarez
+            // 
+            this.txt_Avarez.Location = new System.Drawing.Point(618, 36);
+            this.txt_Avarez.Name = "txt_Avarez";
+            this.txt_Avarez.Size = new System.Drawing.Size(170, 22);
+            this.txt_Avarez.TabIndex = 3;
+            this.txt_Avarez.Tag = "Riali";
+            this.toolTip1.SetToolTip(this.txt_Avarez, "عوارض");
+            // 
+            // txt_ArzAvarez
+            // 
+            this.txt_ArzAvarez.Location = new System.Drawing.Point(386, 66);
+            this.txt_ArzAvarez.Name = "txt_ArzAvarez";
+            this.txt_ArzAvarez.Size = new System.Drawing.Size(170, 22);
+            this.txt_ArzAvarez.TabIndex = 5;
+            this.txt_ArzAvarez.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.txt_ArzAvarez, "ارزی عوارض");
+            // 
+            // txt_ArzMaliat
+            // 
+            this.txt_ArzMaliat.Location = new System.Drawing.Point(76, 66);
+            this.txt_ArzMaliat.Name = "txt_ArzMaliat";
+            this.txt_ArzMaliat.Size = new System.Drawing.Size(170, 22);
+            this.txt_ArzMaliat.TabIndex = 6;
+            this.txt_ArzMaliat.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.txt_ArzMaliat, "ارزی مالیات");
+            // 
+            // panelNoeEstefade
+            // 
+            this.panelNoeEstefade.Controls.Add(this.KarbariType);
+            this.panelNoeEstefade.Location = new System.Drawing.Point(8, 76);
+            this.panelNoeEstefade.Name = "panelNoeEstefade";
+            this.panelNoeEstefade.Size = new System.Drawing.Size(932, 42);
+            this.panelNoeEstefade.TabIndex = 7;
+            // 
+            // KarbariType
+            // 
+            this.KarbariType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.KarbariType.FormattingEnabled = true;
+            this.KarbariType.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "مسکونی",
+            "تجاری",
+            "اداری",
+            "سایر"});
+            this.KarbariType.Location = new System.Drawing.Point(618, 8);
+            this.KarbariType.Name = "KarbariType";
+            this.KarbariType.Size = new System.Drawing.Size(170, 22);
+            this.KarbariType.TabIndex = 1;
+            this.toolTip1.SetToolTip(this.KarbariType, "نوع کاربری");
+            this.KarbariType.SelectedIndexChanged += new System.EventHandler(this.KarbariType_SelectedIndexChanged);
+            // 
+            // label23
+            // 
+            this.label23.Location = new System.Drawing.Point(190, 51);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(130, 18);
+            this.label23.Text = "ShenaseMelk:";
+            // 
+            // panelVasile
+            // 
+            this.panelVasile.Controls.Add(this.Vasile);
+            this.panelVasile.Location = new System.Drawing.Point(8, 124);
+            this.panelVasile.Name = "panelVasile";
+            this.panelVasile.Size = new System.Drawing.Size(932, 42);
+            this.panelVasile.TabIndex = 8;
+            this.panelVasile.Visible = false;
+            // 
+            // Vasile
+            // 
+            this.Vasile.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Vasile.FormattingEnabled = true;
+            this.Vasile.Items.AddRange(new object[] {
+            " انتخاب کنید",
+            "خودرو سواری",
+            "خودرو سنگین",
+            "ماشین آلات",
+            "سایر"});
+            this.Vasile.Location = new System.Drawing.Point(618, 8);
+            this.Vasile.Name = "Vasile";
+            this.Vasile.Size = new System.Drawing.Size(170, 22);
+            this.Vasile.TabIndex = 1;
+            this.toolTip1.SetToolTip(this.Vasile, "وسیله");
+            // 
+            // label28
+            // 
+            this.label28.Location = new System.Drawing.Point(810, 79);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(130, 18);
+            this.label28.Text = "پلاک ثبتی:";
+            // 
+            // txtSanadDate
+            // 
+            this.txtSanadDate.Location = new System.Drawing.Point(340, 38);
+            this.txtSanadDate.Mask = "13##/##/##";
+            this.txtSanadDate.Name = "txtSanadDate";
+            this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
+            this.txtSanadDate.TabIndex = 9;
+            this.toolTip1.SetToolTip(this.txtSanadDate, "تاریخ سند");
+            // 
+            // label24
+            // 
+            this.label24.Location = new System.Drawing.Point(500, 79);
+            this.label24.Name = "label24";
+            this.label24.Size = new System.Drawing.Size(130, 18);
+            this.label24.Text = "پلاک ثبتی:";
+            // 
+            // label25
+            // 
+            this.label25.Location = new System.Drawing.Point(190, 79);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(130, 18);
+            this.label25.Text = "ملک  کد پستی:";
+            // 
+            // txtSanadNO
+            // 
+            this.txtSanadNO.Location = new System.Drawing.Point(30, 38);
+            this.txtSanadNO.Name = "txtSanadNO";
+            this.txtSanadNO.Size = new System.Drawing.Size(170, 22);
+            this.txtSanadNO.TabIndex = 10;
+            this.toolTip1.SetToolTip(this.txtSanadNO, "شماره سند");
+            // 
+            // txtAvarez_Mostajer_Ejare
+            // 
+            this.txtAvarez_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mostajer_Ejare.Location = new System.Drawing.Point(650, 36);
+            this.txtAvarez_Mostajer_Ejare.Name = "txtAvarez_Mostajer_Ejare";
+            this.txtAvarez_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mostajer_Ejare.Text = "";
+            // 
+            // label46
+            // 
+            this.label46.Location = new System.Drawing.Point(810, 107);
+            this.label46.Name = "label46";
+            this.label46.Size = new System.Drawing.Size(130, 18);
+            this.label46.Text = "ملک  تلفن:";
+            // 
+            // txtVat_Mostajer_Ejare
+            // 
+            this.txtVat_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mostajer_Ejare.Location = new System.Drawing.Point(340, 36);
+            this.txtVat_Mostajer_Ejare.Name = "txtVat_Mostajer_Ejare";
+            this.txtVat_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mostajer_Ejare.Text = "";
+            // 
+            // label48
+            // 
+            this.label48.Location = new System.Drawing.Point(500, 107);
+            this.label48.Name = "label48";
+            this.label48.Size = new System.Drawing.Size(130, 18);
+            this.label48.Text = "ملک  پیش شماره:";
+            // 
+            // txtAvarez_Mujer_Ejare
+            // 
+            this.txtAvarez_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mujer_Ejare.Location = new System.Drawing.Point(30, 36);
+            this.txtAvarez_Mujer_Ejare.Name = "txtAvarez_Mujer_Ejare";
+            this.txtAvarez_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mujer_Ejare.Text = "";
+            // 
+            // label44
+            // 
+            this.label44.Location = new System.Drawing.Point(810, 23);
+            this.label44.Name = "label44";
+            this.label44.Size = new System.Drawing.Size(130, 18);
+            this.label44.Text = "تابعیت:";
+            // 
+            // txtVat_Mujer_Ejare
+            // 
+            this.txtVat_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mujer_Ejare.Location = new System.Drawing.Point(650, 64);
+            this.txtVat_Mujer_Ejare.Name = "txtVat_Mujer_Ejare";
+            this.txtVat_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mujer_Ejare.Text = "";
+            // 
+            // label40
+            // 
+            this.label40.Location = new System.Drawing.Point(500, 51);
+            this.label40.Name = "label40";
+            this.label40.Size = new System.Drawing.Size(130, 18);
+            this.label40.Text = "نوع شخص:";
+            // 
+            // label42
+            // 
+            this.label42.Location = new System.Drawing.Point(190, 51);
+            this.label42.Name = "label42";
+            this.label42.Size = new System.Drawing.Size(130, 18);
+            this.label42.Text = "نشانی:";
+            // 
+            // ArzBarabari_AvarezArzeshAfzoodeh
+            // 
+            this.ArzBarabari_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(386, 94);
+            this.ArzBarabari_AvarezArzeshAfzoodeh.Name = "ArzBarabari_AvarezArzeshAfzoodeh";
+            this.ArzBarabari_AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 7;
+            this.ArzBarabari_AvarezArzeshAfzoodeh.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
+            // 
+            // ArzBarabari_MaliatArzeshAfzoodeh
+            // 
+            this.ArzBarabari_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(76, 94);
+            this.ArzBarabari_MaliatArzeshAfzoodeh.Name = "ArzBarabari_MaliatArzeshAfzoodeh";
+            this.ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 8;
+            this.ArzBarabari_MaliatArzeshAfzoodeh.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
+            // 
+            // txtMoadelRiali_AvarezArzeshAfzoodeh
+            // 
+            this.txtMoadelRiali_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(386, 122);
+            this.txtMoadelRiali_AvarezArzeshAfzoodeh.Name = "txtMoadelRiali_AvarezArzeshAfzoodeh";
+            this.txtMoadelRiali_AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRiali_AvarezArzeshAfzoodeh.TabIndex = 9;
+            this.txtMoadelRiali_AvarezArzeshAfzoodeh.Tag = "Arzi Control Disable";
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_AvarezArzeshAfzoodeh, "معادل ریالی عوارض ارزش افزوده");
+            // 
+            // txtMoadelRiali_MaliatArzeshAfzoodeh
+            // 
+            this.txtMoadelRiali_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(76, 122);
+            this.txtMoadelRiali_MaliatArzeshAfzoodeh.Name = "txtMoadelRiali_MaliatArzeshAfzoodeh";
+            this.txtMoadelRiali_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRiali_MaliatArzeshAfzoodeh.TabIndex = 10;
+            this.txtMoadelRiali_MaliatArzeshAfzoodeh.Tag = "Arzi Control Disable";
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_MaliatArzeshAfzoodeh, "معادل ریالی مالیات ارزش افزوده");
+            // 
+            // txtAvarez_Mostajer_Bargashti_Ejare
+            // 
+            this.txtAvarez_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(340, 64);
+            this.txtAvarez_Mostajer_Bargashti_Ejare.Name = "txtAvarez_Mostajer_Bargashti_Ejare";
+            this.txtAvarez_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mostajer_Bargashti_Ejare.Text = "";
+            // 
+            // txtVat_Mostajer_Bargashti_Ejare
+            // 
+            this.txtVat_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(30, 64);
+            this.txtVat_Mostajer_Bargashti_Ejare.Name = "txtVat_Mostajer_Bargashti_Ejare";
+            this.txtVat_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mostajer_Bargashti_Ejare.Text = "";
+            // 
+            // txtMablaq_Mostajer_Bargashti_Ejare
+            // 
+            this.txtMablaq_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(650, 92);
+            this.txtMablaq_Mostajer_Bargashti_Ejare.Name = "txtMablaq_Mostajer_Bargashti_Ejare";
+            this.txtMablaq_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mostajer_Bargashti_Ejare.Text = "";
+            // 
+            // txtAvarez_Mujer_Bargashti_Ejare
+            // 
+            this.txtAvarez_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(340, 92);
+            this.txtAvarez_Mujer_Bargashti_Ejare.Name = "txtAvarez_Mujer_Bargashti_Ejare";
+            this.txtAvarez_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mujer_Bargashti_Ejare.Text = "";
+            // 
+            // txtVat_Mujer_Bargashti_Ejare
+            // 
+            this.txtVat_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(30, 92);
+            this.txtVat_Mujer_Bargashti_Ejare.Name = "txtVat_Mujer_Bargashti_Ejare";
+            this.txtVat_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mujer_Bargashti_Ejare.Text = "";
+            // 
+            // txtMablaq_Mujer_Bargashti_Ejare
+            // 
+            this.txtMablaq_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(650, 120);
+            this.txtMablaq_Mujer_Bargashti_Ejare.Name = "txtMablaq_Mujer_Bargashti_Ejare";
+            this.txtMablaq_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mujer_Bargashti_Ejare.Text = "";
+            // 
+            // label55
+            // 
+            this.label55.Location = new System.Drawing.Point(810, 79);
+            this.label55.Name = "label55";
+            this.label55.Size = new System.Drawing.Size(130, 18);
+            this.label55.Text = "نام:";
+            // 
+            // label56
+            // 
+            this.label56.Location = new System.Drawing.Point(190, 79);
+            this.label56.Name = "label56";
+            this.label56.Size = new System.Drawing.Size(130, 18);
+            this.label56.Text = "کد پستی:";
+            // 
+            // txtAvarez_Mostajer_Bargashti_Vadie
+            // 
+            this.txtAvarez_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(340, 120);
+            this.txtAvarez_Mostajer_Bargashti_Vadie.Name = "txtAvarez_Mostajer_Bargashti_Vadie";
+            this.txtAvarez_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mostajer_Bargashti_Vadie.Text = "";
+            // 
+            // txtVat_Mostajer_Bargashti_Vadie
+            // 
+            this.txtVat_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(30, 120);
+            this.txtVat_Mostajer_Bargashti_Vadie.Name = "txtVat_Mostajer_Bargashti_Vadie";
+            this.txtVat_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mostajer_Bargashti_Vadie.Text = "";
+            // 
+            // txtMablaq_Mostajer_Bargashti_Vadie
+            // 
+            this.txtMablaq_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(650, 148);
+            this.txtMablaq_Mostajer_Bargashti_Vadie.Name = "txtMablaq_Mostajer_Bargashti_Vadie";
+            this.txtMablaq_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mostajer_Bargashti_Vadie.Text = "";
+            // 
+            // txtAvarez_Mostajer_Vadie
+            // 
+            this.txtAvarez_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mostajer_Vadie.Location = new System.Drawing.Point(340, 148);
+            this.txtAvarez_Mostajer_Vadie.Name = "txtAvarez_Mostajer_Vadie";
+            this.txtAvarez_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mostajer_Vadie.Text = "";
+            // 
+            // txtVat_Mostajer_Vadie
+            // 
+            this.txtVat_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mostajer_Vadie.Location = new System.Drawing.Point(30, 148);
+            this.txtVat_Mostajer_Vadie.Name = "txtVat_Mostajer_Vadie";
+            this.txtVat_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mostajer_Vadie.Text = "";
+            // 
+            // txtMablaq_Mostajer_Vadie
+            // 
+            this.txtMablaq_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mostajer_Vadie.Location = new System.Drawing.Point(650, 176);
+            this.txtMablaq_Mostajer_Vadie.Name = "txtMablaq_Mostajer_Vadie";
+            this.txtMablaq_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mostajer_Vadie.Text = "";
+            // 
+            // label57
+            // 
+            this.label57.Location = new System.Drawing.Point(810, 107);
+            this.label57.Name = "label57";
+            this.label57.Size = new System.Drawing.Size(130, 18);
+            this.label57.Text = "تلفن:";
+            // 
+            // label58
+            // 
+            this.label58.Location = new System.Drawing.Point(500, 107);
+            this.label58.Name = "label58";
+            this.label58.Size = new System.Drawing.Size(130, 18);
+            this.label58.Text = "پیش شماره:";
+            // 
+            // label43
+            // 
+            this.label43.Location = new System.Drawing.Point(810, 135);
+            this.label43.Name = "label43";
+            this.label43.Size = new System.Drawing.Size(130, 18);
+            this.label43.Text = "شماره اقتصادی:";
+            // 
+            // txtAvarez_Mujer_Bargashti_Vadie
+            // 
+            this.txtAvarez_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(340, 176);
+            this.txtAvarez_Mujer_Bargashti_Vadie.Name = "txtAvarez_Mujer_Bargashti_Vadie";
+            this.txtAvarez_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mujer_Bargashti_Vadie.Text = "";
+            // 
+            // label47
+            // 
+            this.label47.Location = new System.Drawing.Point(810, 23);
+            this.label47.Name = "label47";
+            this.label47.Size = new System.Drawing.Size(130, 18);
+            this.label47.Text = "نوع اجاره:";
+            // 
+            // txtVat_Mujer_Bargashti_Vadie
+            // 
+            this.txtVat_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(30, 176);
+            this.txtVat_Mujer_Bargashti_Vadie.Name = "txtVat_Mujer_Bargashti_Vadie";
+            this.txtVat_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mujer_Bargashti_Vadie.Text = "";
+            // 
+            // txtMablaq_Mujer_Bargashti_Vadie
+            // 
+            this.txtMablaq_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(650, 204);
+            this.txtMablaq_Mujer_Bargashti_Vadie.Name = "txtMablaq_Mujer_Bargashti_Vadie";
+            this.txtMablaq_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mujer_Bargashti_Vadie.Text = "";
+            // 
+            // txtAvarez_Mujer_Vadie
+            // 
+            this.txtAvarez_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez_Mujer_Vadie.Location = new System.Drawing.Point(340, 204);
+            this.txtAvarez_Mujer_Vadie.Name = "txtAvarez_Mujer_Vadie";
+            this.txtAvarez_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez_Mujer_Vadie.Text = "";
+            // 
+            // txtVat_Mujer_Vadie
+            // 
+            this.txtVat_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVat_Mujer_Vadie.Location = new System.Drawing.Point(30, 204);
+            this.txtVat_Mujer_Vadie.Name = "txtVat_Mujer_Vadie";
+            this.txtVat_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtVat_Mujer_Vadie.Text = "";
+            // 
+            // txtMablaq_Mujer_Vadie
+            // 
+            this.txtMablaq_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq_Mujer_Vadie.Location = new System.Drawing.Point(650, 232);
+            this.txtMablaq_Mujer_Vadie.Name = "txtMablaq_Mujer_Vadie";
+            this.txtMablaq_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq_Mujer_Vadie.Text = "";
+            // 
+            // label60
+            // 
+            this.label60.Location = new System.Drawing.Point(500, 23);
+            this.label60.Name = "label60";
+            this.label60.Size = new System.Drawing.Size(130, 18);
+            this.label60.Text = "نوع قرارداد:";
+            // 
+            // label61
+            // 
+            this.label61.Location = new System.Drawing.Point(190, 23);
+            this.label61.Name = "label61";
+            this.label61.Size = new System.Drawing.Size(130, 18);
+            this.label61.Text = "تاریخ قرارداد:";
+            // 
+            // label63
+            // 
+            this.label63.Location = new System.Drawing.Point(810, 51);
+            this.label63.Name = "label63";
+            this.label63.Size = new System.Drawing.Size(130, 18);
+            this.label63.Text = "طرف قرارداد:";
+            // 
+            // label45
+            // 
+            this.label45.Location = new System.Drawing.Point(190, 51);
+            this.label45.Name = "label45";
+            this.label45.Size = new System.Drawing.Size(130, 18);
+            this.label45.Text = "شماره قرارداد:";
+            // 
+            // txtMaksoorePrice
+            // 
+            this.txtMaksoorePrice.Location = new System.Drawing.Point(308, 36);
+            this.txtMaksoorePrice.Name = "txtMaksoorePrice";
+            this.txtMaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoorePrice.TabIndex = 4;
+            this.txtMaksoorePrice.Tag = "Riali";
+            // 
+            // txtMoadelRialiMaksoorePrice
+            // 
+            this.txtMoadelRialiMaksoorePrice.Location = new System.Drawing.Point(386, 150);
+            this.txtMoadelRialiMaksoorePrice.Name = "txtMoadelRialiMaksoorePrice";
+            this.txtMoadelRialiMaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.txtMoadelRialiMaksoorePrice.TabIndex = 11;
+            this.txtMoadelRialiMaksoorePrice.Tag = "Arzi Control Disable";
+            this.toolTip1.SetToolTip(this.txtMoadelRialiMaksoorePrice, "معادل ریالی مالیات مکسوره");
+            // 
+            // ArzBarabari_MaksoorePrice
+            // 
+            this.ArzBarabari_MaksoorePrice.Location = new System.Drawing.Point(76, 150);
+            this.ArzBarabari_MaksoorePrice.Name = "ArzBarabari_MaksoorePrice";
+            this.ArzBarabari_MaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.ArzBarabari_MaksoorePrice.TabIndex = 12;
+            this.ArzBarabari_MaksoorePrice.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.ArzBarabari_MaksoorePrice, "نرخ برابری مالیات مکسوره");
+            // 
+            // ArztxtMaksoorePrice
+            // 
+            this.ArztxtMaksoorePrice.Location = new System.Drawing.Point(386, 178);
+            this.ArztxtMaksoorePrice.Name = "ArztxtMaksoorePrice";
+            this.ArztxtMaksoorePrice.Size = new System.Drawing.Size(170, 22);
+            this.ArztxtMaksoorePrice.TabIndex = 13;
+            this.ArztxtMaksoorePrice.Tag = "Arzi Price";
+            this.toolTip1.SetToolTip(this.ArztxtMaksoorePrice, "ارزی مالیات مکسوره");
+            // 
+            // txtMaksoore_Mujer_Bargashti_Ejare
+            // 
+            this.txtMaksoore_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(340, 232);
+            this.txtMaksoore_Mujer_Bargashti_Ejare.Name = "txtMaksoore_Mujer_Bargashti_Ejare";
+            this.txtMaksoore_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mujer_Bargashti_Ejare.Text = "";
+            // 
+            // txtMaksoore_Mujer_Ejare
+            // 
+            this.txtMaksoore_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mujer_Ejare.Location = new System.Drawing.Point(30, 232);
+            this.txtMaksoore_Mujer_Ejare.Name = "txtMaksoore_Mujer_Ejare";
+            this.txtMaksoore_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mujer_Ejare.Text = "";
+            // 
+            // label53
+            // 
+            this.label53.Location = new System.Drawing.Point(794, 11);
+            this.label53.Name = "label53";
+            this.label53.Size = new System.Drawing.Size(130, 18);
+            this.label53.Text = "txtShoraka:";
+            // 
+            // txtMaksoore_Mostajer_Bargashti_Vadie
+            // 
+            this.txtMaksoore_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(650, 260);
+            this.txtMaksoore_Mostajer_Bargashti_Vadie.Name = "txtMaksoore_Mostajer_Bargashti_Vadie";
+            this.txtMaksoore_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mostajer_Bargashti_Vadie.Text = "";
+            // 
+            // txtMaksoore_Mostajer_Vadie
+            // 
+            this.txtMaksoore_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mostajer_Vadie.Location = new System.Drawing.Point(340, 260);
+            this.txtMaksoore_Mostajer_Vadie.Name = "txtMaksoore_Mostajer_Vadie";
+            this.txtMaksoore_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mostajer_Vadie.Text = "";
+            // 
+            // label54
+            // 
+            this.label54.Location = new System.Drawing.Point(794, 11);
+            this.label54.Name = "label54";
+            this.label54.Size = new System.Drawing.Size(130, 18);
+            this.label54.Text = "مبلغ ناخالص:";
+            // 
+            // txtMaksoore_Mostajer_Bargashti_Ejare
+            // 
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(30, 260);
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Name = "txtMaksoore_Mostajer_Bargashti_Ejare";
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Text = "";
+            // 
+            // txtMaksoore_Mostajer_Ejare
+            // 
+            this.txtMaksoore_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mostajer_Ejare.Location = new System.Drawing.Point(650, 288);
+            this.txtMaksoore_Mostajer_Ejare.Name = "txtMaksoore_Mostajer_Ejare";
+            this.txtMaksoore_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mostajer_Ejare.Text = "";
+            // 
+            // txtMaksoore_Mujer_Bargashti_Vadie
+            // 
+            this.txtMaksoore_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(340, 288);
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Name = "txtMaksoore_Mujer_Bargashti_Vadie";
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Text = "";
+            // 
+            // txtMaksoore_Mujer_Vadie
+            // 
+            this.txtMaksoore_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMaksoore_Mujer_Vadie.Location = new System.Drawing.Point(30, 288);
+            this.txtMaksoore_Mujer_Vadie.Name = "txtMaksoore_Mujer_Vadie";
+            this.txtMaksoore_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mujer_Vadie.Text = "";
+            // 
+            // Delete
+            // 
+            this.Delete.HeaderText = "حذف";
+            this.Delete.Name = "Delete";
+            this.Delete.Width = 40;
+            // 
+            // EjareEn
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.Controls.Add(this.lblSal);
+            this.Controls.Add(this.lblFasl);
+            this.Controls.Add(this.btnExit);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.tabControl1);
+            this.Name = "EjareEn";
+            this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "اطلاعات اجاره و ودیعه";
+            this.Load += new System.EventHandler(this.EjareEn_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EjareEn_FormClosing);
+            this.Resize += new System.EventHandler(this.EjareEn_Resize);
+            ((System.ComponentModel.ISupportInitialize)(this.grdFind)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).EndInit();
+            this.panelVasile.ResumeLayout(false);
+            this.panelVasile.PerformLayout();
+            this.panelNoeEstefade.ResumeLayout(false);
+            this.panelNoeEstefade.PerformLayout();
+            this.panelArz.ResumeLayout(false);
+            this.panelArz.PerformLayout();
+            this.panelRiali.ResumeLayout(false);
+            this.panelRiali.PerformLayout();
+            this.panelShoraka.ResumeLayout(false);
+            this.panelShoraka.PerformLayout();
+            this.groupBox_M.ResumeLayout(false);
+            this.groupBox_M.PerformLayout();
+            this.groupBox_T.ResumeLayout(false);
+            this.groupBox_T.PerformLayout();
+            this.groupBox_Melk.ResumeLayout(false);
+            this.groupBox_Melk.PerformLayout();
+            this.panelArzType.ResumeLayout(false);
+            this.panelArzType.PerformLayout();
+            this.groupBox_P.ResumeLayout(false);
+            this.groupBox_P.PerformLayout();
+            this.tabPage4.ResumeLayout(false);
+            this.tabPage4.PerformLayout();
+            this.tabPage3.ResumeLayout(false);
+            this.tabPage3.PerformLayout();
+            this.tabPage2.ResumeLayout(false);
+            this.tabPage2.PerformLayout();
+            this.tabPage1.ResumeLayout(false);
+            this.tabPage1.PerformLayout();
+            this.tabControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
 
         #endregion
 
