@@ -271,10 +271,12 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
+            this.tabPage1.Controls.Add(this.label87);
             this.tabPage1.Controls.Add(this.BarnameNumber);
+            this.tabPage1.Controls.Add(this.label88);
             this.tabPage1.Controls.Add(this.BarnameDate);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
-            this.tabPage1.Controls.Add(this.label2);
+            this.tabPage1.Controls.Add(this.label41);
             this.tabPage1.Controls.Add(this.BarnameTozih);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.buttonX2);
@@ -293,23 +295,23 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label31);
+            this.tabPage2.Controls.Add(this.label17);
             this.tabPage2.Controls.Add(this.txtTakhfif_Cm);
-            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.label1);
             this.tabPage2.Controls.Add(this.txtTakhfif_M);
-            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.lblAvarez);
             this.tabPage2.Controls.Add(this.txtMablaq_Cm);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.lblKhales);
             this.tabPage2.Controls.Add(this.txtVAT_Cm);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.lblVat);
             this.tabPage2.Controls.Add(this.txtAvarez_Cm);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.label10);
             this.tabPage2.Controls.Add(this.txtCount);
-            this.tabPage2.Controls.Add(this.label23);
+            this.tabPage2.Controls.Add(this.label36);
             this.tabPage2.Controls.Add(this.txtMablaq_M);
-            this.tabPage2.Controls.Add(this.label22);
+            this.tabPage2.Controls.Add(this.label35);
             this.tabPage2.Controls.Add(this.txtVAT_M);
-            this.tabPage2.Controls.Add(this.label21);
+            this.tabPage2.Controls.Add(this.label33);
             this.tabPage2.Controls.Add(this.txtAvarez_M);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -323,28 +325,28 @@ namespace CompressDataNew
             this.label21.Location = new System.Drawing.Point(826, 11);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "عوارض:";
+            this.label21.Text = "فصل:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(516, 11);
+            this.label22.Location = new System.Drawing.Point(206, 11);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "مالیات ارزش افزوده:";
+            this.label22.Text = "سال:";
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(206, 11);
+            this.label23.Location = new System.Drawing.Point(810, 51);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "جمع مبلغ:";
+            this.label23.Text = "نوع شخص:";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(826, 39);
+            this.label27.Location = new System.Drawing.Point(500, 51);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "تعداد ردیف ها:";
+            this.label27.Text = "نشانی:";
             // 
             // tabPage3
             // 
@@ -412,10 +414,10 @@ namespace CompressDataNew
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
-            this.tabPage4.Controls.Add(this.label34);
+            this.tabPage4.Controls.Add(this.label22);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label32);
+            this.tabPage4.Controls.Add(this.label21);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -440,17 +442,17 @@ namespace CompressDataNew
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(516, 39);
+            this.label4.Location = new System.Drawing.Point(190, 51);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "عوارض:";
+            this.label4.Text = "نام:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(206, 39);
+            this.label5.Location = new System.Drawing.Point(500, 79);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "مالیات ارزش افزوده:";
+            this.label5.Text = "کد پستی:";
             // 
             // btnGo
             // 
@@ -539,25 +541,25 @@ namespace CompressDataNew
             // 
             // groupBox_F
             // 
-            this.groupBox_F.Controls.Add(this.label90);
+            this.groupBox_F.Controls.Add(this.label46);
             this.groupBox_F.Controls.Add(this.F_Tabeiat);
-            this.groupBox_F.Controls.Add(this.label13);
+            this.groupBox_F.Controls.Add(this.label31);
             this.groupBox_F.Controls.Add(this.F_EconomicNO);
             this.groupBox_F.Controls.Add(this.F_lblNationalCode);
             this.groupBox_F.Controls.Add(this.F_NationalCode);
-            this.groupBox_F.Controls.Add(this.label12);
+            this.groupBox_F.Controls.Add(this.label19);
             this.groupBox_F.Controls.Add(this.F_TellPishCode);
-            this.groupBox_F.Controls.Add(this.label9);
+            this.groupBox_F.Controls.Add(this.label14);
             this.groupBox_F.Controls.Add(this.F_Tell);
-            this.groupBox_F.Controls.Add(this.label8);
+            this.groupBox_F.Controls.Add(this.label5);
             this.groupBox_F.Controls.Add(this.F_PostCode);
             this.groupBox_F.Controls.Add(this.lblF_LastNameSherkatName);
             this.groupBox_F.Controls.Add(this.F_LastNameSherkatName);
-            this.groupBox_F.Controls.Add(this.label7);
+            this.groupBox_F.Controls.Add(this.label4);
             this.groupBox_F.Controls.Add(this.F_Name);
-            this.groupBox_F.Controls.Add(this.label39);
+            this.groupBox_F.Controls.Add(this.label27);
             this.groupBox_F.Controls.Add(this.F_Address);
-            this.groupBox_F.Controls.Add(this.label37);
+            this.groupBox_F.Controls.Add(this.label23);
             this.groupBox_F.Controls.Add(this.F_TypeCode);
             this.groupBox_F.Controls.Add(this.F_lblCity);
             this.groupBox_F.Controls.Add(this.F_CityCode);
@@ -662,52 +664,52 @@ namespace CompressDataNew
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(826, 67);
+            this.label14.Location = new System.Drawing.Point(190, 79);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "جمع مبلغ:";
+            this.label14.Text = "تلفن:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(516, 67);
+            this.label19.Location = new System.Drawing.Point(810, 107);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "تخفیف:";
+            this.label19.Text = "پیش شماره:";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(206, 67);
+            this.label31.Location = new System.Drawing.Point(190, 107);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "تخفیف:";
+            this.label31.Text = "شماره اقتصادی:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(826, 11);
+            this.label32.Location = new System.Drawing.Point(810, 51);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "فصل:";
+            this.label32.Text = "نوع شخص:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(206, 11);
+            this.label34.Location = new System.Drawing.Point(500, 51);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "سال:";
+            this.label34.Text = "نشانی:";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(810, 51);
+            this.label37.Location = new System.Drawing.Point(190, 51);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "نوع شخص:";
+            this.label37.Text = "نام:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(500, 51);
+            this.label39.Location = new System.Drawing.Point(500, 79);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "نشانی:";
+            this.label39.Text = "کد پستی:";
             // 
             // lblF_LastNameSherkatName
             // 
@@ -767,25 +769,25 @@ namespace CompressDataNew
             // 
             // groupBox_G
             // 
-            this.groupBox_G.Controls.Add(this.label86);
+            this.groupBox_G.Controls.Add(this.label45);
             this.groupBox_G.Controls.Add(this.G_Tabeiat);
-            this.groupBox_G.Controls.Add(this.label47);
+            this.groupBox_G.Controls.Add(this.label9);
             this.groupBox_G.Controls.Add(this.G_EconomicNO);
             this.groupBox_G.Controls.Add(this.G_lblNationalCode);
             this.groupBox_G.Controls.Add(this.G_NationalCode);
-            this.groupBox_G.Controls.Add(this.label46);
+            this.groupBox_G.Controls.Add(this.label8);
             this.groupBox_G.Controls.Add(this.G_TellPishCode);
-            this.groupBox_G.Controls.Add(this.label45);
+            this.groupBox_G.Controls.Add(this.label7);
             this.groupBox_G.Controls.Add(this.G_Tell);
-            this.groupBox_G.Controls.Add(this.label48);
+            this.groupBox_G.Controls.Add(this.label39);
             this.groupBox_G.Controls.Add(this.G_PostCode);
             this.groupBox_G.Controls.Add(this.lblG_LastNameSherkatName);
             this.groupBox_G.Controls.Add(this.G_LastNameSherkatName);
-            this.groupBox_G.Controls.Add(this.label49);
+            this.groupBox_G.Controls.Add(this.label37);
             this.groupBox_G.Controls.Add(this.G_Name);
-            this.groupBox_G.Controls.Add(this.label53);
+            this.groupBox_G.Controls.Add(this.label34);
             this.groupBox_G.Controls.Add(this.G_Address);
-            this.groupBox_G.Controls.Add(this.label18);
+            this.groupBox_G.Controls.Add(this.label32);
             this.groupBox_G.Controls.Add(this.G_TypeCode);
             this.groupBox_G.Controls.Add(this.G_lblCity);
             this.groupBox_G.Controls.Add(this.G_CityCode);
@@ -890,52 +892,52 @@ namespace CompressDataNew
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(190, 51);
+            this.label7.Location = new System.Drawing.Point(190, 79);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(130, 18);
-            this.label7.Text = "نام:";
+            this.label7.Text = "تلفن:";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(500, 79);
+            this.label8.Location = new System.Drawing.Point(810, 107);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "کد پستی:";
+            this.label8.Text = "پیش شماره:";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(190, 79);
+            this.label9.Location = new System.Drawing.Point(190, 107);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "تلفن:";
+            this.label9.Text = "شماره اقتصادی:";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(810, 107);
+            this.label12.Location = new System.Drawing.Point(810, 23);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(130, 18);
-            this.label12.Text = "پیش شماره:";
+            this.label12.Text = "نوع مبلغ:";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(190, 107);
+            this.label13.Location = new System.Drawing.Point(190, 23);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "شماره اقتصادی:";
+            this.label13.Text = "تخفیف:";
             // 
             // label18
             // 
             this.label18.Location = new System.Drawing.Point(810, 51);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "نوع شخص:";
+            this.label18.Text = "جمع:";
             // 
             // label53
             // 
             this.label53.Location = new System.Drawing.Point(500, 51);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(130, 18);
-            this.label53.Text = "نشانی:";
+            this.label53.Text = "عوارض ارزش افزوده:";
             // 
             // lblG_LastNameSherkatName
             // 
@@ -995,22 +997,22 @@ namespace CompressDataNew
             // 
             // groupBox_M
             // 
-            this.groupBox_M.Controls.Add(this.label24);
+            this.groupBox_M.Controls.Add(this.label78);
             this.groupBox_M.Controls.Add(this.M_SayerAvarez);
             this.groupBox_M.Controls.Add(this.panelArzType_M);
-            this.groupBox_M.Controls.Add(this.label84);
+            this.groupBox_M.Controls.Add(this.label48);
             this.groupBox_M.Controls.Add(this.M_Price);
-            this.groupBox_M.Controls.Add(this.label87);
+            this.groupBox_M.Controls.Add(this.label49);
             this.groupBox_M.Controls.Add(this.M_MaliatArzeshAfzoodeh);
-            this.groupBox_M.Controls.Add(this.label88);
+            this.groupBox_M.Controls.Add(this.label53);
             this.groupBox_M.Controls.Add(this.M_AvarezArzeshAfzoodeh);
-            this.groupBox_M.Controls.Add(this.label51);
+            this.groupBox_M.Controls.Add(this.label18);
             this.groupBox_M.Controls.Add(this.M_txtJam);
-            this.groupBox_M.Controls.Add(this.label78);
+            this.groupBox_M.Controls.Add(this.label13);
             this.groupBox_M.Controls.Add(this.M_txtTakhfifPrice);
             this.groupBox_M.Controls.Add(this.panelArz_M);
             this.groupBox_M.Controls.Add(this.lblM_Rial);
-            this.groupBox_M.Controls.Add(this.label59);
+            this.groupBox_M.Controls.Add(this.label12);
             this.groupBox_M.Controls.Add(this.comArz_M);
             this.groupBox_M.Location = new System.Drawing.Point(8, 926);
             this.groupBox_M.Name = "groupBox_M";
@@ -1038,7 +1040,7 @@ namespace CompressDataNew
             this.label49.Location = new System.Drawing.Point(190, 51);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "نام:";
+            this.label49.Text = "مالیات ارزش افزوده:";
             // 
             // lblM_Rial
             // 
@@ -1050,27 +1052,24 @@ namespace CompressDataNew
             // panelArz_M
             // 
             this.panelArz_M.Controls.Add(this.btnArzBarabari_M);
-            this.panelArz_M.Controls.Add(this.label25);
             this.panelArz_M.Controls.Add(this.M_Arz_SayerAvarez);
-            this.panelArz_M.Controls.Add(this.label20);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_Price);
-            this.panelArz_M.Controls.Add(this.label16);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_TakhfifPrice);
-            this.panelArz_M.Controls.Add(this.label15);
+            this.panelArz_M.Controls.Add(this.label26);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_MaliatArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label11);
+            this.panelArz_M.Controls.Add(this.label58);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_AvarezArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label6);
+            this.panelArz_M.Controls.Add(this.label56);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_SayerAvarez);
-            this.panelArz_M.Controls.Add(this.label41);
+            this.panelArz_M.Controls.Add(this.label16);
             this.panelArz_M.Controls.Add(this.M_ArzPrice);
-            this.panelArz_M.Controls.Add(this.label71);
+            this.panelArz_M.Controls.Add(this.label15);
             this.panelArz_M.Controls.Add(this.M_ArzMaliatArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label69);
+            this.panelArz_M.Controls.Add(this.label11);
             this.panelArz_M.Controls.Add(this.M_ArzAvarezArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label70);
+            this.panelArz_M.Controls.Add(this.label6);
             this.panelArz_M.Controls.Add(this.M_ArztxtTakhfifPrice);
-            this.panelArz_M.Controls.Add(this.label62);
+            this.panelArz_M.Controls.Add(this.label2);
             this.panelArz_M.Controls.Add(this.M_ArztxtJam);
             this.panelArz_M.Location = new System.Drawing.Point(8, 104);
             this.panelArz_M.Name = "panelArz_M";
@@ -1081,10 +1080,10 @@ namespace CompressDataNew
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(500, 79);
+            this.label48.Location = new System.Drawing.Point(810, 79);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(130, 18);
-            this.label48.Text = "کد پستی:";
+            this.label48.Text = "مبلغ:";
             // 
             // M_ArztxtJam
             // 
@@ -1158,63 +1157,63 @@ namespace CompressDataNew
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(190, 79);
+            this.label45.Location = new System.Drawing.Point(810, 135);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "تلفن:";
+            this.label45.Text = "تابعیت:";
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(810, 107);
+            this.label46.Location = new System.Drawing.Point(810, 135);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "پیش شماره:";
+            this.label46.Text = "تابعیت:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(190, 107);
+            this.label47.Location = new System.Drawing.Point(810, 23);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "شماره اقتصادی:";
+            this.label47.Text = "نوع مبلغ:";
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(810, 23);
+            this.label59.Location = new System.Drawing.Point(190, 23);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(130, 18);
-            this.label59.Text = "نوع مبلغ:";
+            this.label59.Text = "تخفیف:";
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(562, 11);
+            this.label62.Location = new System.Drawing.Point(810, 51);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(130, 18);
-            this.label62.Text = "ارزی جمع:";
+            this.label62.Text = "جمع:";
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(252, 11);
+            this.label70.Location = new System.Drawing.Point(500, 51);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(130, 18);
-            this.label70.Text = "ارزی تخفیف:";
+            this.label70.Text = "عوارض ارزش افزوده:";
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(562, 39);
+            this.label69.Location = new System.Drawing.Point(190, 51);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(130, 18);
-            this.label69.Text = "ارزی عوارض ارزش افزوده:";
+            this.label69.Text = "مالیات ارزش افزوده:";
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(252, 39);
+            this.label71.Location = new System.Drawing.Point(810, 79);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(130, 18);
-            this.label71.Text = "ارزی مالیات ارزش افزوده:";
+            this.label71.Text = "مبلغ:";
             // 
             // panelArzType_M
             // 
-            this.panelArzType_M.Controls.Add(this.label85);
+            this.panelArzType_M.Controls.Add(this.label20);
             this.panelArzType_M.Controls.Add(this.comArzType_M);
             this.panelArzType_M.Location = new System.Drawing.Point(8, 294);
             this.panelArzType_M.Name = "panelArzType_M";
@@ -1233,10 +1232,10 @@ namespace CompressDataNew
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(562, 67);
+            this.label41.Location = new System.Drawing.Point(826, 41);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "ارزی مبلغ:";
+            this.label41.Text = "توضیحات بارنامه:";
             // 
             // G_Tabeiat
             // 
@@ -1255,10 +1254,10 @@ namespace CompressDataNew
             // 
             // label78
             // 
-            this.label78.Location = new System.Drawing.Point(190, 23);
+            this.label78.Location = new System.Drawing.Point(500, 79);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(130, 18);
-            this.label78.Text = "تخفیف:";
+            this.label78.Text = "سایر عوارض:";
             // 
             // F_Tabeiat
             // 
@@ -1277,24 +1276,24 @@ namespace CompressDataNew
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(810, 51);
+            this.label51.Location = new System.Drawing.Point(500, 79);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "جمع:";
+            this.label51.Text = "سایر عوارض:";
             // 
             // label88
             // 
-            this.label88.Location = new System.Drawing.Point(500, 51);
+            this.label88.Location = new System.Drawing.Point(516, 41);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(130, 18);
-            this.label88.Text = "عوارض ارزش افزوده:";
+            this.label88.Text = "تاریخ بارنامه:";
             // 
             // label87
             // 
-            this.label87.Location = new System.Drawing.Point(190, 51);
+            this.label87.Location = new System.Drawing.Point(206, 41);
             this.label87.Name = "label87";
             this.label87.Size = new System.Drawing.Size(130, 18);
-            this.label87.Text = "مالیات ارزش افزوده:";
+            this.label87.Text = "شماره بارنامه:";
             // 
             // txtAvarez_Cm
             // 
@@ -1322,24 +1321,24 @@ namespace CompressDataNew
             // 
             // label84
             // 
-            this.label84.Location = new System.Drawing.Point(810, 79);
+            this.label84.Location = new System.Drawing.Point(810, 23);
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(130, 18);
-            this.label84.Text = "مبلغ:";
+            this.label84.Text = "تابعیت:";
             // 
             // label85
             // 
-            this.label85.Location = new System.Drawing.Point(794, 11);
+            this.label85.Location = new System.Drawing.Point(500, 23);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(130, 18);
-            this.label85.Text = "نوع ارز:";
+            this.label85.Text = "نوع شخص:";
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(810, 135);
+            this.label86.Location = new System.Drawing.Point(190, 23);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(130, 18);
-            this.label86.Text = "تابعیت:";
+            this.label86.Text = "نام:";
             // 
             // txtTakhfif_M
             // 
@@ -1351,10 +1350,10 @@ namespace CompressDataNew
             // 
             // label90
             // 
-            this.label90.Location = new System.Drawing.Point(810, 135);
+            this.label90.Location = new System.Drawing.Point(190, 51);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(130, 18);
-            this.label90.Text = "تابعیت:";
+            this.label90.Text = "شماره اقتصادی:";
             // 
             // txtTakhfif_Cm
             // 
@@ -1366,10 +1365,10 @@ namespace CompressDataNew
             // 
             // label96
             // 
-            this.label96.Location = new System.Drawing.Point(794, 11);
+            this.label96.Location = new System.Drawing.Point(810, 79);
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(130, 18);
-            this.label96.Text = "نوع ارز:";
+            this.label96.Text = "وسیله:";
             // 
             // btnReplace_G
             // 
@@ -1383,21 +1382,21 @@ namespace CompressDataNew
             // 
             // groupBox_Cm
             // 
-            this.groupBox_Cm.Controls.Add(this.label58);
+            this.groupBox_Cm.Controls.Add(this.label51);
             this.groupBox_Cm.Controls.Add(this.B_SayerAvarez);
-            this.groupBox_Cm.Controls.Add(this.label17);
+            this.groupBox_Cm.Controls.Add(this.label71);
             this.groupBox_Cm.Controls.Add(this.B_Price);
-            this.groupBox_Cm.Controls.Add(this.label1);
+            this.groupBox_Cm.Controls.Add(this.label69);
             this.groupBox_Cm.Controls.Add(this.B_MaliatArzeshAfzoodeh);
-            this.groupBox_Cm.Controls.Add(this.lblAvarez);
+            this.groupBox_Cm.Controls.Add(this.label70);
             this.groupBox_Cm.Controls.Add(this.B_AvarezArzeshAfzoodeh);
-            this.groupBox_Cm.Controls.Add(this.lblKhales);
+            this.groupBox_Cm.Controls.Add(this.label62);
             this.groupBox_Cm.Controls.Add(this.B_txtJam);
-            this.groupBox_Cm.Controls.Add(this.lblVat);
+            this.groupBox_Cm.Controls.Add(this.label59);
             this.groupBox_Cm.Controls.Add(this.B_txtTakhfifPrice);
             this.groupBox_Cm.Controls.Add(this.panelArz_B);
             this.groupBox_Cm.Controls.Add(this.lblCm_Rial);
-            this.groupBox_Cm.Controls.Add(this.label28);
+            this.groupBox_Cm.Controls.Add(this.label47);
             this.groupBox_Cm.Controls.Add(this.comArz_B);
             this.groupBox_Cm.Controls.Add(this.panelArzType_B);
             this.groupBox_Cm.Location = new System.Drawing.Point(8, 574);
@@ -1409,7 +1408,7 @@ namespace CompressDataNew
             // 
             // panelArzType_B
             // 
-            this.panelArzType_B.Controls.Add(this.label96);
+            this.panelArzType_B.Controls.Add(this.label24);
             this.panelArzType_B.Controls.Add(this.comArzType_B);
             this.panelArzType_B.Location = new System.Drawing.Point(8, 104);
             this.panelArzType_B.Name = "panelArzType_B";
@@ -1428,17 +1427,17 @@ namespace CompressDataNew
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(810, 23);
+            this.label28.Location = new System.Drawing.Point(794, 11);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "نوع مبلغ:";
+            this.label28.Text = "شماره شاسی:";
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(562, 11);
+            this.label43.Location = new System.Drawing.Point(484, 11);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "ارزی جمع:";
+            this.label43.Text = "شماره پلاک:";
             // 
             // comArz_B
             // 
@@ -1457,10 +1456,10 @@ namespace CompressDataNew
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(252, 11);
+            this.label33.Location = new System.Drawing.Point(826, 11);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "ارزی تخفیف:";
+            this.label33.Text = "عوارض:";
             // 
             // lblCm_Rial
             // 
@@ -1471,34 +1470,28 @@ namespace CompressDataNew
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(562, 39);
+            this.label35.Location = new System.Drawing.Point(516, 11);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "ارزی عوارض ارزش افزوده:";
+            this.label35.Text = "مالیات ارزش افزوده:";
             // 
             // panelArz_B
             // 
-            this.panelArz_B.Controls.Add(this.label26);
             this.panelArz_B.Controls.Add(this.B_Arz_SayerAvarez);
-            this.panelArz_B.Controls.Add(this.label56);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_Price);
-            this.panelArz_B.Controls.Add(this.label68);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_TakhfifPrice);
-            this.panelArz_B.Controls.Add(this.label52);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_MaliatArzeshAfzoodeh);
-            this.panelArz_B.Controls.Add(this.label50);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_AvarezArzeshAfzoodeh);
-            this.panelArz_B.Controls.Add(this.label38);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_SayerAvarez);
-            this.panelArz_B.Controls.Add(this.label10);
+            this.panelArz_B.Controls.Add(this.label68);
             this.panelArz_B.Controls.Add(this.B_ArzPrice);
-            this.panelArz_B.Controls.Add(this.label36);
+            this.panelArz_B.Controls.Add(this.label52);
             this.panelArz_B.Controls.Add(this.B_ArzMaliatArzeshAfzoodeh);
-            this.panelArz_B.Controls.Add(this.label35);
+            this.panelArz_B.Controls.Add(this.label50);
             this.panelArz_B.Controls.Add(this.B_ArzAvarezArzeshAfzoodeh);
-            this.panelArz_B.Controls.Add(this.label33);
+            this.panelArz_B.Controls.Add(this.label38);
             this.panelArz_B.Controls.Add(this.B_ArztxtTakhfifPrice);
-            this.panelArz_B.Controls.Add(this.label43);
+            this.panelArz_B.Controls.Add(this.label25);
             this.panelArz_B.Controls.Add(this.B_ArztxtJam);
             this.panelArz_B.Location = new System.Drawing.Point(8, 152);
             this.panelArz_B.Name = "panelArz_B";
@@ -1509,10 +1502,10 @@ namespace CompressDataNew
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(252, 39);
+            this.label36.Location = new System.Drawing.Point(206, 11);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "ارزی مالیات ارزش افزوده:";
+            this.label36.Text = "جمع مبلغ:";
             // 
             // B_ArztxtJam
             // 
@@ -1551,31 +1544,31 @@ namespace CompressDataNew
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(562, 67);
+            this.label10.Location = new System.Drawing.Point(826, 39);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "ارزی مبلغ:";
+            this.label10.Text = "تعداد ردیف ها:";
             // 
             // lblVat
             // 
-            this.lblVat.Location = new System.Drawing.Point(190, 23);
+            this.lblVat.Location = new System.Drawing.Point(516, 39);
             this.lblVat.Name = "lblVat";
             this.lblVat.Size = new System.Drawing.Size(130, 18);
-            this.lblVat.Text = "تخفیف:";
+            this.lblVat.Text = "عوارض:";
             // 
             // lblKhales
             // 
-            this.lblKhales.Location = new System.Drawing.Point(810, 51);
+            this.lblKhales.Location = new System.Drawing.Point(206, 39);
             this.lblKhales.Name = "lblKhales";
             this.lblKhales.Size = new System.Drawing.Size(130, 18);
-            this.lblKhales.Text = "جمع:";
+            this.lblKhales.Text = "مالیات ارزش افزوده:";
             // 
             // lblAvarez
             // 
-            this.lblAvarez.Location = new System.Drawing.Point(500, 51);
+            this.lblAvarez.Location = new System.Drawing.Point(826, 67);
             this.lblAvarez.Name = "lblAvarez";
             this.lblAvarez.Size = new System.Drawing.Size(130, 18);
-            this.lblAvarez.Text = "عوارض ارزش افزوده:";
+            this.lblAvarez.Text = "جمع مبلغ:";
             // 
             // B_txtTakhfifPrice
             // 
@@ -1614,10 +1607,10 @@ namespace CompressDataNew
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(190, 51);
+            this.label1.Location = new System.Drawing.Point(516, 67);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "مالیات ارزش افزوده:";
+            this.label1.Text = "تخفیف:";
             // 
             // BarnameTozih
             // 
@@ -1628,10 +1621,10 @@ namespace CompressDataNew
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(810, 79);
+            this.label17.Location = new System.Drawing.Point(206, 67);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "مبلغ:";
+            this.label17.Text = "تخفیف:";
             // 
             // dataGridViewX1
             // 
@@ -1674,13 +1667,14 @@ namespace CompressDataNew
             this.M_ArzBarabari_TakhfifPrice.Name = "M_ArzBarabari_TakhfifPrice";
             this.M_ArzBarabari_TakhfifPrice.Size = new System.Drawing.Size(170, 22);
             this.M_ArzBarabari_TakhfifPrice.TabIndex = 9;
+            this.toolTip1.SetToolTip(this.M_ArzBarabari_TakhfifPrice, "نرخ برابری تخفیف");
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(826, 41);
+            this.label2.Location = new System.Drawing.Point(562, 11);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "توضیحات بارنامه:";
+            this.label2.Text = "ارزی جمع:";
             // 
             // M_ArzBarabari_Price
             // 
@@ -1688,6 +1682,7 @@ namespace CompressDataNew
             this.M_ArzBarabari_Price.Name = "M_ArzBarabari_Price";
             this.M_ArzBarabari_Price.Size = new System.Drawing.Size(170, 22);
             this.M_ArzBarabari_Price.TabIndex = 10;
+            this.toolTip1.SetToolTip(this.M_ArzBarabari_Price, "نرخ برابری مبلغ");
             // 
             // M_SayerAvarez
             // 
@@ -1698,10 +1693,10 @@ namespace CompressDataNew
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(252, 67);
+            this.label6.Location = new System.Drawing.Point(252, 11);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "نرخ برابری سایر عوارض:";
+            this.label6.Text = "ارزی تخفیف:";
             // 
             // M_Arz_SayerAvarez
             // 
@@ -1709,6 +1704,7 @@ namespace CompressDataNew
             this.M_Arz_SayerAvarez.Name = "M_Arz_SayerAvarez";
             this.M_Arz_SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.M_Arz_SayerAvarez.TabIndex = 11;
+            this.toolTip1.SetToolTip(this.M_Arz_SayerAvarez, "ارزی سایر عوارض");
             // 
             // B_ArzBarabari_SayerAvarez
             // 
@@ -1716,6 +1712,7 @@ namespace CompressDataNew
             this.B_ArzBarabari_SayerAvarez.Name = "B_ArzBarabari_SayerAvarez";
             this.B_ArzBarabari_SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.B_ArzBarabari_SayerAvarez.TabIndex = 6;
+            this.toolTip1.SetToolTip(this.B_ArzBarabari_SayerAvarez, "نرخ برابری سایر عوارض");
             // 
             // B_ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1723,6 +1720,7 @@ namespace CompressDataNew
             this.B_ArzBarabari_AvarezArzeshAfzoodeh.Name = "B_ArzBarabari_AvarezArzeshAfzoodeh";
             this.B_ArzBarabari_AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.B_ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 7;
+            this.toolTip1.SetToolTip(this.B_ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
             // 
             // B_ArzBarabari_MaliatArzeshAfzoodeh
             // 
@@ -1730,6 +1728,7 @@ namespace CompressDataNew
             this.B_ArzBarabari_MaliatArzeshAfzoodeh.Name = "B_ArzBarabari_MaliatArzeshAfzoodeh";
             this.B_ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.B_ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 8;
+            this.toolTip1.SetToolTip(this.B_ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
             // 
             // B_ArzBarabari_TakhfifPrice
             // 
@@ -1737,13 +1736,14 @@ namespace CompressDataNew
             this.B_ArzBarabari_TakhfifPrice.Name = "B_ArzBarabari_TakhfifPrice";
             this.B_ArzBarabari_TakhfifPrice.Size = new System.Drawing.Size(170, 22);
             this.B_ArzBarabari_TakhfifPrice.TabIndex = 9;
+            this.toolTip1.SetToolTip(this.B_ArzBarabari_TakhfifPrice, "نرخ برابری تخفیف");
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(562, 95);
+            this.label11.Location = new System.Drawing.Point(562, 39);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label11.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // B_ArzBarabari_Price
             // 
@@ -1751,6 +1751,7 @@ namespace CompressDataNew
             this.B_ArzBarabari_Price.Name = "B_ArzBarabari_Price";
             this.B_ArzBarabari_Price.Size = new System.Drawing.Size(170, 22);
             this.B_ArzBarabari_Price.TabIndex = 10;
+            this.toolTip1.SetToolTip(this.B_ArzBarabari_Price, "نرخ برابری مبلغ");
             // 
             // B_SayerAvarez
             // 
@@ -1761,10 +1762,10 @@ namespace CompressDataNew
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(252, 95);
+            this.label15.Location = new System.Drawing.Point(252, 39);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label15.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // B_Arz_SayerAvarez
             // 
@@ -1772,6 +1773,7 @@ namespace CompressDataNew
             this.B_Arz_SayerAvarez.Name = "B_Arz_SayerAvarez";
             this.B_Arz_SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.B_Arz_SayerAvarez.TabIndex = 11;
+            this.toolTip1.SetToolTip(this.B_Arz_SayerAvarez, "ارزی سایر عوارض");
             // 
             // BarnameDate
             // 
@@ -1781,21 +1783,20 @@ namespace CompressDataNew
             this.BarnameDate.Name = "BarnameDate";
             this.BarnameDate.Size = new System.Drawing.Size(170, 22);
             this.BarnameDate.TabIndex = 10;
-            this.toolTip1.SetToolTip(this.BarnameDate, "تاریخ بارنامه");
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(562, 123);
+            this.label16.Location = new System.Drawing.Point(562, 67);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "نرخ برابری تخفیف:";
+            this.label16.Text = "ارزی مبلغ:";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(252, 123);
+            this.label20.Location = new System.Drawing.Point(794, 11);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "نرخ برابری مبلغ:";
+            this.label20.Text = "نوع ارز:";
             // 
             // BarnameNumber
             // 
@@ -1804,19 +1805,23 @@ namespace CompressDataNew
             this.BarnameNumber.Name = "BarnameNumber";
             this.BarnameNumber.Size = new System.Drawing.Size(170, 22);
             this.BarnameNumber.TabIndex = 11;
-            this.toolTip1.SetToolTip(this.BarnameNumber, "شماره بارنامه");
             // 
             // groupBox_H
             // 
             this.groupBox_H.Controls.Add(this.panelKhodro);
+            this.groupBox_H.Controls.Add(this.label96);
             this.groupBox_H.Controls.Add(this.H_Vasile);
+            this.groupBox_H.Controls.Add(this.label90);
             this.groupBox_H.Controls.Add(this.H_EconomicNO);
             this.groupBox_H.Controls.Add(this.H_lblNationalCode);
             this.groupBox_H.Controls.Add(this.H_NationalCode);
             this.groupBox_H.Controls.Add(this.lblH_LastNameSherkatName);
             this.groupBox_H.Controls.Add(this.H_LastNameSherkatName);
+            this.groupBox_H.Controls.Add(this.label86);
             this.groupBox_H.Controls.Add(this.H_Name);
+            this.groupBox_H.Controls.Add(this.label85);
             this.groupBox_H.Controls.Add(this.H_TypeCode);
+            this.groupBox_H.Controls.Add(this.label84);
             this.groupBox_H.Controls.Add(this.H_Tabeiat);
             this.groupBox_H.Location = new System.Drawing.Point(8, 410);
             this.groupBox_H.Name = "groupBox_H";
@@ -1838,22 +1843,21 @@ namespace CompressDataNew
             this.H_Tabeiat.Size = new System.Drawing.Size(170, 22);
             this.H_Tabeiat.TabIndex = 1;
             this.H_Tabeiat.Tag = "Required";
-            this.toolTip1.SetToolTip(this.H_Tabeiat, "تابعیت");
             this.H_Tabeiat.SelectedIndexChanged += new System.EventHandler(this.H_Tabeiat_SelectedIndexChanged);
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(500, 79);
+            this.label24.Location = new System.Drawing.Point(794, 11);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "سایر عوارض:";
+            this.label24.Text = "نوع ارز:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(562, 151);
+            this.label25.Location = new System.Drawing.Point(562, 11);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "ارزی سایر عوارض:";
+            this.label25.Text = "ارزی جمع:";
             // 
             // H_TypeCode
             // 
@@ -1868,7 +1872,6 @@ namespace CompressDataNew
             this.H_TypeCode.Size = new System.Drawing.Size(170, 22);
             this.H_TypeCode.TabIndex = 2;
             this.H_TypeCode.Tag = "Required";
-            this.toolTip1.SetToolTip(this.H_TypeCode, "نوع شخص");
             this.H_TypeCode.SelectedIndexChanged += new System.EventHandler(this.H_TypeCode_SelectedIndexChanged);
             // 
             // H_Name
@@ -1879,7 +1882,6 @@ namespace CompressDataNew
             this.H_Name.Size = new System.Drawing.Size(170, 22);
             this.H_Name.TabIndex = 3;
             this.H_Name.Tag = "Required";
-            this.toolTip1.SetToolTip(this.H_Name, "نام");
             // 
             // H_LastNameSherkatName
             // 
@@ -1892,24 +1894,24 @@ namespace CompressDataNew
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(252, 67);
+            this.label38.Location = new System.Drawing.Point(252, 11);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "نرخ برابری سایر عوارض:";
+            this.label38.Text = "ارزی تخفیف:";
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(562, 95);
+            this.label50.Location = new System.Drawing.Point(562, 39);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(130, 18);
-            this.label50.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label50.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(252, 95);
+            this.label52.Location = new System.Drawing.Point(252, 39);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(130, 18);
-            this.label52.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label52.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // lblH_LastNameSherkatName
             // 
@@ -1942,7 +1944,6 @@ namespace CompressDataNew
             this.H_EconomicNO.Size = new System.Drawing.Size(170, 22);
             this.H_EconomicNO.TabIndex = 6;
             this.H_EconomicNO.Tag = "Required";
-            this.toolTip1.SetToolTip(this.H_EconomicNO, "شماره اقتصادی");
             // 
             // H_Vasile
             // 
@@ -1957,29 +1958,28 @@ namespace CompressDataNew
             this.H_Vasile.Name = "H_Vasile";
             this.H_Vasile.Size = new System.Drawing.Size(170, 22);
             this.H_Vasile.TabIndex = 7;
-            this.toolTip1.SetToolTip(this.H_Vasile, "وسیله");
             this.H_Vasile.SelectedIndexChanged += new System.EventHandler(this.H_Vasile_SelectedIndexChanged);
             // 
             // label68
             // 
-            this.label68.Location = new System.Drawing.Point(562, 123);
+            this.label68.Location = new System.Drawing.Point(562, 67);
             this.label68.Name = "label68";
             this.label68.Size = new System.Drawing.Size(130, 18);
-            this.label68.Text = "نرخ برابری تخفیف:";
+            this.label68.Text = "ارزی مبلغ:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(252, 123);
+            this.label56.Location = new System.Drawing.Point(252, 67);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "نرخ برابری مبلغ:";
+            this.label56.Text = "نرخ برابری سایر عوارض:";
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(500, 79);
+            this.label58.Location = new System.Drawing.Point(562, 95);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(130, 18);
-            this.label58.Text = "سایر عوارض:";
+            this.label58.Text = "نرخ برابری عوارض ارزش افزوده:";
             // 
             // VIN
             // 
@@ -1987,7 +1987,6 @@ namespace CompressDataNew
             this.VIN.Name = "VIN";
             this.VIN.Size = new System.Drawing.Size(170, 22);
             this.VIN.TabIndex = 1;
-            this.toolTip1.SetToolTip(this.VIN, "شماره شاسی");
             // 
             // Pelak
             // 
@@ -1995,11 +1994,12 @@ namespace CompressDataNew
             this.Pelak.Name = "Pelak";
             this.Pelak.Size = new System.Drawing.Size(170, 22);
             this.Pelak.TabIndex = 2;
-            this.toolTip1.SetToolTip(this.Pelak, "شماره پلاک");
             // 
             // panelKhodro
             // 
+            this.panelKhodro.Controls.Add(this.label43);
             this.panelKhodro.Controls.Add(this.Pelak);
+            this.panelKhodro.Controls.Add(this.label28);
             this.panelKhodro.Controls.Add(this.VIN);
             this.panelKhodro.Location = new System.Drawing.Point(8, 104);
             this.panelKhodro.Name = "panelKhodro";
@@ -2029,10 +2029,10 @@ namespace CompressDataNew
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(562, 151);
+            this.label26.Location = new System.Drawing.Point(252, 95);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "ارزی سایر عوارض:";
+            this.label26.Text = "نرخ برابری مالیات ارزش افزوده:";
             // 
             // Delete
             // 
@@ -2042,8 +2042,7 @@ namespace CompressDataNew
             // 
             // BarEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);

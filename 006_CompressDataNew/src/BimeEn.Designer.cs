@@ -509,7 +509,7 @@ namespace CompressDataNew
             this.label15.Location = new System.Drawing.Point(826, 11);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "عوارض:";
+            this.label15.Text = "فصل:";
             // 
             // tabControl1
             // 
@@ -530,18 +530,18 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.label30);
+            this.tabPage1.Controls.Add(this.label85);
             this.tabPage1.Controls.Add(this.BimenameNumber);
-            this.tabPage1.Controls.Add(this.label50);
+            this.tabPage1.Controls.Add(this.label84);
             this.tabPage1.Controls.Add(this.BimenameDate);
             this.tabPage1.Controls.Add(this.lblDaryaftType);
             this.tabPage1.Controls.Add(this.comDaryaftType);
-            this.tabPage1.Controls.Add(this.label2);
+            this.tabPage1.Controls.Add(this.label59);
             this.tabPage1.Controls.Add(this.ErsaLKonande);
-            this.tabPage1.Controls.Add(this.label1);
+            this.tabPage1.Controls.Add(this.label47);
             this.tabPage1.Controls.Add(this.BimeType);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
-            this.tabPage1.Controls.Add(this.label7);
+            this.tabPage1.Controls.Add(this.label22);
             this.tabPage1.Controls.Add(this.comBargashtType);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.buttonX2);
@@ -560,35 +560,35 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label32);
+            this.tabPage2.Controls.Add(this.label17);
             this.tabPage2.Controls.Add(this.txtTakhfif_M);
-            this.tabPage2.Controls.Add(this.label31);
+            this.tabPage2.Controls.Add(this.label16);
             this.tabPage2.Controls.Add(this.txtTakhfifB_M);
-            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.label6);
             this.tabPage2.Controls.Add(this.txtMablaq_K);
-            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.label2);
             this.tabPage2.Controls.Add(this.txtVAT_K);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label1);
             this.tabPage2.Controls.Add(this.txtAvarez_K);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.lblAvarez);
             this.tabPage2.Controls.Add(this.txtVATB_K);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.lblKhales);
             this.tabPage2.Controls.Add(this.txtMablaqB_K);
-            this.tabPage2.Controls.Add(this.label26);
+            this.tabPage2.Controls.Add(this.lblVat);
             this.tabPage2.Controls.Add(this.txtAvarezB_K);
-            this.tabPage2.Controls.Add(this.label25);
+            this.tabPage2.Controls.Add(this.label36);
             this.tabPage2.Controls.Add(this.txtCount);
-            this.tabPage2.Controls.Add(this.label24);
+            this.tabPage2.Controls.Add(this.label33);
             this.tabPage2.Controls.Add(this.txtMablaq_M);
-            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.label43);
             this.tabPage2.Controls.Add(this.txtVAT_M);
-            this.tabPage2.Controls.Add(this.label23);
+            this.tabPage2.Controls.Add(this.label28);
             this.tabPage2.Controls.Add(this.txtAvarez_M);
-            this.tabPage2.Controls.Add(this.label22);
+            this.tabPage2.Controls.Add(this.label90);
             this.tabPage2.Controls.Add(this.txtVATB_M);
-            this.tabPage2.Controls.Add(this.label21);
+            this.tabPage2.Controls.Add(this.label92);
             this.tabPage2.Controls.Add(this.txtMablaqB_M);
-            this.tabPage2.Controls.Add(this.label15);
+            this.tabPage2.Controls.Add(this.label86);
             this.tabPage2.Controls.Add(this.txtAvarezB_M);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -599,59 +599,59 @@ namespace CompressDataNew
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(516, 11);
+            this.label21.Location = new System.Drawing.Point(206, 11);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "جمع مبلغ:";
+            this.label21.Text = "سال:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(206, 11);
+            this.label22.Location = new System.Drawing.Point(826, 41);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "مالیات ارزش افزوده:";
+            this.label22.Text = "نوع معامله:";
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(826, 39);
+            this.label23.Location = new System.Drawing.Point(810, 51);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "عوارض:";
+            this.label23.Text = "نشانی:";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(516, 39);
+            this.label20.Location = new System.Drawing.Point(500, 51);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "مالیات ارزش افزوده:";
+            this.label20.Text = "نام خانوادگی/نام شرکت:";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(206, 39);
+            this.label24.Location = new System.Drawing.Point(190, 51);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "جمع مبلغ:";
+            this.label24.Text = "کد پستی:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(826, 67);
+            this.label25.Location = new System.Drawing.Point(810, 79);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "تعداد ردیف ها:";
+            this.label25.Text = "تلفن:";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(516, 67);
+            this.label26.Location = new System.Drawing.Point(500, 79);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "عوارض:";
+            this.label26.Text = "پیش شماره:";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(206, 67);
+            this.label27.Location = new System.Drawing.Point(810, 107);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "جمع مبلغ:";
+            this.label27.Text = "شماره اقتصادی:";
             // 
             // tabPage3
             // 
@@ -719,10 +719,10 @@ namespace CompressDataNew
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
-            this.tabPage4.Controls.Add(this.label40);
+            this.tabPage4.Controls.Add(this.label21);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label34);
+            this.tabPage4.Controls.Add(this.label15);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -747,17 +747,17 @@ namespace CompressDataNew
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(826, 95);
+            this.label4.Location = new System.Drawing.Point(810, 51);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "مالیات ارزش افزوده:";
+            this.label4.Text = "نوع شخص:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(516, 95);
+            this.label5.Location = new System.Drawing.Point(500, 51);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "عوارض:";
+            this.label5.Text = "نشانی:";
             // 
             // btnGo
             // 
@@ -884,21 +884,21 @@ namespace CompressDataNew
             // 
             // groupBox_BGar
             // 
-            this.groupBox_BGar.Controls.Add(this.label92);
-            this.groupBox_BGar.Controls.Add(this.BGar_Tabeiat);
             this.groupBox_BGar.Controls.Add(this.label53);
+            this.groupBox_BGar.Controls.Add(this.BGar_Tabeiat);
+            this.groupBox_BGar.Controls.Add(this.label27);
             this.groupBox_BGar.Controls.Add(this.BGar_EconomicNO);
             this.groupBox_BGar.Controls.Add(this.BGar_lblNationalCode);
             this.groupBox_BGar.Controls.Add(this.BGar_NationalCode);
-            this.groupBox_BGar.Controls.Add(this.label18);
+            this.groupBox_BGar.Controls.Add(this.label26);
             this.groupBox_BGar.Controls.Add(this.BGar_TellPishCode);
-            this.groupBox_BGar.Controls.Add(this.label13);
+            this.groupBox_BGar.Controls.Add(this.label25);
             this.groupBox_BGar.Controls.Add(this.BGar_Tell);
-            this.groupBox_BGar.Controls.Add(this.label12);
+            this.groupBox_BGar.Controls.Add(this.label24);
             this.groupBox_BGar.Controls.Add(this.BGar_PostCode);
-            this.groupBox_BGar.Controls.Add(this.label9);
+            this.groupBox_BGar.Controls.Add(this.label20);
             this.groupBox_BGar.Controls.Add(this.BGar_LastNameSherkatName);
-            this.groupBox_BGar.Controls.Add(this.label8);
+            this.groupBox_BGar.Controls.Add(this.label23);
             this.groupBox_BGar.Controls.Add(this.BGar_Address);
             this.groupBox_BGar.Controls.Add(this.BGar_lblCity);
             this.groupBox_BGar.Controls.Add(this.BGar_CityCode);
@@ -979,45 +979,45 @@ namespace CompressDataNew
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(206, 95);
+            this.label14.Location = new System.Drawing.Point(190, 51);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "مالیات ارزش افزوده:";
+            this.label14.Text = "نام:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(826, 123);
+            this.label19.Location = new System.Drawing.Point(500, 79);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "جمع مبلغ:";
+            this.label19.Text = "کد پستی:";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(516, 123);
+            this.label31.Location = new System.Drawing.Point(190, 79);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "تخفیف:";
+            this.label31.Text = "تلفن:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(206, 123);
+            this.label32.Location = new System.Drawing.Point(810, 107);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "تخفیف:";
+            this.label32.Text = "پیش شماره:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(826, 11);
+            this.label34.Location = new System.Drawing.Point(190, 107);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "فصل:";
+            this.label34.Text = "شماره اقتصادی:";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(206, 11);
+            this.label40.Location = new System.Drawing.Point(810, 23);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "سال:";
+            this.label40.Text = "نوع مبلغ:";
             // 
             // BGar_lblNationalCode
             // 
@@ -1070,27 +1070,27 @@ namespace CompressDataNew
             // 
             // groupBox_BGozar
             // 
-            this.groupBox_BGozar.Controls.Add(this.label58);
+            this.groupBox_BGozar.Controls.Add(this.label80);
             this.groupBox_BGozar.Controls.Add(this.BGozar_Type1Code);
-            this.groupBox_BGozar.Controls.Add(this.label86);
+            this.groupBox_BGozar.Controls.Add(this.label18);
             this.groupBox_BGozar.Controls.Add(this.BGozar_Tabeiat);
-            this.groupBox_BGozar.Controls.Add(this.label62);
+            this.groupBox_BGozar.Controls.Add(this.label34);
             this.groupBox_BGozar.Controls.Add(this.BGozar_EconomicNO);
             this.groupBox_BGozar.Controls.Add(this.BGozar_lblNationalCode);
             this.groupBox_BGozar.Controls.Add(this.BGozar_NationalCode);
-            this.groupBox_BGozar.Controls.Add(this.label59);
+            this.groupBox_BGozar.Controls.Add(this.label32);
             this.groupBox_BGozar.Controls.Add(this.BGozar_TellPishCode);
-            this.groupBox_BGozar.Controls.Add(this.label47);
+            this.groupBox_BGozar.Controls.Add(this.label31);
             this.groupBox_BGozar.Controls.Add(this.BGozar_Tell);
-            this.groupBox_BGozar.Controls.Add(this.label46);
+            this.groupBox_BGozar.Controls.Add(this.label19);
             this.groupBox_BGozar.Controls.Add(this.BGozar_PostCode);
             this.groupBox_BGozar.Controls.Add(this.lblBGozar_LastNameSherkatName);
             this.groupBox_BGozar.Controls.Add(this.BGozar_LastNameSherkatName);
-            this.groupBox_BGozar.Controls.Add(this.label45);
+            this.groupBox_BGozar.Controls.Add(this.label14);
             this.groupBox_BGozar.Controls.Add(this.BGozar_Name);
-            this.groupBox_BGozar.Controls.Add(this.label48);
+            this.groupBox_BGozar.Controls.Add(this.label5);
             this.groupBox_BGozar.Controls.Add(this.BGozar_Address);
-            this.groupBox_BGozar.Controls.Add(this.label49);
+            this.groupBox_BGozar.Controls.Add(this.label4);
             this.groupBox_BGozar.Controls.Add(this.BGozar_TypeCode);
             this.groupBox_BGozar.Controls.Add(this.BGozar_lblCity);
             this.groupBox_BGozar.Controls.Add(this.BGozar_CityCode);
@@ -1195,52 +1195,52 @@ namespace CompressDataNew
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(826, 41);
+            this.label7.Location = new System.Drawing.Point(190, 23);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(130, 18);
-            this.label7.Text = "نوع معامله:";
+            this.label7.Text = "تخفیف:";
             // 
             // label8
             // 
             this.label8.Location = new System.Drawing.Point(810, 51);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "نشانی:";
+            this.label8.Text = "جمع:";
             // 
             // label9
             // 
             this.label9.Location = new System.Drawing.Point(500, 51);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "نام خانوادگی/نام شرکت:";
+            this.label9.Text = "عوارض ارزش افزوده:";
             // 
             // label12
             // 
             this.label12.Location = new System.Drawing.Point(190, 51);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(130, 18);
-            this.label12.Text = "کد پستی:";
+            this.label12.Text = "مالیات ارزش افزوده:";
             // 
             // label13
             // 
             this.label13.Location = new System.Drawing.Point(810, 79);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "تلفن:";
+            this.label13.Text = "مبلغ:";
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(500, 79);
+            this.label18.Location = new System.Drawing.Point(810, 135);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "پیش شماره:";
+            this.label18.Text = "تابعیت:";
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(810, 107);
+            this.label53.Location = new System.Drawing.Point(500, 107);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(130, 18);
-            this.label53.Text = "شماره اقتصادی:";
+            this.label53.Text = "تابعیت:";
             // 
             // lblBGozar_LastNameSherkatName
             // 
@@ -1301,19 +1301,19 @@ namespace CompressDataNew
             // groupBox_M
             // 
             this.groupBox_M.Controls.Add(this.panelArzType_M);
-            this.groupBox_M.Controls.Add(this.label84);
+            this.groupBox_M.Controls.Add(this.label13);
             this.groupBox_M.Controls.Add(this.M_Price);
-            this.groupBox_M.Controls.Add(this.label80);
+            this.groupBox_M.Controls.Add(this.label12);
             this.groupBox_M.Controls.Add(this.M_MaliatArzeshAfzoodeh);
-            this.groupBox_M.Controls.Add(this.label79);
+            this.groupBox_M.Controls.Add(this.label9);
             this.groupBox_M.Controls.Add(this.M_AvarezArzeshAfzoodeh);
-            this.groupBox_M.Controls.Add(this.label55);
+            this.groupBox_M.Controls.Add(this.label8);
             this.groupBox_M.Controls.Add(this.M_txtJam);
-            this.groupBox_M.Controls.Add(this.label11);
+            this.groupBox_M.Controls.Add(this.label7);
             this.groupBox_M.Controls.Add(this.M_txtTakhfifPrice);
             this.groupBox_M.Controls.Add(this.panelArz_M);
             this.groupBox_M.Controls.Add(this.lblM_Rial);
-            this.groupBox_M.Controls.Add(this.label70);
+            this.groupBox_M.Controls.Add(this.label40);
             this.groupBox_M.Controls.Add(this.comArz_M);
             this.groupBox_M.Location = new System.Drawing.Point(8, 410);
             this.groupBox_M.Name = "groupBox_M";
@@ -1339,10 +1339,10 @@ namespace CompressDataNew
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(810, 51);
+            this.label49.Location = new System.Drawing.Point(810, 23);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "نوع شخص:";
+            this.label49.Text = "نوع مبلغ:";
             // 
             // lblM_Rial
             // 
@@ -1354,23 +1354,23 @@ namespace CompressDataNew
             // panelArz_M
             // 
             this.panelArz_M.Controls.Add(this.btnArzBarabari_M);
-            this.panelArz_M.Controls.Add(this.label10);
+            this.panelArz_M.Controls.Add(this.label63);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_Price);
-            this.panelArz_M.Controls.Add(this.label61);
+            this.panelArz_M.Controls.Add(this.label54);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_TakhfifPrice);
-            this.panelArz_M.Controls.Add(this.label37);
+            this.panelArz_M.Controls.Add(this.label10);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_MaliatArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label60);
+            this.panelArz_M.Controls.Add(this.label61);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_AvarezArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label51);
+            this.panelArz_M.Controls.Add(this.label52);
             this.panelArz_M.Controls.Add(this.M_ArzPrice);
-            this.panelArz_M.Controls.Add(this.label78);
+            this.panelArz_M.Controls.Add(this.label44);
             this.panelArz_M.Controls.Add(this.M_ArzMaliatArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label41);
+            this.panelArz_M.Controls.Add(this.label39);
             this.panelArz_M.Controls.Add(this.M_ArzAvarezArzeshAfzoodeh);
-            this.panelArz_M.Controls.Add(this.label71);
+            this.panelArz_M.Controls.Add(this.label38);
             this.panelArz_M.Controls.Add(this.M_ArztxtTakhfifPrice);
-            this.panelArz_M.Controls.Add(this.label69);
+            this.panelArz_M.Controls.Add(this.label35);
             this.panelArz_M.Controls.Add(this.M_ArztxtJam);
             this.panelArz_M.Location = new System.Drawing.Point(8, 104);
             this.panelArz_M.Name = "panelArz_M";
@@ -1381,10 +1381,10 @@ namespace CompressDataNew
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(500, 51);
+            this.label48.Location = new System.Drawing.Point(190, 23);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(130, 18);
-            this.label48.Text = "نشانی:";
+            this.label48.Text = "عوارض ارزش افزوده:";
             // 
             // M_ArztxtJam
             // 
@@ -1459,63 +1459,63 @@ namespace CompressDataNew
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(190, 51);
+            this.label45.Location = new System.Drawing.Point(810, 51);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "نام:";
+            this.label45.Text = "مالیات ارزش افزوده:";
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(500, 79);
+            this.label46.Location = new System.Drawing.Point(500, 51);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "کد پستی:";
+            this.label46.Text = "مبلغ:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(190, 79);
+            this.label47.Location = new System.Drawing.Point(516, 41);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "تلفن:";
+            this.label47.Text = "نوع بیمه:";
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(810, 107);
+            this.label59.Location = new System.Drawing.Point(206, 41);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(130, 18);
-            this.label59.Text = "پیش شماره:";
+            this.label59.Text = "ارسال کننده:";
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(190, 107);
+            this.label62.Location = new System.Drawing.Point(810, 23);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(130, 18);
-            this.label62.Text = "شماره اقتصادی:";
+            this.label62.Text = "N_shomare:";
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(810, 23);
+            this.label70.Location = new System.Drawing.Point(190, 23);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(130, 18);
-            this.label70.Text = "نوع مبلغ:";
+            this.label70.Text = "استان:";
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(562, 11);
+            this.label69.Location = new System.Drawing.Point(810, 51);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(130, 18);
-            this.label69.Text = "ارزی جمع:";
+            this.label69.Text = "شهر:";
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(252, 11);
+            this.label71.Location = new System.Drawing.Point(500, 51);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(130, 18);
-            this.label71.Text = "ارزی تخفیف:";
+            this.label71.Text = "نشانی:";
             // 
             // panelArzType_M
             // 
-            this.panelArzType_M.Controls.Add(this.label85);
+            this.panelArzType_M.Controls.Add(this.label56);
             this.panelArzType_M.Controls.Add(this.comArzType_M);
             this.panelArzType_M.Location = new System.Drawing.Point(8, 266);
             this.panelArzType_M.Name = "panelArzType_M";
@@ -1534,10 +1534,10 @@ namespace CompressDataNew
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(562, 39);
+            this.label41.Location = new System.Drawing.Point(190, 51);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "ارزی عوارض ارزش افزوده:";
+            this.label41.Text = "نام:";
             // 
             // BGozar_Tabeiat
             // 
@@ -1556,10 +1556,10 @@ namespace CompressDataNew
             // 
             // label78
             // 
-            this.label78.Location = new System.Drawing.Point(252, 39);
+            this.label78.Location = new System.Drawing.Point(500, 79);
             this.label78.Name = "label78";
             this.label78.Size = new System.Drawing.Size(130, 18);
-            this.label78.Text = "ارزی مالیات ارزش افزوده:";
+            this.label78.Text = "کد پستی:";
             // 
             // BGar_Tabeiat
             // 
@@ -1578,10 +1578,10 @@ namespace CompressDataNew
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(562, 67);
+            this.label51.Location = new System.Drawing.Point(190, 79);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "ارزی مبلغ:";
+            this.label51.Text = "تلفن:";
             // 
             // txtAvarezB_K
             // 
@@ -1609,31 +1609,31 @@ namespace CompressDataNew
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(190, 23);
+            this.label11.Location = new System.Drawing.Point(810, 107);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "تخفیف:";
+            this.label11.Text = "پیش شماره:";
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(810, 51);
+            this.label55.Location = new System.Drawing.Point(190, 107);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(130, 18);
-            this.label55.Text = "جمع:";
+            this.label55.Text = "شماره اقتصادی:";
             // 
             // label79
             // 
-            this.label79.Location = new System.Drawing.Point(500, 51);
+            this.label79.Location = new System.Drawing.Point(810, 135);
             this.label79.Name = "label79";
             this.label79.Size = new System.Drawing.Size(130, 18);
-            this.label79.Text = "عوارض ارزش افزوده:";
+            this.label79.Text = "نوع شخص:";
             // 
             // label80
             // 
-            this.label80.Location = new System.Drawing.Point(190, 51);
+            this.label80.Location = new System.Drawing.Point(500, 135);
             this.label80.Name = "label80";
             this.label80.Size = new System.Drawing.Size(130, 18);
-            this.label80.Text = "مالیات ارزش افزوده:";
+            this.label80.Text = "نوع:";
             // 
             // txtAvarez_K
             // 
@@ -1661,24 +1661,24 @@ namespace CompressDataNew
             // 
             // label84
             // 
-            this.label84.Location = new System.Drawing.Point(810, 79);
+            this.label84.Location = new System.Drawing.Point(516, 69);
             this.label84.Name = "label84";
             this.label84.Size = new System.Drawing.Size(130, 18);
-            this.label84.Text = "مبلغ:";
+            this.label84.Text = "تاریخ بیمه نامه:";
             // 
             // label85
             // 
-            this.label85.Location = new System.Drawing.Point(794, 11);
+            this.label85.Location = new System.Drawing.Point(206, 69);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(130, 18);
-            this.label85.Text = "نوع ارز:";
+            this.label85.Text = "شماره بیمه نامه:";
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(810, 135);
+            this.label86.Location = new System.Drawing.Point(826, 11);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(130, 18);
-            this.label86.Text = "تابعیت:";
+            this.label86.Text = "عوارض:";
             // 
             // txtTakhfifB_M
             // 
@@ -1690,10 +1690,10 @@ namespace CompressDataNew
             // 
             // label92
             // 
-            this.label92.Location = new System.Drawing.Point(500, 107);
+            this.label92.Location = new System.Drawing.Point(516, 11);
             this.label92.Name = "label92";
             this.label92.Size = new System.Drawing.Size(130, 18);
-            this.label92.Text = "تابعیت:";
+            this.label92.Text = "جمع مبلغ:";
             // 
             // txtTakhfif_M
             // 
@@ -1705,10 +1705,10 @@ namespace CompressDataNew
             // 
             // label90
             // 
-            this.label90.Location = new System.Drawing.Point(794, 11);
+            this.label90.Location = new System.Drawing.Point(206, 11);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(130, 18);
-            this.label90.Text = "نوع ارز:";
+            this.label90.Text = "مالیات ارزش افزوده:";
             // 
             // btnReplace_BGozar
             // 
@@ -1722,15 +1722,15 @@ namespace CompressDataNew
             // 
             // groupBox_K
             // 
-            this.groupBox_K.Controls.Add(this.lblAvarez);
+            this.groupBox_K.Controls.Add(this.label46);
             this.groupBox_K.Controls.Add(this.K_Price);
-            this.groupBox_K.Controls.Add(this.lblKhales);
+            this.groupBox_K.Controls.Add(this.label45);
             this.groupBox_K.Controls.Add(this.K_MaliatArzeshAfzoodeh);
-            this.groupBox_K.Controls.Add(this.lblVat);
+            this.groupBox_K.Controls.Add(this.label48);
             this.groupBox_K.Controls.Add(this.K_AvarezArzeshAfzoodeh);
             this.groupBox_K.Controls.Add(this.panelArz_K);
             this.groupBox_K.Controls.Add(this.lblK_Rial);
-            this.groupBox_K.Controls.Add(this.label28);
+            this.groupBox_K.Controls.Add(this.label49);
             this.groupBox_K.Controls.Add(this.comArz_K);
             this.groupBox_K.Controls.Add(this.panelArzType_K);
             this.groupBox_K.Location = new System.Drawing.Point(8, 736);
@@ -1742,7 +1742,7 @@ namespace CompressDataNew
             // 
             // panelArzType_K
             // 
-            this.panelArzType_K.Controls.Add(this.label90);
+            this.panelArzType_K.Controls.Add(this.label57);
             this.panelArzType_K.Controls.Add(this.comArzType_K);
             this.panelArzType_K.Location = new System.Drawing.Point(8, 76);
             this.panelArzType_K.Name = "panelArzType_K";
@@ -1761,17 +1761,17 @@ namespace CompressDataNew
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(810, 23);
+            this.label28.Location = new System.Drawing.Point(826, 39);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "نوع مبلغ:";
+            this.label28.Text = "عوارض:";
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(562, 11);
+            this.label43.Location = new System.Drawing.Point(516, 39);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "ارزی عوارض ارزش افزوده:";
+            this.label43.Text = "مالیات ارزش افزوده:";
             // 
             // comArz_K
             // 
@@ -1789,10 +1789,10 @@ namespace CompressDataNew
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(252, 11);
+            this.label33.Location = new System.Drawing.Point(206, 39);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "ارزی مالیات ارزش افزوده:";
+            this.label33.Text = "جمع مبلغ:";
             // 
             // lblK_Rial
             // 
@@ -1804,17 +1804,17 @@ namespace CompressDataNew
             // panelArz_K
             // 
             this.panelArz_K.Controls.Add(this.btnArzBarabari_K);
-            this.panelArz_K.Controls.Add(this.label29);
+            this.panelArz_K.Controls.Add(this.label30);
             this.panelArz_K.Controls.Add(this.K_ArzBarabari_Price);
-            this.panelArz_K.Controls.Add(this.label63);
+            this.panelArz_K.Controls.Add(this.label50);
             this.panelArz_K.Controls.Add(this.K_ArzBarabari_MaliatArzeshAfzoodeh);
-            this.panelArz_K.Controls.Add(this.label54);
+            this.panelArz_K.Controls.Add(this.label29);
             this.panelArz_K.Controls.Add(this.K_ArzBarabari_AvarezArzeshAfzoodeh);
-            this.panelArz_K.Controls.Add(this.label36);
+            this.panelArz_K.Controls.Add(this.label37);
             this.panelArz_K.Controls.Add(this.K_ArzPrice);
-            this.panelArz_K.Controls.Add(this.label33);
+            this.panelArz_K.Controls.Add(this.label60);
             this.panelArz_K.Controls.Add(this.K_ArzMaliatArzeshAfzoodeh);
-            this.panelArz_K.Controls.Add(this.label43);
+            this.panelArz_K.Controls.Add(this.label58);
             this.panelArz_K.Controls.Add(this.K_ArzAvarezArzeshAfzoodeh);
             this.panelArz_K.Location = new System.Drawing.Point(8, 124);
             this.panelArz_K.Name = "panelArz_K";
@@ -1825,10 +1825,10 @@ namespace CompressDataNew
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(562, 39);
+            this.label36.Location = new System.Drawing.Point(826, 67);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "ارزی مبلغ:";
+            this.label36.Text = "تعداد ردیف ها:";
             // 
             // K_ArzAvarezArzeshAfzoodeh
             // 
@@ -1853,24 +1853,24 @@ namespace CompressDataNew
             // 
             // lblVat
             // 
-            this.lblVat.Location = new System.Drawing.Point(190, 23);
+            this.lblVat.Location = new System.Drawing.Point(516, 67);
             this.lblVat.Name = "lblVat";
             this.lblVat.Size = new System.Drawing.Size(130, 18);
-            this.lblVat.Text = "عوارض ارزش افزوده:";
+            this.lblVat.Text = "عوارض:";
             // 
             // lblKhales
             // 
-            this.lblKhales.Location = new System.Drawing.Point(810, 51);
+            this.lblKhales.Location = new System.Drawing.Point(206, 67);
             this.lblKhales.Name = "lblKhales";
             this.lblKhales.Size = new System.Drawing.Size(130, 18);
-            this.lblKhales.Text = "مالیات ارزش افزوده:";
+            this.lblKhales.Text = "جمع مبلغ:";
             // 
             // lblAvarez
             // 
-            this.lblAvarez.Location = new System.Drawing.Point(500, 51);
+            this.lblAvarez.Location = new System.Drawing.Point(826, 95);
             this.lblAvarez.Name = "lblAvarez";
             this.lblAvarez.Size = new System.Drawing.Size(130, 18);
-            this.lblAvarez.Text = "مبلغ:";
+            this.lblAvarez.Text = "مالیات ارزش افزوده:";
             // 
             // K_AvarezArzeshAfzoodeh
             // 
@@ -1895,10 +1895,10 @@ namespace CompressDataNew
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(516, 41);
+            this.label1.Location = new System.Drawing.Point(516, 95);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "نوع بیمه:";
+            this.label1.Text = "عوارض:";
             // 
             // dataGridViewX1
             // 
@@ -1916,10 +1916,10 @@ namespace CompressDataNew
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(206, 41);
+            this.label2.Location = new System.Drawing.Point(206, 95);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "ارسال کننده:";
+            this.label2.Text = "مالیات ارزش افزوده:";
             // 
             // BimeType
             // 
@@ -1939,10 +1939,10 @@ namespace CompressDataNew
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(810, 23);
+            this.label6.Location = new System.Drawing.Point(826, 123);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "N_shomare:";
+            this.label6.Text = "جمع مبلغ:";
             // 
             // ErsaLKonande
             // 
@@ -1961,10 +1961,10 @@ namespace CompressDataNew
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(190, 23);
+            this.label16.Location = new System.Drawing.Point(516, 123);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "استان:";
+            this.label16.Text = "تخفیف:";
             // 
             // comDaryaftType
             // 
@@ -1991,30 +1991,30 @@ namespace CompressDataNew
             // 
             // groupBox_N
             // 
-            this.groupBox_N.Controls.Add(this.label57);
+            this.groupBox_N.Controls.Add(this.label79);
             this.groupBox_N.Controls.Add(this.N_TypeCode);
-            this.groupBox_N.Controls.Add(this.label56);
+            this.groupBox_N.Controls.Add(this.label55);
             this.groupBox_N.Controls.Add(this.N_EconomicNO);
             this.groupBox_N.Controls.Add(this.N_lblNationalCode);
             this.groupBox_N.Controls.Add(this.N_NationalCode);
-            this.groupBox_N.Controls.Add(this.label52);
+            this.groupBox_N.Controls.Add(this.label11);
             this.groupBox_N.Controls.Add(this.N_TellPishCode);
-            this.groupBox_N.Controls.Add(this.label44);
+            this.groupBox_N.Controls.Add(this.label51);
             this.groupBox_N.Controls.Add(this.N_Tell);
-            this.groupBox_N.Controls.Add(this.label39);
+            this.groupBox_N.Controls.Add(this.label78);
             this.groupBox_N.Controls.Add(this.N_PostCode);
             this.groupBox_N.Controls.Add(this.lblN_LastNameSherkatName);
             this.groupBox_N.Controls.Add(this.N_LastNameSherkatName);
-            this.groupBox_N.Controls.Add(this.label38);
+            this.groupBox_N.Controls.Add(this.label41);
             this.groupBox_N.Controls.Add(this.N_Name);
-            this.groupBox_N.Controls.Add(this.label35);
+            this.groupBox_N.Controls.Add(this.label71);
             this.groupBox_N.Controls.Add(this.N_Address);
-            this.groupBox_N.Controls.Add(this.label17);
+            this.groupBox_N.Controls.Add(this.label69);
             this.groupBox_N.Controls.Add(this.N_CityCode);
-            this.groupBox_N.Controls.Add(this.label16);
+            this.groupBox_N.Controls.Add(this.label70);
             this.groupBox_N.Controls.Add(this.N_StateCode);
             this.groupBox_N.Controls.Add(this.btnGoToFind_N);
-            this.groupBox_N.Controls.Add(this.label6);
+            this.groupBox_N.Controls.Add(this.label62);
             this.groupBox_N.Controls.Add(this.N_shomare);
             this.groupBox_N.Location = new System.Drawing.Point(8, 1004);
             this.groupBox_N.Name = "groupBox_N";
@@ -2026,10 +2026,10 @@ namespace CompressDataNew
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(810, 51);
+            this.label17.Location = new System.Drawing.Point(206, 123);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "شهر:";
+            this.label17.Text = "تخفیف:";
             // 
             // N_shomare
             // 
@@ -2042,10 +2042,10 @@ namespace CompressDataNew
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(500, 51);
+            this.label35.Location = new System.Drawing.Point(562, 11);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "نشانی:";
+            this.label35.Text = "ارزی جمع:";
             // 
             // btnGoToFind_N
             // 
@@ -2109,59 +2109,59 @@ namespace CompressDataNew
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(190, 51);
+            this.label38.Location = new System.Drawing.Point(252, 11);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "نام:";
+            this.label38.Text = "ارزی تخفیف:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(500, 79);
+            this.label39.Location = new System.Drawing.Point(562, 39);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "کد پستی:";
+            this.label39.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(190, 79);
+            this.label44.Location = new System.Drawing.Point(252, 39);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "تلفن:";
+            this.label44.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(810, 107);
+            this.label52.Location = new System.Drawing.Point(562, 67);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(130, 18);
-            this.label52.Text = "پیش شماره:";
+            this.label52.Text = "ارزی مبلغ:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(190, 107);
+            this.label56.Location = new System.Drawing.Point(794, 11);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "شماره اقتصادی:";
+            this.label56.Text = "نوع ارز:";
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(810, 135);
+            this.label57.Location = new System.Drawing.Point(794, 11);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(130, 18);
-            this.label57.Text = "نوع شخص:";
+            this.label57.Text = "نوع ارز:";
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(500, 135);
+            this.label58.Location = new System.Drawing.Point(562, 11);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(130, 18);
-            this.label58.Text = "نوع:";
+            this.label58.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(252, 67);
+            this.label60.Location = new System.Drawing.Point(252, 11);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(130, 18);
-            this.label60.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label60.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // lblN_LastNameSherkatName
             // 
@@ -2236,10 +2236,10 @@ namespace CompressDataNew
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(562, 95);
+            this.label37.Location = new System.Drawing.Point(562, 39);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label37.Text = "ارزی مبلغ:";
             // 
             // BGozar_Type1Code
             // 
@@ -2264,17 +2264,17 @@ namespace CompressDataNew
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(252, 95);
+            this.label61.Location = new System.Drawing.Point(252, 67);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(130, 18);
-            this.label61.Text = "نرخ برابری تخفیف:";
+            this.label61.Text = "نرخ برابری عوارض ارزش افزوده:";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(562, 123);
+            this.label10.Location = new System.Drawing.Point(562, 95);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "نرخ برابری مبلغ:";
+            this.label10.Text = "نرخ برابری مالیات ارزش افزوده:";
             // 
             // M_ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -2299,10 +2299,10 @@ namespace CompressDataNew
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(252, 39);
+            this.label54.Location = new System.Drawing.Point(252, 95);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(130, 18);
-            this.label54.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label54.Text = "نرخ برابری تخفیف:";
             // 
             // M_ArzBarabari_Price
             // 
@@ -2327,10 +2327,10 @@ namespace CompressDataNew
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(562, 67);
+            this.label63.Location = new System.Drawing.Point(562, 123);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(130, 18);
-            this.label63.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label63.Text = "نرخ برابری مبلغ:";
             // 
             // K_ArzBarabari_Price
             // 
@@ -2350,17 +2350,17 @@ namespace CompressDataNew
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(252, 67);
+            this.label29.Location = new System.Drawing.Point(252, 39);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "نرخ برابری مبلغ:";
+            this.label29.Text = "نرخ برابری عوارض ارزش افزوده:";
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(516, 69);
+            this.label50.Location = new System.Drawing.Point(562, 67);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(130, 18);
-            this.label50.Text = "تاریخ بیمه نامه:";
+            this.label50.Text = "نرخ برابری مالیات ارزش افزوده:";
             // 
             // BimenameNumber
             // 
@@ -2392,10 +2392,10 @@ namespace CompressDataNew
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(206, 69);
+            this.label30.Location = new System.Drawing.Point(252, 67);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "شماره بیمه نامه:";
+            this.label30.Text = "نرخ برابری مبلغ:";
             // 
             // Delete
             // 
@@ -2405,8 +2405,7 @@ namespace CompressDataNew
             // 
             // BimeEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);

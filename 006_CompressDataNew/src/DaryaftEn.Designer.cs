@@ -211,60 +211,63 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
+            this.tabPage1.Controls.Add(this.label25);
             this.tabPage1.Controls.Add(this.GharardadActivityTypeCode);
+            this.tabPage1.Controls.Add(this.lblRial);
             this.tabPage1.Controls.Add(this.TarafGharardadTabeiatStateCode);
+            this.tabPage1.Controls.Add(this.label17);
             this.tabPage1.Controls.Add(this.comBargashtType);
-            this.tabPage1.Controls.Add(this.label57);
+            this.tabPage1.Controls.Add(this.label15);
             this.tabPage1.Controls.Add(this.GharardadSubject);
             this.tabPage1.Controls.Add(this.btnFindWithEconomicNo);
-            this.tabPage1.Controls.Add(this.label56);
+            this.tabPage1.Controls.Add(this.label19);
             this.tabPage1.Controls.Add(this.txtSanadNO);
-            this.tabPage1.Controls.Add(this.label55);
+            this.tabPage1.Controls.Add(this.lblNakhales);
             this.tabPage1.Controls.Add(this.txtSanadDate);
             this.tabPage1.Controls.Add(this.panelArz);
             this.tabPage1.Controls.Add(this.panelRiali);
-            this.tabPage1.Controls.Add(this.label41);
+            this.tabPage1.Controls.Add(this.label24);
             this.tabPage1.Controls.Add(this.DaryaftDate);
-            this.tabPage1.Controls.Add(this.label25);
+            this.tabPage1.Controls.Add(this.label42);
             this.tabPage1.Controls.Add(this.ComReportType);
-            this.tabPage1.Controls.Add(this.lblRial);
+            this.tabPage1.Controls.Add(this.label47);
             this.tabPage1.Controls.Add(this.comArz);
-            this.tabPage1.Controls.Add(this.label17);
+            this.tabPage1.Controls.Add(this.label46);
             this.tabPage1.Controls.Add(this.SuratVaziatNumber);
             this.tabPage1.Controls.Add(this.panelArzType);
-            this.tabPage1.Controls.Add(this.label19);
+            this.tabPage1.Controls.Add(this.label37);
             this.tabPage1.Controls.Add(this.SuratVaziatDate);
-            this.tabPage1.Controls.Add(this.lblNakhales);
+            this.tabPage1.Controls.Add(this.label32);
             this.tabPage1.Controls.Add(this.HCTarafGharardadType1Code);
             this.tabPage1.Controls.Add(this.btnGoToFind);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.buttonX2);
             this.tabPage1.Controls.Add(this.buttonX3);
-            this.tabPage1.Controls.Add(this.label5);
+            this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Controls.Add(this.Address);
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.txtName);
             this.tabPage1.Controls.Add(this.lblLastNameSherkatName);
             this.tabPage1.Controls.Add(this.LastNameSherkatName);
-            this.tabPage1.Controls.Add(this.label4);
+            this.tabPage1.Controls.Add(this.label8);
             this.tabPage1.Controls.Add(this.GharardadDate);
             this.tabPage1.Controls.Add(this.lblState);
             this.tabPage1.Controls.Add(this.StateCode);
             this.tabPage1.Controls.Add(this.lblCity);
             this.tabPage1.Controls.Add(this.CityCode);
-            this.tabPage1.Controls.Add(this.label3);
+            this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Controls.Add(this.HCTarafGaradadTypeCode);
-            this.tabPage1.Controls.Add(this.label16);
+            this.tabPage1.Controls.Add(this.label1);
             this.tabPage1.Controls.Add(this.EconomicNO);
             this.tabPage1.Controls.Add(this.lblNationalCode);
             this.tabPage1.Controls.Add(this.NationalCode);
-            this.tabPage1.Controls.Add(this.label13);
+            this.tabPage1.Controls.Add(this.label18);
             this.tabPage1.Controls.Add(this.PerCityCode);
-            this.tabPage1.Controls.Add(this.label24);
+            this.tabPage1.Controls.Add(this.label7);
             this.tabPage1.Controls.Add(this.Tell);
-            this.tabPage1.Controls.Add(this.label42);
+            this.tabPage1.Controls.Add(this.label20);
             this.tabPage1.Controls.Add(this.PostCode);
-            this.tabPage1.Controls.Add(this.label47);
+            this.tabPage1.Controls.Add(this.label21);
             this.tabPage1.Controls.Add(this.GharardadNumber);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
             this.tabPage1.AutoScroll = true;
@@ -276,31 +279,31 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label46);
+            this.tabPage2.Controls.Add(this.label43);
             this.tabPage2.Controls.Add(this.txtNakhales_Bargashti);
-            this.tabPage2.Controls.Add(this.label37);
+            this.tabPage2.Controls.Add(this.label35);
             this.tabPage2.Controls.Add(this.txtVAT_Bargashti);
-            this.tabPage2.Controls.Add(this.label32);
+            this.tabPage2.Controls.Add(this.label26);
             this.tabPage2.Controls.Add(this.txtAvarez_Bargashti);
-            this.tabPage2.Controls.Add(this.label31);
+            this.tabPage2.Controls.Add(this.label33);
             this.tabPage2.Controls.Add(this.txtMaliatMaksooreh_Bargashti);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.label29);
             this.tabPage2.Controls.Add(this.txtSayerAvarez_Bargashti);
-            this.tabPage2.Controls.Add(this.label9);
+            this.tabPage2.Controls.Add(this.label28);
             this.tabPage2.Controls.Add(this.txtSumKhales_Bargashti);
-            this.tabPage2.Controls.Add(this.label8);
+            this.tabPage2.Controls.Add(this.label38);
             this.tabPage2.Controls.Add(this.txtNakhales);
-            this.tabPage2.Controls.Add(this.label2);
+            this.tabPage2.Controls.Add(this.label11);
             this.tabPage2.Controls.Add(this.txtVAT);
-            this.tabPage2.Controls.Add(this.label1);
+            this.tabPage2.Controls.Add(this.label34);
             this.tabPage2.Controls.Add(this.txtAvarez);
-            this.tabPage2.Controls.Add(this.label18);
+            this.tabPage2.Controls.Add(this.label30);
             this.tabPage2.Controls.Add(this.txtMaliatMaksooreh);
-            this.tabPage2.Controls.Add(this.label7);
+            this.tabPage2.Controls.Add(this.label23);
             this.tabPage2.Controls.Add(this.txtSayerAvarez);
-            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.label22);
             this.tabPage2.Controls.Add(this.txtSumKhales);
-            this.tabPage2.Controls.Add(this.label21);
+            this.tabPage2.Controls.Add(this.label41);
             this.tabPage2.Controls.Add(this.txtCount);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -327,10 +330,10 @@ namespace CompressDataNew
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
-            this.tabPage4.Controls.Add(this.label14);
+            this.tabPage4.Controls.Add(this.label31);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label6);
+            this.tabPage4.Controls.Add(this.label27);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -425,7 +428,7 @@ namespace CompressDataNew
             this.label21.Location = new System.Drawing.Point(826, 11);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "تعداد ردیف ها:";
+            this.label21.Text = "شماره قرارداد:";
             // 
             // GharardadDate
             // 
@@ -441,35 +444,35 @@ namespace CompressDataNew
             this.label20.Location = new System.Drawing.Point(516, 11);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "مبلغ خالص:";
+            this.label20.Text = "کد پستی:";
             // 
             // label7
             // 
             this.label7.Location = new System.Drawing.Point(206, 11);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(130, 18);
-            this.label7.Text = "سایر عوارض:";
+            this.label7.Text = "تلفن:";
             // 
             // label18
             // 
             this.label18.Location = new System.Drawing.Point(826, 39);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "مالیات مکسوره:";
+            this.label18.Text = "پیش شماره:";
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(516, 39);
+            this.label1.Location = new System.Drawing.Point(206, 39);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "عوارض:";
+            this.label1.Text = "شماره اقتصادی:";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(206, 39);
+            this.label2.Location = new System.Drawing.Point(826, 67);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "مالیات ارزش افزوده:";
+            this.label2.Text = "نوع شخص:";
             // 
             // lblNationalCode
             // 
@@ -494,17 +497,17 @@ namespace CompressDataNew
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(826, 67);
+            this.label8.Location = new System.Drawing.Point(826, 95);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "مبلغ ناخالص:";
+            this.label8.Text = "تاریخ قرارداد:";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(516, 67);
+            this.label9.Location = new System.Drawing.Point(826, 123);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "مبلغ خالص برگشتی:";
+            this.label9.Text = "نشانی:";
             // 
             // lblCity
             // 
@@ -621,10 +624,10 @@ namespace CompressDataNew
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(206, 67);
+            this.label27.Location = new System.Drawing.Point(826, 11);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "سایر عوارض برگشتی:";
+            this.label27.Text = "فصل:";
             // 
             // txtSession
             // 
@@ -642,17 +645,17 @@ namespace CompressDataNew
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(826, 95);
+            this.label31.Location = new System.Drawing.Point(206, 11);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "مالیات مکسوره برگشتی:";
+            this.label31.Text = "سال:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(516, 95);
+            this.label32.Location = new System.Drawing.Point(206, 153);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "عوارض برگشتی:";
+            this.label32.Text = "تابعیت:";
             // 
             // btnGo
             // 
@@ -719,10 +722,10 @@ namespace CompressDataNew
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(206, 95);
+            this.label37.Location = new System.Drawing.Point(826, 181);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "مالیات ارزش افزوده برگشتی:";
+            this.label37.Text = "تاریخ صورت وضعیت:";
             // 
             // txtCount
             // 
@@ -757,21 +760,21 @@ namespace CompressDataNew
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(826, 123);
+            this.label46.Location = new System.Drawing.Point(516, 181);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "مبلغ ناخالص برگشتی:";
+            this.label46.Text = "شماره صورت وضعیت:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(826, 11);
+            this.label47.Location = new System.Drawing.Point(206, 181);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "شماره قرارداد:";
+            this.label47.Text = "نوع مبلغ:";
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label15);
+            this.panelArzType.Controls.Add(this.label104);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 394);
             this.panelArzType.Name = "panelArzType";
@@ -792,10 +795,10 @@ namespace CompressDataNew
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(516, 11);
+            this.label42.Location = new System.Drawing.Point(826, 209);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "کد پستی:";
+            this.label42.Text = "نوع گزارش:";
             // 
             // SuratVaziatNumber
             // 
@@ -823,10 +826,10 @@ namespace CompressDataNew
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(206, 11);
+            this.label24.Location = new System.Drawing.Point(516, 209);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "تلفن:";
+            this.label24.Text = "تاریخ دریافت:";
             // 
             // ComReportType
             // 
@@ -844,10 +847,10 @@ namespace CompressDataNew
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(826, 39);
+            this.label13.Location = new System.Drawing.Point(810, 11);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "پیش شماره:";
+            this.label13.Text = "سایر عوارض:";
             // 
             // DaryaftDate
             // 
@@ -860,89 +863,89 @@ namespace CompressDataNew
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(206, 39);
+            this.label16.Location = new System.Drawing.Point(500, 11);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "شماره اقتصادی:";
+            this.label16.Text = "مبلغ خالص:";
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(826, 67);
+            this.label3.Location = new System.Drawing.Point(190, 11);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(130, 18);
-            this.label3.Text = "نوع شخص:";
+            this.label3.Text = "مالیات مکسوره:";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(826, 95);
+            this.label4.Location = new System.Drawing.Point(810, 39);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "تاریخ قرارداد:";
+            this.label4.Text = "عوارض ارزش افزوده:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(826, 123);
+            this.label5.Location = new System.Drawing.Point(500, 39);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "نشانی:";
+            this.label5.Text = "مالیات ارزش افزوده:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(826, 11);
+            this.label6.Location = new System.Drawing.Point(190, 39);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "فصل:";
+            this.label6.Text = "مبلغ ناخالص:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(206, 11);
+            this.label14.Location = new System.Drawing.Point(810, 67);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "سال:";
+            this.label14.Text = "مبلغ کل:";
             // 
             // lblNakhales
             // 
-            this.lblNakhales.Location = new System.Drawing.Point(206, 153);
+            this.lblNakhales.Location = new System.Drawing.Point(206, 209);
             this.lblNakhales.Name = "lblNakhales";
             this.lblNakhales.Size = new System.Drawing.Size(130, 18);
-            this.lblNakhales.Text = "تابعیت:";
+            this.lblNakhales.Text = "تاریخ سند:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(826, 181);
+            this.label19.Location = new System.Drawing.Point(826, 237);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "تاریخ صورت وضعیت:";
+            this.label19.Text = "شماره سند:";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(810, 11);
+            this.label15.Location = new System.Drawing.Point(206, 237);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "نوع ارز:";
+            this.label15.Text = "موضوع قرارداد:";
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(516, 181);
+            this.label17.Location = new System.Drawing.Point(826, 265);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "شماره صورت وضعیت:";
+            this.label17.Text = "نوع معامله:";
             // 
             // panelRiali
             // 
-            this.panelRiali.Controls.Add(this.label28);
+            this.panelRiali.Controls.Add(this.label14);
             this.panelRiali.Controls.Add(this.TotalPrice);
-            this.panelRiali.Controls.Add(this.label38);
+            this.panelRiali.Controls.Add(this.label6);
             this.panelRiali.Controls.Add(this.NaKhales);
-            this.panelRiali.Controls.Add(this.label11);
+            this.panelRiali.Controls.Add(this.label5);
             this.panelRiali.Controls.Add(this.MaliatArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label34);
+            this.panelRiali.Controls.Add(this.label4);
             this.panelRiali.Controls.Add(this.AvarezArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label30);
+            this.panelRiali.Controls.Add(this.label3);
             this.panelRiali.Controls.Add(this.MaliatMaksooreh);
-            this.panelRiali.Controls.Add(this.label23);
+            this.panelRiali.Controls.Add(this.label16);
             this.panelRiali.Controls.Add(this.txtKhales);
-            this.panelRiali.Controls.Add(this.label22);
+            this.panelRiali.Controls.Add(this.label13);
             this.panelRiali.Controls.Add(this.SayerAvarez);
             this.panelRiali.Location = new System.Drawing.Point(8, 290);
             this.panelRiali.Name = "panelRiali";
@@ -958,10 +961,10 @@ namespace CompressDataNew
             // 
             // lblRial
             // 
-            this.lblRial.Location = new System.Drawing.Point(206, 181);
+            this.lblRial.Location = new System.Drawing.Point(516, 265);
             this.lblRial.Name = "lblRial";
             this.lblRial.Size = new System.Drawing.Size(130, 18);
-            this.lblRial.Text = "نوع مبلغ:";
+            this.lblRial.Text = "کشور محل اقامت:";
             // 
             // txtKhales
             // 
@@ -1014,35 +1017,32 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label116);
             this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label115);
             this.panelArz.Controls.Add(this.txtMoadelRiali_SayerAvarez);
-            this.panelArz.Controls.Add(this.label54);
             this.panelArz.Controls.Add(this.Arz_MaliatMaksooreh);
-            this.panelArz.Controls.Add(this.label53);
+            this.panelArz.Controls.Add(this.label116);
             this.panelArz.Controls.Add(this.Arz_AvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label49);
+            this.panelArz.Controls.Add(this.label115);
             this.panelArz.Controls.Add(this.Arz_Khales);
-            this.panelArz.Controls.Add(this.label45);
+            this.panelArz.Controls.Add(this.label57);
             this.panelArz.Controls.Add(this.Arz_MaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label40);
+            this.panelArz.Controls.Add(this.label56);
             this.panelArz.Controls.Add(this.Arz_NaKhales);
-            this.panelArz.Controls.Add(this.label36);
+            this.panelArz.Controls.Add(this.label55);
             this.panelArz.Controls.Add(this.Arz_TotalPrice);
-            this.panelArz.Controls.Add(this.label63);
+            this.panelArz.Controls.Add(this.label54);
             this.panelArz.Controls.Add(this.Arz_SayerAvarez);
-            this.panelArz.Controls.Add(this.label104);
+            this.panelArz.Controls.Add(this.label53);
             this.panelArz.Controls.Add(this.ArzBarabari_NaKhales);
-            this.panelArz.Controls.Add(this.label43);
+            this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatMaksooreh);
-            this.panelArz.Controls.Add(this.label35);
+            this.panelArz.Controls.Add(this.label45);
             this.panelArz.Controls.Add(this.ArzBarabari_Khales);
-            this.panelArz.Controls.Add(this.label26);
+            this.panelArz.Controls.Add(this.label40);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatMaksooreh);
-            this.panelArz.Controls.Add(this.label33);
+            this.panelArz.Controls.Add(this.label36);
             this.panelArz.Controls.Add(this.txtMoadelRiali_Khales);
-            this.panelArz.Controls.Add(this.label29);
+            this.panelArz.Controls.Add(this.label63);
             this.panelArz.Controls.Add(this.txtMoadelRiali_NaKhales);
             this.panelArz.Controls.Add(this.btnArzBarabari);
             this.panelArz.Location = new System.Drawing.Point(8, 442);
@@ -1054,10 +1054,10 @@ namespace CompressDataNew
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(826, 209);
+            this.label25.Location = new System.Drawing.Point(206, 265);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "نوع گزارش:";
+            this.label25.Text = "نوع فعالیت قرارداد:";
             // 
             // btnArzBarabari
             // 
@@ -1071,10 +1071,10 @@ namespace CompressDataNew
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(516, 209);
+            this.label41.Location = new System.Drawing.Point(826, 11);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "تاریخ دریافت:";
+            this.label41.Text = "تعداد ردیف ها:";
             // 
             // txtMoadelRiali_NaKhales
             // 
@@ -1101,10 +1101,10 @@ namespace CompressDataNew
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(810, 11);
+            this.label22.Location = new System.Drawing.Point(516, 11);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "سایر عوارض:";
+            this.label22.Text = "مبلغ خالص:";
             // 
             // ArzBarabari_Khales
             // 
@@ -1181,13 +1181,14 @@ namespace CompressDataNew
             this.Arz_MaliatMaksooreh.Name = "Arz_MaliatMaksooreh";
             this.Arz_MaliatMaksooreh.Size = new System.Drawing.Size(170, 22);
             this.Arz_MaliatMaksooreh.TabIndex = 14;
+            this.toolTip1.SetToolTip(this.Arz_MaliatMaksooreh, "ارزی مالیات مکسوره");
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(500, 11);
+            this.label23.Location = new System.Drawing.Point(206, 11);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "مبلغ خالص:";
+            this.label23.Text = "سایر عوارض:";
             // 
             // txtSanadDate
             // 
@@ -1199,7 +1200,7 @@ namespace CompressDataNew
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(190, 11);
+            this.label30.Location = new System.Drawing.Point(826, 39);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
             this.label30.Text = "مالیات مکسوره:";
@@ -1231,10 +1232,10 @@ namespace CompressDataNew
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(810, 39);
+            this.label34.Location = new System.Drawing.Point(516, 39);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "عوارض ارزش افزوده:";
+            this.label34.Text = "عوارض:";
             // 
             // txtSayerAvarez
             // 
@@ -1246,7 +1247,7 @@ namespace CompressDataNew
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(500, 39);
+            this.label11.Location = new System.Drawing.Point(206, 39);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
             this.label11.Text = "مالیات ارزش افزوده:";
@@ -1261,7 +1262,7 @@ namespace CompressDataNew
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(190, 39);
+            this.label38.Location = new System.Drawing.Point(826, 67);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
             this.label38.Text = "مبلغ ناخالص:";
@@ -1292,31 +1293,31 @@ namespace CompressDataNew
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(810, 67);
+            this.label28.Location = new System.Drawing.Point(516, 67);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "مبلغ کل:";
+            this.label28.Text = "مبلغ خالص برگشتی:";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(312, 11);
+            this.label29.Location = new System.Drawing.Point(206, 67);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "معادل ریالی مبلغ ناخالص:";
+            this.label29.Text = "سایر عوارض برگشتی:";
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(622, 39);
+            this.label33.Location = new System.Drawing.Point(826, 95);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "معادل ریالی مبلغ خالص:";
+            this.label33.Text = "مالیات مکسوره برگشتی:";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(312, 39);
+            this.label26.Location = new System.Drawing.Point(516, 95);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "معادل ریالی مالیات مکسوره:";
+            this.label26.Text = "عوارض برگشتی:";
             // 
             // GharardadSubject
             // 
@@ -1328,10 +1329,10 @@ namespace CompressDataNew
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(622, 67);
+            this.label35.Location = new System.Drawing.Point(206, 95);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "نرخ برابری مبلغ خالص:";
+            this.label35.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // panelSearchItem
             // 
@@ -1363,10 +1364,10 @@ namespace CompressDataNew
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(312, 67);
+            this.label43.Location = new System.Drawing.Point(826, 123);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "نرخ برابری مالیات مکسوره:";
+            this.label43.Text = "مبلغ ناخالص برگشتی:";
             // 
             // txtMoadelRiali_SayerAvarez
             // 
@@ -1374,6 +1375,7 @@ namespace CompressDataNew
             this.txtMoadelRiali_SayerAvarez.Name = "txtMoadelRiali_SayerAvarez";
             this.txtMoadelRiali_SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.txtMoadelRiali_SayerAvarez.TabIndex = 15;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_SayerAvarez, "معادل ریالی سایر عوارض");
             // 
             // txtMoadelRiali_AvarezArzeshAfzoodeh
             // 
@@ -1381,6 +1383,7 @@ namespace CompressDataNew
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Name = "txtMoadelRiali_AvarezArzeshAfzoodeh";
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.TabIndex = 16;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_AvarezArzeshAfzoodeh, "معادل ریالی عوارض ارزش افزوده");
             // 
             // txtMoadelRiali_MaliatArzeshAfzoodeh
             // 
@@ -1437,28 +1440,27 @@ namespace CompressDataNew
             this.comBargashtType.Name = "comBargashtType";
             this.comBargashtType.Size = new System.Drawing.Size(170, 22);
             this.comBargashtType.TabIndex = 32;
-            this.toolTip1.SetToolTip(this.comBargashtType, "نوع معامله");
             // 
             // label104
             // 
-            this.label104.Location = new System.Drawing.Point(622, 95);
+            this.label104.Location = new System.Drawing.Point(810, 11);
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(130, 18);
-            this.label104.Text = "نرخ برابری مبلغ ناخالص:";
+            this.label104.Text = "نوع ارز:";
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(312, 95);
+            this.label63.Location = new System.Drawing.Point(312, 11);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(130, 18);
-            this.label63.Text = "ارزی سایر عوارض:";
+            this.label63.Text = "معادل ریالی مبلغ ناخالص:";
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(622, 123);
+            this.label36.Location = new System.Drawing.Point(622, 39);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "ارزی مبلغ کل:";
+            this.label36.Text = "معادل ریالی مبلغ خالص:";
             // 
             // txtSumKhales_Bargashti
             // 
@@ -1470,10 +1472,10 @@ namespace CompressDataNew
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(312, 123);
+            this.label40.Location = new System.Drawing.Point(312, 39);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "ارزی مبلغ ناخالص:";
+            this.label40.Text = "معادل ریالی مالیات مکسوره:";
             // 
             // txtSayerAvarez_Bargashti
             // 
@@ -1485,10 +1487,10 @@ namespace CompressDataNew
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(622, 151);
+            this.label45.Location = new System.Drawing.Point(622, 67);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "ارزی مالیات ارزش افزوده:";
+            this.label45.Text = "نرخ برابری مبلغ خالص:";
             // 
             // txtMaliatMaksooreh_Bargashti
             // 
@@ -1500,10 +1502,10 @@ namespace CompressDataNew
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(312, 151);
+            this.label49.Location = new System.Drawing.Point(312, 67);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "ارزی مبلغ خالص:";
+            this.label49.Text = "نرخ برابری مالیات مکسوره:";
             // 
             // txtAvarez_Bargashti
             // 
@@ -1531,38 +1533,38 @@ namespace CompressDataNew
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(622, 179);
+            this.label53.Location = new System.Drawing.Point(622, 95);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(130, 18);
-            this.label53.Text = "ارزی عوارض ارزش افزوده:";
+            this.label53.Text = "نرخ برابری مبلغ ناخالص:";
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(312, 179);
+            this.label54.Location = new System.Drawing.Point(312, 95);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(130, 18);
-            this.label54.Text = "ارزی مالیات مکسوره:";
+            this.label54.Text = "ارزی سایر عوارض:";
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(206, 209);
+            this.label55.Location = new System.Drawing.Point(622, 123);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(130, 18);
-            this.label55.Text = "تاریخ سند:";
+            this.label55.Text = "ارزی مبلغ کل:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(826, 237);
+            this.label56.Location = new System.Drawing.Point(312, 123);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "شماره سند:";
+            this.label56.Text = "ارزی مبلغ ناخالص:";
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(206, 237);
+            this.label57.Location = new System.Drawing.Point(622, 151);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(130, 18);
-            this.label57.Text = "موضوع قرارداد:";
+            this.label57.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // TarafGharardadTabeiatStateCode
             // 
@@ -1574,14 +1576,13 @@ namespace CompressDataNew
             this.TarafGharardadTabeiatStateCode.Size = new System.Drawing.Size(170, 22);
             this.TarafGharardadTabeiatStateCode.TabIndex = 33;
             this.TarafGharardadTabeiatStateCode.Enabled = false;
-            this.toolTip1.SetToolTip(this.TarafGharardadTabeiatStateCode, "کشور محل اقامت");
             // 
             // label115
             // 
-            this.label115.Location = new System.Drawing.Point(622, 207);
+            this.label115.Location = new System.Drawing.Point(312, 151);
             this.label115.Name = "label115";
             this.label115.Size = new System.Drawing.Size(130, 18);
-            this.label115.Text = "معادل ریالی سایر عوارض:";
+            this.label115.Text = "ارزی مبلغ خالص:";
             // 
             // GharardadActivityTypeCode
             // 
@@ -1592,14 +1593,13 @@ namespace CompressDataNew
             this.GharardadActivityTypeCode.Name = "GharardadActivityTypeCode";
             this.GharardadActivityTypeCode.Size = new System.Drawing.Size(170, 22);
             this.GharardadActivityTypeCode.TabIndex = 34;
-            this.toolTip1.SetToolTip(this.GharardadActivityTypeCode, "نوع فعالیت قرارداد");
             // 
             // label116
             // 
-            this.label116.Location = new System.Drawing.Point(312, 207);
+            this.label116.Location = new System.Drawing.Point(622, 179);
             this.label116.Name = "label116";
             this.label116.Size = new System.Drawing.Size(130, 18);
-            this.label116.Text = "معادل ریالی عوارض ارزش افزوده:";
+            this.label116.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // Delete
             // 
@@ -1609,8 +1609,7 @@ namespace CompressDataNew
             // 
             // DaryaftEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);

@@ -254,12 +254,13 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
+            this.tabPage1.Controls.Add(this.label71);
             this.tabPage1.Controls.Add(this.txtSanadNO);
+            this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Controls.Add(this.txtSanadDate);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.buttonX3);
             this.tabPage1.Controls.Add(this.buttonX2);
-            this.tabPage1.Controls.Add(this.lblT_Titr);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
             this.tabPage1.Controls.Add(this.groupBox_P);
             this.tabPage1.Controls.Add(this.groupBox_Melk);
@@ -274,71 +275,66 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label10);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Vadie);
-            this.tabPage2.Controls.Add(this.label6);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label16);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Ejare);
-            this.tabPage2.Controls.Add(this.label17);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label39);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Vadie);
-            this.tabPage2.Controls.Add(this.label37);
+            this.tabPage2.Controls.Add(this.label54);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label34);
+            this.tabPage2.Controls.Add(this.label53);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Ejare);
-            this.tabPage2.Controls.Add(this.label32);
+            this.tabPage2.Controls.Add(this.label45);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label31);
+            this.tabPage2.Controls.Add(this.label63);
             this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Vadie);
-            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.label61);
             this.tabPage2.Controls.Add(this.txtVat_Mujer_Vadie);
-            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.label60);
             this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Vadie);
-            this.tabPage2.Controls.Add(this.label51);
+            this.tabPage2.Controls.Add(this.label47);
             this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label13);
+            this.tabPage2.Controls.Add(this.label43);
             this.tabPage2.Controls.Add(this.txtVat_Mujer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label12);
+            this.tabPage2.Controls.Add(this.label58);
             this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label9);
+            this.tabPage2.Controls.Add(this.label57);
             this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Vadie);
-            this.tabPage2.Controls.Add(this.label7);
+            this.tabPage2.Controls.Add(this.label56);
             this.tabPage2.Controls.Add(this.txtVat_Mostajer_Vadie);
-            this.tabPage2.Controls.Add(this.G_lblCity);
+            this.tabPage2.Controls.Add(this.label55);
             this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Vadie);
-            this.tabPage2.Controls.Add(this.G_lblState);
+            this.tabPage2.Controls.Add(this.label42);
             this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label11);
+            this.tabPage2.Controls.Add(this.label40);
             this.tabPage2.Controls.Add(this.txtVat_Mostajer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label15);
+            this.tabPage2.Controls.Add(this.label44);
             this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Bargashti_Vadie);
-            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.label48);
             this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label21);
+            this.tabPage2.Controls.Add(this.label46);
             this.tabPage2.Controls.Add(this.txtVat_Mujer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label49);
+            this.tabPage2.Controls.Add(this.label25);
             this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label41);
+            this.tabPage2.Controls.Add(this.label24);
             this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label1);
+            this.tabPage2.Controls.Add(this.label28);
             this.tabPage2.Controls.Add(this.txtVat_Mostajer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label8);
+            this.tabPage2.Controls.Add(this.label23);
             this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Bargashti_Ejare);
-            this.tabPage2.Controls.Add(this.label35);
+            this.tabPage2.Controls.Add(this.label38);
             this.tabPage2.Controls.Add(this.txtVat_Mujer_Ejare);
-            this.tabPage2.Controls.Add(this.label33);
+            this.tabPage2.Controls.Add(this.label22);
             this.tabPage2.Controls.Add(this.txtAvarez_Mujer_Ejare);
-            this.tabPage2.Controls.Add(this.label29);
+            this.tabPage2.Controls.Add(this.label36);
             this.tabPage2.Controls.Add(this.txtVat_Mostajer_Ejare);
-            this.tabPage2.Controls.Add(this.label86);
+            this.tabPage2.Controls.Add(this.label30);
             this.tabPage2.Controls.Add(this.txtAvarez_Mostajer_Ejare);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label26);
             this.tabPage2.Controls.Add(this.txtMablaq_Mostajer_Ejare);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.label18);
             this.tabPage2.Controls.Add(this.txtMablaq_Mujer_Ejare);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.lblShoraka);
             this.tabPage2.Controls.Add(this.txtCount);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -352,7 +348,7 @@ namespace CompressDataNew
             this.label27.Location = new System.Drawing.Point(826, 11);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "تعداد ردیف ها:";
+            this.label27.Text = "فصل:";
             // 
             // tabPage3
             // 
@@ -419,10 +415,10 @@ namespace CompressDataNew
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
-            this.tabPage4.Controls.Add(this.label71);
+            this.tabPage4.Controls.Add(this.label4);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label2);
+            this.tabPage4.Controls.Add(this.label27);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -447,17 +443,17 @@ namespace CompressDataNew
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(516, 11);
+            this.label4.Location = new System.Drawing.Point(206, 11);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "جمع مبلغ:";
+            this.label4.Text = "سال:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(206, 11);
+            this.label5.Location = new System.Drawing.Point(810, 23);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "جمع مبلغ:";
+            this.label5.Text = "موضوع:";
             // 
             // btnGo
             // 
@@ -530,10 +526,10 @@ namespace CompressDataNew
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(826, 39);
+            this.label86.Location = new System.Drawing.Point(500, 23);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(130, 18);
-            this.label86.Text = "عوارض:";
+            this.label86.Text = "نوع مبلغ:";
             // 
             // dataGridViewX1
             // 
@@ -543,7 +539,7 @@ namespace CompressDataNew
             this.dataGridViewX1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Delete});
             this.dataGridViewX1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewX1.Location = new System.Drawing.Point(8, 1016);
+            this.dataGridViewX1.Location = new System.Drawing.Point(8, 1018);
             this.dataGridViewX1.Name = "dataGridViewX1";
             this.dataGridViewX1.Size = new System.Drawing.Size(948, 220);
             this.dataGridViewX1.TabIndex = 1;
@@ -551,10 +547,10 @@ namespace CompressDataNew
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(516, 39);
+            this.label29.Location = new System.Drawing.Point(500, 23);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "txtVat_Mostajer_Ejare:";
+            this.label29.Text = "ملک  استان:";
             // 
             // txtMablaq_Mostajer_Ejare
             // 
@@ -566,28 +562,28 @@ namespace CompressDataNew
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(206, 39);
+            this.label33.Location = new System.Drawing.Point(190, 23);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "عوارض:";
+            this.label33.Text = "ملک  شهر:";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(826, 67);
+            this.label35.Location = new System.Drawing.Point(810, 51);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "txtVat_Mujer_Ejare:";
+            this.label35.Text = "ملک  نشانی:";
             // 
             // groupBox_P
             // 
             this.groupBox_P.Controls.Add(this.panelArz);
             this.groupBox_P.Controls.Add(this.panelRiali);
-            this.groupBox_P.Controls.Add(this.label26);
+            this.groupBox_P.Controls.Add(this.label86);
             this.groupBox_P.Controls.Add(this.comArz);
             this.groupBox_P.Controls.Add(this.panelArzType);
-            this.groupBox_P.Controls.Add(this.lblShoraka);
+            this.groupBox_P.Controls.Add(this.label5);
             this.groupBox_P.Controls.Add(this.MozuType);
-            this.groupBox_P.Location = new System.Drawing.Point(8, 614);
+            this.groupBox_P.Location = new System.Drawing.Point(8, 616);
             this.groupBox_P.Name = "groupBox_P";
             this.groupBox_P.Size = new System.Drawing.Size(948, 396);
             this.groupBox_P.TabIndex = 2;
@@ -596,10 +592,10 @@ namespace CompressDataNew
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(516, 67);
+            this.label8.Location = new System.Drawing.Point(500, 51);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "عوارض برگشتی:";
+            this.label8.Text = "بخش ثبتی:";
             // 
             // MozuType
             // 
@@ -620,14 +616,13 @@ namespace CompressDataNew
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(206, 67);
+            this.label1.Location = new System.Drawing.Point(190, 51);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "برگشتی:";
+            this.label1.Text = "شناسه ملک:";
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label18);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 124);
             this.panelArzType.Name = "panelArzType";
@@ -643,20 +638,21 @@ namespace CompressDataNew
             this.comArzType.Name = "comArzType";
             this.comArzType.Size = new System.Drawing.Size(170, 22);
             this.comArzType.TabIndex = 1;
+            this.toolTip1.SetToolTip(this.comArzType, "نوع ارز");
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(826, 95);
+            this.label41.Location = new System.Drawing.Point(810, 79);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "جمع مبلغ برگشتی:";
+            this.label41.Text = "پلاک ثبتی فرعی:";
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(516, 95);
+            this.label49.Location = new System.Drawing.Point(500, 79);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "عوارض برگشتی:";
+            this.label49.Text = "پلاک ثبتی اصلی:";
             // 
             // comArz
             // 
@@ -676,28 +672,28 @@ namespace CompressDataNew
             // 
             // groupBox_Melk
             // 
-            this.groupBox_Melk.Controls.Add(this.label48);
+            this.groupBox_Melk.Controls.Add(this.label15);
             this.groupBox_Melk.Controls.Add(this.Melk_TellPishCode);
-            this.groupBox_Melk.Controls.Add(this.label46);
+            this.groupBox_Melk.Controls.Add(this.label20);
             this.groupBox_Melk.Controls.Add(this.Melk_Tell);
-            this.groupBox_Melk.Controls.Add(this.label25);
+            this.groupBox_Melk.Controls.Add(this.label21);
             this.groupBox_Melk.Controls.Add(this.Melk_PostCode);
-            this.groupBox_Melk.Controls.Add(this.label24);
+            this.groupBox_Melk.Controls.Add(this.label49);
             this.groupBox_Melk.Controls.Add(this.PelakSabtiAsli);
-            this.groupBox_Melk.Controls.Add(this.label28);
+            this.groupBox_Melk.Controls.Add(this.label41);
             this.groupBox_Melk.Controls.Add(this.PelakSabtiFari);
-            this.groupBox_Melk.Controls.Add(this.label23);
+            this.groupBox_Melk.Controls.Add(this.label1);
             this.groupBox_Melk.Controls.Add(this.ShenaseMelk);
-            this.groupBox_Melk.Controls.Add(this.label38);
+            this.groupBox_Melk.Controls.Add(this.label8);
             this.groupBox_Melk.Controls.Add(this.BakhshSabti);
-            this.groupBox_Melk.Controls.Add(this.label22);
+            this.groupBox_Melk.Controls.Add(this.label35);
             this.groupBox_Melk.Controls.Add(this.Melk_Address);
-            this.groupBox_Melk.Controls.Add(this.label36);
+            this.groupBox_Melk.Controls.Add(this.label33);
             this.groupBox_Melk.Controls.Add(this.Melk_CityCode);
-            this.groupBox_Melk.Controls.Add(this.label30);
+            this.groupBox_Melk.Controls.Add(this.label29);
             this.groupBox_Melk.Controls.Add(this.Melk_StateCode);
             this.groupBox_Melk.Controls.Add(this.label70);
-            this.groupBox_Melk.Location = new System.Drawing.Point(8, 470);
+            this.groupBox_Melk.Location = new System.Drawing.Point(8, 472);
             this.groupBox_Melk.Name = "groupBox_Melk";
             this.groupBox_Melk.Size = new System.Drawing.Size(948, 138);
             this.groupBox_Melk.TabIndex = 3;
@@ -706,31 +702,31 @@ namespace CompressDataNew
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(206, 95);
+            this.label21.Location = new System.Drawing.Point(190, 79);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "برگشتی:";
+            this.label21.Text = "ملک  کد پستی:";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(826, 123);
+            this.label20.Location = new System.Drawing.Point(810, 107);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "جمع مبلغ برگشتی:";
+            this.label20.Text = "ملک  تلفن:";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(516, 123);
+            this.label15.Location = new System.Drawing.Point(500, 107);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "عوارض برگشتی:";
+            this.label15.Text = "ملک  پیش شماره:";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(206, 123);
+            this.label11.Location = new System.Drawing.Point(810, 23);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "برگشتی:";
+            this.label11.Text = "تابعیت:";
             // 
             // label70
             // 
@@ -770,45 +766,45 @@ namespace CompressDataNew
             // 
             // G_lblState
             // 
-            this.G_lblState.Location = new System.Drawing.Point(826, 151);
+            this.G_lblState.Location = new System.Drawing.Point(190, 53);
             this.G_lblState.Name = "G_lblState";
             this.G_lblState.Size = new System.Drawing.Size(130, 18);
-            this.G_lblState.Text = "جمع مبلغ برگشتی:";
+            this.G_lblState.Text = "نوع شخص:";
             // 
             // G_lblCity
             // 
-            this.G_lblCity.Location = new System.Drawing.Point(516, 151);
+            this.G_lblCity.Location = new System.Drawing.Point(810, 81);
             this.G_lblCity.Name = "G_lblCity";
             this.G_lblCity.Size = new System.Drawing.Size(130, 18);
-            this.G_lblCity.Text = "عوارض:";
+            this.G_lblCity.Text = "نشانی:";
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(206, 151);
+            this.label7.Location = new System.Drawing.Point(500, 81);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(130, 18);
-            this.label7.Text = "txtVat_Mostajer_Vadie:";
+            this.label7.Text = "نام:";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(826, 179);
+            this.label9.Location = new System.Drawing.Point(810, 109);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "جمع مبلغ:";
+            this.label9.Text = "کد پستی:";
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(516, 179);
+            this.label12.Location = new System.Drawing.Point(500, 109);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(130, 18);
-            this.label12.Text = "عوارض برگشتی:";
+            this.label12.Text = "تلفن:";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(206, 179);
+            this.label13.Location = new System.Drawing.Point(190, 109);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "برگشتی:";
+            this.label13.Text = "پیش شماره:";
             // 
             // BakhshSabti
             // 
@@ -862,34 +858,35 @@ namespace CompressDataNew
             // groupBox_T
             // 
             this.groupBox_T.Controls.Add(this.panelShoraka);
-            this.groupBox_T.Controls.Add(this.label43);
+            this.groupBox_T.Controls.Add(this.label51);
             this.groupBox_T.Controls.Add(this.T_EconomicNO);
             this.groupBox_T.Controls.Add(this.T_lblNationalCode);
             this.groupBox_T.Controls.Add(this.T_NationalCode);
-            this.groupBox_T.Controls.Add(this.label58);
+            this.groupBox_T.Controls.Add(this.label13);
             this.groupBox_T.Controls.Add(this.T_TellPishCode);
-            this.groupBox_T.Controls.Add(this.label57);
+            this.groupBox_T.Controls.Add(this.label12);
             this.groupBox_T.Controls.Add(this.T_Tell);
-            this.groupBox_T.Controls.Add(this.label56);
+            this.groupBox_T.Controls.Add(this.label9);
             this.groupBox_T.Controls.Add(this.T_PostCode);
             this.groupBox_T.Controls.Add(this.lblT_LastNameSherkatName);
             this.groupBox_T.Controls.Add(this.T_LastNameSherkatName);
-            this.groupBox_T.Controls.Add(this.label55);
+            this.groupBox_T.Controls.Add(this.label7);
             this.groupBox_T.Controls.Add(this.T_Name);
-            this.groupBox_T.Controls.Add(this.label42);
+            this.groupBox_T.Controls.Add(this.G_lblCity);
             this.groupBox_T.Controls.Add(this.T_Address);
-            this.groupBox_T.Controls.Add(this.label40);
+            this.groupBox_T.Controls.Add(this.G_lblState);
             this.groupBox_T.Controls.Add(this.T_TypeCode);
             this.groupBox_T.Controls.Add(this.T_lblCity);
             this.groupBox_T.Controls.Add(this.T_CityCode);
             this.groupBox_T.Controls.Add(this.T_lblState);
             this.groupBox_T.Controls.Add(this.T_StateCode);
             this.groupBox_T.Controls.Add(this.btnGoToFind);
-            this.groupBox_T.Controls.Add(this.label44);
+            this.groupBox_T.Controls.Add(this.lblT_Titr);
+            this.groupBox_T.Controls.Add(this.label11);
             this.groupBox_T.Controls.Add(this.T_Tabeiat);
             this.groupBox_T.Location = new System.Drawing.Point(8, 250);
             this.groupBox_T.Name = "groupBox_T";
-            this.groupBox_T.Size = new System.Drawing.Size(948, 214);
+            this.groupBox_T.Size = new System.Drawing.Size(948, 216);
             this.groupBox_T.TabIndex = 4;
             this.groupBox_T.TabStop = false;
             this.groupBox_T.Text = "طرف قرارداد";
@@ -911,21 +908,21 @@ namespace CompressDataNew
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(826, 207);
+            this.label51.Location = new System.Drawing.Point(500, 137);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "جمع مبلغ برگشتی:";
+            this.label51.Text = "شماره اقتصادی:";
             // 
             // lblT_Titr
             // 
-            this.lblT_Titr.Location = new System.Drawing.Point(666, 11);
+            this.lblT_Titr.Location = new System.Drawing.Point(340, 23);
             this.lblT_Titr.Name = "lblT_Titr";
             this.lblT_Titr.Size = new System.Drawing.Size(290, 18);
-            this.lblT_Titr.Text = "";
+            this.lblT_Titr.Text = "مشخصات طرف قرارداد";
             // 
             // btnGoToFind
             // 
-            this.btnGoToFind.Location = new System.Drawing.Point(480, 20);
+            this.btnGoToFind.Location = new System.Drawing.Point(170, 20);
             this.btnGoToFind.Name = "btnGoToFind";
             this.btnGoToFind.Size = new System.Drawing.Size(150, 24);
             this.btnGoToFind.TabIndex = 2;
@@ -938,7 +935,7 @@ namespace CompressDataNew
             this.T_StateCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.T_StateCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.T_StateCode.FormattingEnabled = true;
-            this.T_StateCode.Location = new System.Drawing.Point(14, 20);
+            this.T_StateCode.Location = new System.Drawing.Point(634, 50);
             this.T_StateCode.Name = "T_StateCode";
             this.T_StateCode.Size = new System.Drawing.Size(170, 22);
             this.T_StateCode.TabIndex = 3;
@@ -950,7 +947,7 @@ namespace CompressDataNew
             this.T_CityCode.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.T_CityCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.T_CityCode.FormattingEnabled = true;
-            this.T_CityCode.Location = new System.Drawing.Point(634, 48);
+            this.T_CityCode.Location = new System.Drawing.Point(324, 50);
             this.T_CityCode.Name = "T_CityCode";
             this.T_CityCode.Size = new System.Drawing.Size(170, 22);
             this.T_CityCode.TabIndex = 4;
@@ -964,7 +961,7 @@ namespace CompressDataNew
             this.T_TypeCode.Items.AddRange(new object[] {
             "حقیقی",
             "حقوقی"});
-            this.T_TypeCode.Location = new System.Drawing.Point(324, 48);
+            this.T_TypeCode.Location = new System.Drawing.Point(14, 50);
             this.T_TypeCode.Name = "T_TypeCode";
             this.T_TypeCode.Size = new System.Drawing.Size(170, 22);
             this.T_TypeCode.TabIndex = 5;
@@ -974,7 +971,7 @@ namespace CompressDataNew
             // T_Address
             // 
             this.T_Address.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.T_Address.Location = new System.Drawing.Point(14, 48);
+            this.T_Address.Location = new System.Drawing.Point(634, 78);
             this.T_Address.Name = "T_Address";
             this.T_Address.Size = new System.Drawing.Size(170, 22);
             this.T_Address.TabIndex = 6;
@@ -983,7 +980,7 @@ namespace CompressDataNew
             // T_Name
             // 
             this.T_Name.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.T_Name.Location = new System.Drawing.Point(634, 76);
+            this.T_Name.Location = new System.Drawing.Point(324, 78);
             this.T_Name.Name = "T_Name";
             this.T_Name.Size = new System.Drawing.Size(170, 22);
             this.T_Name.TabIndex = 7;
@@ -992,7 +989,7 @@ namespace CompressDataNew
             // T_LastNameSherkatName
             // 
             this.T_LastNameSherkatName.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.T_LastNameSherkatName.Location = new System.Drawing.Point(324, 76);
+            this.T_LastNameSherkatName.Location = new System.Drawing.Point(14, 78);
             this.T_LastNameSherkatName.Name = "T_LastNameSherkatName";
             this.T_LastNameSherkatName.Size = new System.Drawing.Size(170, 22);
             this.T_LastNameSherkatName.TabIndex = 8;
@@ -1000,84 +997,84 @@ namespace CompressDataNew
             // 
             // T_lblState
             // 
-            this.T_lblState.Location = new System.Drawing.Point(190, 23);
+            this.T_lblState.Location = new System.Drawing.Point(810, 53);
             this.T_lblState.Name = "T_lblState";
             this.T_lblState.Size = new System.Drawing.Size(130, 18);
             this.T_lblState.Text = "استان:";
             // 
             // T_lblCity
             // 
-            this.T_lblCity.Location = new System.Drawing.Point(810, 51);
+            this.T_lblCity.Location = new System.Drawing.Point(500, 53);
             this.T_lblCity.Name = "T_lblCity";
             this.T_lblCity.Size = new System.Drawing.Size(130, 18);
             this.T_lblCity.Text = "شهر:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(516, 207);
+            this.label14.Location = new System.Drawing.Point(810, 23);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "عوارض:";
+            this.label14.Text = "نوع اجاره:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(206, 207);
+            this.label19.Location = new System.Drawing.Point(500, 23);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "txtVat_Mujer_Vadie:";
+            this.label19.Text = "نوع قرارداد:";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(826, 235);
+            this.label31.Location = new System.Drawing.Point(190, 23);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "جمع مبلغ:";
+            this.label31.Text = "تاریخ قرارداد:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(516, 235);
+            this.label32.Location = new System.Drawing.Point(810, 51);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "مالیات مکسوره برگشتی:";
+            this.label32.Text = "طرف قرارداد:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(206, 235);
+            this.label34.Location = new System.Drawing.Point(190, 51);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "مالیات مکسوره:";
+            this.label34.Text = "شماره قرارداد:";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(826, 263);
+            this.label37.Location = new System.Drawing.Point(794, 11);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "مالیات مکسوره برگشتی:";
+            this.label37.Text = "تعداد شرکا:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(516, 263);
+            this.label39.Location = new System.Drawing.Point(794, 11);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "مالیات مکسوره:";
+            this.label39.Text = "مبلغ ناخالص:";
             // 
             // lblT_LastNameSherkatName
             // 
-            this.lblT_LastNameSherkatName.Location = new System.Drawing.Point(500, 79);
+            this.lblT_LastNameSherkatName.Location = new System.Drawing.Point(190, 81);
             this.lblT_LastNameSherkatName.Name = "lblT_LastNameSherkatName";
             this.lblT_LastNameSherkatName.Size = new System.Drawing.Size(130, 18);
             this.lblT_LastNameSherkatName.Text = "نام خانوادگی/نام شرکت:";
             // 
             // T_lblNationalCode
             // 
-            this.T_lblNationalCode.Location = new System.Drawing.Point(190, 107);
+            this.T_lblNationalCode.Location = new System.Drawing.Point(810, 137);
             this.T_lblNationalCode.Name = "T_lblNationalCode";
             this.T_lblNationalCode.Size = new System.Drawing.Size(130, 18);
             this.T_lblNationalCode.Text = "کد/شناسه ملی:";
             // 
             // T_PostCode
             // 
-            this.T_PostCode.Location = new System.Drawing.Point(14, 76);
+            this.T_PostCode.Location = new System.Drawing.Point(634, 106);
             this.T_PostCode.Name = "T_PostCode";
             this.T_PostCode.Size = new System.Drawing.Size(170, 22);
             this.T_PostCode.TabIndex = 9;
@@ -1085,7 +1082,7 @@ namespace CompressDataNew
             // 
             // T_Tell
             // 
-            this.T_Tell.Location = new System.Drawing.Point(634, 104);
+            this.T_Tell.Location = new System.Drawing.Point(324, 106);
             this.T_Tell.Name = "T_Tell";
             this.T_Tell.Size = new System.Drawing.Size(170, 22);
             this.T_Tell.TabIndex = 10;
@@ -1093,7 +1090,7 @@ namespace CompressDataNew
             // 
             // T_TellPishCode
             // 
-            this.T_TellPishCode.Location = new System.Drawing.Point(324, 104);
+            this.T_TellPishCode.Location = new System.Drawing.Point(14, 106);
             this.T_TellPishCode.Name = "T_TellPishCode";
             this.T_TellPishCode.Size = new System.Drawing.Size(170, 22);
             this.T_TellPishCode.TabIndex = 11;
@@ -1102,7 +1099,7 @@ namespace CompressDataNew
             // T_NationalCode
             // 
             this.T_NationalCode.BackColor = System.Drawing.Color.PaleGoldenrod;
-            this.T_NationalCode.Location = new System.Drawing.Point(14, 104);
+            this.T_NationalCode.Location = new System.Drawing.Point(634, 134);
             this.T_NationalCode.Name = "T_NationalCode";
             this.T_NationalCode.Size = new System.Drawing.Size(170, 22);
             this.T_NationalCode.TabIndex = 12;
@@ -1111,7 +1108,7 @@ namespace CompressDataNew
             // T_EconomicNO
             // 
             this.T_EconomicNO.BackColor = System.Drawing.Color.PaleGoldenrod;
-            this.T_EconomicNO.Location = new System.Drawing.Point(634, 132);
+            this.T_EconomicNO.Location = new System.Drawing.Point(324, 134);
             this.T_EconomicNO.Name = "T_EconomicNO";
             this.T_EconomicNO.Size = new System.Drawing.Size(170, 22);
             this.T_EconomicNO.TabIndex = 13;
@@ -1121,17 +1118,17 @@ namespace CompressDataNew
             // 
             this.groupBox_M.Controls.Add(this.panelVasile);
             this.groupBox_M.Controls.Add(this.panelNoeEstefade);
-            this.groupBox_M.Controls.Add(this.label45);
+            this.groupBox_M.Controls.Add(this.label34);
             this.groupBox_M.Controls.Add(this.GharardadNumber);
             this.groupBox_M.Controls.Add(this.lblTozih);
             this.groupBox_M.Controls.Add(this.Tozih);
-            this.groupBox_M.Controls.Add(this.label63);
+            this.groupBox_M.Controls.Add(this.label32);
             this.groupBox_M.Controls.Add(this.TarafeGharardadType);
-            this.groupBox_M.Controls.Add(this.label61);
+            this.groupBox_M.Controls.Add(this.label31);
             this.groupBox_M.Controls.Add(this.GharardadDate);
-            this.groupBox_M.Controls.Add(this.label60);
+            this.groupBox_M.Controls.Add(this.label19);
             this.groupBox_M.Controls.Add(this.GharardadTypeCode);
-            this.groupBox_M.Controls.Add(this.label47);
+            this.groupBox_M.Controls.Add(this.label14);
             this.groupBox_M.Controls.Add(this.EjariType);
             this.groupBox_M.Location = new System.Drawing.Point(8, 66);
             this.groupBox_M.Name = "groupBox_M";
@@ -1172,10 +1169,10 @@ namespace CompressDataNew
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(206, 263);
+            this.label17.Location = new System.Drawing.Point(484, 11);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "مالیات مکسوره برگشتی:";
+            this.label17.Text = "مالیات:";
             // 
             // GharardadTypeCode
             // 
@@ -1193,17 +1190,17 @@ namespace CompressDataNew
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(826, 291);
+            this.label16.Location = new System.Drawing.Point(794, 39);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "مالیات مکسوره:";
+            this.label16.Text = "عوارض:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(516, 291);
+            this.label6.Location = new System.Drawing.Point(794, 11);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "مالیات مکسوره برگشتی:";
+            this.label6.Text = "نوع کاربری:";
             // 
             // GharardadDate
             // 
@@ -1216,10 +1213,10 @@ namespace CompressDataNew
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(206, 291);
+            this.label10.Location = new System.Drawing.Point(794, 11);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "مالیات مکسوره:";
+            this.label10.Text = "وسیله:";
             // 
             // TarafeGharardadType
             // 
@@ -1238,17 +1235,17 @@ namespace CompressDataNew
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(826, 11);
+            this.label2.Location = new System.Drawing.Point(826, 41);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "فصل:";
+            this.label2.Text = "تاریخ سند:";
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(206, 11);
+            this.label71.Location = new System.Drawing.Point(516, 41);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(130, 18);
-            this.label71.Text = "سال:";
+            this.label71.Text = "شماره سند:";
             // 
             // Tozih
             // 
@@ -1269,7 +1266,7 @@ namespace CompressDataNew
             // 
             // buttonX2
             // 
-            this.buttonX2.Location = new System.Drawing.Point(496, 8);
+            this.buttonX2.Location = new System.Drawing.Point(806, 8);
             this.buttonX2.Name = "buttonX2";
             this.buttonX2.Size = new System.Drawing.Size(150, 24);
             this.buttonX2.TabIndex = 6;
@@ -1278,7 +1275,7 @@ namespace CompressDataNew
             // 
             // buttonX3
             // 
-            this.buttonX3.Location = new System.Drawing.Point(186, 8);
+            this.buttonX3.Location = new System.Drawing.Point(496, 8);
             this.buttonX3.Name = "buttonX3";
             this.buttonX3.Size = new System.Drawing.Size(150, 24);
             this.buttonX3.TabIndex = 7;
@@ -1287,7 +1284,7 @@ namespace CompressDataNew
             // 
             // buttonX1
             // 
-            this.buttonX1.Location = new System.Drawing.Point(806, 38);
+            this.buttonX1.Location = new System.Drawing.Point(186, 8);
             this.buttonX1.Name = "buttonX1";
             this.buttonX1.Size = new System.Drawing.Size(150, 24);
             this.buttonX1.TabIndex = 8;
@@ -1296,10 +1293,10 @@ namespace CompressDataNew
             // 
             // lblShoraka
             // 
-            this.lblShoraka.Location = new System.Drawing.Point(810, 23);
+            this.lblShoraka.Location = new System.Drawing.Point(826, 11);
             this.lblShoraka.Name = "lblShoraka";
             this.lblShoraka.Size = new System.Drawing.Size(130, 18);
-            this.lblShoraka.Text = "موضوع:";
+            this.lblShoraka.Text = "تعداد ردیف ها:";
             // 
             // txtShoraka
             // 
@@ -1310,9 +1307,9 @@ namespace CompressDataNew
             // 
             // panelShoraka
             // 
-            this.panelShoraka.Controls.Add(this.label53);
+            this.panelShoraka.Controls.Add(this.label37);
             this.panelShoraka.Controls.Add(this.txtShoraka);
-            this.panelShoraka.Location = new System.Drawing.Point(8, 160);
+            this.panelShoraka.Location = new System.Drawing.Point(8, 162);
             this.panelShoraka.Name = "panelShoraka";
             this.panelShoraka.Size = new System.Drawing.Size(932, 42);
             this.panelShoraka.TabIndex = 14;
@@ -1321,9 +1318,11 @@ namespace CompressDataNew
             // 
             this.panelRiali.Controls.Add(this.lblPrice);
             this.panelRiali.Controls.Add(this.txtMaksoorePrice);
+            this.panelRiali.Controls.Add(this.label16);
             this.panelRiali.Controls.Add(this.txt_Avarez);
+            this.panelRiali.Controls.Add(this.label17);
             this.panelRiali.Controls.Add(this.txt_Maliat);
-            this.panelRiali.Controls.Add(this.label54);
+            this.panelRiali.Controls.Add(this.label39);
             this.panelRiali.Controls.Add(this.NaKhales);
             this.panelRiali.Location = new System.Drawing.Point(8, 48);
             this.panelRiali.Name = "panelRiali";
@@ -1341,10 +1340,10 @@ namespace CompressDataNew
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(794, 11);
+            this.label18.Location = new System.Drawing.Point(516, 11);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "نوع ارز:";
+            this.label18.Text = "جمع مبلغ موجر اجاره:";
             // 
             // lblPrice
             // 
@@ -1386,10 +1385,10 @@ namespace CompressDataNew
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(500, 23);
+            this.label26.Location = new System.Drawing.Point(206, 11);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "نوع مبلغ:";
+            this.label26.Text = "جمع مبلغ مستاجر اجاره:";
             // 
             // btnArzBarabari
             // 
@@ -1403,17 +1402,17 @@ namespace CompressDataNew
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(500, 23);
+            this.label30.Location = new System.Drawing.Point(826, 39);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "ملک  استان:";
+            this.label30.Text = "عوارض مستاجر اجاره:";
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(190, 23);
+            this.label36.Location = new System.Drawing.Point(516, 39);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "ملک  شهر:";
+            this.label36.Text = "مستاجر اجاره:";
             // 
             // ArzBarabari_NaKhales
             // 
@@ -1435,17 +1434,17 @@ namespace CompressDataNew
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(810, 51);
+            this.label22.Location = new System.Drawing.Point(206, 39);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "ملک  نشانی:";
+            this.label22.Text = "عوارض موجر اجاره:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(500, 51);
+            this.label38.Location = new System.Drawing.Point(826, 67);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "BakhshSabti:";
+            this.label38.Text = "موجر اجاره:";
             // 
             // txt_Maliat
             // 
@@ -1454,7 +1453,6 @@ namespace CompressDataNew
             this.txt_Maliat.Size = new System.Drawing.Size(170, 22);
             this.txt_Maliat.TabIndex = 2;
             this.txt_Maliat.Tag = "Riali";
-            this.toolTip1.SetToolTip(this.txt_Maliat, "مالیات");
             // 
             // txt_Avarez
             // 
@@ -1463,7 +1461,6 @@ namespace CompressDataNew
             this.txt_Avarez.Size = new System.Drawing.Size(170, 22);
             this.txt_Avarez.TabIndex = 3;
             this.txt_Avarez.Tag = "Riali";
-            this.toolTip1.SetToolTip(this.txt_Avarez, "عوارض");
             // 
             // txt_ArzAvarez
             // 
@@ -1485,6 +1482,7 @@ namespace CompressDataNew
             // 
             // panelNoeEstefade
             // 
+            this.panelNoeEstefade.Controls.Add(this.label6);
             this.panelNoeEstefade.Controls.Add(this.KarbariType);
             this.panelNoeEstefade.Location = new System.Drawing.Point(8, 76);
             this.panelNoeEstefade.Name = "panelNoeEstefade";
@@ -1505,18 +1503,18 @@ namespace CompressDataNew
             this.KarbariType.Name = "KarbariType";
             this.KarbariType.Size = new System.Drawing.Size(170, 22);
             this.KarbariType.TabIndex = 1;
-            this.toolTip1.SetToolTip(this.KarbariType, "نوع کاربری");
             this.KarbariType.SelectedIndexChanged += new System.EventHandler(this.KarbariType_SelectedIndexChanged);
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(190, 51);
+            this.label23.Location = new System.Drawing.Point(516, 67);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "ShenaseMelk:";
+            this.label23.Text = "عوارض مستاجر برگشتی اجاره:";
             // 
             // panelVasile
             // 
+            this.panelVasile.Controls.Add(this.label10);
             this.panelVasile.Controls.Add(this.Vasile);
             this.panelVasile.Location = new System.Drawing.Point(8, 124);
             this.panelVasile.Name = "panelVasile";
@@ -1538,45 +1536,42 @@ namespace CompressDataNew
             this.Vasile.Name = "Vasile";
             this.Vasile.Size = new System.Drawing.Size(170, 22);
             this.Vasile.TabIndex = 1;
-            this.toolTip1.SetToolTip(this.Vasile, "وسیله");
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(810, 79);
+            this.label28.Location = new System.Drawing.Point(206, 67);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "پلاک ثبتی:";
+            this.label28.Text = "مستاجر برگشتی اجاره:";
             // 
             // txtSanadDate
             // 
-            this.txtSanadDate.Location = new System.Drawing.Point(340, 38);
+            this.txtSanadDate.Location = new System.Drawing.Point(650, 38);
             this.txtSanadDate.Mask = "13##/##/##";
             this.txtSanadDate.Name = "txtSanadDate";
             this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate.TabIndex = 9;
-            this.toolTip1.SetToolTip(this.txtSanadDate, "تاریخ سند");
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(500, 79);
+            this.label24.Location = new System.Drawing.Point(826, 95);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "پلاک ثبتی:";
+            this.label24.Text = "جمع مبلغ مستاجر برگشتی اجاره:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(190, 79);
+            this.label25.Location = new System.Drawing.Point(516, 95);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "ملک  کد پستی:";
+            this.label25.Text = "عوارض موجر برگشتی اجاره:";
             // 
             // txtSanadNO
             // 
-            this.txtSanadNO.Location = new System.Drawing.Point(30, 38);
+            this.txtSanadNO.Location = new System.Drawing.Point(340, 38);
             this.txtSanadNO.Name = "txtSanadNO";
             this.txtSanadNO.Size = new System.Drawing.Size(170, 22);
             this.txtSanadNO.TabIndex = 10;
-            this.toolTip1.SetToolTip(this.txtSanadNO, "شماره سند");
             // 
             // txtAvarez_Mostajer_Ejare
             // 
@@ -1588,10 +1583,10 @@ namespace CompressDataNew
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(810, 107);
+            this.label46.Location = new System.Drawing.Point(206, 95);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "ملک  تلفن:";
+            this.label46.Text = "موجر برگشتی اجاره:";
             // 
             // txtVat_Mostajer_Ejare
             // 
@@ -1603,10 +1598,10 @@ namespace CompressDataNew
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(500, 107);
+            this.label48.Location = new System.Drawing.Point(826, 123);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(130, 18);
-            this.label48.Text = "ملک  پیش شماره:";
+            this.label48.Text = "جمع مبلغ موجر برگشتی اجاره:";
             // 
             // txtAvarez_Mujer_Ejare
             // 
@@ -1618,10 +1613,10 @@ namespace CompressDataNew
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(810, 23);
+            this.label44.Location = new System.Drawing.Point(516, 123);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "تابعیت:";
+            this.label44.Text = "عوارض مستاجر برگشتی ودیعه:";
             // 
             // txtVat_Mujer_Ejare
             // 
@@ -1633,17 +1628,17 @@ namespace CompressDataNew
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(500, 51);
+            this.label40.Location = new System.Drawing.Point(206, 123);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "نوع شخص:";
+            this.label40.Text = "مستاجر برگشتی ودیعه:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(190, 51);
+            this.label42.Location = new System.Drawing.Point(826, 151);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "نشانی:";
+            this.label42.Text = "جمع مبلغ مستاجر برگشتی ودیعه:";
             // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1731,17 +1726,17 @@ namespace CompressDataNew
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(810, 79);
+            this.label55.Location = new System.Drawing.Point(516, 151);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(130, 18);
-            this.label55.Text = "نام:";
+            this.label55.Text = "عوارض مستاجر ودیعه:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(190, 79);
+            this.label56.Location = new System.Drawing.Point(206, 151);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "کد پستی:";
+            this.label56.Text = "مستاجر ودیعه:";
             // 
             // txtAvarez_Mostajer_Bargashti_Vadie
             // 
@@ -1793,24 +1788,24 @@ namespace CompressDataNew
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(810, 107);
+            this.label57.Location = new System.Drawing.Point(826, 179);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(130, 18);
-            this.label57.Text = "تلفن:";
+            this.label57.Text = "جمع مبلغ مستاجر ودیعه:";
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(500, 107);
+            this.label58.Location = new System.Drawing.Point(516, 179);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(130, 18);
-            this.label58.Text = "پیش شماره:";
+            this.label58.Text = "عوارض موجر برگشتی ودیعه:";
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(810, 135);
+            this.label43.Location = new System.Drawing.Point(206, 179);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "شماره اقتصادی:";
+            this.label43.Text = "موجر برگشتی ودیعه:";
             // 
             // txtAvarez_Mujer_Bargashti_Vadie
             // 
@@ -1822,10 +1817,10 @@ namespace CompressDataNew
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(810, 23);
+            this.label47.Location = new System.Drawing.Point(826, 207);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "نوع اجاره:";
+            this.label47.Text = "جمع مبلغ موجر برگشتی ودیعه:";
             // 
             // txtVat_Mujer_Bargashti_Vadie
             // 
@@ -1869,31 +1864,31 @@ namespace CompressDataNew
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(500, 23);
+            this.label60.Location = new System.Drawing.Point(516, 207);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(130, 18);
-            this.label60.Text = "نوع قرارداد:";
+            this.label60.Text = "عوارض موجر ودیعه:";
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(190, 23);
+            this.label61.Location = new System.Drawing.Point(206, 207);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(130, 18);
-            this.label61.Text = "تاریخ قرارداد:";
+            this.label61.Text = "موجر ودیعه:";
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(810, 51);
+            this.label63.Location = new System.Drawing.Point(826, 235);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(130, 18);
-            this.label63.Text = "طرف قرارداد:";
+            this.label63.Text = "جمع مبلغ موجر ودیعه:";
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(190, 51);
+            this.label45.Location = new System.Drawing.Point(516, 235);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "شماره قرارداد:";
+            this.label45.Text = "مالیات مکسوره موجر برگشتی اجاره:";
             // 
             // txtMaksoorePrice
             // 
@@ -1948,10 +1943,10 @@ namespace CompressDataNew
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(794, 11);
+            this.label53.Location = new System.Drawing.Point(206, 235);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(130, 18);
-            this.label53.Text = "txtShoraka:";
+            this.label53.Text = "مالیات مکسوره موجر اجاره:";
             // 
             // txtMaksoore_Mostajer_Bargashti_Vadie
             // 
@@ -1964,49 +1959,54 @@ namespace CompressDataNew
             // txtMaksoore_Mostajer_Vadie
             // 
             this.txtMaksoore_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mostajer_Vadie.Location = new System.Drawing.Point(340, 260);
+            this.txtMaksoore_Mostajer_Vadie.Location = new System.Drawing.Point(356, 263);
             this.txtMaksoore_Mostajer_Vadie.Name = "txtMaksoore_Mostajer_Vadie";
-            this.txtMaksoore_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mostajer_Vadie.Size = new System.Drawing.Size(290, 18);
             this.txtMaksoore_Mostajer_Vadie.Text = "";
+            this.toolTip1.SetToolTip(this.txtMaksoore_Mostajer_Vadie, "مالیات مکسوره مستاجر ودیعه");
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(794, 11);
+            this.label54.Location = new System.Drawing.Point(826, 263);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(130, 18);
-            this.label54.Text = "مبلغ ناخالص:";
+            this.label54.Text = "مالیات مکسوره مستاجر برگشتی ودیعه:";
             // 
             // txtMaksoore_Mostajer_Bargashti_Ejare
             // 
             this.txtMaksoore_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(30, 260);
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(46, 263);
             this.txtMaksoore_Mostajer_Bargashti_Ejare.Name = "txtMaksoore_Mostajer_Bargashti_Ejare";
-            this.txtMaksoore_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(290, 18);
             this.txtMaksoore_Mostajer_Bargashti_Ejare.Text = "";
+            this.toolTip1.SetToolTip(this.txtMaksoore_Mostajer_Bargashti_Ejare, "مالیات مکسوره مستاجر برگشتی اجاره");
             // 
             // txtMaksoore_Mostajer_Ejare
             // 
             this.txtMaksoore_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mostajer_Ejare.Location = new System.Drawing.Point(650, 288);
+            this.txtMaksoore_Mostajer_Ejare.Location = new System.Drawing.Point(666, 291);
             this.txtMaksoore_Mostajer_Ejare.Name = "txtMaksoore_Mostajer_Ejare";
-            this.txtMaksoore_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mostajer_Ejare.Size = new System.Drawing.Size(290, 18);
             this.txtMaksoore_Mostajer_Ejare.Text = "";
+            this.toolTip1.SetToolTip(this.txtMaksoore_Mostajer_Ejare, "مالیات مکسوره مستاجر اجاره");
             // 
             // txtMaksoore_Mujer_Bargashti_Vadie
             // 
             this.txtMaksoore_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(340, 288);
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(356, 291);
             this.txtMaksoore_Mujer_Bargashti_Vadie.Name = "txtMaksoore_Mujer_Bargashti_Vadie";
-            this.txtMaksoore_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(290, 18);
             this.txtMaksoore_Mujer_Bargashti_Vadie.Text = "";
+            this.toolTip1.SetToolTip(this.txtMaksoore_Mujer_Bargashti_Vadie, "مالیات مکسوره موجر برگشتی ودیعه");
             // 
             // txtMaksoore_Mujer_Vadie
             // 
             this.txtMaksoore_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mujer_Vadie.Location = new System.Drawing.Point(30, 288);
+            this.txtMaksoore_Mujer_Vadie.Location = new System.Drawing.Point(46, 291);
             this.txtMaksoore_Mujer_Vadie.Name = "txtMaksoore_Mujer_Vadie";
-            this.txtMaksoore_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
+            this.txtMaksoore_Mujer_Vadie.Size = new System.Drawing.Size(290, 18);
             this.txtMaksoore_Mujer_Vadie.Text = "";
+            this.toolTip1.SetToolTip(this.txtMaksoore_Mujer_Vadie, "مالیات مکسوره موجر ودیعه");
             // 
             // Delete
             // 
@@ -2016,8 +2016,7 @@ namespace CompressDataNew
             // 
             // EjareEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);

@@ -1042,23 +1042,23 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.lblAlert);
             this.tabPage1.Controls.Add(this.chkIsHagholAmalKari);
             this.tabPage1.Controls.Add(this.chkSarjam);
-            this.tabPage1.Controls.Add(this.label57);
+            this.tabPage1.Controls.Add(this.label26);
             this.tabPage1.Controls.Add(this.comboKalaType);
-            this.tabPage1.Controls.Add(this.label56);
+            this.tabPage1.Controls.Add(this.label25);
             this.tabPage1.Controls.Add(this.comBargashtType);
-            this.tabPage1.Controls.Add(this.label55);
+            this.tabPage1.Controls.Add(this.label24);
             this.tabPage1.Controls.Add(this.comArz);
-            this.tabPage1.Controls.Add(this.label54);
+            this.tabPage1.Controls.Add(this.label23);
             this.tabPage1.Controls.Add(this.CityCode);
-            this.tabPage1.Controls.Add(this.label53);
+            this.tabPage1.Controls.Add(this.label22);
             this.tabPage1.Controls.Add(this.StateCode);
             this.tabPage1.Controls.Add(this.label7);
             this.tabPage1.Controls.Add(this.HCKharidarType1Code);
             this.tabPage1.Controls.Add(this.label1);
             this.tabPage1.Controls.Add(this.HCKharidarTypeCode);
-            this.tabPage1.Controls.Add(this.label52);
+            this.tabPage1.Controls.Add(this.label21);
             this.tabPage1.Controls.Add(this.txtSanadDate);
-            this.tabPage1.Controls.Add(this.label51);
+            this.tabPage1.Controls.Add(this.label20);
             this.tabPage1.Controls.Add(this.FactorDate);
             this.tabPage1.Controls.Add(this.lblLastName);
             this.tabPage1.Controls.Add(this.KharidarLastNameSherkatName);
@@ -1066,23 +1066,23 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.KharidarName);
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.KharidarAddress);
-            this.tabPage1.Controls.Add(this.label50);
+            this.tabPage1.Controls.Add(this.label19);
             this.tabPage1.Controls.Add(this.KalaKhadamatName);
             this.tabPage1.Controls.Add(this.lblNationalCode);
             this.tabPage1.Controls.Add(this.KharidarNationalCode);
             this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Controls.Add(this.KharidarEconomicNO);
-            this.tabPage1.Controls.Add(this.label49);
+            this.tabPage1.Controls.Add(this.label18);
             this.tabPage1.Controls.Add(this.KharidarTell);
-            this.tabPage1.Controls.Add(this.label48);
+            this.tabPage1.Controls.Add(this.label17);
             this.tabPage1.Controls.Add(this.KharidarPerCityCode);
             this.tabPage1.Controls.Add(this.label13);
             this.tabPage1.Controls.Add(this.KharidarPostCode);
-            this.tabPage1.Controls.Add(this.label47);
+            this.tabPage1.Controls.Add(this.label16);
             this.tabPage1.Controls.Add(this.txtSanadNO);
-            this.tabPage1.Controls.Add(this.label46);
+            this.tabPage1.Controls.Add(this.label15);
             this.tabPage1.Controls.Add(this.FactorNo);
-            this.tabPage1.Controls.Add(this.label45);
+            this.tabPage1.Controls.Add(this.label14);
             this.tabPage1.Controls.Add(this.KalaCode);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
@@ -1093,31 +1093,31 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.label41);
             this.tabPage2.Controls.Add(this.txtCount);
-            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.label40);
             this.tabPage2.Controls.Add(this.txtSayerAvarezB);
-            this.tabPage2.Controls.Add(this.label18);
+            this.tabPage2.Controls.Add(this.label39);
             this.tabPage2.Controls.Add(this.txtSayerAvarez);
-            this.tabPage2.Controls.Add(this.label17);
+            this.tabPage2.Controls.Add(this.label38);
             this.tabPage2.Controls.Add(this.txtSumMaksooreBargashti);
-            this.tabPage2.Controls.Add(this.label16);
+            this.tabPage2.Controls.Add(this.label37);
             this.tabPage2.Controls.Add(this.txtSumMaksoore);
-            this.tabPage2.Controls.Add(this.label15);
+            this.tabPage2.Controls.Add(this.label36);
             this.tabPage2.Controls.Add(this.txtSumTakhfifBargashti);
-            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.label35);
             this.tabPage2.Controls.Add(this.txtSumTakhfif);
-            this.tabPage2.Controls.Add(this.label11);
+            this.tabPage2.Controls.Add(this.label34);
             this.tabPage2.Controls.Add(this.txtAvarezB);
-            this.tabPage2.Controls.Add(this.label10);
+            this.tabPage2.Controls.Add(this.label33);
             this.tabPage2.Controls.Add(this.txtAvarez);
-            this.tabPage2.Controls.Add(this.label6);
+            this.tabPage2.Controls.Add(this.label32);
             this.tabPage2.Controls.Add(this.txtVATB);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label31);
             this.tabPage2.Controls.Add(this.txtVAT);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.label30);
             this.tabPage2.Controls.Add(this.txtMablaqB);
-            this.tabPage2.Controls.Add(this.label2);
+            this.tabPage2.Controls.Add(this.label29);
             this.tabPage2.Controls.Add(this.txtMablaq);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -1146,9 +1146,9 @@ namespace CompressDataNew
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label60);
+            this.tabPage4.Controls.Add(this.label28);
             this.tabPage4.Controls.Add(this.txtYear);
-            this.tabPage4.Controls.Add(this.label59);
+            this.tabPage4.Controls.Add(this.label27);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -1276,41 +1276,41 @@ namespace CompressDataNew
             // panelArz
             // 
             this.panelArz.Controls.Add(this.btnArzBarabari);
-            this.panelArz.Controls.Add(this.label44);
+            this.panelArz.Controls.Add(this.label59);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaksoorePrice);
-            this.panelArz.Controls.Add(this.label43);
+            this.panelArz.Controls.Add(this.label58);
             this.panelArz.Controls.Add(this.txtMoadelRialiSayerAvarez);
-            this.panelArz.Controls.Add(this.label42);
+            this.panelArz.Controls.Add(this.label57);
             this.panelArz.Controls.Add(this.txtMoadelRialiAvarez);
-            this.panelArz.Controls.Add(this.label41);
+            this.panelArz.Controls.Add(this.label56);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaliat);
-            this.panelArz.Controls.Add(this.label40);
+            this.panelArz.Controls.Add(this.label55);
             this.panelArz.Controls.Add(this.txtMoadelRialiTakhfifPrice);
-            this.panelArz.Controls.Add(this.label39);
+            this.panelArz.Controls.Add(this.label54);
             this.panelArz.Controls.Add(this.txtModelRialiPrice);
-            this.panelArz.Controls.Add(this.label38);
+            this.panelArz.Controls.Add(this.label53);
             this.panelArz.Controls.Add(this.ArzBarabari_MaksoorePrice);
-            this.panelArz.Controls.Add(this.label37);
+            this.panelArz.Controls.Add(this.label52);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
-            this.panelArz.Controls.Add(this.label36);
+            this.panelArz.Controls.Add(this.label51);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label35);
+            this.panelArz.Controls.Add(this.label50);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label34);
+            this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.ArzBarabari_TakhfifPrice);
-            this.panelArz.Controls.Add(this.label33);
+            this.panelArz.Controls.Add(this.label48);
             this.panelArz.Controls.Add(this.ArzBarabari_Price);
-            this.panelArz.Controls.Add(this.label32);
+            this.panelArz.Controls.Add(this.label47);
             this.panelArz.Controls.Add(this.ArztxtMaksoorePrice);
-            this.panelArz.Controls.Add(this.label31);
+            this.panelArz.Controls.Add(this.label46);
             this.panelArz.Controls.Add(this.ArztxtTakhfifPrice);
-            this.panelArz.Controls.Add(this.label30);
+            this.panelArz.Controls.Add(this.label45);
             this.panelArz.Controls.Add(this.Arz_SayerAvarez);
-            this.panelArz.Controls.Add(this.label29);
+            this.panelArz.Controls.Add(this.label44);
             this.panelArz.Controls.Add(this.ArzAvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label28);
+            this.panelArz.Controls.Add(this.label43);
             this.panelArz.Controls.Add(this.ArzMaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label27);
+            this.panelArz.Controls.Add(this.label42);
             this.panelArz.Controls.Add(this.ArzPrice);
             this.panelArz.Location = new System.Drawing.Point(8, 366);
             this.panelArz.Name = "panelArz";
@@ -1321,7 +1321,7 @@ namespace CompressDataNew
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label58);
+            this.panelArzType.Controls.Add(this.label60);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 666);
             this.panelArzType.Name = "panelArzType";
@@ -1331,17 +1331,17 @@ namespace CompressDataNew
             // 
             // panelRiali
             // 
-            this.panelRiali.Controls.Add(this.label26);
+            this.panelRiali.Controls.Add(this.label11);
             this.panelRiali.Controls.Add(this.txtMaksoorePrice);
-            this.panelRiali.Controls.Add(this.label25);
+            this.panelRiali.Controls.Add(this.label10);
             this.panelRiali.Controls.Add(this.txtTakhfifPrice);
-            this.panelRiali.Controls.Add(this.label24);
+            this.panelRiali.Controls.Add(this.label6);
             this.panelRiali.Controls.Add(this.SayerAvarez);
-            this.panelRiali.Controls.Add(this.label23);
+            this.panelRiali.Controls.Add(this.label5);
             this.panelRiali.Controls.Add(this.AvarezArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label22);
+            this.panelRiali.Controls.Add(this.label4);
             this.panelRiali.Controls.Add(this.MaliatArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label21);
+            this.panelRiali.Controls.Add(this.label2);
             this.panelRiali.Controls.Add(this.Price);
             this.panelRiali.Location = new System.Drawing.Point(8, 290);
             this.panelRiali.Name = "panelRiali";
@@ -1350,374 +1350,374 @@ namespace CompressDataNew
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(826, 11);
+            this.label2.Location = new System.Drawing.Point(810, 11);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "جمع مبلغ:";
+            this.label2.Text = "مبلغ:";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(516, 11);
+            this.label4.Location = new System.Drawing.Point(500, 11);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "جمع مبلغ برگشتی:";
+            this.label4.Text = "مالیات ارزش افزوده:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(206, 11);
+            this.label5.Location = new System.Drawing.Point(190, 11);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "مالیات ارزش افزوده:";
+            this.label5.Text = "عوارض ارزش افزوده:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(826, 39);
+            this.label6.Location = new System.Drawing.Point(810, 39);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "مالیات ارزش افزوده برگشتی:";
+            this.label6.Text = "سایر عوارض:";
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(516, 39);
+            this.label10.Location = new System.Drawing.Point(500, 39);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "عوارض:";
+            this.label10.Text = "تخفیف:";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(206, 39);
+            this.label11.Location = new System.Drawing.Point(190, 39);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "عوارض برگشتی:";
+            this.label11.Text = "مالیات مکسوره:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(826, 67);
+            this.label14.Location = new System.Drawing.Point(826, 11);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "تخفیف:";
+            this.label14.Text = "شناسه کالا:";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(516, 67);
+            this.label15.Location = new System.Drawing.Point(516, 11);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "تخفیف برگشتی:";
+            this.label15.Text = "شماره صورتحساب:";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(206, 67);
+            this.label16.Location = new System.Drawing.Point(206, 11);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "مالیات مکسوره:";
+            this.label16.Text = "شماره سند:";
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(826, 95);
+            this.label17.Location = new System.Drawing.Point(516, 39);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "مالیات مکسوره برگشتی:";
+            this.label17.Text = "پیش شماره:";
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(516, 95);
+            this.label18.Location = new System.Drawing.Point(206, 39);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "سایر عوارض:";
+            this.label18.Text = "تلفن:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(206, 95);
+            this.label19.Location = new System.Drawing.Point(206, 67);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "سایر عوارض برگشتی:";
+            this.label19.Text = "نام کالا/خدمت:";
             // 
             // label20
             // 
             this.label20.Location = new System.Drawing.Point(826, 123);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "تعداد ردیف ها:";
+            this.label20.Text = "تاریخ صورتحساب:";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(810, 11);
+            this.label21.Location = new System.Drawing.Point(516, 123);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "مبلغ:";
+            this.label21.Text = "تاریخ سند:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(500, 11);
+            this.label22.Location = new System.Drawing.Point(516, 151);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "مالیات ارزش افزوده:";
+            this.label22.Text = "استان:";
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(190, 11);
+            this.label23.Location = new System.Drawing.Point(206, 151);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "عوارض ارزش افزوده:";
+            this.label23.Text = "شهر:";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(810, 39);
+            this.label24.Location = new System.Drawing.Point(826, 179);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "سایر عوارض:";
+            this.label24.Text = "نوع مبلغ:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(500, 39);
+            this.label25.Location = new System.Drawing.Point(516, 179);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "تخفیف:";
+            this.label25.Text = "نوع معامله:";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(190, 39);
+            this.label26.Location = new System.Drawing.Point(206, 179);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "مالیات مکسوره:";
+            this.label26.Text = "نوع کالا:";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(622, 11);
+            this.label27.Location = new System.Drawing.Point(826, 11);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "ارزی مبلغ:";
+            this.label27.Text = "فصل:";
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(312, 11);
+            this.label28.Location = new System.Drawing.Point(516, 11);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "ارزی مالیات ارزش افزوده:";
+            this.label28.Text = "سال:";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(622, 39);
+            this.label29.Location = new System.Drawing.Point(826, 11);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "ارزی عوارض ارزش افزوده:";
+            this.label29.Text = "جمع مبلغ:";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(312, 39);
+            this.label30.Location = new System.Drawing.Point(516, 11);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "ارزی سایر عوارض:";
+            this.label30.Text = "جمع مبلغ برگشتی:";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(622, 67);
+            this.label31.Location = new System.Drawing.Point(206, 11);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "ارزی تخفیف:";
+            this.label31.Text = "مالیات ارزش افزوده:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(312, 67);
+            this.label32.Location = new System.Drawing.Point(826, 39);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "ارزی مالیات مکسوره:";
+            this.label32.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(622, 95);
+            this.label33.Location = new System.Drawing.Point(516, 39);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "نرخ برابری مبلغ:";
+            this.label33.Text = "عوارض:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(312, 95);
+            this.label34.Location = new System.Drawing.Point(206, 39);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "نرخ برابری تخفیف:";
+            this.label34.Text = "عوارض برگشتی:";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(622, 123);
+            this.label35.Location = new System.Drawing.Point(826, 67);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label35.Text = "تخفیف:";
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(312, 123);
+            this.label36.Location = new System.Drawing.Point(516, 67);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label36.Text = "تخفیف برگشتی:";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(622, 151);
+            this.label37.Location = new System.Drawing.Point(206, 67);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "نرخ برابری سایر عوارض:";
+            this.label37.Text = "مالیات مکسوره:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(312, 151);
+            this.label38.Location = new System.Drawing.Point(826, 95);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "نرخ برابری مالیات مکسوره:";
+            this.label38.Text = "مالیات مکسوره برگشتی:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(622, 179);
+            this.label39.Location = new System.Drawing.Point(516, 95);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "معادل ریالی مبلغ:";
+            this.label39.Text = "سایر عوارض:";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(312, 179);
+            this.label40.Location = new System.Drawing.Point(206, 95);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "معادل ریالی تخفیف:";
+            this.label40.Text = "سایر عوارض برگشتی:";
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(622, 207);
+            this.label41.Location = new System.Drawing.Point(826, 123);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "معادل ریالی مالیات:";
+            this.label41.Text = "تعداد ردیف ها:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(312, 207);
+            this.label42.Location = new System.Drawing.Point(622, 11);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "معادل ریالی عوارض:";
+            this.label42.Text = "ارزی مبلغ:";
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(622, 235);
+            this.label43.Location = new System.Drawing.Point(312, 11);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "معادل ریالی سایر عوارض:";
+            this.label43.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(312, 235);
+            this.label44.Location = new System.Drawing.Point(622, 39);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "معادل ریالی مالیات مکسوره:";
+            this.label44.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(826, 11);
+            this.label45.Location = new System.Drawing.Point(312, 39);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "شناسه کالا:";
+            this.label45.Text = "ارزی سایر عوارض:";
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(516, 11);
+            this.label46.Location = new System.Drawing.Point(622, 67);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "شماره صورتحساب:";
+            this.label46.Text = "ارزی تخفیف:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(206, 11);
+            this.label47.Location = new System.Drawing.Point(312, 67);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "شماره سند:";
+            this.label47.Text = "ارزی مالیات مکسوره:";
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(516, 39);
+            this.label48.Location = new System.Drawing.Point(622, 95);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(130, 18);
-            this.label48.Text = "پیش شماره:";
+            this.label48.Text = "نرخ برابری مبلغ:";
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(206, 39);
+            this.label49.Location = new System.Drawing.Point(312, 95);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "تلفن:";
+            this.label49.Text = "نرخ برابری تخفیف:";
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(206, 67);
+            this.label50.Location = new System.Drawing.Point(622, 123);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(130, 18);
-            this.label50.Text = "نام کالا/خدمت:";
+            this.label50.Text = "نرخ برابری مالیات ارزش افزوده:";
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(826, 123);
+            this.label51.Location = new System.Drawing.Point(312, 123);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "تاریخ صورتحساب:";
+            this.label51.Text = "نرخ برابری عوارض ارزش افزوده:";
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(516, 123);
+            this.label52.Location = new System.Drawing.Point(622, 151);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(130, 18);
-            this.label52.Text = "تاریخ سند:";
+            this.label52.Text = "نرخ برابری سایر عوارض:";
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(516, 151);
+            this.label53.Location = new System.Drawing.Point(312, 151);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(130, 18);
-            this.label53.Text = "استان:";
+            this.label53.Text = "نرخ برابری مالیات مکسوره:";
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(206, 151);
+            this.label54.Location = new System.Drawing.Point(622, 179);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(130, 18);
-            this.label54.Text = "شهر:";
+            this.label54.Text = "معادل ریالی مبلغ:";
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(826, 179);
+            this.label55.Location = new System.Drawing.Point(312, 179);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(130, 18);
-            this.label55.Text = "نوع مبلغ:";
+            this.label55.Text = "معادل ریالی تخفیف:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(516, 179);
+            this.label56.Location = new System.Drawing.Point(622, 207);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "نوع معامله:";
+            this.label56.Text = "معادل ریالی مالیات:";
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(206, 179);
+            this.label57.Location = new System.Drawing.Point(312, 207);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(130, 18);
-            this.label57.Text = "نوع کالا:";
+            this.label57.Text = "معادل ریالی عوارض:";
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(810, 11);
+            this.label58.Location = new System.Drawing.Point(622, 235);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(130, 18);
-            this.label58.Text = "نوع ارز:";
+            this.label58.Text = "معادل ریالی سایر عوارض:";
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(826, 11);
+            this.label59.Location = new System.Drawing.Point(312, 235);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(130, 18);
-            this.label59.Text = "فصل:";
+            this.label59.Text = "معادل ریالی مالیات مکسوره:";
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(516, 11);
+            this.label60.Location = new System.Drawing.Point(810, 11);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(130, 18);
-            this.label60.Text = "سال:";
+            this.label60.Text = "نوع ارز:";
             // 
             // Delete
             // 
@@ -1727,8 +1727,7 @@ namespace CompressDataNew
             // 
             // ForoushEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.tabControl1);

@@ -163,6 +163,10 @@ namespace CompressDataNew
         private System.Windows.Forms.Label label60;
         private System.Windows.Forms.Label label61;
         private System.Windows.Forms.Label label62;
+        private System.Windows.Forms.Label label63;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label66;
 
         protected override void Dispose(bool disposing)
         {
@@ -336,6 +340,8 @@ namespace CompressDataNew
             this.label60 = new System.Windows.Forms.Label();
             this.label61 = new System.Windows.Forms.Label();
             this.label62 = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.panelArz.SuspendLayout();
             this.panelArzType.SuspendLayout();
@@ -971,45 +977,45 @@ namespace CompressDataNew
             // panelArz
             // 
             this.panelArz.Controls.Add(this.btnArzBarabari);
-            this.panelArz.Controls.Add(this.label48);
+            this.panelArz.Controls.Add(this.label63);
             this.panelArz.Controls.Add(this.txtMoadelRiali_SayerAvarez);
-            this.panelArz.Controls.Add(this.label47);
+            this.panelArz.Controls.Add(this.label62);
             this.panelArz.Controls.Add(this.txtMoadelRiali_NaKhales);
-            this.panelArz.Controls.Add(this.label46);
+            this.panelArz.Controls.Add(this.label61);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatMaksooreh);
-            this.panelArz.Controls.Add(this.label45);
+            this.panelArz.Controls.Add(this.label60);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label44);
+            this.panelArz.Controls.Add(this.label59);
             this.panelArz.Controls.Add(this.txtMoadelRiali_Khales);
-            this.panelArz.Controls.Add(this.label43);
+            this.panelArz.Controls.Add(this.label58);
             this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label29);
+            this.panelArz.Controls.Add(this.label57);
             this.panelArz.Controls.Add(this.Arz_TotalPrice);
-            this.panelArz.Controls.Add(this.label28);
+            this.panelArz.Controls.Add(this.label56);
             this.panelArz.Controls.Add(this.Arz_SayerAvarez);
-            this.panelArz.Controls.Add(this.label27);
+            this.panelArz.Controls.Add(this.label55);
             this.panelArz.Controls.Add(this.Arz_NaKhales);
-            this.panelArz.Controls.Add(this.label26);
+            this.panelArz.Controls.Add(this.label54);
             this.panelArz.Controls.Add(this.Arz_MaliatMaksooreh);
-            this.panelArz.Controls.Add(this.label25);
+            this.panelArz.Controls.Add(this.label53);
             this.panelArz.Controls.Add(this.Arz_MaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label24);
+            this.panelArz.Controls.Add(this.label52);
             this.panelArz.Controls.Add(this.Arz_Khales);
-            this.panelArz.Controls.Add(this.label23);
+            this.panelArz.Controls.Add(this.label51);
             this.panelArz.Controls.Add(this.Arz_AvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label22);
+            this.panelArz.Controls.Add(this.label50);
             this.panelArz.Controls.Add(this.ArzBarabari_TotalPrice);
-            this.panelArz.Controls.Add(this.label21);
+            this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
-            this.panelArz.Controls.Add(this.label20);
+            this.panelArz.Controls.Add(this.label48);
             this.panelArz.Controls.Add(this.ArzBarabari_NaKhales);
-            this.panelArz.Controls.Add(this.label19);
+            this.panelArz.Controls.Add(this.label47);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatMaksooreh);
-            this.panelArz.Controls.Add(this.label18);
+            this.panelArz.Controls.Add(this.label46);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label17);
+            this.panelArz.Controls.Add(this.label45);
             this.panelArz.Controls.Add(this.ArzBarabari_Khales);
-            this.panelArz.Controls.Add(this.label16);
+            this.panelArz.Controls.Add(this.label44);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
             this.panelArz.Location = new System.Drawing.Point(8, 394);
             this.panelArz.Name = "panelArz";
@@ -1020,7 +1026,7 @@ namespace CompressDataNew
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label61);
+            this.panelArzType.Controls.Add(this.label64);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 722);
             this.panelArzType.Name = "panelArzType";
@@ -1030,19 +1036,19 @@ namespace CompressDataNew
             // 
             // panelRiali
             // 
-            this.panelRiali.Controls.Add(this.label42);
+            this.panelRiali.Controls.Add(this.label15);
             this.panelRiali.Controls.Add(this.txtKhales);
-            this.panelRiali.Controls.Add(this.label41);
+            this.panelRiali.Controls.Add(this.label14);
             this.panelRiali.Controls.Add(this.TotalPrice);
-            this.panelRiali.Controls.Add(this.label38);
+            this.panelRiali.Controls.Add(this.label9);
             this.panelRiali.Controls.Add(this.SayerAvarez);
-            this.panelRiali.Controls.Add(this.label35);
+            this.panelRiali.Controls.Add(this.label6);
             this.panelRiali.Controls.Add(this.NaKhales);
-            this.panelRiali.Controls.Add(this.label34);
+            this.panelRiali.Controls.Add(this.label5);
             this.panelRiali.Controls.Add(this.MaliatMaksooreh);
-            this.panelRiali.Controls.Add(this.label33);
+            this.panelRiali.Controls.Add(this.label4);
             this.panelRiali.Controls.Add(this.MaliatArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label30);
+            this.panelRiali.Controls.Add(this.label1);
             this.panelRiali.Controls.Add(this.AvarezArzeshAfzoodeh);
             this.panelRiali.Location = new System.Drawing.Point(8, 290);
             this.panelRiali.Name = "panelRiali";
@@ -1096,53 +1102,53 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.Controls.Add(this.panelArzType);
             this.tabPage1.Controls.Add(this.panelArz);
-            this.tabPage1.Controls.Add(this.label62);
+            this.tabPage1.Controls.Add(this.label28);
             this.tabPage1.Controls.Add(this.comBargashtType);
-            this.tabPage1.Controls.Add(this.label60);
+            this.tabPage1.Controls.Add(this.label27);
             this.tabPage1.Controls.Add(this.comArz);
-            this.tabPage1.Controls.Add(this.label59);
+            this.tabPage1.Controls.Add(this.label26);
             this.tabPage1.Controls.Add(this.TarafGharardadTabeiatStateCode);
             this.tabPage1.Controls.Add(this.lblState);
             this.tabPage1.Controls.Add(this.StateCode);
-            this.tabPage1.Controls.Add(this.label58);
+            this.tabPage1.Controls.Add(this.label25);
             this.tabPage1.Controls.Add(this.HCTarafGharardadType1Code);
-            this.tabPage1.Controls.Add(this.label57);
+            this.tabPage1.Controls.Add(this.label24);
             this.tabPage1.Controls.Add(this.HCTarafGaradadTypeCode);
-            this.tabPage1.Controls.Add(this.label56);
+            this.tabPage1.Controls.Add(this.label23);
             this.tabPage1.Controls.Add(this.GharardadActivityTypeCode);
             this.tabPage1.Controls.Add(this.lblCity);
             this.tabPage1.Controls.Add(this.CityCode);
-            this.tabPage1.Controls.Add(this.label55);
+            this.tabPage1.Controls.Add(this.label22);
             this.tabPage1.Controls.Add(this.txtSanadDate);
-            this.tabPage1.Controls.Add(this.label54);
+            this.tabPage1.Controls.Add(this.label21);
             this.tabPage1.Controls.Add(this.PardakhtDate);
-            this.tabPage1.Controls.Add(this.label53);
+            this.tabPage1.Controls.Add(this.label20);
             this.tabPage1.Controls.Add(this.SuratVaziatDate);
-            this.tabPage1.Controls.Add(this.label52);
+            this.tabPage1.Controls.Add(this.label19);
             this.tabPage1.Controls.Add(this.GharardadDate);
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.txtName);
             this.tabPage1.Controls.Add(this.lblLastNameSherkatName);
             this.tabPage1.Controls.Add(this.LastNameSherkatName);
-            this.tabPage1.Controls.Add(this.label51);
+            this.tabPage1.Controls.Add(this.label18);
             this.tabPage1.Controls.Add(this.GharardadSubject);
-            this.tabPage1.Controls.Add(this.label50);
+            this.tabPage1.Controls.Add(this.label17);
             this.tabPage1.Controls.Add(this.Address);
-            this.tabPage1.Controls.Add(this.label49);
+            this.tabPage1.Controls.Add(this.label16);
             this.tabPage1.Controls.Add(this.txtSanadNO);
-            this.tabPage1.Controls.Add(this.label40);
+            this.tabPage1.Controls.Add(this.label13);
             this.tabPage1.Controls.Add(this.Tell);
-            this.tabPage1.Controls.Add(this.label39);
+            this.tabPage1.Controls.Add(this.label11);
             this.tabPage1.Controls.Add(this.SuratVaziatNumber);
-            this.tabPage1.Controls.Add(this.label37);
+            this.tabPage1.Controls.Add(this.label8);
             this.tabPage1.Controls.Add(this.PostCode);
-            this.tabPage1.Controls.Add(this.label36);
+            this.tabPage1.Controls.Add(this.label7);
             this.tabPage1.Controls.Add(this.PerCityCode);
             this.tabPage1.Controls.Add(this.lblNationalCode);
             this.tabPage1.Controls.Add(this.NationalCode);
-            this.tabPage1.Controls.Add(this.label32);
+            this.tabPage1.Controls.Add(this.label3);
             this.tabPage1.Controls.Add(this.GharardadNumber);
-            this.tabPage1.Controls.Add(this.label31);
+            this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Controls.Add(this.EconomicNO);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
@@ -1153,31 +1159,31 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label15);
+            this.tabPage2.Controls.Add(this.label43);
             this.tabPage2.Controls.Add(this.txtVAT_Bargashti);
-            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.label42);
             this.tabPage2.Controls.Add(this.txtVAT);
-            this.tabPage2.Controls.Add(this.label13);
+            this.tabPage2.Controls.Add(this.label41);
             this.tabPage2.Controls.Add(this.txtSumKhales_Bargashti);
-            this.tabPage2.Controls.Add(this.label11);
+            this.tabPage2.Controls.Add(this.label40);
             this.tabPage2.Controls.Add(this.txtSumKhales);
-            this.tabPage2.Controls.Add(this.label9);
+            this.tabPage2.Controls.Add(this.label39);
             this.tabPage2.Controls.Add(this.txtSayerAvarez_Bargashti);
-            this.tabPage2.Controls.Add(this.label8);
+            this.tabPage2.Controls.Add(this.label38);
             this.tabPage2.Controls.Add(this.txtSayerAvarez);
-            this.tabPage2.Controls.Add(this.label7);
+            this.tabPage2.Controls.Add(this.label37);
             this.tabPage2.Controls.Add(this.txtNakhales_Bargashti);
-            this.tabPage2.Controls.Add(this.label6);
+            this.tabPage2.Controls.Add(this.label36);
             this.tabPage2.Controls.Add(this.txtNakhales);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label35);
             this.tabPage2.Controls.Add(this.txtMaliatMaksooreh_Bargashti);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.label34);
             this.tabPage2.Controls.Add(this.txtMaliatMaksooreh);
-            this.tabPage2.Controls.Add(this.label3);
+            this.tabPage2.Controls.Add(this.label33);
             this.tabPage2.Controls.Add(this.txtCount);
-            this.tabPage2.Controls.Add(this.label2);
+            this.tabPage2.Controls.Add(this.label32);
             this.tabPage2.Controls.Add(this.txtAvarez_Bargashti);
-            this.tabPage2.Controls.Add(this.label1);
+            this.tabPage2.Controls.Add(this.label31);
             this.tabPage2.Controls.Add(this.txtAvarez);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -1206,7 +1212,9 @@ namespace CompressDataNew
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
             this.tabPage4.Controls.Add(this.btnGo);
+            this.tabPage4.Controls.Add(this.label30);
             this.tabPage4.Controls.Add(this.txtYear);
+            this.tabPage4.Controls.Add(this.label29);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -1368,423 +1376,437 @@ namespace CompressDataNew
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(826, 11);
+            this.label1.Location = new System.Drawing.Point(810, 11);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "عوارض:";
+            this.label1.Text = "عوارض ارزش افزوده:";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(516, 11);
+            this.label2.Location = new System.Drawing.Point(826, 11);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "عوارض برگشتی:";
+            this.label2.Text = "شماره اقتصادی:";
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(206, 11);
+            this.label3.Location = new System.Drawing.Point(516, 11);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(130, 18);
-            this.label3.Text = "تعداد ردیف ها:";
+            this.label3.Text = "شماره قرارداد:";
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(826, 39);
+            this.label4.Location = new System.Drawing.Point(500, 11);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "مالیات مکسوره:";
+            this.label4.Text = "مالیات ارزش افزوده:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(516, 39);
+            this.label5.Location = new System.Drawing.Point(190, 11);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "مالیات مکسوره برگشتی:";
+            this.label5.Text = "مالیات مکسوره:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(206, 39);
+            this.label6.Location = new System.Drawing.Point(810, 39);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
             this.label6.Text = "مبلغ ناخالص:";
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(826, 67);
+            this.label7.Location = new System.Drawing.Point(826, 39);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(130, 18);
-            this.label7.Text = "مبلغ ناخالص برگشتی:";
+            this.label7.Text = "پیش شماره:";
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(516, 67);
+            this.label8.Location = new System.Drawing.Point(516, 39);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "سایر عوارض:";
+            this.label8.Text = "کد پستی:";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(206, 67);
+            this.label9.Location = new System.Drawing.Point(500, 39);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "سایر عوارض برگشتی:";
+            this.label9.Text = "سایر عوارض:";
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(826, 95);
+            this.label11.Location = new System.Drawing.Point(206, 39);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "مبلغ خالص:";
+            this.label11.Text = "شماره صورت وضعیت:";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(516, 95);
+            this.label13.Location = new System.Drawing.Point(826, 67);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "مبلغ خالص برگشتی:";
+            this.label13.Text = "تلفن:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(206, 95);
+            this.label14.Location = new System.Drawing.Point(190, 39);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "مالیات ارزش افزوده:";
+            this.label14.Text = "مبلغ کل:";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(826, 123);
+            this.label15.Location = new System.Drawing.Point(810, 67);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "مالیات ارزش افزوده برگشتی:";
+            this.label15.Text = "مبلغ خالص:";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(622, 11);
+            this.label16.Location = new System.Drawing.Point(516, 67);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label16.Text = "شماره سند:";
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(312, 11);
+            this.label17.Location = new System.Drawing.Point(206, 67);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "نرخ برابری مبلغ خالص:";
+            this.label17.Text = "نشانی:";
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(622, 39);
+            this.label18.Location = new System.Drawing.Point(826, 95);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label18.Text = "موضوع قرارداد:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(312, 39);
+            this.label19.Location = new System.Drawing.Point(826, 123);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "نرخ برابری مالیات مکسوره:";
+            this.label19.Text = "تاریخ قرارداد:";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(622, 67);
+            this.label20.Location = new System.Drawing.Point(516, 123);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "نرخ برابری مبلغ ناخالص:";
+            this.label20.Text = "تاریخ صورت وضعیت:";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(312, 67);
+            this.label21.Location = new System.Drawing.Point(206, 123);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "نرخ برابری سایر عوارض:";
+            this.label21.Text = "تاریخ پرداخت:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(622, 95);
+            this.label22.Location = new System.Drawing.Point(826, 151);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "نرخ برابری مبلغ کل:";
+            this.label22.Text = "تاریخ سند:";
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(312, 95);
+            this.label23.Location = new System.Drawing.Point(206, 151);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "ارزی عوارض ارزش افزوده:";
+            this.label23.Text = "نوع فعالیت قرارداد:";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(622, 123);
+            this.label24.Location = new System.Drawing.Point(826, 179);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "ارزی مبلغ خالص:";
+            this.label24.Text = "نوع شخص:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(312, 123);
+            this.label25.Location = new System.Drawing.Point(516, 179);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "ارزی مالیات ارزش افزوده:";
+            this.label25.Text = "تابعیت:";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(622, 151);
+            this.label26.Location = new System.Drawing.Point(826, 207);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "ارزی مالیات مکسوره:";
+            this.label26.Text = "کشور محل اقامت:";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(312, 151);
+            this.label27.Location = new System.Drawing.Point(516, 207);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "ارزی مبلغ ناخالص:";
+            this.label27.Text = "نوع مبلغ:";
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(622, 179);
+            this.label28.Location = new System.Drawing.Point(206, 207);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "ارزی سایر عوارض:";
+            this.label28.Text = "نوع معامله:";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(312, 179);
+            this.label29.Location = new System.Drawing.Point(826, 11);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "ارزی مبلغ کل:";
+            this.label29.Text = "فصل:";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(810, 11);
+            this.label30.Location = new System.Drawing.Point(516, 11);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "عوارض ارزش افزوده:";
+            this.label30.Text = "سال:";
             // 
             // label31
             // 
             this.label31.Location = new System.Drawing.Point(826, 11);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "شماره اقتصادی:";
+            this.label31.Text = "عوارض:";
             // 
             // label32
             // 
             this.label32.Location = new System.Drawing.Point(516, 11);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "شماره قرارداد:";
+            this.label32.Text = "عوارض برگشتی:";
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(500, 11);
+            this.label33.Location = new System.Drawing.Point(206, 11);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "مالیات ارزش افزوده:";
+            this.label33.Text = "تعداد ردیف ها:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(190, 11);
+            this.label34.Location = new System.Drawing.Point(826, 39);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
             this.label34.Text = "مالیات مکسوره:";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(810, 39);
+            this.label35.Location = new System.Drawing.Point(516, 39);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "مبلغ ناخالص:";
+            this.label35.Text = "مالیات مکسوره برگشتی:";
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(826, 39);
+            this.label36.Location = new System.Drawing.Point(206, 39);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "پیش شماره:";
+            this.label36.Text = "مبلغ ناخالص:";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(516, 39);
+            this.label37.Location = new System.Drawing.Point(826, 67);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "کد پستی:";
+            this.label37.Text = "مبلغ ناخالص برگشتی:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(500, 39);
+            this.label38.Location = new System.Drawing.Point(516, 67);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
             this.label38.Text = "سایر عوارض:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(206, 39);
+            this.label39.Location = new System.Drawing.Point(206, 67);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "شماره صورت وضعیت:";
+            this.label39.Text = "سایر عوارض برگشتی:";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(826, 67);
+            this.label40.Location = new System.Drawing.Point(826, 95);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "تلفن:";
+            this.label40.Text = "مبلغ خالص:";
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(190, 39);
+            this.label41.Location = new System.Drawing.Point(516, 95);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "مبلغ کل:";
+            this.label41.Text = "مبلغ خالص برگشتی:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(810, 67);
+            this.label42.Location = new System.Drawing.Point(206, 95);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "مبلغ خالص:";
+            this.label42.Text = "مالیات ارزش افزوده:";
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(622, 207);
+            this.label43.Location = new System.Drawing.Point(826, 123);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "معادل ریالی عوارض ارزش افزوده:";
+            this.label43.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(312, 207);
+            this.label44.Location = new System.Drawing.Point(622, 11);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "معادل ریالی مبلغ خالص:";
+            this.label44.Text = "نرخ برابری عوارض ارزش افزوده:";
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(622, 235);
+            this.label45.Location = new System.Drawing.Point(312, 11);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "معادل ریالی مالیات ارزش افزوده:";
+            this.label45.Text = "نرخ برابری مبلغ خالص:";
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(312, 235);
+            this.label46.Location = new System.Drawing.Point(622, 39);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "معادل ریالی مالیات مکسوره:";
+            this.label46.Text = "نرخ برابری مالیات ارزش افزوده:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(622, 263);
+            this.label47.Location = new System.Drawing.Point(312, 39);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "معادل ریالی مبلغ ناخالص:";
+            this.label47.Text = "نرخ برابری مالیات مکسوره:";
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(312, 263);
+            this.label48.Location = new System.Drawing.Point(622, 67);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(130, 18);
-            this.label48.Text = "معادل ریالی سایر عوارض:";
+            this.label48.Text = "نرخ برابری مبلغ ناخالص:";
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(516, 67);
+            this.label49.Location = new System.Drawing.Point(312, 67);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "شماره سند:";
+            this.label49.Text = "نرخ برابری سایر عوارض:";
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(206, 67);
+            this.label50.Location = new System.Drawing.Point(622, 95);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(130, 18);
-            this.label50.Text = "نشانی:";
+            this.label50.Text = "نرخ برابری مبلغ کل:";
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(826, 95);
+            this.label51.Location = new System.Drawing.Point(312, 95);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "موضوع قرارداد:";
+            this.label51.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(826, 123);
+            this.label52.Location = new System.Drawing.Point(622, 123);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(130, 18);
-            this.label52.Text = "تاریخ قرارداد:";
+            this.label52.Text = "ارزی مبلغ خالص:";
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(516, 123);
+            this.label53.Location = new System.Drawing.Point(312, 123);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(130, 18);
-            this.label53.Text = "تاریخ صورت وضعیت:";
+            this.label53.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(206, 123);
+            this.label54.Location = new System.Drawing.Point(622, 151);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(130, 18);
-            this.label54.Text = "تاریخ پرداخت:";
+            this.label54.Text = "ارزی مالیات مکسوره:";
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(826, 151);
+            this.label55.Location = new System.Drawing.Point(312, 151);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(130, 18);
-            this.label55.Text = "تاریخ سند:";
+            this.label55.Text = "ارزی مبلغ ناخالص:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(206, 151);
+            this.label56.Location = new System.Drawing.Point(622, 179);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "نوع فعالیت قرارداد:";
+            this.label56.Text = "ارزی سایر عوارض:";
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(826, 179);
+            this.label57.Location = new System.Drawing.Point(312, 179);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(130, 18);
-            this.label57.Text = "نوع شخص:";
+            this.label57.Text = "ارزی مبلغ کل:";
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(516, 179);
+            this.label58.Location = new System.Drawing.Point(622, 207);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(130, 18);
-            this.label58.Text = "تابعیت:";
+            this.label58.Text = "معادل ریالی عوارض ارزش افزوده:";
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(826, 207);
+            this.label59.Location = new System.Drawing.Point(312, 207);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(130, 18);
-            this.label59.Text = "کشور محل اقامت:";
+            this.label59.Text = "معادل ریالی مبلغ خالص:";
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(516, 207);
+            this.label60.Location = new System.Drawing.Point(622, 235);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(130, 18);
-            this.label60.Text = "نوع مبلغ:";
+            this.label60.Text = "معادل ریالی مالیات ارزش افزوده:";
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(810, 11);
+            this.label61.Location = new System.Drawing.Point(312, 235);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(130, 18);
-            this.label61.Text = "نوع ارز:";
+            this.label61.Text = "معادل ریالی مالیات مکسوره:";
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(206, 207);
+            this.label62.Location = new System.Drawing.Point(622, 263);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(130, 18);
-            this.label62.Text = "نوع معامله:";
+            this.label62.Text = "معادل ریالی مبلغ ناخالص:";
+            // 
+            // label63
+            // 
+            this.label63.Location = new System.Drawing.Point(312, 263);
+            this.label63.Name = "label63";
+            this.label63.Size = new System.Drawing.Size(130, 18);
+            this.label63.Text = "معادل ریالی سایر عوارض:";
+            // 
+            // label64
+            // 
+            this.label64.Location = new System.Drawing.Point(810, 11);
+            this.label64.Name = "label64";
+            this.label64.Size = new System.Drawing.Size(130, 18);
+            this.label64.Text = "نوع ارز:";
             // 
             // Delete
             // 
@@ -1794,8 +1816,7 @@ namespace CompressDataNew
             // 
             // GharardadEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.tabControl1);

@@ -178,6 +178,25 @@ namespace CompressDataNew
         private System.Windows.Forms.Label label68;
         private System.Windows.Forms.Label label69;
         private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.Label label71;
+        private System.Windows.Forms.Label label72;
+        private System.Windows.Forms.Label label73;
+        private System.Windows.Forms.Label label74;
+        private System.Windows.Forms.Label label75;
+        private System.Windows.Forms.Label label76;
+        private System.Windows.Forms.Label label77;
+        private System.Windows.Forms.Label label78;
+        private System.Windows.Forms.Label label79;
+        private System.Windows.Forms.Label label80;
+        private System.Windows.Forms.Label label81;
+        private System.Windows.Forms.Label label82;
+        private System.Windows.Forms.Label label83;
+        private System.Windows.Forms.Label label84;
+        private System.Windows.Forms.Label label85;
+        private System.Windows.Forms.Label label86;
+        private System.Windows.Forms.Label label87;
+        private System.Windows.Forms.Label label88;
+        private System.Windows.Forms.Label label89;
 
         protected override void Dispose(bool disposing)
         {
@@ -367,6 +386,23 @@ namespace CompressDataNew
             this.label68 = new System.Windows.Forms.Label();
             this.label69 = new System.Windows.Forms.Label();
             this.label70 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label74 = new System.Windows.Forms.Label();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label76 = new System.Windows.Forms.Label();
+            this.label77 = new System.Windows.Forms.Label();
+            this.label78 = new System.Windows.Forms.Label();
+            this.label79 = new System.Windows.Forms.Label();
+            this.label80 = new System.Windows.Forms.Label();
+            this.label81 = new System.Windows.Forms.Label();
+            this.label82 = new System.Windows.Forms.Label();
+            this.label83 = new System.Windows.Forms.Label();
+            this.label84 = new System.Windows.Forms.Label();
+            this.label85 = new System.Windows.Forms.Label();
+            this.label86 = new System.Windows.Forms.Label();
+            this.label87 = new System.Windows.Forms.Label();
             this.groupBox_Foroushande.SuspendLayout();
             this.groupBox_Kharidar.SuspendLayout();
             this.groupBox_MoameleAsli.SuspendLayout();
@@ -638,21 +674,21 @@ namespace CompressDataNew
             // 
             // groupBox_Foroushande
             // 
-            this.groupBox_Foroushande.Controls.Add(this.label35);
-            this.groupBox_Foroushande.Controls.Add(this.F_TellPishCode);
-            this.groupBox_Foroushande.Controls.Add(this.label34);
-            this.groupBox_Foroushande.Controls.Add(this.F_Tell);
             this.groupBox_Foroushande.Controls.Add(this.label33);
-            this.groupBox_Foroushande.Controls.Add(this.F_PostCode);
+            this.groupBox_Foroushande.Controls.Add(this.F_TellPishCode);
             this.groupBox_Foroushande.Controls.Add(this.label32);
-            this.groupBox_Foroushande.Controls.Add(this.F_NationalCode);
+            this.groupBox_Foroushande.Controls.Add(this.F_Tell);
             this.groupBox_Foroushande.Controls.Add(this.label31);
+            this.groupBox_Foroushande.Controls.Add(this.F_PostCode);
+            this.groupBox_Foroushande.Controls.Add(this.label30);
+            this.groupBox_Foroushande.Controls.Add(this.F_NationalCode);
+            this.groupBox_Foroushande.Controls.Add(this.label29);
             this.groupBox_Foroushande.Controls.Add(this.F_EconomicNO);
-            this.groupBox_Foroushande.Controls.Add(this.label22);
-            this.groupBox_Foroushande.Controls.Add(this.F_Address);
-            this.groupBox_Foroushande.Controls.Add(this.label21);
-            this.groupBox_Foroushande.Controls.Add(this.F_LastNameSherkatName);
             this.groupBox_Foroushande.Controls.Add(this.label20);
+            this.groupBox_Foroushande.Controls.Add(this.F_Address);
+            this.groupBox_Foroushande.Controls.Add(this.label19);
+            this.groupBox_Foroushande.Controls.Add(this.F_LastNameSherkatName);
+            this.groupBox_Foroushande.Controls.Add(this.label18);
             this.groupBox_Foroushande.Controls.Add(this.F_Name);
             this.groupBox_Foroushande.Controls.Add(this.label5);
             this.groupBox_Foroushande.Controls.Add(this.F_CityCode);
@@ -673,21 +709,21 @@ namespace CompressDataNew
             // 
             // groupBox_Kharidar
             // 
-            this.groupBox_Kharidar.Controls.Add(this.label40);
-            this.groupBox_Kharidar.Controls.Add(this.K_TellPishCode);
-            this.groupBox_Kharidar.Controls.Add(this.label39);
-            this.groupBox_Kharidar.Controls.Add(this.K_Tell);
             this.groupBox_Kharidar.Controls.Add(this.label38);
-            this.groupBox_Kharidar.Controls.Add(this.K_PostCode);
+            this.groupBox_Kharidar.Controls.Add(this.K_TellPishCode);
             this.groupBox_Kharidar.Controls.Add(this.label37);
-            this.groupBox_Kharidar.Controls.Add(this.K_NationalCode);
+            this.groupBox_Kharidar.Controls.Add(this.K_Tell);
             this.groupBox_Kharidar.Controls.Add(this.label36);
+            this.groupBox_Kharidar.Controls.Add(this.K_PostCode);
+            this.groupBox_Kharidar.Controls.Add(this.label35);
+            this.groupBox_Kharidar.Controls.Add(this.K_NationalCode);
+            this.groupBox_Kharidar.Controls.Add(this.label34);
             this.groupBox_Kharidar.Controls.Add(this.K_EconomicNO);
-            this.groupBox_Kharidar.Controls.Add(this.label25);
-            this.groupBox_Kharidar.Controls.Add(this.K_Address);
-            this.groupBox_Kharidar.Controls.Add(this.label24);
-            this.groupBox_Kharidar.Controls.Add(this.K_LastNameSherkatName);
             this.groupBox_Kharidar.Controls.Add(this.label23);
+            this.groupBox_Kharidar.Controls.Add(this.K_Address);
+            this.groupBox_Kharidar.Controls.Add(this.label22);
+            this.groupBox_Kharidar.Controls.Add(this.K_LastNameSherkatName);
+            this.groupBox_Kharidar.Controls.Add(this.label21);
             this.groupBox_Kharidar.Controls.Add(this.K_Name);
             this.groupBox_Kharidar.Controls.Add(this.label10);
             this.groupBox_Kharidar.Controls.Add(this.K_CityCode);
@@ -708,27 +744,27 @@ namespace CompressDataNew
             // 
             // groupBox_MoameleAsli
             // 
-            this.groupBox_MoameleAsli.Controls.Add(this.label45);
-            this.groupBox_MoameleAsli.Controls.Add(this.txtSanadNO_MoameleAsli);
             this.groupBox_MoameleAsli.Controls.Add(this.label43);
-            this.groupBox_MoameleAsli.Controls.Add(this.FactorNO_MoameleAsli);
+            this.groupBox_MoameleAsli.Controls.Add(this.txtSanadNO_MoameleAsli);
             this.groupBox_MoameleAsli.Controls.Add(this.label41);
+            this.groupBox_MoameleAsli.Controls.Add(this.FactorNO_MoameleAsli);
+            this.groupBox_MoameleAsli.Controls.Add(this.label39);
             this.groupBox_MoameleAsli.Controls.Add(this.KalaCode);
-            this.groupBox_MoameleAsli.Controls.Add(this.label30);
-            this.groupBox_MoameleAsli.Controls.Add(this.txtSanadDate_MoameleAsli);
             this.groupBox_MoameleAsli.Controls.Add(this.label28);
-            this.groupBox_MoameleAsli.Controls.Add(this.FactorDate_MoameleAsli);
+            this.groupBox_MoameleAsli.Controls.Add(this.txtSanadDate_MoameleAsli);
             this.groupBox_MoameleAsli.Controls.Add(this.label26);
+            this.groupBox_MoameleAsli.Controls.Add(this.FactorDate_MoameleAsli);
+            this.groupBox_MoameleAsli.Controls.Add(this.label24);
             this.groupBox_MoameleAsli.Controls.Add(this.KalaKhadamatName);
             this.groupBox_MoameleAsli.Controls.Add(this.panelArzType_MoameleAsli);
             this.groupBox_MoameleAsli.Controls.Add(this.panelArz_MoameleAsli);
             this.groupBox_MoameleAsli.Controls.Add(this.panelRiali_MoameleAsli);
             this.groupBox_MoameleAsli.Controls.Add(this.chkSarjam);
-            this.groupBox_MoameleAsli.Controls.Add(this.label17);
-            this.groupBox_MoameleAsli.Controls.Add(this.comboKalaType);
             this.groupBox_MoameleAsli.Controls.Add(this.label15);
-            this.groupBox_MoameleAsli.Controls.Add(this.comBargashtType);
+            this.groupBox_MoameleAsli.Controls.Add(this.comboKalaType);
             this.groupBox_MoameleAsli.Controls.Add(this.label13);
+            this.groupBox_MoameleAsli.Controls.Add(this.comBargashtType);
+            this.groupBox_MoameleAsli.Controls.Add(this.label12);
             this.groupBox_MoameleAsli.Controls.Add(this.comArz_MoameleAsli);
             this.groupBox_MoameleAsli.Location = new System.Drawing.Point(8, 382);
             this.groupBox_MoameleAsli.Name = "groupBox_MoameleAsli";
@@ -739,15 +775,15 @@ namespace CompressDataNew
             // 
             // groupBox_HagholAmal
             // 
-            this.groupBox_HagholAmal.Controls.Add(this.label46);
-            this.groupBox_HagholAmal.Controls.Add(this.Nerkh_HagholAmal);
             this.groupBox_HagholAmal.Controls.Add(this.label44);
-            this.groupBox_HagholAmal.Controls.Add(this.txtSanadNO_HagholAmal);
+            this.groupBox_HagholAmal.Controls.Add(this.Nerkh_HagholAmal);
             this.groupBox_HagholAmal.Controls.Add(this.label42);
+            this.groupBox_HagholAmal.Controls.Add(this.txtSanadNO_HagholAmal);
+            this.groupBox_HagholAmal.Controls.Add(this.label40);
             this.groupBox_HagholAmal.Controls.Add(this.FactorNO_HagholAmal);
-            this.groupBox_HagholAmal.Controls.Add(this.label29);
-            this.groupBox_HagholAmal.Controls.Add(this.txtSanadDate_HagholAmal);
             this.groupBox_HagholAmal.Controls.Add(this.label27);
+            this.groupBox_HagholAmal.Controls.Add(this.txtSanadDate_HagholAmal);
+            this.groupBox_HagholAmal.Controls.Add(this.label25);
             this.groupBox_HagholAmal.Controls.Add(this.FactorDate_HagholAmal);
             this.groupBox_HagholAmal.Controls.Add(this.panelArzType_HagholAmal);
             this.groupBox_HagholAmal.Controls.Add(this.panelArz_HagholAmal);
@@ -763,15 +799,15 @@ namespace CompressDataNew
             // 
             // panelRiali_HagholAmal
             // 
-            this.panelRiali_HagholAmal.Controls.Add(this.label51);
-            this.panelRiali_HagholAmal.Controls.Add(this.H_SayerAvarez);
-            this.panelRiali_HagholAmal.Controls.Add(this.label50);
-            this.panelRiali_HagholAmal.Controls.Add(this.H_AvarezArzeshAfzoodeh);
             this.panelRiali_HagholAmal.Controls.Add(this.label49);
-            this.panelRiali_HagholAmal.Controls.Add(this.H_MaliatArzeshAfzoodeh);
+            this.panelRiali_HagholAmal.Controls.Add(this.H_SayerAvarez);
             this.panelRiali_HagholAmal.Controls.Add(this.label48);
-            this.panelRiali_HagholAmal.Controls.Add(this.H_txtTakhfifPrice);
+            this.panelRiali_HagholAmal.Controls.Add(this.H_AvarezArzeshAfzoodeh);
             this.panelRiali_HagholAmal.Controls.Add(this.label47);
+            this.panelRiali_HagholAmal.Controls.Add(this.H_MaliatArzeshAfzoodeh);
+            this.panelRiali_HagholAmal.Controls.Add(this.label46);
+            this.panelRiali_HagholAmal.Controls.Add(this.H_txtTakhfifPrice);
+            this.panelRiali_HagholAmal.Controls.Add(this.label45);
             this.panelRiali_HagholAmal.Controls.Add(this.H_Price);
             this.panelRiali_HagholAmal.Location = new System.Drawing.Point(8, 76);
             this.panelRiali_HagholAmal.Name = "panelRiali_HagholAmal";
@@ -780,25 +816,35 @@ namespace CompressDataNew
             // 
             // panelArz_HagholAmal
             // 
+            this.panelArz_HagholAmal.Controls.Add(this.label82);
             this.panelArz_HagholAmal.Controls.Add(this.txtMoadelRiali_SayerAvarez_HagholAmal);
+            this.panelArz_HagholAmal.Controls.Add(this.label81);
             this.panelArz_HagholAmal.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh_HagholAmal);
+            this.panelArz_HagholAmal.Controls.Add(this.label80);
             this.panelArz_HagholAmal.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh_HagholAmal);
+            this.panelArz_HagholAmal.Controls.Add(this.label79);
             this.panelArz_HagholAmal.Controls.Add(this.txtMoadelRialiTakhfifPrice_HagholAmal);
+            this.panelArz_HagholAmal.Controls.Add(this.label78);
             this.panelArz_HagholAmal.Controls.Add(this.txtMoadelRialiPrice_HagholAmal);
+            this.panelArz_HagholAmal.Controls.Add(this.label77);
             this.panelArz_HagholAmal.Controls.Add(this.txt_H_ArzBarabari_SayerAvarez);
+            this.panelArz_HagholAmal.Controls.Add(this.label76);
             this.panelArz_HagholAmal.Controls.Add(this.txt_H_ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz_HagholAmal.Controls.Add(this.label75);
             this.panelArz_HagholAmal.Controls.Add(this.txt_H_ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz_HagholAmal.Controls.Add(this.label74);
             this.panelArz_HagholAmal.Controls.Add(this.txt_H_ArzBarabari_TakhfifPrice);
+            this.panelArz_HagholAmal.Controls.Add(this.label73);
             this.panelArz_HagholAmal.Controls.Add(this.txt_H_ArzBarabari_Price);
-            this.panelArz_HagholAmal.Controls.Add(this.label61);
+            this.panelArz_HagholAmal.Controls.Add(this.label62);
             this.panelArz_HagholAmal.Controls.Add(this.ArzSayerAvarez_HagholAmal);
-            this.panelArz_HagholAmal.Controls.Add(this.label60);
+            this.panelArz_HagholAmal.Controls.Add(this.label61);
             this.panelArz_HagholAmal.Controls.Add(this.ArzAvarezArzeshAfzoodeh_HagholAmal);
-            this.panelArz_HagholAmal.Controls.Add(this.label59);
+            this.panelArz_HagholAmal.Controls.Add(this.label60);
             this.panelArz_HagholAmal.Controls.Add(this.ArzMaliatArzeshAfzoodeh_HagholAmal);
-            this.panelArz_HagholAmal.Controls.Add(this.label58);
+            this.panelArz_HagholAmal.Controls.Add(this.label59);
             this.panelArz_HagholAmal.Controls.Add(this.ArztxtTakhfifPrice_HagholAmal);
-            this.panelArz_HagholAmal.Controls.Add(this.label57);
+            this.panelArz_HagholAmal.Controls.Add(this.label58);
             this.panelArz_HagholAmal.Controls.Add(this.ArzPrice_HagholAmal);
             this.panelArz_HagholAmal.Location = new System.Drawing.Point(8, 180);
             this.panelArz_HagholAmal.Name = "panelArz_HagholAmal";
@@ -807,7 +853,7 @@ namespace CompressDataNew
             // 
             // panelArzType_HagholAmal
             // 
-            this.panelArzType_HagholAmal.Controls.Add(this.label12);
+            this.panelArzType_HagholAmal.Controls.Add(this.label56);
             this.panelArzType_HagholAmal.Controls.Add(this.comArzType_HagholAmal);
             this.panelArzType_HagholAmal.Location = new System.Drawing.Point(8, 424);
             this.panelArzType_HagholAmal.Name = "panelArzType_HagholAmal";
@@ -816,15 +862,15 @@ namespace CompressDataNew
             // 
             // panelRiali_MoameleAsli
             // 
-            this.panelRiali_MoameleAsli.Controls.Add(this.label56);
-            this.panelRiali_MoameleAsli.Controls.Add(this.M_SayerAvarez);
-            this.panelRiali_MoameleAsli.Controls.Add(this.label55);
-            this.panelRiali_MoameleAsli.Controls.Add(this.M_AvarezArzeshAfzoodeh);
             this.panelRiali_MoameleAsli.Controls.Add(this.label54);
-            this.panelRiali_MoameleAsli.Controls.Add(this.M_MaliatArzeshAfzoodeh);
+            this.panelRiali_MoameleAsli.Controls.Add(this.M_SayerAvarez);
             this.panelRiali_MoameleAsli.Controls.Add(this.label53);
-            this.panelRiali_MoameleAsli.Controls.Add(this.M_txtTakhfifPrice);
+            this.panelRiali_MoameleAsli.Controls.Add(this.M_AvarezArzeshAfzoodeh);
             this.panelRiali_MoameleAsli.Controls.Add(this.label52);
+            this.panelRiali_MoameleAsli.Controls.Add(this.M_MaliatArzeshAfzoodeh);
+            this.panelRiali_MoameleAsli.Controls.Add(this.label51);
+            this.panelRiali_MoameleAsli.Controls.Add(this.M_txtTakhfifPrice);
+            this.panelRiali_MoameleAsli.Controls.Add(this.label50);
             this.panelRiali_MoameleAsli.Controls.Add(this.M_Price);
             this.panelRiali_MoameleAsli.Location = new System.Drawing.Point(8, 132);
             this.panelRiali_MoameleAsli.Name = "panelRiali_MoameleAsli";
@@ -833,29 +879,35 @@ namespace CompressDataNew
             // 
             // panelArz_MoameleAsli
             // 
+            this.panelArz_MoameleAsli.Controls.Add(this.label87);
             this.panelArz_MoameleAsli.Controls.Add(this.txtMoadelRiali_SayerAvarez_MoameleAsli);
+            this.panelArz_MoameleAsli.Controls.Add(this.label86);
             this.panelArz_MoameleAsli.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh_MoameleAsli);
+            this.panelArz_MoameleAsli.Controls.Add(this.label85);
             this.panelArz_MoameleAsli.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh_MoameleAsli);
+            this.panelArz_MoameleAsli.Controls.Add(this.label84);
             this.panelArz_MoameleAsli.Controls.Add(this.txtMoadelRialiTakhfifPrice_MoameleAsli);
+            this.panelArz_MoameleAsli.Controls.Add(this.label83);
             this.panelArz_MoameleAsli.Controls.Add(this.txtMoadelRialiPrice_MoameleAsli);
+            this.panelArz_MoameleAsli.Controls.Add(this.label72);
             this.panelArz_MoameleAsli.Controls.Add(this.ArzBarabari_SayerAvarez);
-            this.panelArz_MoameleAsli.Controls.Add(this.label70);
+            this.panelArz_MoameleAsli.Controls.Add(this.label71);
             this.panelArz_MoameleAsli.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
-            this.panelArz_MoameleAsli.Controls.Add(this.label69);
+            this.panelArz_MoameleAsli.Controls.Add(this.label70);
             this.panelArz_MoameleAsli.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
-            this.panelArz_MoameleAsli.Controls.Add(this.label68);
+            this.panelArz_MoameleAsli.Controls.Add(this.label69);
             this.panelArz_MoameleAsli.Controls.Add(this.txtArzBarabari_TakhfifPrice);
-            this.panelArz_MoameleAsli.Controls.Add(this.label67);
+            this.panelArz_MoameleAsli.Controls.Add(this.label68);
             this.panelArz_MoameleAsli.Controls.Add(this.txtArzBarabari_Price);
-            this.panelArz_MoameleAsli.Controls.Add(this.label66);
+            this.panelArz_MoameleAsli.Controls.Add(this.label67);
             this.panelArz_MoameleAsli.Controls.Add(this.ArzSayerAvarez_MoameleAsli);
-            this.panelArz_MoameleAsli.Controls.Add(this.label65);
+            this.panelArz_MoameleAsli.Controls.Add(this.label66);
             this.panelArz_MoameleAsli.Controls.Add(this.ArzAvarezArzeshAfzoodeh_MoameleAsli);
-            this.panelArz_MoameleAsli.Controls.Add(this.label64);
+            this.panelArz_MoameleAsli.Controls.Add(this.label65);
             this.panelArz_MoameleAsli.Controls.Add(this.ArzMaliatArzeshAfzoodeh_MoameleAsli);
-            this.panelArz_MoameleAsli.Controls.Add(this.label63);
+            this.panelArz_MoameleAsli.Controls.Add(this.label64);
             this.panelArz_MoameleAsli.Controls.Add(this.ArztxtTakhfifPrice_MoameleAsli);
-            this.panelArz_MoameleAsli.Controls.Add(this.label62);
+            this.panelArz_MoameleAsli.Controls.Add(this.label63);
             this.panelArz_MoameleAsli.Controls.Add(this.ArzPrice_MoameleAsli);
             this.panelArz_MoameleAsli.Location = new System.Drawing.Point(8, 236);
             this.panelArz_MoameleAsli.Name = "panelArz_MoameleAsli";
@@ -864,7 +916,7 @@ namespace CompressDataNew
             // 
             // panelArzType_MoameleAsli
             // 
-            this.panelArzType_MoameleAsli.Controls.Add(this.label14);
+            this.panelArzType_MoameleAsli.Controls.Add(this.label57);
             this.panelArzType_MoameleAsli.Controls.Add(this.comArzType_MoameleAsli);
             this.panelArzType_MoameleAsli.Location = new System.Drawing.Point(8, 480);
             this.panelArzType_MoameleAsli.Name = "panelArzType_MoameleAsli";
@@ -1398,8 +1450,9 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
+            this.tabPage1.Controls.Add(this.label55);
             this.tabPage1.Controls.Add(this.txtYear);
-            this.tabPage1.Controls.Add(this.label19);
+            this.tabPage1.Controls.Add(this.label17);
             this.tabPage1.Controls.Add(this.txtSession);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
@@ -1412,9 +1465,9 @@ namespace CompressDataNew
             // 
             this.tabPage2.Controls.Add(this.buttonX1);
             this.tabPage2.Controls.Add(this.dataGridViewX1);
-            this.tabPage2.Controls.Add(this.label18);
-            this.tabPage2.Controls.Add(this.comboReportType);
             this.tabPage2.Controls.Add(this.label16);
+            this.tabPage2.Controls.Add(this.comboReportType);
+            this.tabPage2.Controls.Add(this.label14);
             this.tabPage2.Controls.Add(this.comboDaryaftAz);
             this.tabPage2.Controls.Add(this.groupBox_HagholAmal);
             this.tabPage2.Controls.Add(this.groupBox_MoameleAsli);
@@ -1526,421 +1579,539 @@ namespace CompressDataNew
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(794, 11);
+            this.label12.Location = new System.Drawing.Point(810, 23);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(130, 18);
-            this.label12.Text = "نوع ارز:";
+            this.label12.Text = "نوع مبلغ:";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(810, 23);
+            this.label13.Location = new System.Drawing.Point(500, 23);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "نوع مبلغ:";
+            this.label13.Text = "نوع معامله:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(794, 11);
+            this.label14.Location = new System.Drawing.Point(826, 11);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "نوع ارز:";
+            this.label14.Text = "دریافت از:";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(500, 23);
+            this.label15.Location = new System.Drawing.Point(190, 23);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "نوع معامله:";
+            this.label15.Text = "نوع کالا:";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(826, 11);
+            this.label16.Location = new System.Drawing.Point(516, 11);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "دریافت از:";
+            this.label16.Text = "نوع گزارش:";
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(190, 23);
+            this.label17.Location = new System.Drawing.Point(826, 11);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "نوع کالا:";
+            this.label17.Text = "فصل:";
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(516, 11);
+            this.label18.Location = new System.Drawing.Point(190, 51);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "نوع گزارش:";
+            this.label18.Text = "نام:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(826, 11);
+            this.label19.Location = new System.Drawing.Point(810, 79);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "فصل:";
+            this.label19.Text = "نام خانوادگی/نام شرکت:";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(190, 51);
+            this.label20.Location = new System.Drawing.Point(500, 79);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "نام:";
+            this.label20.Text = "نشانی:";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(810, 79);
+            this.label21.Location = new System.Drawing.Point(190, 51);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "نام خانوادگی/نام شرکت:";
+            this.label21.Text = "نام:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(500, 79);
+            this.label22.Location = new System.Drawing.Point(810, 79);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "نشانی:";
+            this.label22.Text = "نام خانوادگی/نام شرکت:";
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(190, 51);
+            this.label23.Location = new System.Drawing.Point(500, 79);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "نام:";
+            this.label23.Text = "نشانی:";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(810, 79);
+            this.label24.Location = new System.Drawing.Point(500, 51);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "نام خانوادگی/نام شرکت:";
+            this.label24.Text = "نام کالا/خدمت:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(500, 79);
+            this.label25.Location = new System.Drawing.Point(500, 23);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "نشانی:";
+            this.label25.Text = "تاریخ صورتحساب:";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(500, 51);
+            this.label26.Location = new System.Drawing.Point(190, 51);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "نام کالا/خدمت:";
+            this.label26.Text = "تاریخ صورتحساب:";
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(500, 23);
+            this.label27.Location = new System.Drawing.Point(190, 23);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "تاریخ صورتحساب:";
+            this.label27.Text = "تاریخ سند:";
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(190, 51);
+            this.label28.Location = new System.Drawing.Point(810, 79);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "تاریخ صورتحساب:";
+            this.label28.Text = "تاریخ سند:";
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(190, 23);
+            this.label29.Location = new System.Drawing.Point(190, 79);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "تاریخ سند:";
+            this.label29.Text = "شماره اقتصادی:";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(810, 79);
+            this.label30.Location = new System.Drawing.Point(810, 107);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "تاریخ سند:";
+            this.label30.Text = "کد/شناسه ملی:";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(190, 79);
+            this.label31.Location = new System.Drawing.Point(500, 107);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "شماره اقتصادی:";
+            this.label31.Text = "کد پستی:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(810, 107);
+            this.label32.Location = new System.Drawing.Point(190, 107);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "کد/شناسه ملی:";
+            this.label32.Text = "تلفن:";
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(500, 107);
+            this.label33.Location = new System.Drawing.Point(810, 135);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "کد پستی:";
+            this.label33.Text = "پیش شماره:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(190, 107);
+            this.label34.Location = new System.Drawing.Point(190, 79);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "تلفن:";
+            this.label34.Text = "شماره اقتصادی:";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(810, 135);
+            this.label35.Location = new System.Drawing.Point(810, 107);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "پیش شماره:";
+            this.label35.Text = "کد/شناسه ملی:";
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(190, 79);
+            this.label36.Location = new System.Drawing.Point(500, 107);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "شماره اقتصادی:";
+            this.label36.Text = "کد پستی:";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(810, 107);
+            this.label37.Location = new System.Drawing.Point(190, 107);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "کد/شناسه ملی:";
+            this.label37.Text = "تلفن:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(500, 107);
+            this.label38.Location = new System.Drawing.Point(810, 135);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "کد پستی:";
+            this.label38.Text = "پیش شماره:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(190, 107);
+            this.label39.Location = new System.Drawing.Point(500, 79);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "تلفن:";
+            this.label39.Text = "شناسه کالا:";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(810, 135);
+            this.label40.Location = new System.Drawing.Point(810, 51);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "پیش شماره:";
+            this.label40.Text = "شماره صورتحساب:";
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(500, 79);
+            this.label41.Location = new System.Drawing.Point(190, 79);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "شناسه کالا:";
+            this.label41.Text = "شماره صورتحساب:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(810, 51);
+            this.label42.Location = new System.Drawing.Point(500, 51);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "شماره صورتحساب:";
+            this.label42.Text = "شماره سند:";
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(190, 79);
+            this.label43.Location = new System.Drawing.Point(810, 107);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "شماره صورتحساب:";
+            this.label43.Text = "شماره سند:";
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(500, 51);
+            this.label44.Location = new System.Drawing.Point(190, 51);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "شماره سند:";
+            this.label44.Text = "نرخ:";
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(810, 107);
+            this.label45.Location = new System.Drawing.Point(794, 11);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "شماره سند:";
+            this.label45.Text = "مبلغ:";
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(190, 51);
+            this.label46.Location = new System.Drawing.Point(484, 11);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "نرخ:";
+            this.label46.Text = "تخفیف:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(794, 11);
+            this.label47.Location = new System.Drawing.Point(794, 39);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "مبلغ:";
+            this.label47.Text = "مالیات ارزش افزوده:";
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(484, 11);
+            this.label48.Location = new System.Drawing.Point(484, 39);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(130, 18);
-            this.label48.Text = "تخفیف:";
+            this.label48.Text = "عوارض ارزش افزوده:";
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(794, 39);
+            this.label49.Location = new System.Drawing.Point(794, 67);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "مالیات ارزش افزوده:";
+            this.label49.Text = "سایر عوارض:";
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(484, 39);
+            this.label50.Location = new System.Drawing.Point(794, 11);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(130, 18);
-            this.label50.Text = "عوارض ارزش افزوده:";
+            this.label50.Text = "مبلغ:";
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(794, 67);
+            this.label51.Location = new System.Drawing.Point(484, 11);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "سایر عوارض:";
+            this.label51.Text = "تخفیف:";
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(794, 11);
+            this.label52.Location = new System.Drawing.Point(794, 39);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(130, 18);
-            this.label52.Text = "مبلغ:";
+            this.label52.Text = "مالیات ارزش افزوده:";
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(484, 11);
+            this.label53.Location = new System.Drawing.Point(484, 39);
             this.label53.Name = "label53";
             this.label53.Size = new System.Drawing.Size(130, 18);
-            this.label53.Text = "تخفیف:";
+            this.label53.Text = "عوارض ارزش افزوده:";
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(794, 39);
+            this.label54.Location = new System.Drawing.Point(794, 67);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(130, 18);
-            this.label54.Text = "مالیات ارزش افزوده:";
+            this.label54.Text = "سایر عوارض:";
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(484, 39);
+            this.label55.Location = new System.Drawing.Point(516, 11);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(130, 18);
-            this.label55.Text = "عوارض ارزش افزوده:";
+            this.label55.Text = "سال:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(794, 67);
+            this.label56.Location = new System.Drawing.Point(794, 11);
             this.label56.Name = "label56";
             this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "سایر عوارض:";
+            this.label56.Text = "نوع ارز:";
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(562, 11);
+            this.label57.Location = new System.Drawing.Point(794, 11);
             this.label57.Name = "label57";
             this.label57.Size = new System.Drawing.Size(130, 18);
-            this.label57.Text = "ارزی مبلغ:";
+            this.label57.Text = "نوع ارز:";
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(252, 11);
+            this.label58.Location = new System.Drawing.Point(562, 11);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(130, 18);
-            this.label58.Text = "ارزی تخفیف:";
+            this.label58.Text = "ارزی مبلغ:";
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(562, 39);
+            this.label59.Location = new System.Drawing.Point(252, 11);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(130, 18);
-            this.label59.Text = "ارزی مالیات ارزش افزوده:";
+            this.label59.Text = "ارزی تخفیف:";
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(252, 39);
+            this.label60.Location = new System.Drawing.Point(562, 39);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(130, 18);
-            this.label60.Text = "ارزی عوارض ارزش افزوده:";
+            this.label60.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(562, 67);
+            this.label61.Location = new System.Drawing.Point(252, 39);
             this.label61.Name = "label61";
             this.label61.Size = new System.Drawing.Size(130, 18);
-            this.label61.Text = "ارزی سایر عوارض:";
+            this.label61.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label62
             // 
-            this.label62.Location = new System.Drawing.Point(562, 11);
+            this.label62.Location = new System.Drawing.Point(562, 67);
             this.label62.Name = "label62";
             this.label62.Size = new System.Drawing.Size(130, 18);
-            this.label62.Text = "ارزی مبلغ:";
+            this.label62.Text = "ارزی سایر عوارض:";
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(252, 11);
+            this.label63.Location = new System.Drawing.Point(562, 11);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(130, 18);
-            this.label63.Text = "ارزی تخفیف:";
+            this.label63.Text = "ارزی مبلغ:";
             // 
             // label64
             // 
-            this.label64.Location = new System.Drawing.Point(562, 39);
+            this.label64.Location = new System.Drawing.Point(252, 11);
             this.label64.Name = "label64";
             this.label64.Size = new System.Drawing.Size(130, 18);
-            this.label64.Text = "ارزی مالیات ارزش افزوده:";
+            this.label64.Text = "ارزی تخفیف:";
             // 
             // label65
             // 
-            this.label65.Location = new System.Drawing.Point(252, 39);
+            this.label65.Location = new System.Drawing.Point(562, 39);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(130, 18);
-            this.label65.Text = "ارزی عوارض ارزش افزوده:";
+            this.label65.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // label66
             // 
-            this.label66.Location = new System.Drawing.Point(562, 67);
+            this.label66.Location = new System.Drawing.Point(252, 39);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(130, 18);
-            this.label66.Text = "ارزی سایر عوارض:";
+            this.label66.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label67
             // 
-            this.label67.Location = new System.Drawing.Point(252, 67);
+            this.label67.Location = new System.Drawing.Point(562, 67);
             this.label67.Name = "label67";
             this.label67.Size = new System.Drawing.Size(130, 18);
-            this.label67.Text = "نرخ برابری مبلغ:";
+            this.label67.Text = "ارزی سایر عوارض:";
             // 
             // label68
             // 
-            this.label68.Location = new System.Drawing.Point(562, 95);
+            this.label68.Location = new System.Drawing.Point(252, 67);
             this.label68.Name = "label68";
             this.label68.Size = new System.Drawing.Size(130, 18);
-            this.label68.Text = "نرخ برابری تخفیف:";
+            this.label68.Text = "نرخ برابری مبلغ:";
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(252, 95);
+            this.label69.Location = new System.Drawing.Point(562, 95);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(130, 18);
-            this.label69.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label69.Text = "نرخ برابری تخفیف:";
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(562, 123);
+            this.label70.Location = new System.Drawing.Point(252, 95);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(130, 18);
-            this.label70.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label70.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
+            // label71
+            // 
+            this.label71.Location = new System.Drawing.Point(562, 123);
+            this.label71.Name = "label71";
+            this.label71.Size = new System.Drawing.Size(130, 18);
+            this.label71.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
+            // label72
+            // 
+            this.label72.Location = new System.Drawing.Point(252, 123);
+            this.label72.Name = "label72";
+            this.label72.Size = new System.Drawing.Size(130, 18);
+            this.label72.Text = "نرخ برابری سایر عوارض:";
+            // 
+            // label73
+            // 
+            this.label73.Location = new System.Drawing.Point(252, 67);
+            this.label73.Name = "label73";
+            this.label73.Size = new System.Drawing.Size(130, 18);
+            this.label73.Text = "نرخ برابری مبلغ:";
+            // 
+            // label74
+            // 
+            this.label74.Location = new System.Drawing.Point(562, 95);
+            this.label74.Name = "label74";
+            this.label74.Size = new System.Drawing.Size(130, 18);
+            this.label74.Text = "نرخ برابری تخفیف:";
+            // 
+            // label75
+            // 
+            this.label75.Location = new System.Drawing.Point(252, 95);
+            this.label75.Name = "label75";
+            this.label75.Size = new System.Drawing.Size(130, 18);
+            this.label75.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
+            // label76
+            // 
+            this.label76.Location = new System.Drawing.Point(562, 123);
+            this.label76.Name = "label76";
+            this.label76.Size = new System.Drawing.Size(130, 18);
+            this.label76.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
+            // label77
+            // 
+            this.label77.Location = new System.Drawing.Point(252, 123);
+            this.label77.Name = "label77";
+            this.label77.Size = new System.Drawing.Size(130, 18);
+            this.label77.Text = "نرخ برابری سایر عوارض:";
+            // 
+            // label78
+            // 
+            this.label78.Location = new System.Drawing.Point(562, 151);
+            this.label78.Name = "label78";
+            this.label78.Size = new System.Drawing.Size(130, 18);
+            this.label78.Text = "معادل ریالی مبلغ:";
+            // 
+            // label79
+            // 
+            this.label79.Location = new System.Drawing.Point(252, 151);
+            this.label79.Name = "label79";
+            this.label79.Size = new System.Drawing.Size(130, 18);
+            this.label79.Text = "معادل ریالی تخفیف:";
+            // 
+            // label80
+            // 
+            this.label80.Location = new System.Drawing.Point(562, 179);
+            this.label80.Name = "label80";
+            this.label80.Size = new System.Drawing.Size(130, 18);
+            this.label80.Text = "معادل ریالی مالیات ارزش افزوده:";
+            // 
+            // label81
+            // 
+            this.label81.Location = new System.Drawing.Point(252, 179);
+            this.label81.Name = "label81";
+            this.label81.Size = new System.Drawing.Size(130, 18);
+            this.label81.Text = "معادل ریالی عوارض ارزش افزوده:";
+            // 
+            // label82
+            // 
+            this.label82.Location = new System.Drawing.Point(562, 207);
+            this.label82.Name = "label82";
+            this.label82.Size = new System.Drawing.Size(130, 18);
+            this.label82.Text = "معادل ریالی سایر عوارض:";
+            // 
+            // label83
+            // 
+            this.label83.Location = new System.Drawing.Point(562, 151);
+            this.label83.Name = "label83";
+            this.label83.Size = new System.Drawing.Size(130, 18);
+            this.label83.Text = "معادل ریالی مبلغ:";
+            // 
+            // label84
+            // 
+            this.label84.Location = new System.Drawing.Point(252, 151);
+            this.label84.Name = "label84";
+            this.label84.Size = new System.Drawing.Size(130, 18);
+            this.label84.Text = "معادل ریالی تخفیف:";
+            // 
+            // label85
+            // 
+            this.label85.Location = new System.Drawing.Point(562, 179);
+            this.label85.Name = "label85";
+            this.label85.Size = new System.Drawing.Size(130, 18);
+            this.label85.Text = "معادل ریالی مالیات ارزش افزوده:";
+            // 
+            // label86
+            // 
+            this.label86.Location = new System.Drawing.Point(252, 179);
+            this.label86.Name = "label86";
+            this.label86.Size = new System.Drawing.Size(130, 18);
+            this.label86.Text = "معادل ریالی عوارض ارزش افزوده:";
+            // 
+            // label87
+            // 
+            this.label87.Location = new System.Drawing.Point(562, 207);
+            this.label87.Name = "label87";
+            this.label87.Size = new System.Drawing.Size(130, 18);
+            this.label87.Text = "معادل ریالی سایر عوارض:";
             // 
             // HagholAmalEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.lblFasl);

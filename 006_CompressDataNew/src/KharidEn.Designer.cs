@@ -405,30 +405,30 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.lblAlert);
             this.tabPage1.Controls.Add(this.chkIsHagholAmalKari);
             this.tabPage1.Controls.Add(this.panelRiali);
-            this.tabPage1.Controls.Add(this.label35);
+            this.tabPage1.Controls.Add(this.label14);
             this.tabPage1.Controls.Add(this.txtSanadDate);
-            this.tabPage1.Controls.Add(this.label39);
+            this.tabPage1.Controls.Add(this.label19);
             this.tabPage1.Controls.Add(this.comboKalaType);
             this.tabPage1.Controls.Add(this.chkSarjam);
-            this.tabPage1.Controls.Add(this.label10);
+            this.tabPage1.Controls.Add(this.label33);
             this.tabPage1.Controls.Add(this.txtSanadNO);
             this.tabPage1.Controls.Add(this.btnFindWithEconomicNo);
             this.tabPage1.Controls.Add(this.panelArzType);
-            this.tabPage1.Controls.Add(this.label37);
+            this.tabPage1.Controls.Add(this.label28);
             this.tabPage1.Controls.Add(this.comArz);
             this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Controls.Add(this.ForoushandeEconomicNO);
             this.tabPage1.Controls.Add(this.lblNationalCode);
             this.tabPage1.Controls.Add(this.ForoushandeNationalCode);
-            this.tabPage1.Controls.Add(this.label34);
+            this.tabPage1.Controls.Add(this.label36);
             this.tabPage1.Controls.Add(this.ForoushandePerCityCode);
-            this.tabPage1.Controls.Add(this.label31);
+            this.tabPage1.Controls.Add(this.label5);
             this.tabPage1.Controls.Add(this.ForoushandeTell);
             this.tabPage1.Controls.Add(this.label13);
             this.tabPage1.Controls.Add(this.ForoushandePostCode);
-            this.tabPage1.Controls.Add(this.label32);
+            this.tabPage1.Controls.Add(this.label4);
             this.tabPage1.Controls.Add(this.KalaCode);
-            this.tabPage1.Controls.Add(this.label30);
+            this.tabPage1.Controls.Add(this.label22);
             this.tabPage1.Controls.Add(this.FactorNo);
             this.tabPage1.Controls.Add(this.lblLastName);
             this.tabPage1.Controls.Add(this.ForoushandeLastNameSherkatName);
@@ -438,18 +438,18 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.ForoushandeAddress);
             this.tabPage1.Controls.Add(this.label1);
             this.tabPage1.Controls.Add(this.HCForoushandeTypeCode);
-            this.tabPage1.Controls.Add(this.label29);
+            this.tabPage1.Controls.Add(this.label21);
             this.tabPage1.Controls.Add(this.CityCode);
-            this.tabPage1.Controls.Add(this.label11);
+            this.tabPage1.Controls.Add(this.label23);
             this.tabPage1.Controls.Add(this.StateCode);
             this.tabPage1.Controls.Add(this.label7);
             this.tabPage1.Controls.Add(this.HCForoushandeType1Code);
-            this.tabPage1.Controls.Add(this.label41);
+            this.tabPage1.Controls.Add(this.label25);
             this.tabPage1.Controls.Add(this.KalaKhadamatName);
             this.tabPage1.Controls.Add(this.btnGoToFind);
-            this.tabPage1.Controls.Add(this.label2);
+            this.tabPage1.Controls.Add(this.label24);
             this.tabPage1.Controls.Add(this.FactorDate);
-            this.tabPage1.Controls.Add(this.label18);
+            this.tabPage1.Controls.Add(this.label20);
             this.tabPage1.Controls.Add(this.comBargashtType);
             this.tabPage1.Controls.Add(this.panelArz);
             this.tabPage1.Controls.Add(this.buttonX1);
@@ -465,31 +465,31 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label33);
+            this.tabPage2.Controls.Add(this.label10);
             this.tabPage2.Controls.Add(this.txtSumMaksoore);
-            this.tabPage2.Controls.Add(this.label28);
+            this.tabPage2.Controls.Add(this.lblRial);
             this.tabPage2.Controls.Add(this.txtSumMaksooreBargashti);
-            this.tabPage2.Controls.Add(this.label36);
+            this.tabPage2.Controls.Add(this.label42);
             this.tabPage2.Controls.Add(this.txtSayerAvarez);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label38);
             this.tabPage2.Controls.Add(this.txtSayerAvarezB);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.label37);
             this.tabPage2.Controls.Add(this.txtSumTakhfif);
-            this.tabPage2.Controls.Add(this.label22);
+            this.tabPage2.Controls.Add(this.label34);
             this.tabPage2.Controls.Add(this.txtSumTakhfifBargashti);
-            this.tabPage2.Controls.Add(this.label21);
+            this.tabPage2.Controls.Add(this.label31);
             this.tabPage2.Controls.Add(this.txtCount);
-            this.tabPage2.Controls.Add(this.label23);
+            this.tabPage2.Controls.Add(this.label32);
             this.tabPage2.Controls.Add(this.txtVAT);
-            this.tabPage2.Controls.Add(this.label25);
+            this.tabPage2.Controls.Add(this.label30);
             this.tabPage2.Controls.Add(this.txtMablaq);
-            this.tabPage2.Controls.Add(this.label24);
+            this.tabPage2.Controls.Add(this.label29);
             this.tabPage2.Controls.Add(this.txtAvarez);
-            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.label11);
             this.tabPage2.Controls.Add(this.txtVATB);
-            this.tabPage2.Controls.Add(this.label26);
+            this.tabPage2.Controls.Add(this.label41);
             this.tabPage2.Controls.Add(this.txtMablaqB);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.label2);
             this.tabPage2.Controls.Add(this.txtAvarezB);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -503,56 +503,56 @@ namespace CompressDataNew
             this.label27.Location = new System.Drawing.Point(826, 11);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "عوارض برگشتی:";
+            this.label27.Text = "فصل:";
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(516, 11);
+            this.label26.Location = new System.Drawing.Point(206, 11);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "جمع مبلغ برگشتی:";
+            this.label26.Text = "سال:";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(206, 11);
+            this.label20.Location = new System.Drawing.Point(826, 41);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "مالیات ارزش افزوده برگشتی:";
+            this.label20.Text = "نوع معامله:";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(826, 39);
+            this.label24.Location = new System.Drawing.Point(516, 41);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "عوارض:";
+            this.label24.Text = "تاریخ صورتحساب:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(516, 39);
+            this.label25.Location = new System.Drawing.Point(826, 71);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "جمع مبلغ:";
+            this.label25.Text = "نام کالا/خدمت:";
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(206, 39);
+            this.label23.Location = new System.Drawing.Point(206, 71);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "مالیات ارزش افزوده:";
+            this.label23.Text = "استان:";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(826, 67);
+            this.label21.Location = new System.Drawing.Point(826, 99);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "تعداد ردیف ها:";
+            this.label21.Text = "شهر:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(516, 67);
+            this.label22.Location = new System.Drawing.Point(206, 127);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "تخفیف برگشتی:";
+            this.label22.Text = "شماره صورتحساب:";
             // 
             // tabPage3
             // 
@@ -613,10 +613,10 @@ namespace CompressDataNew
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
-            this.tabPage4.Controls.Add(this.label14);
+            this.tabPage4.Controls.Add(this.label26);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label19);
+            this.tabPage4.Controls.Add(this.label27);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -641,17 +641,17 @@ namespace CompressDataNew
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(206, 67);
+            this.label4.Location = new System.Drawing.Point(826, 155);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "تخفیف:";
+            this.label4.Text = "شناسه کالا:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(826, 95);
+            this.label5.Location = new System.Drawing.Point(206, 155);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "سایر عوارض برگشتی:";
+            this.label5.Text = "تلفن:";
             // 
             // btnGo
             // 
@@ -772,26 +772,25 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaliat);
             this.panelArz.Controls.Add(this.txtMoadelRialiAvarez);
-            this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.txtMoadelRialiSayerAvarez);
-            this.panelArz.Controls.Add(this.label47);
+            this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.txtModelRialiPrice);
-            this.panelArz.Controls.Add(this.label44);
+            this.panelArz.Controls.Add(this.label46);
             this.panelArz.Controls.Add(this.txtMoadelRialiTakhfifPrice);
             this.panelArz.Controls.Add(this.btnArzBarabari);
-            this.panelArz.Controls.Add(this.lblRial);
+            this.panelArz.Controls.Add(this.label40);
             this.panelArz.Controls.Add(this.Arz_SayerAvarez);
-            this.panelArz.Controls.Add(this.label42);
+            this.panelArz.Controls.Add(this.label63);
             this.panelArz.Controls.Add(this.ArzBarabari_Price);
-            this.panelArz.Controls.Add(this.label38);
+            this.panelArz.Controls.Add(this.label43);
             this.panelArz.Controls.Add(this.ArzBarabari_TakhfifPrice);
-            this.panelArz.Controls.Add(this.lblCity);
+            this.panelArz.Controls.Add(this.label6);
             this.panelArz.Controls.Add(this.ArzPrice);
-            this.panelArz.Controls.Add(this.label15);
+            this.panelArz.Controls.Add(this.label47);
             this.panelArz.Controls.Add(this.ArzMaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.lblState);
+            this.panelArz.Controls.Add(this.label44);
             this.panelArz.Controls.Add(this.ArzAvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label16);
+            this.panelArz.Controls.Add(this.label35);
             this.panelArz.Controls.Add(this.ArztxtTakhfifPrice);
             this.panelArz.Location = new System.Drawing.Point(8, 368);
             this.panelArz.Name = "panelArz";
@@ -802,10 +801,10 @@ namespace CompressDataNew
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(516, 95);
+            this.label36.Location = new System.Drawing.Point(826, 183);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "سایر عوارض:";
+            this.label36.Text = "پیش شماره:";
             // 
             // comArzType
             // 
@@ -839,10 +838,10 @@ namespace CompressDataNew
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(206, 95);
+            this.label28.Location = new System.Drawing.Point(826, 211);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "مالیات مکسوره برگشتی:";
+            this.label28.Text = "نوع مبلغ:";
             // 
             // ArzPrice
             // 
@@ -853,10 +852,10 @@ namespace CompressDataNew
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(826, 123);
+            this.label33.Location = new System.Drawing.Point(206, 211);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "مالیات مکسوره:";
+            this.label33.Text = "شماره سند:";
             // 
             // comBargashtType
             // 
@@ -884,17 +883,17 @@ namespace CompressDataNew
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(826, 11);
+            this.label19.Location = new System.Drawing.Point(516, 239);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "فصل:";
+            this.label19.Text = "نوع کالا:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(206, 11);
+            this.label14.Location = new System.Drawing.Point(206, 239);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "سال:";
+            this.label14.Text = "تاریخ سند:";
             // 
             // btnGoToFind
             // 
@@ -997,35 +996,35 @@ namespace CompressDataNew
             this.label17.Location = new System.Drawing.Point(810, 11);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "نوع ارز:";
+            this.label17.Text = "سایر عوارض:";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(622, 11);
+            this.label16.Location = new System.Drawing.Point(500, 11);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "ارزی تخفیف:";
+            this.label16.Text = "تخفیف:";
             // 
             // lblState
             // 
-            this.lblState.Location = new System.Drawing.Point(312, 11);
+            this.lblState.Location = new System.Drawing.Point(190, 11);
             this.lblState.Name = "lblState";
             this.lblState.Size = new System.Drawing.Size(130, 18);
-            this.lblState.Text = "ارزی عوارض ارزش افزوده:";
+            this.lblState.Text = "عوارض ارزش افزوده:";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(622, 39);
+            this.label15.Location = new System.Drawing.Point(810, 39);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "ارزی مالیات ارزش افزوده:";
+            this.label15.Text = "مالیات ارزش افزوده:";
             // 
             // lblCity
             // 
-            this.lblCity.Location = new System.Drawing.Point(312, 39);
+            this.lblCity.Location = new System.Drawing.Point(500, 39);
             this.lblCity.Name = "lblCity";
             this.lblCity.Size = new System.Drawing.Size(130, 18);
-            this.lblCity.Text = "ارزی مبلغ:";
+            this.lblCity.Text = "مبلغ:";
             // 
             // label9
             // 
@@ -1050,10 +1049,10 @@ namespace CompressDataNew
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(826, 41);
+            this.label18.Location = new System.Drawing.Point(190, 39);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "نوع معامله:";
+            this.label18.Text = "مالیات مکسوره:";
             // 
             // label1
             // 
@@ -1078,10 +1077,10 @@ namespace CompressDataNew
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(516, 41);
+            this.label2.Location = new System.Drawing.Point(826, 11);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "تاریخ صورتحساب:";
+            this.label2.Text = "عوارض برگشتی:";
             // 
             // lblLastName
             // 
@@ -1174,7 +1173,7 @@ namespace CompressDataNew
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label17);
+            this.panelArzType.Controls.Add(this.label39);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 670);
             this.panelArzType.Name = "panelArzType";
@@ -1191,10 +1190,10 @@ namespace CompressDataNew
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(826, 71);
+            this.label41.Location = new System.Drawing.Point(516, 11);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "نام کالا/خدمت:";
+            this.label41.Text = "جمع مبلغ برگشتی:";
             // 
             // ArzBarabari_Price
             // 
@@ -1232,10 +1231,10 @@ namespace CompressDataNew
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(206, 71);
+            this.label11.Location = new System.Drawing.Point(206, 11);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "استان:";
+            this.label11.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // txtSanadNO
             // 
@@ -1280,10 +1279,10 @@ namespace CompressDataNew
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(826, 99);
+            this.label29.Location = new System.Drawing.Point(826, 39);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "شهر:";
+            this.label29.Text = "عوارض:";
             // 
             // txtSanadDate
             // 
@@ -1295,17 +1294,17 @@ namespace CompressDataNew
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(206, 127);
+            this.label30.Location = new System.Drawing.Point(516, 39);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "شماره صورتحساب:";
+            this.label30.Text = "جمع مبلغ:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(826, 155);
+            this.label32.Location = new System.Drawing.Point(206, 39);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "شناسه کالا:";
+            this.label32.Text = "مالیات ارزش افزوده:";
             // 
             // txtMoadelRialiTakhfifPrice
             // 
@@ -1323,51 +1322,52 @@ namespace CompressDataNew
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(206, 155);
+            this.label31.Location = new System.Drawing.Point(826, 67);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "تلفن:";
+            this.label31.Text = "تعداد ردیف ها:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(826, 183);
+            this.label34.Location = new System.Drawing.Point(516, 67);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "پیش شماره:";
+            this.label34.Text = "تخفیف برگشتی:";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(826, 211);
+            this.label37.Location = new System.Drawing.Point(206, 67);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "نوع مبلغ:";
+            this.label37.Text = "تخفیف:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(622, 67);
+            this.label38.Location = new System.Drawing.Point(826, 95);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "نرخ برابری تخفیف:";
+            this.label38.Text = "سایر عوارض برگشتی:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(312, 67);
+            this.label42.Location = new System.Drawing.Point(516, 95);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "نرخ برابری مبلغ:";
+            this.label42.Text = "سایر عوارض:";
             // 
             // panelRiali
             // 
+            this.panelRiali.Controls.Add(this.label18);
             this.panelRiali.Controls.Add(this.txtMaksoorePrice);
-            this.panelRiali.Controls.Add(this.label46);
+            this.panelRiali.Controls.Add(this.lblCity);
             this.panelRiali.Controls.Add(this.Price);
-            this.panelRiali.Controls.Add(this.label40);
+            this.panelRiali.Controls.Add(this.label15);
             this.panelRiali.Controls.Add(this.MaliatArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label63);
+            this.panelRiali.Controls.Add(this.lblState);
             this.panelRiali.Controls.Add(this.AvarezArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label43);
+            this.panelRiali.Controls.Add(this.label16);
             this.panelRiali.Controls.Add(this.txtTakhfifPrice);
-            this.panelRiali.Controls.Add(this.label6);
+            this.panelRiali.Controls.Add(this.label17);
             this.panelRiali.Controls.Add(this.SayerAvarez);
             this.panelRiali.Location = new System.Drawing.Point(8, 292);
             this.panelRiali.Name = "panelRiali";
@@ -1376,10 +1376,10 @@ namespace CompressDataNew
             // 
             // lblRial
             // 
-            this.lblRial.Location = new System.Drawing.Point(622, 95);
+            this.lblRial.Location = new System.Drawing.Point(206, 95);
             this.lblRial.Name = "lblRial";
             this.lblRial.Size = new System.Drawing.Size(130, 18);
-            this.lblRial.Text = "ارزی سایر عوارض:";
+            this.lblRial.Text = "مالیات مکسوره برگشتی:";
             // 
             // SayerAvarez
             // 
@@ -1426,10 +1426,10 @@ namespace CompressDataNew
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(206, 211);
+            this.label10.Location = new System.Drawing.Point(826, 123);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "شماره سند:";
+            this.label10.Text = "مالیات مکسوره:";
             // 
             // txtSumTakhfif
             // 
@@ -1441,10 +1441,10 @@ namespace CompressDataNew
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(516, 239);
+            this.label39.Location = new System.Drawing.Point(810, 11);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "نوع کالا:";
+            this.label39.Text = "نوع ارز:";
             // 
             // txtSayerAvarezB
             // 
@@ -1456,10 +1456,10 @@ namespace CompressDataNew
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(206, 239);
+            this.label35.Location = new System.Drawing.Point(622, 11);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "تاریخ سند:";
+            this.label35.Text = "ارزی تخفیف:";
             // 
             // txtSayerAvarez
             // 
@@ -1471,24 +1471,24 @@ namespace CompressDataNew
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(622, 125);
+            this.label44.Location = new System.Drawing.Point(312, 11);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "معادل ریالی تخفیف:";
+            this.label44.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(312, 125);
+            this.label47.Location = new System.Drawing.Point(622, 39);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "معادل ریالی مبلغ:";
+            this.label47.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(810, 11);
+            this.label6.Location = new System.Drawing.Point(312, 39);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "سایر عوارض:";
+            this.label6.Text = "ارزی مبلغ:";
             // 
             // chkIsHagholAmalKari
             // 
@@ -1520,10 +1520,10 @@ namespace CompressDataNew
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(500, 11);
+            this.label43.Location = new System.Drawing.Point(622, 67);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "تخفیف:";
+            this.label43.Text = "نرخ برابری تخفیف:";
             // 
             // panelSearchItem
             // 
@@ -1555,6 +1555,7 @@ namespace CompressDataNew
             this.txtMoadelRialiSayerAvarez.Name = "txtMoadelRialiSayerAvarez";
             this.txtMoadelRialiSayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.txtMoadelRialiSayerAvarez.TabIndex = 11;
+            this.toolTip1.SetToolTip(this.txtMoadelRialiSayerAvarez, "معادل ریالی سایر عوارض");
             // 
             // txtMoadelRialiAvarez
             // 
@@ -1598,10 +1599,10 @@ namespace CompressDataNew
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(190, 11);
+            this.label63.Location = new System.Drawing.Point(312, 67);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(130, 18);
-            this.label63.Text = "عوارض ارزش افزوده:";
+            this.label63.Text = "نرخ برابری مبلغ:";
             // 
             // txtMoadelRialiMaksoorePrice
             // 
@@ -1633,14 +1634,13 @@ namespace CompressDataNew
             this.txtMaksoorePrice.Name = "txtMaksoorePrice";
             this.txtMaksoorePrice.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoorePrice.TabIndex = 6;
-            this.toolTip1.SetToolTip(this.txtMaksoorePrice, "مالیات مکسوره");
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(810, 39);
+            this.label40.Location = new System.Drawing.Point(622, 95);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "مالیات ارزش افزوده:";
+            this.label40.Text = "ارزی سایر عوارض:";
             // 
             // txtSumMaksooreBargashti
             // 
@@ -1652,10 +1652,10 @@ namespace CompressDataNew
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(500, 39);
+            this.label46.Location = new System.Drawing.Point(622, 125);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "مبلغ:";
+            this.label46.Text = "معادل ریالی تخفیف:";
             // 
             // txtSumMaksoore
             // 
@@ -1667,10 +1667,10 @@ namespace CompressDataNew
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(622, 153);
+            this.label49.Location = new System.Drawing.Point(312, 125);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "معادل ریالی سایر عوارض:";
+            this.label49.Text = "معادل ریالی مبلغ:";
             // 
             // Delete
             // 
@@ -1680,8 +1680,7 @@ namespace CompressDataNew
             // 
             // KharidEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);

@@ -238,9 +238,9 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.label71);
+            this.tabPage1.Controls.Add(this.label34);
             this.tabPage1.Controls.Add(this.txtSanadNO);
-            this.tabPage1.Controls.Add(this.label2);
+            this.tabPage1.Controls.Add(this.label32);
             this.tabPage1.Controls.Add(this.txtSanadDate);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.buttonX3);
@@ -259,11 +259,11 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label2);
             this.tabPage2.Controls.Add(this.txtMablaq_Bargashti);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.label10);
             this.tabPage2.Controls.Add(this.txtMablaq);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.label6);
             this.tabPage2.Controls.Add(this.txtCount);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -277,7 +277,7 @@ namespace CompressDataNew
             this.label27.Location = new System.Drawing.Point(826, 11);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "تعداد ردیف ها:";
+            this.label27.Text = "فصل:";
             // 
             // tabPage3
             // 
@@ -344,10 +344,10 @@ namespace CompressDataNew
             // tabPage4
             // 
             this.tabPage4.Controls.Add(this.btnHazf);
-            this.tabPage4.Controls.Add(this.label29);
+            this.tabPage4.Controls.Add(this.label4);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label86);
+            this.tabPage4.Controls.Add(this.label27);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.AutoScroll = true;
             this.tabPage4.Name = "tabPage4";
@@ -372,17 +372,17 @@ namespace CompressDataNew
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(516, 11);
+            this.label4.Location = new System.Drawing.Point(206, 11);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "جمع مبلغ:";
+            this.label4.Text = "سال:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(206, 11);
+            this.label5.Location = new System.Drawing.Point(810, 23);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "جمع مبلغ برگشتی:";
+            this.label5.Text = "نوع گزارش:";
             // 
             // btnGo
             // 
@@ -455,10 +455,10 @@ namespace CompressDataNew
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(826, 11);
+            this.label86.Location = new System.Drawing.Point(500, 23);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(130, 18);
-            this.label86.Text = "فصل:";
+            this.label86.Text = "نوع مبلغ:";
             // 
             // dataGridViewX1
             // 
@@ -476,10 +476,10 @@ namespace CompressDataNew
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(206, 11);
+            this.label29.Location = new System.Drawing.Point(810, 23);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "سال:";
+            this.label29.Text = "ملک  استان:";
             // 
             // txtMablaq_Bargashti
             // 
@@ -491,30 +491,30 @@ namespace CompressDataNew
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(810, 23);
+            this.label33.Location = new System.Drawing.Point(500, 23);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "نوع گزارش:";
+            this.label33.Text = "ملک  شهر:";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(794, 11);
+            this.label35.Location = new System.Drawing.Point(190, 23);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "نوع ارز:";
+            this.label35.Text = "ملک  نشانی:";
             // 
             // groupBox_P
             // 
-            this.groupBox_P.Controls.Add(this.label30);
+            this.groupBox_P.Controls.Add(this.label16);
             this.groupBox_P.Controls.Add(this.txtPardakhtTozihat);
-            this.groupBox_P.Controls.Add(this.label18);
+            this.groupBox_P.Controls.Add(this.label37);
             this.groupBox_P.Controls.Add(this.txtPardakhtDate);
             this.groupBox_P.Controls.Add(this.panelArz);
             this.groupBox_P.Controls.Add(this.panelRiali);
-            this.groupBox_P.Controls.Add(this.label8);
+            this.groupBox_P.Controls.Add(this.label86);
             this.groupBox_P.Controls.Add(this.comArz);
             this.groupBox_P.Controls.Add(this.panelArzType);
-            this.groupBox_P.Controls.Add(this.label33);
+            this.groupBox_P.Controls.Add(this.label5);
             this.groupBox_P.Controls.Add(this.GozareshType);
             this.groupBox_P.Location = new System.Drawing.Point(8, 416);
             this.groupBox_P.Name = "groupBox_P";
@@ -525,10 +525,10 @@ namespace CompressDataNew
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(500, 23);
+            this.label8.Location = new System.Drawing.Point(810, 51);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "نوع مبلغ:";
+            this.label8.Text = "پلاک ثبتی:";
             // 
             // GozareshType
             // 
@@ -549,11 +549,11 @@ namespace CompressDataNew
             this.label1.Location = new System.Drawing.Point(810, 23);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "ملک  استان:";
+            this.label1.Text = "تابعیت:";
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label35);
+            this.panelArzType.Controls.Add(this.label71);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 124);
             this.panelArzType.Name = "panelArzType";
@@ -572,17 +572,17 @@ namespace CompressDataNew
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(500, 23);
+            this.label41.Location = new System.Drawing.Point(190, 53);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "ملک  شهر:";
+            this.label41.Text = "نوع شخص:";
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(190, 23);
+            this.label49.Location = new System.Drawing.Point(810, 81);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "ملک  نشانی:";
+            this.label49.Text = "نشانی:";
             // 
             // comArz
             // 
@@ -602,13 +602,13 @@ namespace CompressDataNew
             // 
             // groupBox_Melk
             // 
-            this.groupBox_Melk.Controls.Add(this.label11);
+            this.groupBox_Melk.Controls.Add(this.label8);
             this.groupBox_Melk.Controls.Add(this.PelakSabti);
-            this.groupBox_Melk.Controls.Add(this.label49);
+            this.groupBox_Melk.Controls.Add(this.label35);
             this.groupBox_Melk.Controls.Add(this.Melk_Address);
-            this.groupBox_Melk.Controls.Add(this.label41);
+            this.groupBox_Melk.Controls.Add(this.label33);
             this.groupBox_Melk.Controls.Add(this.Melk_CityCode);
-            this.groupBox_Melk.Controls.Add(this.label1);
+            this.groupBox_Melk.Controls.Add(this.label29);
             this.groupBox_Melk.Controls.Add(this.Melk_StateCode);
             this.groupBox_Melk.Location = new System.Drawing.Point(8, 328);
             this.groupBox_Melk.Name = "groupBox_Melk";
@@ -619,17 +619,17 @@ namespace CompressDataNew
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(810, 51);
+            this.label11.Location = new System.Drawing.Point(500, 81);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "پلاک ثبتی:";
+            this.label11.Text = "نام:";
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(810, 23);
+            this.label70.Location = new System.Drawing.Point(810, 109);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(130, 18);
-            this.label70.Text = "تابعیت:";
+            this.label70.Text = "کد پستی:";
             // 
             // Melk_StateCode
             // 
@@ -662,24 +662,24 @@ namespace CompressDataNew
             // 
             // G_lblState
             // 
-            this.G_lblState.Location = new System.Drawing.Point(190, 53);
+            this.G_lblState.Location = new System.Drawing.Point(500, 109);
             this.G_lblState.Name = "G_lblState";
             this.G_lblState.Size = new System.Drawing.Size(130, 18);
-            this.G_lblState.Text = "نوع شخص:";
+            this.G_lblState.Text = "تلفن:";
             // 
             // G_lblCity
             // 
-            this.G_lblCity.Location = new System.Drawing.Point(810, 81);
+            this.G_lblCity.Location = new System.Drawing.Point(190, 109);
             this.G_lblCity.Name = "G_lblCity";
             this.G_lblCity.Size = new System.Drawing.Size(130, 18);
-            this.G_lblCity.Text = "نشانی:";
+            this.G_lblCity.Text = "پیش شماره:";
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(500, 81);
+            this.label9.Location = new System.Drawing.Point(500, 137);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "نام:";
+            this.label9.Text = "شماره اقتصادی:";
             // 
             // PelakSabti
             // 
@@ -691,23 +691,23 @@ namespace CompressDataNew
             // 
             // groupBox_T
             // 
-            this.groupBox_T.Controls.Add(this.label31);
+            this.groupBox_T.Controls.Add(this.label9);
             this.groupBox_T.Controls.Add(this.T_EconomicNO);
             this.groupBox_T.Controls.Add(this.T_lblNationalCode);
             this.groupBox_T.Controls.Add(this.T_NationalCode);
-            this.groupBox_T.Controls.Add(this.label19);
+            this.groupBox_T.Controls.Add(this.G_lblCity);
             this.groupBox_T.Controls.Add(this.T_TellPishCode);
-            this.groupBox_T.Controls.Add(this.label14);
+            this.groupBox_T.Controls.Add(this.G_lblState);
             this.groupBox_T.Controls.Add(this.T_Tell);
-            this.groupBox_T.Controls.Add(this.label51);
+            this.groupBox_T.Controls.Add(this.label70);
             this.groupBox_T.Controls.Add(this.T_PostCode);
             this.groupBox_T.Controls.Add(this.lblT_LastNameSherkatName);
             this.groupBox_T.Controls.Add(this.T_LastNameSherkatName);
-            this.groupBox_T.Controls.Add(this.label9);
+            this.groupBox_T.Controls.Add(this.label11);
             this.groupBox_T.Controls.Add(this.T_Name);
-            this.groupBox_T.Controls.Add(this.G_lblCity);
+            this.groupBox_T.Controls.Add(this.label49);
             this.groupBox_T.Controls.Add(this.T_Address);
-            this.groupBox_T.Controls.Add(this.G_lblState);
+            this.groupBox_T.Controls.Add(this.label41);
             this.groupBox_T.Controls.Add(this.T_TypeCode);
             this.groupBox_T.Controls.Add(this.T_lblCity);
             this.groupBox_T.Controls.Add(this.T_CityCode);
@@ -715,7 +715,7 @@ namespace CompressDataNew
             this.groupBox_T.Controls.Add(this.T_StateCode);
             this.groupBox_T.Controls.Add(this.btnGoToFind);
             this.groupBox_T.Controls.Add(this.lblT_Titr);
-            this.groupBox_T.Controls.Add(this.label70);
+            this.groupBox_T.Controls.Add(this.label1);
             this.groupBox_T.Controls.Add(this.T_Tabeiat);
             this.groupBox_T.Location = new System.Drawing.Point(8, 154);
             this.groupBox_T.Name = "groupBox_T";
@@ -741,10 +741,10 @@ namespace CompressDataNew
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(810, 109);
+            this.label51.Location = new System.Drawing.Point(810, 23);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "کد پستی:";
+            this.label51.Text = "نوع قرارداد:";
             // 
             // lblT_Titr
             // 
@@ -844,52 +844,52 @@ namespace CompressDataNew
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(500, 109);
+            this.label14.Location = new System.Drawing.Point(500, 23);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "تلفن:";
+            this.label14.Text = "تاریخ قرارداد:";
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(190, 109);
+            this.label19.Location = new System.Drawing.Point(190, 23);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "پیش شماره:";
+            this.label19.Text = "طرف قرارداد:";
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(500, 137);
+            this.label31.Location = new System.Drawing.Point(500, 51);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "شماره اقتصادی:";
+            this.label31.Text = "شماره قرارداد:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(810, 23);
+            this.label32.Location = new System.Drawing.Point(826, 41);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "نوع قرارداد:";
+            this.label32.Text = "تاریخ سند:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(500, 23);
+            this.label34.Location = new System.Drawing.Point(516, 41);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "تاریخ قرارداد:";
+            this.label34.Text = "شماره سند:";
             // 
             // label37
             // 
             this.label37.Location = new System.Drawing.Point(190, 23);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "طرف قرارداد:";
+            this.label37.Text = "تاریخ پرداخت:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(500, 51);
+            this.label39.Location = new System.Drawing.Point(190, 51);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "شماره قرارداد:";
+            this.label39.Text = "نوع کاربری:";
             // 
             // lblT_LastNameSherkatName
             // 
@@ -949,17 +949,17 @@ namespace CompressDataNew
             // 
             // groupBox_M
             // 
-            this.groupBox_M.Controls.Add(this.label26);
-            this.groupBox_M.Controls.Add(this.KarbariType);
             this.groupBox_M.Controls.Add(this.label39);
+            this.groupBox_M.Controls.Add(this.KarbariType);
+            this.groupBox_M.Controls.Add(this.label31);
             this.groupBox_M.Controls.Add(this.GharardadNumber);
             this.groupBox_M.Controls.Add(this.lblTozih);
             this.groupBox_M.Controls.Add(this.Tozih);
-            this.groupBox_M.Controls.Add(this.label37);
+            this.groupBox_M.Controls.Add(this.label19);
             this.groupBox_M.Controls.Add(this.TarafeGharardadType);
-            this.groupBox_M.Controls.Add(this.label34);
+            this.groupBox_M.Controls.Add(this.label14);
             this.groupBox_M.Controls.Add(this.GharardadDate);
-            this.groupBox_M.Controls.Add(this.label32);
+            this.groupBox_M.Controls.Add(this.label51);
             this.groupBox_M.Controls.Add(this.GharardadTypeCode);
             this.groupBox_M.Location = new System.Drawing.Point(8, 66);
             this.groupBox_M.Name = "groupBox_M";
@@ -992,17 +992,17 @@ namespace CompressDataNew
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(562, 11);
+            this.label16.Location = new System.Drawing.Point(810, 51);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "ارزی مبلغ:";
+            this.label16.Text = "توضیحات پرداخت:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(562, 41);
+            this.label6.Location = new System.Drawing.Point(826, 11);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "نرخ برابری مبلغ:";
+            this.label6.Text = "تعداد ردیف ها:";
             // 
             // GharardadDate
             // 
@@ -1015,10 +1015,10 @@ namespace CompressDataNew
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(252, 41);
+            this.label10.Location = new System.Drawing.Point(516, 11);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "معادل ریالی مبلغ:";
+            this.label10.Text = "جمع مبلغ:";
             // 
             // TarafeGharardadType
             // 
@@ -1037,17 +1037,17 @@ namespace CompressDataNew
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(826, 41);
+            this.label2.Location = new System.Drawing.Point(206, 11);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "تاریخ سند:";
+            this.label2.Text = "جمع مبلغ برگشتی:";
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(516, 41);
+            this.label71.Location = new System.Drawing.Point(794, 11);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(130, 18);
-            this.label71.Text = "شماره سند:";
+            this.label71.Text = "نوع ارز:";
             // 
             // Tozih
             // 
@@ -1111,10 +1111,10 @@ namespace CompressDataNew
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(190, 23);
+            this.label18.Location = new System.Drawing.Point(562, 11);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "تاریخ پرداخت:";
+            this.label18.Text = "ارزی مبلغ:";
             // 
             // lblPrice
             // 
@@ -1125,12 +1125,12 @@ namespace CompressDataNew
             // 
             // panelArz
             // 
-            this.panelArz.Controls.Add(this.label10);
+            this.panelArz.Controls.Add(this.label30);
             this.panelArz.Controls.Add(this.txt_MoadelRiali_Price);
-            this.panelArz.Controls.Add(this.label6);
+            this.panelArz.Controls.Add(this.label26);
             this.panelArz.Controls.Add(this.txt_ArzBarabari_Price);
             this.panelArz.Controls.Add(this.btnArzBarabari);
-            this.panelArz.Controls.Add(this.label16);
+            this.panelArz.Controls.Add(this.label18);
             this.panelArz.Controls.Add(this.txt_Arzi_Price);
             this.panelArz.Location = new System.Drawing.Point(8, 172);
             this.panelArz.Name = "panelArz";
@@ -1149,10 +1149,10 @@ namespace CompressDataNew
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(190, 51);
+            this.label26.Location = new System.Drawing.Point(562, 41);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "نوع کاربری:";
+            this.label26.Text = "نرخ برابری مبلغ:";
             // 
             // btnArzBarabari
             // 
@@ -1166,10 +1166,10 @@ namespace CompressDataNew
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(810, 51);
+            this.label30.Location = new System.Drawing.Point(252, 41);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "توضیحات:";
+            this.label30.Text = "معادل ریالی مبلغ:";
             // 
             // txt_ArzBarabari_Price
             // 
@@ -1245,8 +1245,7 @@ namespace CompressDataNew
             // 
             // PishForoushEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);

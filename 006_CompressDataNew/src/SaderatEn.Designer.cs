@@ -380,10 +380,10 @@ namespace CompressDataNew
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(826, 11);
+            this.label27.Location = new System.Drawing.Point(810, 11);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "تعداد ردیف ها:";
+            this.label27.Text = "شماره کوتاژ:";
             // 
             // txtAvarezB
             // 
@@ -414,28 +414,28 @@ namespace CompressDataNew
             this.label26.Location = new System.Drawing.Point(516, 11);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "عوارض برگشتی:";
+            this.label26.Text = "شناسه کالا:";
             // 
             // label20
             // 
             this.label20.Location = new System.Drawing.Point(206, 11);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "جمع مبلغ برگشتی:";
+            this.label20.Text = "کد/شناسه ملی:";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(826, 39);
+            this.label24.Location = new System.Drawing.Point(826, 11);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "مالیات ارزش افزوده برگشتی:";
+            this.label24.Text = "کد/شناسه ملی:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(516, 39);
+            this.label25.Location = new System.Drawing.Point(826, 39);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "عوارض:";
+            this.label25.Text = "نوع مبلغ:";
             // 
             // btnGoToFind
             // 
@@ -458,35 +458,35 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.label39);
             this.tabPage2.Controls.Add(this.txtSumMaksoore);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label46);
             this.tabPage2.Controls.Add(this.txtSumMaksooreBargashti);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.label45);
             this.tabPage2.Controls.Add(this.txtSayerAvarezB);
-            this.tabPage2.Controls.Add(this.label28);
+            this.tabPage2.Controls.Add(this.label43);
             this.tabPage2.Controls.Add(this.txtSumSayerAvarez);
-            this.tabPage2.Controls.Add(this.label33);
+            this.tabPage2.Controls.Add(this.label40);
             this.tabPage2.Controls.Add(this.txtMablaqParvane);
-            this.tabPage2.Controls.Add(this.label3);
+            this.tabPage2.Controls.Add(this.label38);
             this.tabPage2.Controls.Add(this.txtMablaqParvaneB);
-            this.tabPage2.Controls.Add(this.label36);
+            this.tabPage2.Controls.Add(this.label37);
             this.tabPage2.Controls.Add(this.txtTakhfifPriceB);
-            this.tabPage2.Controls.Add(this.label22);
+            this.tabPage2.Controls.Add(this.label34);
             this.tabPage2.Controls.Add(this.txtSumTakhfifPrice);
-            this.tabPage2.Controls.Add(this.label21);
+            this.tabPage2.Controls.Add(this.label32);
             this.tabPage2.Controls.Add(this.txtMablaq);
-            this.tabPage2.Controls.Add(this.label23);
+            this.tabPage2.Controls.Add(this.lblAvarez);
             this.tabPage2.Controls.Add(this.txtVAT);
-            this.tabPage2.Controls.Add(this.label25);
+            this.tabPage2.Controls.Add(this.label15);
             this.tabPage2.Controls.Add(this.txtAvarez);
-            this.tabPage2.Controls.Add(this.label24);
+            this.tabPage2.Controls.Add(this.lblVat);
             this.tabPage2.Controls.Add(this.txtVATB);
-            this.tabPage2.Controls.Add(this.label20);
+            this.tabPage2.Controls.Add(this.label35);
             this.tabPage2.Controls.Add(this.txtMablaqB);
-            this.tabPage2.Controls.Add(this.label26);
+            this.tabPage2.Controls.Add(this.label7);
             this.tabPage2.Controls.Add(this.txtAvarezB);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.label30);
             this.tabPage2.Controls.Add(this.txtCount);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -521,31 +521,31 @@ namespace CompressDataNew
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(206, 39);
+            this.label23.Location = new System.Drawing.Point(516, 11);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "مالیات ارزش افزوده:";
+            this.label23.Text = "فصل:";
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(826, 67);
+            this.label21.Location = new System.Drawing.Point(826, 41);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "جمع مبلغ:";
+            this.label21.Text = "سال:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(516, 67);
+            this.label22.Location = new System.Drawing.Point(500, 11);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "تخفیف:";
+            this.label22.Text = "تاریخ کوتاژ:";
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(206, 67);
+            this.label36.Location = new System.Drawing.Point(516, 39);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "تخفیف برگشتی:";
+            this.label36.Text = "نام کالا/خدمت:";
             // 
             // comArzType
             // 
@@ -584,10 +584,10 @@ namespace CompressDataNew
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(826, 95);
+            this.label3.Location = new System.Drawing.Point(206, 39);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(130, 18);
-            this.label3.Text = "جمع مبلغ برگشتی:";
+            this.label3.Text = "نوع فروش:";
             // 
             // txtFind
             // 
@@ -612,7 +612,7 @@ namespace CompressDataNew
             this.tabPage3.Controls.Add(this.grdFind);
             this.tabPage3.Controls.Add(this.btnFind);
             this.tabPage3.Controls.Add(this.btnReplace);
-            this.tabPage3.Controls.Add(this.label2);
+            this.tabPage3.Controls.Add(this.label24);
             this.tabPage3.Controls.Add(this.txtFind);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
@@ -663,17 +663,17 @@ namespace CompressDataNew
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(516, 95);
+            this.label33.Location = new System.Drawing.Point(206, 67);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "جمع مبلغ:";
+            this.label33.Text = "نوع شخص:";
             // 
             // label28
             // 
             this.label28.Location = new System.Drawing.Point(206, 95);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "سایر عوارض:";
+            this.label28.Text = "نام:";
             // 
             // tabControl1
             // 
@@ -694,10 +694,10 @@ namespace CompressDataNew
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.label6);
+            this.tabPage4.Controls.Add(this.label21);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label1);
+            this.tabPage4.Controls.Add(this.label23);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.Controls.Add(this.btnHazf);
             this.tabPage4.AutoScroll = true;
@@ -757,17 +757,17 @@ namespace CompressDataNew
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(826, 123);
+            this.label4.Location = new System.Drawing.Point(190, 11);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "سایر عوارض برگشتی:";
+            this.label4.Text = "تاریخ اعتبار اسنادی:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(516, 123);
+            this.label5.Location = new System.Drawing.Point(810, 39);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "مالیات مکسوره برگشتی:";
+            this.label5.Text = "شماره اعتبار اسنادی:";
             // 
             // btnGo
             // 
@@ -790,43 +790,44 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
+            this.tabPage1.Controls.Add(this.label29);
             this.tabPage1.Controls.Add(this.Tozih);
             this.tabPage1.Controls.Add(this.chk_IsMashmool);
             this.tabPage1.Controls.Add(this.panel_Address);
-            this.tabPage1.Controls.Add(this.label44);
+            this.tabPage1.Controls.Add(this.label8);
             this.tabPage1.Controls.Add(this.FactorNo);
-            this.tabPage1.Controls.Add(this.label10);
+            this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Controls.Add(this.FactorDate);
             this.tabPage1.Controls.Add(this.panelGomrokInfo);
             this.tabPage1.Controls.Add(this.panelRiali);
-            this.tabPage1.Controls.Add(this.label40);
+            this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.txtSanadNO);
-            this.tabPage1.Controls.Add(this.label38);
+            this.tabPage1.Controls.Add(this.label16);
             this.tabPage1.Controls.Add(this.txtSanadDate);
-            this.tabPage1.Controls.Add(this.label37);
+            this.tabPage1.Controls.Add(this.label17);
             this.tabPage1.Controls.Add(this.comboKalaType);
             this.tabPage1.Controls.Add(this.panelArzType);
             this.tabPage1.Controls.Add(this.lblLastName);
             this.tabPage1.Controls.Add(this.KharidarLastNameSherkatName);
-            this.tabPage1.Controls.Add(this.label30);
+            this.tabPage1.Controls.Add(this.label28);
             this.tabPage1.Controls.Add(this.KharidarName);
             this.tabPage1.Controls.Add(this.buttonX3);
             this.tabPage1.Controls.Add(this.buttonX2);
-            this.tabPage1.Controls.Add(this.label18);
+            this.tabPage1.Controls.Add(this.label33);
             this.tabPage1.Controls.Add(this.HCKharidarTypeCode);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.lblCity);
             this.tabPage1.Controls.Add(this.CityCode);
-            this.tabPage1.Controls.Add(this.label29);
+            this.tabPage1.Controls.Add(this.label3);
             this.tabPage1.Controls.Add(this.ForoushType);
-            this.tabPage1.Controls.Add(this.label41);
+            this.tabPage1.Controls.Add(this.label36);
             this.tabPage1.Controls.Add(this.KalaKhadamatName);
             this.tabPage1.Controls.Add(this.panelArz);
-            this.tabPage1.Controls.Add(this.lblNationalCode);
+            this.tabPage1.Controls.Add(this.label25);
             this.tabPage1.Controls.Add(this.comArz);
-            this.tabPage1.Controls.Add(this.label13);
+            this.tabPage1.Controls.Add(this.label20);
             this.tabPage1.Controls.Add(this.KharidarNationalCode);
-            this.tabPage1.Controls.Add(this.label12);
+            this.tabPage1.Controls.Add(this.label26);
             this.tabPage1.Controls.Add(this.KalaCode);
             this.tabPage1.Controls.Add(this.btnGoToFind);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
@@ -849,17 +850,17 @@ namespace CompressDataNew
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(206, 123);
+            this.label19.Location = new System.Drawing.Point(500, 39);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "مالیات مکسوره:";
+            this.label19.Text = "کد گمرک خروج:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(810, 11);
+            this.label14.Location = new System.Drawing.Point(190, 39);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "شماره کوتاژ:";
+            this.label14.Text = "کد گمرک ارزیابی:";
             // 
             // panelArz
             // 
@@ -872,30 +873,26 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.txtMoadelRiali_SayerAvarez);
-            this.panelArz.Controls.Add(this.label63);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceDafater);
-            this.panelArz.Controls.Add(this.lblTozih);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceParvane);
-            this.panelArz.Controls.Add(this.label50);
             this.panelArz.Controls.Add(this.txtMoadelRiali_TakhfifPrice);
-            this.panelArz.Controls.Add(this.label45);
             this.panelArz.Controls.Add(this.txtArzPriceParvane);
-            this.panelArz.Controls.Add(this.label43);
+            this.panelArz.Controls.Add(this.label47);
             this.panelArz.Controls.Add(this.ArzBarabari_PriceParvane);
             this.panelArz.Controls.Add(this.btnArzBarabari);
-            this.panelArz.Controls.Add(this.label34);
+            this.panelArz.Controls.Add(this.label44);
             this.panelArz.Controls.Add(this.txtArzSayerAvarez);
-            this.panelArz.Controls.Add(this.label32);
+            this.panelArz.Controls.Add(this.label10);
             this.panelArz.Controls.Add(this.ArzBarabari_PriceDafater);
-            this.panelArz.Controls.Add(this.lblAvarez);
+            this.panelArz.Controls.Add(this.label63);
             this.panelArz.Controls.Add(this.ArzBarabari_TakhfifPrice);
-            this.panelArz.Controls.Add(this.label31);
+            this.panelArz.Controls.Add(this.lblTozih);
             this.panelArz.Controls.Add(this.txtArzPriceDafater);
-            this.panelArz.Controls.Add(this.label11);
+            this.panelArz.Controls.Add(this.label50);
             this.panelArz.Controls.Add(this.txtArzMaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label8);
+            this.panelArz.Controls.Add(this.label51);
             this.panelArz.Controls.Add(this.txtArzAvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label16);
+            this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.txtArzTakhfifPrice);
             this.panelArz.Location = new System.Drawing.Point(8, 204);
             this.panelArz.Name = "panelArz";
@@ -1033,17 +1030,17 @@ namespace CompressDataNew
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(810, 11);
+            this.label17.Location = new System.Drawing.Point(516, 123);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "نوع ارز:";
+            this.label17.Text = "نوع کالا:";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(622, 11);
+            this.label16.Location = new System.Drawing.Point(206, 123);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "ارزی تخفیف:";
+            this.label16.Text = "تاریخ سند:";
             // 
             // lblCity
             // 
@@ -1054,24 +1051,24 @@ namespace CompressDataNew
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(516, 11);
+            this.label12.Location = new System.Drawing.Point(826, 151);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(130, 18);
-            this.label12.Text = "شناسه کالا:";
+            this.label12.Text = "شماره سند:";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(206, 11);
+            this.label13.Location = new System.Drawing.Point(810, 11);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "کد/شناسه ملی:";
+            this.label13.Text = "سایر عوارض:";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(826, 11);
+            this.label2.Location = new System.Drawing.Point(500, 11);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "کد/شناسه ملی:";
+            this.label2.Text = "تخفیف:";
             // 
             // lblLastName
             // 
@@ -1082,10 +1079,10 @@ namespace CompressDataNew
             // 
             // lblNationalCode
             // 
-            this.lblNationalCode.Location = new System.Drawing.Point(826, 39);
+            this.lblNationalCode.Location = new System.Drawing.Point(190, 11);
             this.lblNationalCode.Name = "lblNationalCode";
             this.lblNationalCode.Size = new System.Drawing.Size(130, 18);
-            this.lblNationalCode.Text = "نوع مبلغ:";
+            this.lblNationalCode.Text = "عوارض ارزش افزوده:";
             // 
             // LC_Date
             // 
@@ -1098,17 +1095,17 @@ namespace CompressDataNew
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(516, 11);
+            this.label1.Location = new System.Drawing.Point(810, 39);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "فصل:";
+            this.label1.Text = "مالیات ارزش افزوده:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(826, 41);
+            this.label6.Location = new System.Drawing.Point(500, 39);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "سال:";
+            this.label6.Text = "مبلغ مطابق پروانه:";
             // 
             // LC_No
             // 
@@ -1120,10 +1117,10 @@ namespace CompressDataNew
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(500, 11);
+            this.label9.Location = new System.Drawing.Point(516, 151);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "تاریخ کوتاژ:";
+            this.label9.Text = "تاریخ صورتحساب:";
             // 
             // Gomrok_khoruj
             // 
@@ -1136,10 +1133,10 @@ namespace CompressDataNew
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(312, 11);
+            this.label8.Location = new System.Drawing.Point(206, 151);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "ارزی عوارض ارزش افزوده:";
+            this.label8.Text = "شماره صورتحساب:";
             // 
             // Gomrok_Arzyabi
             // 
@@ -1160,10 +1157,10 @@ namespace CompressDataNew
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(622, 39);
+            this.label11.Location = new System.Drawing.Point(810, 11);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "ارزی مالیات ارزش افزوده:";
+            this.label11.Text = "شهر:";
             // 
             // txtTakhfifPriceB
             // 
@@ -1175,14 +1172,14 @@ namespace CompressDataNew
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(312, 39);
+            this.label31.Location = new System.Drawing.Point(500, 11);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "ارزی مبلغ مطابق دفاتر:";
+            this.label31.Text = "نشانی:";
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label17);
+            this.panelArzType.Controls.Add(this.label42);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 534);
             this.panelArzType.Name = "panelArzType";
@@ -1201,10 +1198,10 @@ namespace CompressDataNew
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(516, 39);
+            this.label41.Location = new System.Drawing.Point(190, 11);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "نام کالا/خدمت:";
+            this.label41.Text = "استان:";
             // 
             // ArzBarabari_PriceDafater
             // 
@@ -1263,17 +1260,17 @@ namespace CompressDataNew
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(206, 39);
+            this.label29.Location = new System.Drawing.Point(516, 179);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "نوع فروش:";
+            this.label29.Text = "توضیحات:";
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(206, 67);
+            this.label18.Location = new System.Drawing.Point(810, 67);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "نوع شخص:";
+            this.label18.Text = "مالیات مکسوره:";
             // 
             // txtSanadDate
             // 
@@ -1285,10 +1282,10 @@ namespace CompressDataNew
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(206, 95);
+            this.label30.Location = new System.Drawing.Point(826, 11);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "نام:";
+            this.label30.Text = "تعداد ردیف ها:";
             // 
             // txtSanadNO
             // 
@@ -1316,34 +1313,35 @@ namespace CompressDataNew
             this.txtArzPriceParvane.TabIndex = 10;
             this.txtArzPriceParvane.Tag = "Arzi Price";
             this.txtArzPriceParvane.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtArzPriceParvane, "ارزی مبلغ مطابق پروانه");
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(190, 11);
+            this.label7.Location = new System.Drawing.Point(516, 11);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(130, 18);
-            this.label7.Text = "تاریخ اعتبار اسنادی:";
+            this.label7.Text = "عوارض برگشتی:";
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(810, 39);
+            this.label35.Location = new System.Drawing.Point(206, 11);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "شماره اعتبار اسنادی:";
+            this.label35.Text = "جمع مبلغ برگشتی:";
             // 
             // lblVat
             // 
-            this.lblVat.Location = new System.Drawing.Point(500, 39);
+            this.lblVat.Location = new System.Drawing.Point(826, 39);
             this.lblVat.Name = "lblVat";
             this.lblVat.Size = new System.Drawing.Size(130, 18);
-            this.lblVat.Text = "کد گمرک خروج:";
+            this.lblVat.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(190, 39);
+            this.label15.Location = new System.Drawing.Point(516, 39);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "کد گمرک ارزیابی:";
+            this.label15.Text = "عوارض:";
             // 
             // lblKhales
             // 
@@ -1354,25 +1352,26 @@ namespace CompressDataNew
             // 
             // lblAvarez
             // 
-            this.lblAvarez.Location = new System.Drawing.Point(622, 67);
+            this.lblAvarez.Location = new System.Drawing.Point(206, 39);
             this.lblAvarez.Name = "lblAvarez";
             this.lblAvarez.Size = new System.Drawing.Size(130, 18);
-            this.lblAvarez.Text = "نرخ برابری تخفیف:";
+            this.lblAvarez.Text = "مالیات ارزش افزوده:";
             // 
             // panelRiali
             // 
+            this.panelRiali.Controls.Add(this.label18);
             this.panelRiali.Controls.Add(this.txtMaksoorePrice);
             this.panelRiali.Controls.Add(this.lblKhales);
             this.panelRiali.Controls.Add(this.txtPriceDafater);
-            this.panelRiali.Controls.Add(this.label51);
+            this.panelRiali.Controls.Add(this.label6);
             this.panelRiali.Controls.Add(this.txtPriceParvane);
-            this.panelRiali.Controls.Add(this.label49);
+            this.panelRiali.Controls.Add(this.label1);
             this.panelRiali.Controls.Add(this.txtMaliatArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label42);
+            this.panelRiali.Controls.Add(this.lblNationalCode);
             this.panelRiali.Controls.Add(this.txtAvarezArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label39);
+            this.panelRiali.Controls.Add(this.label2);
             this.panelRiali.Controls.Add(this.txtTakhfifPrice);
-            this.panelRiali.Controls.Add(this.label46);
+            this.panelRiali.Controls.Add(this.label13);
             this.panelRiali.Controls.Add(this.txtSayerAvarez);
             this.panelRiali.Location = new System.Drawing.Point(8, 582);
             this.panelRiali.Name = "panelRiali";
@@ -1435,17 +1434,17 @@ namespace CompressDataNew
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(312, 67);
+            this.label32.Location = new System.Drawing.Point(826, 67);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "نرخ برابری مبلغ مطابق دفاتر:";
+            this.label32.Text = "جمع مبلغ:";
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(622, 95);
+            this.label34.Location = new System.Drawing.Point(516, 67);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "ارزی سایر عوارض:";
+            this.label34.Text = "تخفیف:";
             // 
             // txtMoadelRiali_TakhfifPrice
             // 
@@ -1455,6 +1454,7 @@ namespace CompressDataNew
             this.txtMoadelRiali_TakhfifPrice.TabIndex = 11;
             this.txtMoadelRiali_TakhfifPrice.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_TakhfifPrice.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_TakhfifPrice, "معادل ریالی تخفیف");
             // 
             // txtMoadelRiali_PriceParvane
             // 
@@ -1464,6 +1464,7 @@ namespace CompressDataNew
             this.txtMoadelRiali_PriceParvane.TabIndex = 12;
             this.txtMoadelRiali_PriceParvane.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_PriceParvane.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_PriceParvane, "معادل ریالی مبلغ مطابق پروانه");
             // 
             // txtMoadelRiali_PriceDafater
             // 
@@ -1473,20 +1474,21 @@ namespace CompressDataNew
             this.txtMoadelRiali_PriceDafater.TabIndex = 13;
             this.txtMoadelRiali_PriceDafater.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_PriceDafater.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_PriceDafater, "معادل ریالی مبلغ مطابق دفاتر");
             // 
             // panelGomrokInfo
             // 
-            this.panelGomrokInfo.Controls.Add(this.label15);
-            this.panelGomrokInfo.Controls.Add(this.Gomrok_Arzyabi);
-            this.panelGomrokInfo.Controls.Add(this.lblVat);
-            this.panelGomrokInfo.Controls.Add(this.Gomrok_khoruj);
-            this.panelGomrokInfo.Controls.Add(this.label35);
-            this.panelGomrokInfo.Controls.Add(this.LC_No);
-            this.panelGomrokInfo.Controls.Add(this.label7);
-            this.panelGomrokInfo.Controls.Add(this.LC_Date);
-            this.panelGomrokInfo.Controls.Add(this.label9);
-            this.panelGomrokInfo.Controls.Add(this.Kotaj_Date);
             this.panelGomrokInfo.Controls.Add(this.label14);
+            this.panelGomrokInfo.Controls.Add(this.Gomrok_Arzyabi);
+            this.panelGomrokInfo.Controls.Add(this.label19);
+            this.panelGomrokInfo.Controls.Add(this.Gomrok_khoruj);
+            this.panelGomrokInfo.Controls.Add(this.label5);
+            this.panelGomrokInfo.Controls.Add(this.LC_No);
+            this.panelGomrokInfo.Controls.Add(this.label4);
+            this.panelGomrokInfo.Controls.Add(this.LC_Date);
+            this.panelGomrokInfo.Controls.Add(this.label22);
+            this.panelGomrokInfo.Controls.Add(this.Kotaj_Date);
+            this.panelGomrokInfo.Controls.Add(this.label27);
             this.panelGomrokInfo.Controls.Add(this.Kotaj_No);
             this.panelGomrokInfo.Location = new System.Drawing.Point(8, 686);
             this.panelGomrokInfo.Name = "panelGomrokInfo";
@@ -1504,17 +1506,17 @@ namespace CompressDataNew
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(516, 123);
+            this.label37.Location = new System.Drawing.Point(206, 67);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "نوع کالا:";
+            this.label37.Text = "تخفیف برگشتی:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(206, 123);
+            this.label38.Location = new System.Drawing.Point(826, 95);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "تاریخ سند:";
+            this.label38.Text = "جمع مبلغ پروانه برگشتی:";
             // 
             // FactorNo
             // 
@@ -1534,10 +1536,10 @@ namespace CompressDataNew
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(826, 151);
+            this.label40.Location = new System.Drawing.Point(516, 95);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "شماره سند:";
+            this.label40.Text = "جمع مبلغ پروانه:";
             // 
             // txtMablaqParvane
             // 
@@ -1549,10 +1551,10 @@ namespace CompressDataNew
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(622, 125);
+            this.label43.Location = new System.Drawing.Point(206, 95);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "نرخ برابری مبلغ مطابق پروانه:";
+            this.label43.Text = "سایر عوارض:";
             // 
             // txtSumSayerAvarez
             // 
@@ -1564,10 +1566,10 @@ namespace CompressDataNew
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(312, 125);
+            this.label45.Location = new System.Drawing.Point(826, 123);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "ارزی مبلغ مطابق پروانه:";
+            this.label45.Text = "سایر عوارض برگشتی:";
             // 
             // txtSayerAvarezB
             // 
@@ -1579,30 +1581,32 @@ namespace CompressDataNew
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(810, 11);
+            this.label46.Location = new System.Drawing.Point(516, 123);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "سایر عوارض:";
+            this.label46.Text = "مالیات مکسوره برگشتی:";
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(500, 11);
+            this.label39.Location = new System.Drawing.Point(206, 123);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "تخفیف:";
+            this.label39.Text = "مالیات مکسوره:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(190, 11);
+            this.label42.Location = new System.Drawing.Point(810, 11);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "عوارض ارزش افزوده:";
+            this.label42.Text = "نوع ارز:";
             // 
             // panel_Address
             // 
+            this.panel_Address.Controls.Add(this.label41);
             this.panel_Address.Controls.Add(this.comboOstan);
+            this.panel_Address.Controls.Add(this.label31);
             this.panel_Address.Controls.Add(this.txtAddress);
-            this.panel_Address.Controls.Add(this.label47);
+            this.panel_Address.Controls.Add(this.label11);
             this.panel_Address.Controls.Add(this.comboShahr);
             this.panel_Address.Location = new System.Drawing.Point(8, 762);
             this.panel_Address.Name = "panel_Address";
@@ -1625,21 +1629,20 @@ namespace CompressDataNew
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new System.Drawing.Size(170, 22);
             this.txtAddress.TabIndex = 2;
-            this.toolTip1.SetToolTip(this.txtAddress, "نشانی");
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(810, 39);
+            this.label49.Location = new System.Drawing.Point(622, 11);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "مالیات ارزش افزوده:";
+            this.label49.Text = "ارزی تخفیف:";
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(500, 39);
+            this.label51.Location = new System.Drawing.Point(312, 11);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "مبلغ مطابق پروانه:";
+            this.label51.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // comboOstan
             // 
@@ -1649,15 +1652,14 @@ namespace CompressDataNew
             this.comboOstan.Name = "comboOstan";
             this.comboOstan.Size = new System.Drawing.Size(170, 22);
             this.comboOstan.TabIndex = 3;
-            this.toolTip1.SetToolTip(this.comboOstan, "استان");
             this.comboOstan.SelectedIndexChanged += new System.EventHandler(this.comboOstan_SelectedIndexChanged);
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(622, 153);
+            this.label50.Location = new System.Drawing.Point(622, 39);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(130, 18);
-            this.label50.Text = "معادل ریالی تخفیف:";
+            this.label50.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // chk_IsMashmool
             // 
@@ -1670,10 +1672,10 @@ namespace CompressDataNew
             // 
             // lblTozih
             // 
-            this.lblTozih.Location = new System.Drawing.Point(312, 153);
+            this.lblTozih.Location = new System.Drawing.Point(312, 39);
             this.lblTozih.Name = "lblTozih";
             this.lblTozih.Size = new System.Drawing.Size(130, 18);
-            this.lblTozih.Text = "معادل ریالی مبلغ مطابق پروانه:";
+            this.lblTozih.Text = "ارزی مبلغ مطابق دفاتر:";
             // 
             // Tozih
             // 
@@ -1681,7 +1683,6 @@ namespace CompressDataNew
             this.Tozih.Name = "Tozih";
             this.Tozih.Size = new System.Drawing.Size(170, 22);
             this.Tozih.TabIndex = 26;
-            this.toolTip1.SetToolTip(this.Tozih, "توضیحات");
             // 
             // txtMoadelRiali_SayerAvarez
             // 
@@ -1748,10 +1749,10 @@ namespace CompressDataNew
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(622, 181);
+            this.label63.Location = new System.Drawing.Point(622, 67);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(130, 18);
-            this.label63.Text = "معادل ریالی مبلغ مطابق دفاتر:";
+            this.label63.Text = "نرخ برابری تخفیف:";
             // 
             // txtMoadelRialiMaksoorePrice
             // 
@@ -1793,14 +1794,13 @@ namespace CompressDataNew
             this.txtMaksoorePrice.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoorePrice.TabIndex = 7;
             this.txtMaksoorePrice.Tag = "Riali";
-            this.toolTip1.SetToolTip(this.txtMaksoorePrice, "مالیات مکسوره");
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(516, 151);
+            this.label10.Location = new System.Drawing.Point(312, 67);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "تاریخ صورتحساب:";
+            this.label10.Text = "نرخ برابری مبلغ مطابق دفاتر:";
             // 
             // txtSumMaksooreBargashti
             // 
@@ -1812,10 +1812,10 @@ namespace CompressDataNew
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(206, 151);
+            this.label44.Location = new System.Drawing.Point(622, 95);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "شماره صورتحساب:";
+            this.label44.Text = "ارزی سایر عوارض:";
             // 
             // txtSumMaksoore
             // 
@@ -1827,10 +1827,10 @@ namespace CompressDataNew
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(810, 11);
+            this.label47.Location = new System.Drawing.Point(622, 125);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "شهر:";
+            this.label47.Text = "نرخ برابری مبلغ مطابق پروانه:";
             // 
             // Delete
             // 
@@ -1840,8 +1840,7 @@ namespace CompressDataNew
             // 
             // SaderatEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.lblSal);

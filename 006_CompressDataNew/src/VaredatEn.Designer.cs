@@ -202,10 +202,10 @@ namespace CompressDataNew
             // 
             // label27
             // 
-            this.label27.Location = new System.Drawing.Point(826, 11);
+            this.label27.Location = new System.Drawing.Point(810, 11);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(130, 18);
-            this.label27.Text = "تعداد ردیف ها:";
+            this.label27.Text = "تخفیف:";
             // 
             // btnGoToFind
             // 
@@ -237,35 +237,35 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.lblNationalCode);
+            this.tabPage2.Controls.Add(this.label48);
             this.tabPage2.Controls.Add(this.txtSumMaksoore);
-            this.tabPage2.Controls.Add(this.label2);
+            this.tabPage2.Controls.Add(this.label44);
             this.tabPage2.Controls.Add(this.txtSumMaksooreBargashti);
-            this.tabPage2.Controls.Add(this.label13);
+            this.tabPage2.Controls.Add(this.label22);
             this.tabPage2.Controls.Add(this.txtMablaq);
-            this.tabPage2.Controls.Add(this.label12);
+            this.tabPage2.Controls.Add(this.label23);
             this.tabPage2.Controls.Add(this.txtVAT);
-            this.tabPage2.Controls.Add(this.label16);
+            this.tabPage2.Controls.Add(this.label21);
             this.tabPage2.Controls.Add(this.txtAvarez);
-            this.tabPage2.Controls.Add(this.label17);
+            this.tabPage2.Controls.Add(this.label43);
             this.tabPage2.Controls.Add(this.txtSumTakhfifPrice);
-            this.tabPage2.Controls.Add(this.label14);
+            this.tabPage2.Controls.Add(this.label45);
             this.tabPage2.Controls.Add(this.txtMablaqParvane);
-            this.tabPage2.Controls.Add(this.label19);
+            this.tabPage2.Controls.Add(this.label25);
             this.tabPage2.Controls.Add(this.txtSumSayerAvarez);
-            this.tabPage2.Controls.Add(this.label5);
+            this.tabPage2.Controls.Add(this.label24);
             this.tabPage2.Controls.Add(this.txtVATB);
-            this.tabPage2.Controls.Add(this.label4);
+            this.tabPage2.Controls.Add(this.label20);
             this.tabPage2.Controls.Add(this.txtMablaqB);
-            this.tabPage2.Controls.Add(this.label28);
+            this.tabPage2.Controls.Add(this.label26);
             this.tabPage2.Controls.Add(this.txtAvarezB);
-            this.tabPage2.Controls.Add(this.label33);
+            this.tabPage2.Controls.Add(this.label31);
             this.tabPage2.Controls.Add(this.txtTakhfifPriceB);
-            this.tabPage2.Controls.Add(this.label3);
+            this.tabPage2.Controls.Add(this.label11);
             this.tabPage2.Controls.Add(this.txtMablaqParvaneB);
-            this.tabPage2.Controls.Add(this.label36);
+            this.tabPage2.Controls.Add(this.label46);
             this.tabPage2.Controls.Add(this.txtSayerAvarezB);
-            this.tabPage2.Controls.Add(this.label27);
+            this.tabPage2.Controls.Add(this.label42);
             this.tabPage2.Controls.Add(this.txtCount);
             this.tabPage2.AutoScroll = true;
             this.tabPage2.Name = "tabPage2";
@@ -294,10 +294,10 @@ namespace CompressDataNew
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(516, 11);
+            this.label36.Location = new System.Drawing.Point(810, 11);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "سایر عوارض برگشتی:";
+            this.label36.Text = "شماره کوتاژ:";
             // 
             // txtPriceDafater
             // 
@@ -345,10 +345,10 @@ namespace CompressDataNew
             // 
             // label3
             // 
-            this.label3.Location = new System.Drawing.Point(206, 11);
+            this.label3.Location = new System.Drawing.Point(500, 11);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(130, 18);
-            this.label3.Text = "جمع مبلغ برگشتی:";
+            this.label3.Text = "عوارض ارزش افزوده:";
             // 
             // txtFind
             // 
@@ -373,7 +373,7 @@ namespace CompressDataNew
             this.tabPage3.Controls.Add(this.grdFind);
             this.tabPage3.Controls.Add(this.btnFind);
             this.tabPage3.Controls.Add(this.btnReplace);
-            this.tabPage3.Controls.Add(this.label15);
+            this.tabPage3.Controls.Add(this.label5);
             this.tabPage3.Controls.Add(this.txtFind);
             this.tabPage3.AutoScroll = true;
             this.tabPage3.Name = "tabPage3";
@@ -424,17 +424,17 @@ namespace CompressDataNew
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(826, 39);
+            this.label33.Location = new System.Drawing.Point(190, 11);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "تخفیف برگشتی:";
+            this.label33.Text = "مالیات ارزش افزوده:";
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(516, 39);
+            this.label28.Location = new System.Drawing.Point(516, 11);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "عوارض برگشتی:";
+            this.label28.Text = "شناسه کالا:";
             // 
             // tabControl1
             // 
@@ -455,10 +455,10 @@ namespace CompressDataNew
             // 
             // tabPage4
             // 
-            this.tabPage4.Controls.Add(this.label38);
+            this.tabPage4.Controls.Add(this.label17);
             this.tabPage4.Controls.Add(this.txtYear);
             this.tabPage4.Controls.Add(this.btnGo);
-            this.tabPage4.Controls.Add(this.label37);
+            this.tabPage4.Controls.Add(this.label14);
             this.tabPage4.Controls.Add(this.txtSession);
             this.tabPage4.Controls.Add(this.btnHazf);
             this.tabPage4.AutoScroll = true;
@@ -518,17 +518,17 @@ namespace CompressDataNew
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(206, 39);
+            this.label4.Location = new System.Drawing.Point(206, 11);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(130, 18);
-            this.label4.Text = "جمع مبلغ برگشتی:";
+            this.label4.Text = "کد/شناسه ملی:";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(826, 67);
+            this.label5.Location = new System.Drawing.Point(826, 11);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(130, 18);
-            this.label5.Text = "مالیات ارزش افزوده برگشتی:";
+            this.label5.Text = "کد/شناسه ملی:";
             // 
             // btnGo
             // 
@@ -552,43 +552,44 @@ namespace CompressDataNew
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.chk_IsBargashtAzSaderat);
+            this.tabPage1.Controls.Add(this.label10);
             this.tabPage1.Controls.Add(this.Tozih);
             this.tabPage1.Controls.Add(this.chk_IsMashmool);
             this.tabPage1.Controls.Add(this.panel_Address);
-            this.tabPage1.Controls.Add(this.label39);
+            this.tabPage1.Controls.Add(this.label37);
             this.tabPage1.Controls.Add(this.FactorNo);
-            this.tabPage1.Controls.Add(this.label34);
+            this.tabPage1.Controls.Add(this.label32);
             this.tabPage1.Controls.Add(this.FactorDate);
             this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.Controls.Add(this.panelGomrokInfo);
-            this.tabPage1.Controls.Add(this.label48);
+            this.tabPage1.Controls.Add(this.label30);
             this.tabPage1.Controls.Add(this.txtSanadNO);
-            this.tabPage1.Controls.Add(this.label44);
+            this.tabPage1.Controls.Add(this.label18);
             this.tabPage1.Controls.Add(this.comboKalaType);
-            this.tabPage1.Controls.Add(this.label22);
+            this.tabPage1.Controls.Add(this.label29);
             this.tabPage1.Controls.Add(this.txtSanadDate);
             this.tabPage1.Controls.Add(this.panelArzType);
             this.tabPage1.Controls.Add(this.lblLastName);
             this.tabPage1.Controls.Add(this.ForoushandeLastNameSherkatName);
-            this.tabPage1.Controls.Add(this.label31);
+            this.tabPage1.Controls.Add(this.lblNationalCode);
             this.tabPage1.Controls.Add(this.ForoushandeName);
             this.tabPage1.Controls.Add(this.buttonX3);
             this.tabPage1.Controls.Add(this.buttonX2);
-            this.tabPage1.Controls.Add(this.label11);
+            this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Controls.Add(this.HCForoushandeTypeCode);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.lblCity);
             this.tabPage1.Controls.Add(this.CityCode);
-            this.tabPage1.Controls.Add(this.label46);
+            this.tabPage1.Controls.Add(this.label13);
             this.tabPage1.Controls.Add(this.KharidType);
-            this.tabPage1.Controls.Add(this.label42);
+            this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.KalaKhadamatName);
             this.tabPage1.Controls.Add(this.panelArz);
-            this.tabPage1.Controls.Add(this.label32);
+            this.tabPage1.Controls.Add(this.label19);
             this.tabPage1.Controls.Add(this.comArz);
-            this.tabPage1.Controls.Add(this.label30);
+            this.tabPage1.Controls.Add(this.label4);
             this.tabPage1.Controls.Add(this.KharidarNationalCode);
-            this.tabPage1.Controls.Add(this.label18);
+            this.tabPage1.Controls.Add(this.label28);
             this.tabPage1.Controls.Add(this.KalaCode);
             this.tabPage1.Controls.Add(this.btnGoToFind);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
@@ -611,17 +612,17 @@ namespace CompressDataNew
             // 
             // label19
             // 
-            this.label19.Location = new System.Drawing.Point(516, 67);
+            this.label19.Location = new System.Drawing.Point(826, 39);
             this.label19.Name = "label19";
             this.label19.Size = new System.Drawing.Size(130, 18);
-            this.label19.Text = "سایر عوارض:";
+            this.label19.Text = "نوع مبلغ:";
             // 
             // label14
             // 
-            this.label14.Location = new System.Drawing.Point(206, 67);
+            this.label14.Location = new System.Drawing.Point(516, 11);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(130, 18);
-            this.label14.Text = "جمع مبلغ:";
+            this.label14.Text = "فصل:";
             // 
             // panelArz
             // 
@@ -634,30 +635,26 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
-            this.panelArz.Controls.Add(this.label63);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceDafater);
-            this.panelArz.Controls.Add(this.lblTozih);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceParvane);
-            this.panelArz.Controls.Add(this.label50);
             this.panelArz.Controls.Add(this.txtMoadelRiali_TakhfifPrice);
-            this.panelArz.Controls.Add(this.label51);
             this.panelArz.Controls.Add(this.txtArzPriceParvane);
-            this.panelArz.Controls.Add(this.label49);
+            this.panelArz.Controls.Add(this.label52);
             this.panelArz.Controls.Add(this.ArzBarabari_PriceParvane);
             this.panelArz.Controls.Add(this.btnArzBarabari);
-            this.panelArz.Controls.Add(this.label23);
+            this.panelArz.Controls.Add(this.label39);
             this.panelArz.Controls.Add(this.txtArzSayerAvarez);
-            this.panelArz.Controls.Add(this.label21);
+            this.panelArz.Controls.Add(this.label34);
             this.panelArz.Controls.Add(this.ArzBarabari_PriceDafater);
-            this.panelArz.Controls.Add(this.label43);
+            this.panelArz.Controls.Add(this.label63);
             this.panelArz.Controls.Add(this.ArzBarabari_TakhfifPrice);
-            this.panelArz.Controls.Add(this.label35);
+            this.panelArz.Controls.Add(this.lblTozih);
             this.panelArz.Controls.Add(this.txtArzPriceDafater);
-            this.panelArz.Controls.Add(this.label10);
+            this.panelArz.Controls.Add(this.label50);
             this.panelArz.Controls.Add(this.txtArzMaliatArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label7);
+            this.panelArz.Controls.Add(this.label51);
             this.panelArz.Controls.Add(this.txtArzAvarezArzeshAfzoodeh);
-            this.panelArz.Controls.Add(this.label29);
+            this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.txtArzTakhfifPrice);
             this.panelArz.Location = new System.Drawing.Point(8, 204);
             this.panelArz.Name = "panelArz";
@@ -795,17 +792,17 @@ namespace CompressDataNew
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(826, 95);
+            this.label17.Location = new System.Drawing.Point(826, 41);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "تخفیف:";
+            this.label17.Text = "سال:";
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(516, 95);
+            this.label16.Location = new System.Drawing.Point(500, 11);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "عوارض:";
+            this.label16.Text = "تاریخ کوتاژ:";
             // 
             // lblCity
             // 
@@ -816,24 +813,24 @@ namespace CompressDataNew
             // 
             // label12
             // 
-            this.label12.Location = new System.Drawing.Point(206, 95);
+            this.label12.Location = new System.Drawing.Point(516, 39);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(130, 18);
-            this.label12.Text = "مالیات ارزش افزوده:";
+            this.label12.Text = "نام کالا/خدمت:";
             // 
             // label13
             // 
-            this.label13.Location = new System.Drawing.Point(826, 123);
+            this.label13.Location = new System.Drawing.Point(206, 39);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(130, 18);
-            this.label13.Text = "جمع مبلغ:";
+            this.label13.Text = "نوع خرید:";
             // 
             // label2
             // 
-            this.label2.Location = new System.Drawing.Point(516, 123);
+            this.label2.Location = new System.Drawing.Point(206, 67);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "مالیات مکسوره برگشتی:";
+            this.label2.Text = "نوع شخص:";
             // 
             // lblLastName
             // 
@@ -844,10 +841,10 @@ namespace CompressDataNew
             // 
             // lblNationalCode
             // 
-            this.lblNationalCode.Location = new System.Drawing.Point(206, 123);
+            this.lblNationalCode.Location = new System.Drawing.Point(206, 95);
             this.lblNationalCode.Name = "lblNationalCode";
             this.lblNationalCode.Size = new System.Drawing.Size(130, 18);
-            this.lblNationalCode.Text = "مالیات مکسوره:";
+            this.lblNationalCode.Text = "نام:";
             // 
             // LC_Date
             // 
@@ -860,17 +857,17 @@ namespace CompressDataNew
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(810, 11);
+            this.label1.Location = new System.Drawing.Point(190, 11);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "تخفیف:";
+            this.label1.Text = "تاریخ اعتبار اسنادی:";
             // 
             // label6
             // 
-            this.label6.Location = new System.Drawing.Point(810, 11);
+            this.label6.Location = new System.Drawing.Point(810, 39);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "شماره کوتاژ:";
+            this.label6.Text = "شماره اعتبار اسنادی:";
             // 
             // LC_No
             // 
@@ -882,10 +879,10 @@ namespace CompressDataNew
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(500, 11);
+            this.label9.Location = new System.Drawing.Point(500, 39);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(130, 18);
-            this.label9.Text = "عوارض ارزش افزوده:";
+            this.label9.Text = "کد گمرک ورود:";
             // 
             // Gomrok_Vorud
             // 
@@ -898,10 +895,10 @@ namespace CompressDataNew
             // 
             // label8
             // 
-            this.label8.Location = new System.Drawing.Point(190, 11);
+            this.label8.Location = new System.Drawing.Point(190, 39);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(130, 18);
-            this.label8.Text = "مالیات ارزش افزوده:";
+            this.label8.Text = "کد گمرک ارزیابی:";
             // 
             // Gomrok_Arzyabi
             // 
@@ -914,7 +911,7 @@ namespace CompressDataNew
             // 
             // panelArzType
             // 
-            this.panelArzType.Controls.Add(this.label41);
+            this.panelArzType.Controls.Add(this.label47);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 534);
             this.panelArzType.Name = "panelArzType";
@@ -942,10 +939,10 @@ namespace CompressDataNew
             // 
             // label41
             // 
-            this.label41.Location = new System.Drawing.Point(810, 11);
+            this.label41.Location = new System.Drawing.Point(500, 39);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(130, 18);
-            this.label41.Text = "نوع ارز:";
+            this.label41.Text = "سایر عوارض:";
             // 
             // ArzBarabari_PriceDafater
             // 
@@ -1012,24 +1009,24 @@ namespace CompressDataNew
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(622, 11);
+            this.label29.Location = new System.Drawing.Point(516, 123);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(130, 18);
-            this.label29.Text = "ارزی تخفیف:";
+            this.label29.Text = "تاریخ سند:";
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(516, 11);
+            this.label18.Location = new System.Drawing.Point(206, 123);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(130, 18);
-            this.label18.Text = "شناسه کالا:";
+            this.label18.Text = "نوع کالا:";
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(206, 11);
+            this.label30.Location = new System.Drawing.Point(826, 151);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(130, 18);
-            this.label30.Text = "کد/شناسه ملی:";
+            this.label30.Text = "شماره سند:";
             // 
             // txtSanadNO
             // 
@@ -1040,17 +1037,17 @@ namespace CompressDataNew
             // 
             // panelGomrokInfo
             // 
-            this.panelGomrokInfo.Controls.Add(this.label25);
+            this.panelGomrokInfo.Controls.Add(this.label8);
             this.panelGomrokInfo.Controls.Add(this.Gomrok_Arzyabi);
-            this.panelGomrokInfo.Controls.Add(this.label24);
+            this.panelGomrokInfo.Controls.Add(this.label9);
             this.panelGomrokInfo.Controls.Add(this.Gomrok_Vorud);
-            this.panelGomrokInfo.Controls.Add(this.label20);
-            this.panelGomrokInfo.Controls.Add(this.LC_No);
-            this.panelGomrokInfo.Controls.Add(this.label26);
-            this.panelGomrokInfo.Controls.Add(this.LC_Date);
-            this.panelGomrokInfo.Controls.Add(this.label40);
-            this.panelGomrokInfo.Controls.Add(this.Kotaj_Date);
             this.panelGomrokInfo.Controls.Add(this.label6);
+            this.panelGomrokInfo.Controls.Add(this.LC_No);
+            this.panelGomrokInfo.Controls.Add(this.label1);
+            this.panelGomrokInfo.Controls.Add(this.LC_Date);
+            this.panelGomrokInfo.Controls.Add(this.label16);
+            this.panelGomrokInfo.Controls.Add(this.Kotaj_Date);
+            this.panelGomrokInfo.Controls.Add(this.label36);
             this.panelGomrokInfo.Controls.Add(this.Kotaj_No);
             this.panelGomrokInfo.Location = new System.Drawing.Point(8, 582);
             this.panelGomrokInfo.Name = "panelGomrokInfo";
@@ -1059,31 +1056,31 @@ namespace CompressDataNew
             // 
             // label15
             // 
-            this.label15.Location = new System.Drawing.Point(826, 11);
+            this.label15.Location = new System.Drawing.Point(190, 39);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
-            this.label15.Text = "کد/شناسه ملی:";
+            this.label15.Text = "مبلغ مطابق پروانه:";
             // 
             // label32
             // 
-            this.label32.Location = new System.Drawing.Point(826, 39);
+            this.label32.Location = new System.Drawing.Point(516, 151);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(130, 18);
-            this.label32.Text = "نوع مبلغ:";
+            this.label32.Text = "تاریخ صورتحساب:";
             // 
             // label37
             // 
-            this.label37.Location = new System.Drawing.Point(516, 11);
+            this.label37.Location = new System.Drawing.Point(206, 151);
             this.label37.Name = "label37";
             this.label37.Size = new System.Drawing.Size(130, 18);
-            this.label37.Text = "فصل:";
+            this.label37.Text = "شماره صورتحساب:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(826, 41);
+            this.label38.Location = new System.Drawing.Point(810, 11);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "سال:";
+            this.label38.Text = "شهر:";
             // 
             // lblKhales
             // 
@@ -1097,22 +1094,23 @@ namespace CompressDataNew
             this.label40.Location = new System.Drawing.Point(500, 11);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "تاریخ کوتاژ:";
+            this.label40.Text = "نشانی:";
             // 
             // panelRiali
             // 
+            this.panelRiali.Controls.Add(this.label35);
             this.panelRiali.Controls.Add(this.txtMaksoorePrice);
-            this.panelRiali.Controls.Add(this.label47);
+            this.panelRiali.Controls.Add(this.label15);
             this.panelRiali.Controls.Add(this.txtPriceParvane);
-            this.panelRiali.Controls.Add(this.label45);
+            this.panelRiali.Controls.Add(this.label41);
             this.panelRiali.Controls.Add(this.txtSayerAvarez);
             this.panelRiali.Controls.Add(this.lblKhales);
             this.panelRiali.Controls.Add(this.txtPriceDafater);
-            this.panelRiali.Controls.Add(this.label8);
+            this.panelRiali.Controls.Add(this.label33);
             this.panelRiali.Controls.Add(this.txtMaliatArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label9);
+            this.panelRiali.Controls.Add(this.label3);
             this.panelRiali.Controls.Add(this.txtAvarezArzeshAfzoodeh);
-            this.panelRiali.Controls.Add(this.label1);
+            this.panelRiali.Controls.Add(this.label27);
             this.panelRiali.Controls.Add(this.txtTakhfifPrice);
             this.panelRiali.Location = new System.Drawing.Point(8, 658);
             this.panelRiali.Name = "panelRiali";
@@ -1130,10 +1128,10 @@ namespace CompressDataNew
             // 
             // label7
             // 
-            this.label7.Location = new System.Drawing.Point(312, 11);
+            this.label7.Location = new System.Drawing.Point(190, 11);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(130, 18);
-            this.label7.Text = "ارزی عوارض ارزش افزوده:";
+            this.label7.Text = "استان:";
             // 
             // ArzBarabari_PriceParvane
             // 
@@ -1154,6 +1152,7 @@ namespace CompressDataNew
             this.txtArzPriceParvane.TabIndex = 10;
             this.txtArzPriceParvane.Tag = "Arzi Price";
             this.txtArzPriceParvane.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtArzPriceParvane, "ارزی مبلغ مطابق پروانه");
             // 
             // txtMoadelRiali_TakhfifPrice
             // 
@@ -1163,6 +1162,7 @@ namespace CompressDataNew
             this.txtMoadelRiali_TakhfifPrice.TabIndex = 11;
             this.txtMoadelRiali_TakhfifPrice.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_TakhfifPrice.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_TakhfifPrice, "معادل ریالی تخفیف");
             // 
             // txtMoadelRiali_PriceParvane
             // 
@@ -1172,6 +1172,7 @@ namespace CompressDataNew
             this.txtMoadelRiali_PriceParvane.TabIndex = 12;
             this.txtMoadelRiali_PriceParvane.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_PriceParvane.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_PriceParvane, "معادل ریالی مبلغ مطابق پروانه");
             // 
             // txtMoadelRiali_PriceDafater
             // 
@@ -1181,13 +1182,14 @@ namespace CompressDataNew
             this.txtMoadelRiali_PriceDafater.TabIndex = 13;
             this.txtMoadelRiali_PriceDafater.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_PriceDafater.Enabled = false;
+            this.toolTip1.SetToolTip(this.txtMoadelRiali_PriceDafater, "معادل ریالی مبلغ مطابق دفاتر");
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(622, 39);
+            this.label10.Location = new System.Drawing.Point(516, 179);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "ارزی مالیات ارزش افزوده:";
+            this.label10.Text = "توضیحات:";
             // 
             // FactorDate
             // 
@@ -1200,17 +1202,17 @@ namespace CompressDataNew
             // 
             // label35
             // 
-            this.label35.Location = new System.Drawing.Point(312, 39);
+            this.label35.Location = new System.Drawing.Point(810, 67);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "ارزی مبلغ مطابق دفاتر:";
+            this.label35.Text = "مالیات مکسوره:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(516, 39);
+            this.label42.Location = new System.Drawing.Point(826, 11);
             this.label42.Name = "label42";
             this.label42.Size = new System.Drawing.Size(130, 18);
-            this.label42.Text = "نام کالا/خدمت:";
+            this.label42.Text = "تعداد ردیف ها:";
             // 
             // FactorNo
             // 
@@ -1230,10 +1232,10 @@ namespace CompressDataNew
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(206, 39);
+            this.label46.Location = new System.Drawing.Point(516, 11);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "نوع خرید:";
+            this.label46.Text = "سایر عوارض برگشتی:";
             // 
             // txtMablaqParvaneB
             // 
@@ -1245,10 +1247,10 @@ namespace CompressDataNew
             // 
             // label11
             // 
-            this.label11.Location = new System.Drawing.Point(206, 67);
+            this.label11.Location = new System.Drawing.Point(206, 11);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
-            this.label11.Text = "نوع شخص:";
+            this.label11.Text = "جمع مبلغ پروانه برگشتی:";
             // 
             // txtTakhfifPriceB
             // 
@@ -1260,10 +1262,10 @@ namespace CompressDataNew
             // 
             // label31
             // 
-            this.label31.Location = new System.Drawing.Point(206, 95);
+            this.label31.Location = new System.Drawing.Point(826, 39);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(130, 18);
-            this.label31.Text = "نام:";
+            this.label31.Text = "تخفیف برگشتی:";
             // 
             // txtAvarezB
             // 
@@ -1291,31 +1293,31 @@ namespace CompressDataNew
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(190, 11);
+            this.label26.Location = new System.Drawing.Point(516, 39);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(130, 18);
-            this.label26.Text = "تاریخ اعتبار اسنادی:";
+            this.label26.Text = "عوارض برگشتی:";
             // 
             // label20
             // 
-            this.label20.Location = new System.Drawing.Point(810, 39);
+            this.label20.Location = new System.Drawing.Point(206, 39);
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(130, 18);
-            this.label20.Text = "شماره اعتبار اسنادی:";
+            this.label20.Text = "جمع مبلغ برگشتی:";
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(500, 39);
+            this.label24.Location = new System.Drawing.Point(826, 67);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(130, 18);
-            this.label24.Text = "کد گمرک ورود:";
+            this.label24.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(190, 39);
+            this.label25.Location = new System.Drawing.Point(516, 67);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(130, 18);
-            this.label25.Text = "کد گمرک ارزیابی:";
+            this.label25.Text = "سایر عوارض:";
             // 
             // txtSumSayerAvarez
             // 
@@ -1327,10 +1329,10 @@ namespace CompressDataNew
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(500, 39);
+            this.label45.Location = new System.Drawing.Point(206, 67);
             this.label45.Name = "label45";
             this.label45.Size = new System.Drawing.Size(130, 18);
-            this.label45.Text = "سایر عوارض:";
+            this.label45.Text = "جمع مبلغ پروانه:";
             // 
             // txtMablaqParvane
             // 
@@ -1342,10 +1344,10 @@ namespace CompressDataNew
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(622, 67);
+            this.label43.Location = new System.Drawing.Point(826, 95);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "نرخ برابری تخفیف:";
+            this.label43.Text = "تخفیف:";
             // 
             // txtSumTakhfifPrice
             // 
@@ -1357,10 +1359,10 @@ namespace CompressDataNew
             // 
             // label21
             // 
-            this.label21.Location = new System.Drawing.Point(312, 67);
+            this.label21.Location = new System.Drawing.Point(516, 95);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(130, 18);
-            this.label21.Text = "نرخ برابری مبلغ مطابق دفاتر:";
+            this.label21.Text = "عوارض:";
             // 
             // txtAvarez
             // 
@@ -1388,44 +1390,46 @@ namespace CompressDataNew
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(622, 95);
+            this.label23.Location = new System.Drawing.Point(206, 95);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(130, 18);
-            this.label23.Text = "ارزی سایر عوارض:";
+            this.label23.Text = "مالیات ارزش افزوده:";
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(516, 123);
+            this.label22.Location = new System.Drawing.Point(826, 123);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(130, 18);
-            this.label22.Text = "تاریخ سند:";
+            this.label22.Text = "جمع مبلغ:";
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(206, 123);
+            this.label44.Location = new System.Drawing.Point(516, 123);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(130, 18);
-            this.label44.Text = "نوع کالا:";
+            this.label44.Text = "مالیات مکسوره برگشتی:";
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(826, 151);
+            this.label48.Location = new System.Drawing.Point(206, 123);
             this.label48.Name = "label48";
             this.label48.Size = new System.Drawing.Size(130, 18);
-            this.label48.Text = "شماره سند:";
+            this.label48.Text = "مالیات مکسوره:";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(190, 39);
+            this.label47.Location = new System.Drawing.Point(810, 11);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "مبلغ مطابق پروانه:";
+            this.label47.Text = "نوع ارز:";
             // 
             // panel_Address
             // 
+            this.panel_Address.Controls.Add(this.label7);
             this.panel_Address.Controls.Add(this.comboOstan);
+            this.panel_Address.Controls.Add(this.label40);
             this.panel_Address.Controls.Add(this.txtAddress);
-            this.panel_Address.Controls.Add(this.label52);
+            this.panel_Address.Controls.Add(this.label38);
             this.panel_Address.Controls.Add(this.comboShahr);
             this.panel_Address.Location = new System.Drawing.Point(8, 762);
             this.panel_Address.Name = "panel_Address";
@@ -1448,21 +1452,20 @@ namespace CompressDataNew
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new System.Drawing.Size(170, 22);
             this.txtAddress.TabIndex = 2;
-            this.toolTip1.SetToolTip(this.txtAddress, "نشانی");
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(622, 125);
+            this.label49.Location = new System.Drawing.Point(622, 11);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(130, 18);
-            this.label49.Text = "نرخ برابری مبلغ مطابق پروانه:";
+            this.label49.Text = "ارزی تخفیف:";
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(312, 125);
+            this.label51.Location = new System.Drawing.Point(312, 11);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(130, 18);
-            this.label51.Text = "ارزی مبلغ مطابق پروانه:";
+            this.label51.Text = "ارزی عوارض ارزش افزوده:";
             // 
             // comboOstan
             // 
@@ -1472,15 +1475,14 @@ namespace CompressDataNew
             this.comboOstan.Name = "comboOstan";
             this.comboOstan.Size = new System.Drawing.Size(170, 22);
             this.comboOstan.TabIndex = 3;
-            this.toolTip1.SetToolTip(this.comboOstan, "استان");
             this.comboOstan.SelectedIndexChanged += new System.EventHandler(this.comboOstan_SelectedIndexChanged);
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(622, 153);
+            this.label50.Location = new System.Drawing.Point(622, 39);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(130, 18);
-            this.label50.Text = "معادل ریالی تخفیف:";
+            this.label50.Text = "ارزی مالیات ارزش افزوده:";
             // 
             // chk_IsMashmool
             // 
@@ -1493,10 +1495,10 @@ namespace CompressDataNew
             // 
             // lblTozih
             // 
-            this.lblTozih.Location = new System.Drawing.Point(312, 153);
+            this.lblTozih.Location = new System.Drawing.Point(312, 39);
             this.lblTozih.Name = "lblTozih";
             this.lblTozih.Size = new System.Drawing.Size(130, 18);
-            this.lblTozih.Text = "معادل ریالی مبلغ مطابق پروانه:";
+            this.lblTozih.Text = "ارزی مبلغ مطابق دفاتر:";
             // 
             // Tozih
             // 
@@ -1504,7 +1506,6 @@ namespace CompressDataNew
             this.Tozih.Name = "Tozih";
             this.Tozih.Size = new System.Drawing.Size(170, 22);
             this.Tozih.TabIndex = 26;
-            this.toolTip1.SetToolTip(this.Tozih, "توضیحات");
             // 
             // ArzBarabari_SayerAvarez
             // 
@@ -1580,10 +1581,10 @@ namespace CompressDataNew
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(622, 181);
+            this.label63.Location = new System.Drawing.Point(622, 67);
             this.label63.Name = "label63";
             this.label63.Size = new System.Drawing.Size(130, 18);
-            this.label63.Text = "معادل ریالی مبلغ مطابق دفاتر:";
+            this.label63.Text = "نرخ برابری تخفیف:";
             // 
             // txtMoadelRialiMaksoorePrice
             // 
@@ -1625,14 +1626,13 @@ namespace CompressDataNew
             this.txtMaksoorePrice.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoorePrice.TabIndex = 7;
             this.txtMaksoorePrice.Tag = "Riali";
-            this.toolTip1.SetToolTip(this.txtMaksoorePrice, "مالیات مکسوره");
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(516, 151);
+            this.label34.Location = new System.Drawing.Point(312, 67);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "تاریخ صورتحساب:";
+            this.label34.Text = "نرخ برابری مبلغ مطابق دفاتر:";
             // 
             // txtSumMaksooreBargashti
             // 
@@ -1644,10 +1644,10 @@ namespace CompressDataNew
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(206, 151);
+            this.label39.Location = new System.Drawing.Point(622, 95);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "شماره صورتحساب:";
+            this.label39.Text = "ارزی سایر عوارض:";
             // 
             // txtSumMaksoore
             // 
@@ -1659,10 +1659,10 @@ namespace CompressDataNew
             // 
             // label52
             // 
-            this.label52.Location = new System.Drawing.Point(810, 11);
+            this.label52.Location = new System.Drawing.Point(622, 125);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(130, 18);
-            this.label52.Text = "شهر:";
+            this.label52.Text = "نرخ برابری مبلغ مطابق پروانه:";
             // 
             // Delete
             // 
@@ -1672,8 +1672,7 @@ namespace CompressDataNew
             // 
             // VaredatEn
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.lblSal);
