@@ -203,6 +203,7 @@ namespace CompressDataNew
             this.panelKhodro = new System.Windows.Forms.Panel();
             this.btnReplace_H = new System.Windows.Forms.Button();
             this.btnArzBarabari_M = new System.Windows.Forms.Button();
+            this.btnArzBarabari_B = new System.Windows.Forms.Button();
             this.label26 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -1014,7 +1015,7 @@ namespace CompressDataNew
             this.groupBox_M.Controls.Add(this.lblM_Rial);
             this.groupBox_M.Controls.Add(this.label12);
             this.groupBox_M.Controls.Add(this.comArz_M);
-            this.groupBox_M.Location = new System.Drawing.Point(8, 926);
+            this.groupBox_M.Location = new System.Drawing.Point(8, 928);
             this.groupBox_M.Name = "groupBox_M";
             this.groupBox_M.Size = new System.Drawing.Size(948, 348);
             this.groupBox_M.TabIndex = 6;
@@ -1401,7 +1402,7 @@ namespace CompressDataNew
             this.groupBox_Cm.Controls.Add(this.panelArzType_B);
             this.groupBox_Cm.Location = new System.Drawing.Point(8, 574);
             this.groupBox_Cm.Name = "groupBox_Cm";
-            this.groupBox_Cm.Size = new System.Drawing.Size(948, 346);
+            this.groupBox_Cm.Size = new System.Drawing.Size(948, 348);
             this.groupBox_Cm.TabIndex = 7;
             this.groupBox_Cm.TabStop = false;
             this.groupBox_Cm.Text = "کرایه حمل";
@@ -1477,6 +1478,7 @@ namespace CompressDataNew
             // 
             // panelArz_B
             // 
+            this.panelArz_B.Controls.Add(this.btnArzBarabari_B);
             this.panelArz_B.Controls.Add(this.B_Arz_SayerAvarez);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_Price);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_TakhfifPrice);
@@ -1495,7 +1497,7 @@ namespace CompressDataNew
             this.panelArz_B.Controls.Add(this.B_ArztxtJam);
             this.panelArz_B.Location = new System.Drawing.Point(8, 152);
             this.panelArz_B.Name = "panelArz_B";
-            this.panelArz_B.Size = new System.Drawing.Size(700, 182);
+            this.panelArz_B.Size = new System.Drawing.Size(700, 184);
             this.panelArz_B.TabIndex = 3;
             this.panelArz_B.Visible = false;
             this.panelArz_B.VisibleChanged += new System.EventHandler(this.panelArz_B_VisibleChanged);
@@ -1634,7 +1636,7 @@ namespace CompressDataNew
             this.dataGridViewX1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Delete});
             this.dataGridViewX1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewX1.Location = new System.Drawing.Point(8, 1280);
+            this.dataGridViewX1.Location = new System.Drawing.Point(8, 1282);
             this.dataGridViewX1.Name = "dataGridViewX1";
             this.dataGridViewX1.Size = new System.Drawing.Size(948, 220);
             this.dataGridViewX1.TabIndex = 9;
@@ -2026,6 +2028,16 @@ namespace CompressDataNew
             this.btnArzBarabari_M.Text = "محاسبه معادل ریالی";
             this.btnArzBarabari_M.UseVisualStyleBackColor = true;
             this.btnArzBarabari_M.Click += new System.EventHandler(this.btnArzBarabari_M_Click);
+            // 
+            // btnArzBarabari_B
+            // 
+            this.btnArzBarabari_B.Location = new System.Drawing.Point(232, 148);
+            this.btnArzBarabari_B.Name = "btnArzBarabari_B";
+            this.btnArzBarabari_B.Size = new System.Drawing.Size(150, 24);
+            this.btnArzBarabari_B.TabIndex = 12;
+            this.btnArzBarabari_B.Text = "محاسبه معادل ریالی";
+            this.btnArzBarabari_B.UseVisualStyleBackColor = true;
+            this.btnArzBarabari_B.Click += new System.EventHandler(this.btnArzBarabari_Cm_Click);
             // 
             // label26
             // 

@@ -165,8 +165,6 @@ namespace CompressDataNew
         private System.Windows.Forms.Label label62;
         private System.Windows.Forms.Label label63;
         private System.Windows.Forms.Label label64;
-        private System.Windows.Forms.Label label65;
-        private System.Windows.Forms.Label label66;
 
         protected override void Dispose(bool disposing)
         {

@@ -195,8 +195,6 @@ namespace CompressDataNew
         private System.Windows.Forms.Label label85;
         private System.Windows.Forms.Label label86;
         private System.Windows.Forms.Label label87;
-        private System.Windows.Forms.Label label88;
-        private System.Windows.Forms.Label label89;
 
         protected override void Dispose(bool disposing)
         {
