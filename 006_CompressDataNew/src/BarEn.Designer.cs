@@ -429,7 +429,6 @@ namespace CompressDataNew
             // 
             // txtSession
             // 
-            this.txtSession.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.txtSession.FormattingEnabled = true;
             this.txtSession.Items.AddRange(new object[] {
             "بهار",
