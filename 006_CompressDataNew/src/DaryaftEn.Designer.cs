@@ -224,8 +224,6 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.txtSanadNO);
             this.tabPage1.Controls.Add(this.lblNakhales);
             this.tabPage1.Controls.Add(this.txtSanadDate);
-            this.tabPage1.Controls.Add(this.panelArz);
-            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.Controls.Add(this.label24);
             this.tabPage1.Controls.Add(this.DaryaftDate);
             this.tabPage1.Controls.Add(this.label42);
@@ -234,7 +232,6 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.comArz);
             this.tabPage1.Controls.Add(this.label46);
             this.tabPage1.Controls.Add(this.SuratVaziatNumber);
-            this.tabPage1.Controls.Add(this.panelArzType);
             this.tabPage1.Controls.Add(this.label37);
             this.tabPage1.Controls.Add(this.SuratVaziatDate);
             this.tabPage1.Controls.Add(this.label32);
@@ -270,6 +267,9 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.label21);
             this.tabPage1.Controls.Add(this.GharardadNumber);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
+            this.tabPage1.Controls.Add(this.panelArz);
+            this.tabPage1.Controls.Add(this.panelArzType);
+            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);

@@ -1029,9 +1029,6 @@ namespace CompressDataNew
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.panelRiali);
-            this.tabPage1.Controls.Add(this.panelArzType);
-            this.tabPage1.Controls.Add(this.panelArz);
             this.tabPage1.Controls.Add(this.btnFindWithEconomicNo);
             this.tabPage1.Controls.Add(this.btnGoToFind);
             this.tabPage1.Controls.Add(this.buttonX3);
@@ -1083,6 +1080,9 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.FactorNo);
             this.tabPage1.Controls.Add(this.label14);
             this.tabPage1.Controls.Add(this.KalaCode);
+            this.tabPage1.Controls.Add(this.panelArz);
+            this.tabPage1.Controls.Add(this.panelArzType);
+            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
@@ -1311,7 +1311,7 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.ArzMaliatArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.label42);
             this.panelArz.Controls.Add(this.ArzPrice);
-            this.panelArz.Location = new System.Drawing.Point(8, 366);
+            this.panelArz.Location = new System.Drawing.Point(8, 414);
             this.panelArz.Name = "panelArz";
             this.panelArz.Size = new System.Drawing.Size(760, 294);
             this.panelArz.TabIndex = 30;
@@ -1322,7 +1322,7 @@ namespace CompressDataNew
             // 
             this.panelArzType.Controls.Add(this.label60);
             this.panelArzType.Controls.Add(this.comArzType);
-            this.panelArzType.Location = new System.Drawing.Point(8, 666);
+            this.panelArzType.Location = new System.Drawing.Point(8, 366);
             this.panelArzType.Name = "panelArzType";
             this.panelArzType.Size = new System.Drawing.Size(948, 42);
             this.panelArzType.TabIndex = 31;

@@ -1014,7 +1014,7 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.ArzBarabari_Khales);
             this.panelArz.Controls.Add(this.label44);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
-            this.panelArz.Location = new System.Drawing.Point(8, 394);
+            this.panelArz.Location = new System.Drawing.Point(8, 442);
             this.panelArz.Name = "panelArz";
             this.panelArz.Size = new System.Drawing.Size(760, 322);
             this.panelArz.TabIndex = 25;
@@ -1025,7 +1025,7 @@ namespace CompressDataNew
             // 
             this.panelArzType.Controls.Add(this.label64);
             this.panelArzType.Controls.Add(this.comArzType);
-            this.panelArzType.Location = new System.Drawing.Point(8, 722);
+            this.panelArzType.Location = new System.Drawing.Point(8, 394);
             this.panelArzType.Name = "panelArzType";
             this.panelArzType.Size = new System.Drawing.Size(948, 42);
             this.panelArzType.TabIndex = 26;
@@ -1096,9 +1096,6 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.buttonX2);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
-            this.tabPage1.Controls.Add(this.panelRiali);
-            this.tabPage1.Controls.Add(this.panelArzType);
-            this.tabPage1.Controls.Add(this.panelArz);
             this.tabPage1.Controls.Add(this.label28);
             this.tabPage1.Controls.Add(this.comBargashtType);
             this.tabPage1.Controls.Add(this.label27);
@@ -1147,6 +1144,9 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.GharardadNumber);
             this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Controls.Add(this.EconomicNO);
+            this.tabPage1.Controls.Add(this.panelArz);
+            this.tabPage1.Controls.Add(this.panelArzType);
+            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);

@@ -404,7 +404,6 @@ namespace CompressDataNew
             // 
             this.tabPage1.Controls.Add(this.lblAlert);
             this.tabPage1.Controls.Add(this.chkIsHagholAmalKari);
-            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.Controls.Add(this.label14);
             this.tabPage1.Controls.Add(this.txtSanadDate);
             this.tabPage1.Controls.Add(this.label19);
@@ -413,7 +412,6 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.label33);
             this.tabPage1.Controls.Add(this.txtSanadNO);
             this.tabPage1.Controls.Add(this.btnFindWithEconomicNo);
-            this.tabPage1.Controls.Add(this.panelArzType);
             this.tabPage1.Controls.Add(this.label28);
             this.tabPage1.Controls.Add(this.comArz);
             this.tabPage1.Controls.Add(this.label9);
@@ -451,11 +449,13 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.FactorDate);
             this.tabPage1.Controls.Add(this.label20);
             this.tabPage1.Controls.Add(this.comBargashtType);
-            this.tabPage1.Controls.Add(this.panelArz);
             this.tabPage1.Controls.Add(this.buttonX1);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
             this.tabPage1.Controls.Add(this.buttonX2);
             this.tabPage1.Controls.Add(this.buttonX3);
+            this.tabPage1.Controls.Add(this.panelArz);
+            this.tabPage1.Controls.Add(this.panelArzType);
+            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
@@ -791,7 +791,7 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.ArzAvarezArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.label35);
             this.panelArz.Controls.Add(this.ArztxtTakhfifPrice);
-            this.panelArz.Location = new System.Drawing.Point(8, 368);
+            this.panelArz.Location = new System.Drawing.Point(8, 416);
             this.panelArz.Name = "panelArz";
             this.panelArz.Size = new System.Drawing.Size(760, 296);
             this.panelArz.TabIndex = 5;
@@ -1174,7 +1174,7 @@ namespace CompressDataNew
             // 
             this.panelArzType.Controls.Add(this.label39);
             this.panelArzType.Controls.Add(this.comArzType);
-            this.panelArzType.Location = new System.Drawing.Point(8, 670);
+            this.panelArzType.Location = new System.Drawing.Point(8, 368);
             this.panelArzType.Name = "panelArzType";
             this.panelArzType.Size = new System.Drawing.Size(948, 42);
             this.panelArzType.TabIndex = 25;

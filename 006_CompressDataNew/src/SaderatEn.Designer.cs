@@ -792,20 +792,16 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.label29);
             this.tabPage1.Controls.Add(this.Tozih);
             this.tabPage1.Controls.Add(this.chk_IsMashmool);
-            this.tabPage1.Controls.Add(this.panel_Address);
             this.tabPage1.Controls.Add(this.label8);
             this.tabPage1.Controls.Add(this.FactorNo);
             this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Controls.Add(this.FactorDate);
-            this.tabPage1.Controls.Add(this.panelGomrokInfo);
-            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.txtSanadNO);
             this.tabPage1.Controls.Add(this.label16);
             this.tabPage1.Controls.Add(this.txtSanadDate);
             this.tabPage1.Controls.Add(this.label17);
             this.tabPage1.Controls.Add(this.comboKalaType);
-            this.tabPage1.Controls.Add(this.panelArzType);
             this.tabPage1.Controls.Add(this.lblLastName);
             this.tabPage1.Controls.Add(this.KharidarLastNameSherkatName);
             this.tabPage1.Controls.Add(this.label28);
@@ -821,7 +817,6 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.ForoushType);
             this.tabPage1.Controls.Add(this.label36);
             this.tabPage1.Controls.Add(this.KalaKhadamatName);
-            this.tabPage1.Controls.Add(this.panelArz);
             this.tabPage1.Controls.Add(this.label25);
             this.tabPage1.Controls.Add(this.comArz);
             this.tabPage1.Controls.Add(this.label20);
@@ -830,6 +825,11 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.KalaCode);
             this.tabPage1.Controls.Add(this.btnGoToFind);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
+            this.tabPage1.Controls.Add(this.panel_Address);
+            this.tabPage1.Controls.Add(this.panelGomrokInfo);
+            this.tabPage1.Controls.Add(this.panelArz);
+            this.tabPage1.Controls.Add(this.panelArzType);
+            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
@@ -893,7 +893,7 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.txtArzAvarezArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.txtArzTakhfifPrice);
-            this.panelArz.Location = new System.Drawing.Point(8, 204);
+            this.panelArz.Location = new System.Drawing.Point(8, 356);
             this.panelArz.Name = "panelArz";
             this.panelArz.Size = new System.Drawing.Size(760, 324);
             this.panelArz.TabIndex = 6;
@@ -1180,7 +1180,7 @@ namespace CompressDataNew
             // 
             this.panelArzType.Controls.Add(this.label42);
             this.panelArzType.Controls.Add(this.comArzType);
-            this.panelArzType.Location = new System.Drawing.Point(8, 534);
+            this.panelArzType.Location = new System.Drawing.Point(8, 308);
             this.panelArzType.Name = "panelArzType";
             this.panelArzType.Size = new System.Drawing.Size(948, 42);
             this.panelArzType.TabIndex = 16;
@@ -1372,7 +1372,7 @@ namespace CompressDataNew
             this.panelRiali.Controls.Add(this.txtTakhfifPrice);
             this.panelRiali.Controls.Add(this.label13);
             this.panelRiali.Controls.Add(this.txtSayerAvarez);
-            this.panelRiali.Location = new System.Drawing.Point(8, 582);
+            this.panelRiali.Location = new System.Drawing.Point(8, 204);
             this.panelRiali.Name = "panelRiali";
             this.panelRiali.Size = new System.Drawing.Size(948, 98);
             this.panelRiali.TabIndex = 20;

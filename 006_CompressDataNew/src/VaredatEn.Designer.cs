@@ -554,20 +554,16 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.label10);
             this.tabPage1.Controls.Add(this.Tozih);
             this.tabPage1.Controls.Add(this.chk_IsMashmool);
-            this.tabPage1.Controls.Add(this.panel_Address);
             this.tabPage1.Controls.Add(this.label37);
             this.tabPage1.Controls.Add(this.FactorNo);
             this.tabPage1.Controls.Add(this.label32);
             this.tabPage1.Controls.Add(this.FactorDate);
-            this.tabPage1.Controls.Add(this.panelRiali);
-            this.tabPage1.Controls.Add(this.panelGomrokInfo);
             this.tabPage1.Controls.Add(this.label30);
             this.tabPage1.Controls.Add(this.txtSanadNO);
             this.tabPage1.Controls.Add(this.label18);
             this.tabPage1.Controls.Add(this.comboKalaType);
             this.tabPage1.Controls.Add(this.label29);
             this.tabPage1.Controls.Add(this.txtSanadDate);
-            this.tabPage1.Controls.Add(this.panelArzType);
             this.tabPage1.Controls.Add(this.lblLastName);
             this.tabPage1.Controls.Add(this.ForoushandeLastNameSherkatName);
             this.tabPage1.Controls.Add(this.lblNationalCode);
@@ -583,7 +579,6 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.KharidType);
             this.tabPage1.Controls.Add(this.label12);
             this.tabPage1.Controls.Add(this.KalaKhadamatName);
-            this.tabPage1.Controls.Add(this.panelArz);
             this.tabPage1.Controls.Add(this.label19);
             this.tabPage1.Controls.Add(this.comArz);
             this.tabPage1.Controls.Add(this.label4);
@@ -592,6 +587,11 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.KalaCode);
             this.tabPage1.Controls.Add(this.btnGoToFind);
             this.tabPage1.Controls.Add(this.dataGridViewX1);
+            this.tabPage1.Controls.Add(this.panel_Address);
+            this.tabPage1.Controls.Add(this.panelGomrokInfo);
+            this.tabPage1.Controls.Add(this.panelArz);
+            this.tabPage1.Controls.Add(this.panelArzType);
+            this.tabPage1.Controls.Add(this.panelRiali);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
@@ -655,7 +655,7 @@ namespace CompressDataNew
             this.panelArz.Controls.Add(this.txtArzAvarezArzeshAfzoodeh);
             this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.txtArzTakhfifPrice);
-            this.panelArz.Location = new System.Drawing.Point(8, 204);
+            this.panelArz.Location = new System.Drawing.Point(8, 356);
             this.panelArz.Name = "panelArz";
             this.panelArz.Size = new System.Drawing.Size(760, 324);
             this.panelArz.TabIndex = 6;
@@ -912,7 +912,7 @@ namespace CompressDataNew
             // 
             this.panelArzType.Controls.Add(this.label47);
             this.panelArzType.Controls.Add(this.comArzType);
-            this.panelArzType.Location = new System.Drawing.Point(8, 534);
+            this.panelArzType.Location = new System.Drawing.Point(8, 308);
             this.panelArzType.Name = "panelArzType";
             this.panelArzType.Size = new System.Drawing.Size(948, 42);
             this.panelArzType.TabIndex = 16;
@@ -1048,7 +1048,7 @@ namespace CompressDataNew
             this.panelGomrokInfo.Controls.Add(this.Kotaj_Date);
             this.panelGomrokInfo.Controls.Add(this.label36);
             this.panelGomrokInfo.Controls.Add(this.Kotaj_No);
-            this.panelGomrokInfo.Location = new System.Drawing.Point(8, 582);
+            this.panelGomrokInfo.Location = new System.Drawing.Point(8, 686);
             this.panelGomrokInfo.Name = "panelGomrokInfo";
             this.panelGomrokInfo.Size = new System.Drawing.Size(948, 70);
             this.panelGomrokInfo.TabIndex = 20;
@@ -1111,7 +1111,7 @@ namespace CompressDataNew
             this.panelRiali.Controls.Add(this.txtAvarezArzeshAfzoodeh);
             this.panelRiali.Controls.Add(this.label27);
             this.panelRiali.Controls.Add(this.txtTakhfifPrice);
-            this.panelRiali.Location = new System.Drawing.Point(8, 658);
+            this.panelRiali.Location = new System.Drawing.Point(8, 204);
             this.panelRiali.Name = "panelRiali";
             this.panelRiali.Size = new System.Drawing.Size(948, 98);
             this.panelRiali.TabIndex = 21;
