@@ -26,6 +26,30 @@ namespace CompressDataNew
         }
 
         /// <summary>
+        /// The HagholAmalKari table supplies the current season and year from its first row, as in
+        /// the sibling entry forms; the save checks compare the dates with lblSal and lblFasl.
+        /// </summary>
+        private void HagholAmalEn_Load(object sender, EventArgs e)
+        {
+            _dataAccess = new DataAccess();
+            _dataAccess.Createcommand("select * from HagholAmalKari");
+            DataTable dt = _dataAccess.ExecuteDataTable();
+            if (dt.Rows.Count >= 1)
+            {
+                // The stored season is 1-based and the combo index is 0-based.
+                txtSession.SelectedIndex = int.Parse(dt.Rows[0]["HCFaslTypeCode"].ToString()) - 1;
+                txtYear.Text = dt.Rows[0]["HCYearCode"].ToString();
+                lblFasl.Text = (txtSession.SelectedIndex + 1).ToString();
+                lblSal.Text = txtYear.Text;
+            }
+        }
+
+        private void HagholAmalEn_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            updateRibbon();
+        }
+
+        /// <summary>
         /// Clears only the direct children of the given collection; nested containers are not
         /// visited. Any combo must have at least one item, because setting SelectedIndex 0 on an
         /// empty list throws.

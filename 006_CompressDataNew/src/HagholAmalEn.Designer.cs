@@ -2118,6 +2118,8 @@ namespace CompressDataNew
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "حق العمل کاری";
+            this.Load += new System.EventHandler(this.HagholAmalEn_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HagholAmalEn_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).EndInit();
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
