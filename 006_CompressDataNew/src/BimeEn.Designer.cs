@@ -2410,7 +2410,6 @@ namespace CompressDataNew
             this.Controls.Add(this.lblFasl);
             this.Controls.Add(this.btnExit);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl1);
             this.Name = "BimeEn";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

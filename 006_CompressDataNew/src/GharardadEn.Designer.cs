@@ -1816,7 +1816,6 @@ namespace CompressDataNew
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1000, 720);
             this.Controls.Add(this.btnExit);
-            this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);
             this.Controls.Add(this.tabControl1);

@@ -1677,7 +1677,6 @@ namespace CompressDataNew
             this.Controls.Add(this.lblSal);
             this.Controls.Add(this.lblFasl);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.tabControl1);
             this.Name = "VaredatEn";
             this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
