@@ -13,7 +13,7 @@ namespace CompressDataNew
     public partial class KharidEn : Form
     {
         private IContainer components = null;
-        private readonly DataAccess _dataAccess = new DataAccess();
+        private DataAccess _dataAccess = new DataAccess();
         private int Id = -1;
         private bool _fromSearch=false;
         private int _panelArziLocation = 0;
@@ -218,7 +218,7 @@ namespace CompressDataNew
             panelArz.Visible = false;
             comArz.SelectedIndex = 0;
             // "0" is the sentinel that Virayesh treats as no province.
-            StateCode.SelectedValue = "0";
+            StateCode.SelectedValue = 0;
             chkIsHagholAmalKari.CheckState = CheckState.Unchecked;
             // The session number is 1-based, so the first entry in txtSession is passed as "1".
             // The year and session decide whether the VAT levy fields are shown.
