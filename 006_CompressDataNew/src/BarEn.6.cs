@@ -411,28 +411,28 @@ namespace CompressDataNew
                 // so Sum works on numbers instead of failing on text columns. Decimal keeps large
                 // rial totals exact.
                 dt.Columns.Add("Price_64", typeof(decimal));
-                dt.Columns["Price_64"].Expression = "Convert(Price, System.Decimal)";
+                dt.Columns["Price_64"].Expression = "Convert(IIF(Price = '', '0', Price), System.Decimal)";
 
                 dt.Columns.Add("TakhfifPrice_64", typeof(decimal));
-                dt.Columns["TakhfifPrice_64"].Expression = "Convert(TakhfifPrice, System.Decimal)";
+                dt.Columns["TakhfifPrice_64"].Expression = "Convert(IIF(TakhfifPrice = '', '0', TakhfifPrice), System.Decimal)";
 
                 dt.Columns.Add("MaliatArzeshAfzoodeh_64", typeof(decimal));
-                dt.Columns["MaliatArzeshAfzoodeh_64"].Expression = "Convert(MaliatArzeshAfzoodeh, System.Decimal)";
+                dt.Columns["MaliatArzeshAfzoodeh_64"].Expression = "Convert(IIF(MaliatArzeshAfzoodeh = '', '0', MaliatArzeshAfzoodeh), System.Decimal)";
 
                 dt.Columns.Add("AvarezArzeshAfzoodeh_64", typeof(decimal));
-                dt.Columns["AvarezArzeshAfzoodeh_64"].Expression = "Convert(AvarezArzeshAfzoodeh, System.Decimal)";
+                dt.Columns["AvarezArzeshAfzoodeh_64"].Expression = "Convert(IIF(AvarezArzeshAfzoodeh = '', '0', AvarezArzeshAfzoodeh), System.Decimal)";
 
                 dt.Columns.Add("B_price_64", typeof(decimal));
-                dt.Columns["B_price_64"].Expression = "Convert(B_Price, System.Decimal)";
+                dt.Columns["B_price_64"].Expression = "Convert(IIF(B_Price = '', '0', B_Price), System.Decimal)";
 
                 dt.Columns.Add("B_TakhfifPrice_64", typeof(decimal));
-                dt.Columns["B_TakhfifPrice_64"].Expression = "Convert(B_TakhfifPrice, System.Decimal)";
+                dt.Columns["B_TakhfifPrice_64"].Expression = "Convert(IIF(B_TakhfifPrice = '', '0', B_TakhfifPrice), System.Decimal)";
 
                 dt.Columns.Add("B_MaliatArzeshAfzoodeh_64", typeof(decimal));
-                dt.Columns["B_MaliatArzeshAfzoodeh_64"].Expression = "Convert(B_MaliatArzeshAfzoodeh, System.Decimal)";
+                dt.Columns["B_MaliatArzeshAfzoodeh_64"].Expression = "Convert(IIF(B_MaliatArzeshAfzoodeh = '', '0', B_MaliatArzeshAfzoodeh), System.Decimal)";
 
                 dt.Columns.Add("B_AvarezArzeshAfzoodeh_64", typeof(decimal));
-                dt.Columns["B_AvarezArzeshAfzoodeh_64"].Expression = "Convert(B_AvarezArzeshAfzoodeh, System.Decimal)";
+                dt.Columns["B_AvarezArzeshAfzoodeh_64"].Expression = "Convert(IIF(B_AvarezArzeshAfzoodeh = '', '0', B_AvarezArzeshAfzoodeh), System.Decimal)";
 
 
                 // Compute over no rows gives DBNull, whose ToString is empty, so each total box

@@ -381,19 +381,19 @@ namespace CompressDataNew
                 // rather than on whatever type the column is read as. If a stored value can't be
                 // converted, Convert throws when the table evaluates the expression.
                 tbl.Columns.Add("Price_64", typeof(decimal));
-                tbl.Columns["Price_64"].Expression = "Convert(Price, System.Decimal)";
+                tbl.Columns["Price_64"].Expression = "Convert(IIF(Price = '', '0', Price), System.Decimal)";
                 tbl.Columns.Add("TakhfifPrice_64", typeof(decimal));
-                tbl.Columns["TakhfifPrice_64"].Expression = "Convert(TakhfifPrice, System.Decimal)";
+                tbl.Columns["TakhfifPrice_64"].Expression = "Convert(IIF(TakhfifPrice = '', '0', TakhfifPrice), System.Decimal)";
                 tbl.Columns.Add("MaliatArzeshAfzoodeh_64", typeof(decimal));
-                tbl.Columns["MaliatArzeshAfzoodeh_64"].Expression = "Convert(MaliatArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["MaliatArzeshAfzoodeh_64"].Expression = "Convert(IIF(MaliatArzeshAfzoodeh = '', '0', MaliatArzeshAfzoodeh), System.Decimal)";
                 tbl.Columns.Add("AvarezArzeshAfzoodeh_64", typeof(decimal));
-                tbl.Columns["AvarezArzeshAfzoodeh_64"].Expression = "Convert(AvarezArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["AvarezArzeshAfzoodeh_64"].Expression = "Convert(IIF(AvarezArzeshAfzoodeh = '', '0', AvarezArzeshAfzoodeh), System.Decimal)";
                 tbl.Columns.Add("Daryafti_JamHagheSodoorVaKarmozd_64", typeof(decimal));
-                tbl.Columns["Daryafti_JamHagheSodoorVaKarmozd_64"].Expression = "Convert(Daryafti_JamHagheSodoorVaKarmozd, System.Decimal)";
+                tbl.Columns["Daryafti_JamHagheSodoorVaKarmozd_64"].Expression = "Convert(IIF(Daryafti_JamHagheSodoorVaKarmozd = '', '0', Daryafti_JamHagheSodoorVaKarmozd), System.Decimal)";
                 tbl.Columns.Add("Daryafti_MaliatArzeshAfzoodeh_64", typeof(decimal));
-                tbl.Columns["Daryafti_MaliatArzeshAfzoodeh_64"].Expression = "Convert(Daryafti_MaliatArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["Daryafti_MaliatArzeshAfzoodeh_64"].Expression = "Convert(IIF(Daryafti_MaliatArzeshAfzoodeh = '', '0', Daryafti_MaliatArzeshAfzoodeh), System.Decimal)";
                 tbl.Columns.Add("Daryafti_AvarezArzeshAfzoodeh_64", typeof(decimal));
-                tbl.Columns["Daryafti_AvarezArzeshAfzoodeh_64"].Expression = "Convert(Daryafti_AvarezArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["Daryafti_AvarezArzeshAfzoodeh_64"].Expression = "Convert(IIF(Daryafti_AvarezArzeshAfzoodeh = '', '0', Daryafti_AvarezArzeshAfzoodeh), System.Decimal)";
                 // Sum over zero rows returns DBNull, and DBNull.ToString() gives "". That is why
                 // the formatting below skips empty text.
                 txtMablaq_M.Text = tbl.Compute("Sum(Price_64)", "").ToString();
@@ -410,19 +410,19 @@ namespace CompressDataNew
                 // why the B columns are declared again under new names.
                 tbl = _db.ExecuteDataTable();
                 tbl.Columns.Add("PriceB_64", typeof(decimal));
-                tbl.Columns["PriceB_64"].Expression = "Convert(Price, System.Decimal)";
+                tbl.Columns["PriceB_64"].Expression = "Convert(IIF(Price = '', '0', Price), System.Decimal)";
                 tbl.Columns.Add("TakhfifPriceB_64", typeof(decimal));
-                tbl.Columns["TakhfifPriceB_64"].Expression = "Convert(TakhfifPrice, System.Decimal)";
+                tbl.Columns["TakhfifPriceB_64"].Expression = "Convert(IIF(TakhfifPrice = '', '0', TakhfifPrice), System.Decimal)";
                 tbl.Columns.Add("MaliatArzeshAfzoodehB_64", typeof(decimal));
-                tbl.Columns["MaliatArzeshAfzoodehB_64"].Expression = "Convert(MaliatArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["MaliatArzeshAfzoodehB_64"].Expression = "Convert(IIF(MaliatArzeshAfzoodeh = '', '0', MaliatArzeshAfzoodeh), System.Decimal)";
                 tbl.Columns.Add("AvarezArzeshAfzoodehB_64", typeof(decimal));
-                tbl.Columns["AvarezArzeshAfzoodehB_64"].Expression = "Convert(AvarezArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["AvarezArzeshAfzoodehB_64"].Expression = "Convert(IIF(AvarezArzeshAfzoodeh = '', '0', AvarezArzeshAfzoodeh), System.Decimal)";
                 tbl.Columns.Add("Daryafti_JamHagheSodoorVaKarmozdB_64", typeof(decimal));
-                tbl.Columns["Daryafti_JamHagheSodoorVaKarmozdB_64"].Expression = "Convert(Daryafti_JamHagheSodoorVaKarmozd, System.Decimal)";
+                tbl.Columns["Daryafti_JamHagheSodoorVaKarmozdB_64"].Expression = "Convert(IIF(Daryafti_JamHagheSodoorVaKarmozd = '', '0', Daryafti_JamHagheSodoorVaKarmozd), System.Decimal)";
                 tbl.Columns.Add("Daryafti_MaliatArzeshAfzoodehB_64", typeof(decimal));
-                tbl.Columns["Daryafti_MaliatArzeshAfzoodehB_64"].Expression = "Convert(Daryafti_MaliatArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["Daryafti_MaliatArzeshAfzoodehB_64"].Expression = "Convert(IIF(Daryafti_MaliatArzeshAfzoodeh = '', '0', Daryafti_MaliatArzeshAfzoodeh), System.Decimal)";
                 tbl.Columns.Add("Daryafti_AvarezArzeshAfzoodehB_64", typeof(decimal));
-                tbl.Columns["Daryafti_AvarezArzeshAfzoodehB_64"].Expression = "Convert(Daryafti_AvarezArzeshAfzoodeh, System.Decimal)";
+                tbl.Columns["Daryafti_AvarezArzeshAfzoodehB_64"].Expression = "Convert(IIF(Daryafti_AvarezArzeshAfzoodeh = '', '0', Daryafti_AvarezArzeshAfzoodeh), System.Decimal)";
                 txtMablaqB_M.Text = tbl.Compute("Sum(PriceB_64)", "").ToString();
                 txtTakhfifB_M.Text = tbl.Compute("Sum(TakhfifPriceB_64)", "").ToString();
                 txtVATB_M.Text = tbl.Compute("Sum(MaliatArzeshAfzoodehB_64)", "").ToString();

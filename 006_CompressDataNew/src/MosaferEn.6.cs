@@ -355,22 +355,22 @@ namespace CompressDataNew {
                 // The amounts are summed through decimal expression columns, so Compute adds
                 // numbers rather than whatever type the source columns hold.
                 _dt.Columns.Add("Price_64", typeof(decimal));
-                _dt.Columns["Price_64"].Expression = "Convert(Price, System.Decimal)";
+                _dt.Columns["Price_64"].Expression = "Convert(IIF(Price = '', '0', Price), System.Decimal)";
                 _dt.Columns.Add("TakhfifPrice_64", typeof(decimal));
-                _dt.Columns["TakhfifPrice_64"].Expression = "Convert(TakhfifPrice, System.Decimal)";
+                _dt.Columns["TakhfifPrice_64"].Expression = "Convert(IIF(TakhfifPrice = '', '0', TakhfifPrice), System.Decimal)";
                 _dt.Columns.Add("MaliatArzeshAfzoodeh_64", typeof(decimal));
-                _dt.Columns["MaliatArzeshAfzoodeh_64"].Expression = "Convert(MaliatArzeshAfzoodeh, System.Decimal)";
+                _dt.Columns["MaliatArzeshAfzoodeh_64"].Expression = "Convert(IIF(MaliatArzeshAfzoodeh = '', '0', MaliatArzeshAfzoodeh), System.Decimal)";
                 _dt.Columns.Add("AvarezArzeshAfzoodeh_64", typeof(decimal));
-                _dt.Columns["AvarezArzeshAfzoodeh_64"].Expression = "Convert(AvarezArzeshAfzoodeh, System.Decimal)";
+                _dt.Columns["AvarezArzeshAfzoodeh_64"].Expression = "Convert(IIF(AvarezArzeshAfzoodeh = '', '0', AvarezArzeshAfzoodeh), System.Decimal)";
 
                 _dt.Columns.Add("Com_price_64", typeof(decimal));
-                _dt.Columns["Com_price_64"].Expression = "Convert(Com_Price, System.Decimal)";
+                _dt.Columns["Com_price_64"].Expression = "Convert(IIF(Com_Price = '', '0', Com_Price), System.Decimal)";
                 _dt.Columns.Add("Com_TakhfifPrice_64", typeof(decimal));
-                _dt.Columns["Com_TakhfifPrice_64"].Expression = "Convert(Com_TakhfifPrice, System.Decimal)";
+                _dt.Columns["Com_TakhfifPrice_64"].Expression = "Convert(IIF(Com_TakhfifPrice = '', '0', Com_TakhfifPrice), System.Decimal)";
                 _dt.Columns.Add("Com_MaliatArzeshAfzoodeh_64", typeof(decimal));
-                _dt.Columns["Com_MaliatArzeshAfzoodeh_64"].Expression = "Convert(Com_MaliatArzeshAfzoodeh, System.Decimal)";
+                _dt.Columns["Com_MaliatArzeshAfzoodeh_64"].Expression = "Convert(IIF(Com_MaliatArzeshAfzoodeh = '', '0', Com_MaliatArzeshAfzoodeh), System.Decimal)";
                 _dt.Columns.Add("Com_AvarezArzeshAfzoodeh_64", typeof(decimal));
-                _dt.Columns["Com_AvarezArzeshAfzoodeh_64"].Expression = "Convert(Com_AvarezArzeshAfzoodeh, System.Decimal)";
+                _dt.Columns["Com_AvarezArzeshAfzoodeh_64"].Expression = "Convert(IIF(Com_AvarezArzeshAfzoodeh = '', '0', Com_AvarezArzeshAfzoodeh), System.Decimal)";
 
                 // Sum over a table with no rows returns DBNull, which becomes "" here. That is why
                 // each formatting step below first checks for an empty string.
@@ -481,8 +481,8 @@ namespace CompressDataNew {
             E_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString()) - 1;
             // The state must be set before the city, because a state change reloads the city list
             // and resets the city to "0".
-            E_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString());
-            E_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
+            E_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[8].Value.ToString());
+            E_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[9].Value.ToString());
             // An empty noe and act false tint every tagged field for the copied party, then
             // re-whiten the contact fields.
             Enable(false, "");

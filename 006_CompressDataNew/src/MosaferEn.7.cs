@@ -551,10 +551,10 @@ namespace CompressDataNew
             // overwrite an earlier state value.
             G_TypeCode.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[10].Value.ToString()) - 1;
             G_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString()) - 1;
-            G_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString());
+            G_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[8].Value.ToString());
             // City must come last. Setting G_StateCode rebinds G_CityCode and resets it to "0", so
             // a city set earlier would be lost.
-            G_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
+            G_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[9].Value.ToString());
             // Reapplies the field highlights after the loaded values have fired the change
             // handlers.
             Enable_G(false, "");
