@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CompressDataNew.Tests
+{
+    // The entry forms Bar, Bime, Ejare, Mosafer, Saderat and Varedat, each opened from Index's ribbon
+    // on a fresh data file and driven through its jobs: period, add (a required field left empty is
+    // refused first), edit, totals, search a party by code and copy it back, delete.
+    public class EntryFormsBTests
+    {
+        [Theory]
+        //          ribbon item      required text field left empty   totals box      total    find    copy button        party code field        code
+        [InlineData("rbnBarBar", "F_LastNameSherkatName", "txtMablaq_Cm", "1,000", "0012", "btnReplace_F", "F_NationalCode", "0012345679", "B_Price")]
+        [InlineData("rbnBarBime", "BGar_LastNameSherkatName", "txtMablaq_M", "1,000", "1010", "btnReplace_BGar", "BGar_NationalCode", "10101234565", "M_Price")]
+        [InlineData("rbnBarEjare", "T_LastNameSherkatName", "txtMaksoore_Mujer_Ejare", "1000", "0012", "btnReplace_T", "T_NationalCode", "0012345679", "")]
+        [InlineData("rbnBarMosafer", "E_LastNameSherkatName", "txtMablaq_M", "1,000", "0012", "btnReplace_E", "E_NationalCode", "0012345679", "M_Price")]
+        [InlineData("rbnBarSaderat", "KharidarLastNameSherkatName", "txtMablaq", "1,000", "0012", "btnReplace", "KharidarNationalCode", "0012345679", "")]
+        [InlineData("rbnBarVaredat", "ForoushandeLastNameSherkatName", "txtMablaq", "1,000", "1234", "btnReplace", "KharidarNationalCode", "123456789012", "")]
+        public void EntryFormJobs(string ribbon, string required, string totalBox, string total, string find, string copy, string codeField, string code, string price)
+        {
+            Through(ribbon, f =>
+            {
+                Pick(f, "txtSession", 0);
+                FormDriver.Find<Control>(f, "txtYear").Text = "1390";
+                Assert.Contains("سال اشتباه است", FormDriver.Message(() => FormDriver.Click(f, "btnGo")));
+                FormDriver.Find<Control>(f, "txtYear").Text = "1396";
+                Assert.Equal("ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "btnGo")));
+                Assert.Equal("1396", FormDriver.Find<Control>(f, "lblSal").Text);
+
+                Fill(Tab(f, 1));
+                Pick(f, "H_Vasile", 2);
+                Pick(f, "KarbariType", 1);
+                Set(f, "BGar_NationalCode", "10101234565");
+                Set(f, "KharidarNationalCode", code);
+                Set(f, price, "1000");
+                string name = FormDriver.Find<Control>(f, required).Text;
+                FormDriver.Find<Control>(f, required).Text = "";
+                Assert.Equal("لطفا فیلد های اجباری را پر نمایید", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                FormDriver.Find<Control>(f, required).Text = name;
+                Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                var grid = FormDriver.Find<DataGridView>(f, "dataGridViewX1");
+                Assert.Equal(1, grid.Rows.Count);
+
+                CellClick(grid, 2);
+                Assert.Equal("ویرایش", FormDriver.Find<Control>(f, "buttonX1").Text);
+                Assert.Equal(code, FormDriver.Find<Control>(f, codeField).Text);
+                FormDriver.Find<Control>(f, required).Text = "کریمی";
+                Assert.Contains("با موفقیت ویرایش شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                Assert.Contains("کریمی", grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => "" + c.Value));
+
+                Tab(f, 2);
+                Assert.Equal(total, FormDriver.Find<Control>(f, totalBox).Text);
+
+                Tab(f, 3);
+                FormDriver.Find<Control>(f, "txtFind").Text = find;
+                FormDriver.Click(f, "btnFind");
+                var found = FormDriver.Find<DataGridView>(f, "grdFind");
+                found.CurrentCell = found.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString() == code).Cells[1];
+                FormDriver.Find<Control>(f, codeField).Text = "";
+                FormDriver.Click(f, copy);
+                Assert.Equal(1, FormDriver.Find<TabControl>(f, "tabControl1").SelectedIndex);
+                Assert.Equal(code, FormDriver.Find<Control>(f, codeField).Text);
+
+                Assert.Contains("با موفقیت حذف شد", FormDriver.Message(() => CellClick(grid, 0), DialogResult.Yes));
+                Assert.Equal(0, grid.Rows.Count);
+            });
+        }
+
+        // Opens the form behind a ribbon item of Index as the item's handler does (modal), drives it, closes it.
+        static void Through(string ribbon, Action<Form> drive)
+        {
+            DataFile.Fresh();
+            ExceptionDispatchInfo error = null;
+            FormDriver.Run(() =>
+            {
+                Index index = FormDriver.Show(new Index());
+                FormDriver.OnForm(f =>
+                {
+                    try { drive(f); }
+                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
+                    finally { f.Close(); }
+                });
+                FormDriver.Click(index, ribbon);
+            });
+            error?.Throw();
+        }
+
+        // A click on a cell of the grid, as the mouse gives it.
+        static void CellClick(DataGridView grid, int column)
+        {
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, 0) });
+            Application.DoEvents();
+        }
+
+        static TabPage Tab(Form f, int index)
+        {
+            var tabs = FormDriver.Find<TabControl>(f, "tabControl1");
+            tabs.SelectedIndex = index;
+            Application.DoEvents();
+            return tabs.SelectedTab;
+        }
+
+        // Sets a field the form has; forms without it are left as they are.
+        static void Set(Form f, string name, string text)
+        {
+            var c = name == "" ? null : FormDriver.Find<Control>(f, name);
+            if (c != null && c.Visible) c.Text = text;
+        }
+
+        static void Pick(Form f, string name, int index)
+        {
+            var c = FormDriver.Find<ComboBox>(f, name);
+            if (c != null && c.Visible) c.SelectedIndex = index;
+        }
+
+        // Fills every shown required field (the forms' light green), the national codes and the
+        // addresses with valid values, as a user would: a combo gets its rial or first real choice.
+        static void Fill(Control page)
+        {
+            var required = System.Drawing.Color.FromArgb(192, 255, 192);
+            for (int pass = 0; pass < 3; pass++)
+                foreach (Control k in All(page).Where(k => k.Visible).ToList())
+                {
+                    if (k is ComboBox cb && k.BackColor == required && cb.Items.Count > 0 && (cb.SelectedIndex < 0 || cb.Text.Contains("انتخاب کنید")))
+                        cb.SelectedIndex = cb.Items.Contains("ریالی") ? cb.Items.IndexOf("ریالی") : cb.Items.Count > 1 && cb.SelectedIndex == 0 ? 1 : 0;
+                    else if (k is TextBoxBase t && t.Text.Replace("/", "").Replace("13", "").Trim() == ""
+                             && (k.BackColor == required || k.Name.EndsWith("NationalCode") || k.Name.EndsWith("Address")))
+                        t.Text = Value(k.Name == "" ? k.Parent.Name : k.Name);
+                }
+        }
+
+        static string Value(string name)
+        {
+            if (name.EndsWith("NationalCode")) return "0012345679";
+            if (name.Contains("Date")) return "1396/01/15";
+            if (name.Contains("Address")) return "تهران خیابان آزادی پلاک ده";
+            if (name.EndsWith("Name") || name.Contains("LastName")) return "رضایی";
+            if (name.Contains("Number") || name.EndsWith("No") || name.Contains("Pelak") || name.Contains("Bakhsh") || name.Contains("shomare")) return "123";
+            return "1000";
+        }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+    }
+}
