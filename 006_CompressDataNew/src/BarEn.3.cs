@@ -149,15 +149,12 @@ namespace CompressDataNew
                             MessageBox.Show("اطلاعات ارزی بخش اطلاعات بارنامه را کامل نمایید");
                             return;
                         }
-                        // These Check_ArzPrice calls get the rial fields of the waybill part
-                        // (B_Price and the others), not the B_Arz fields; the commission part
-                        // below passes its M_Arz fields instead. Thousands separators are removed
-                        // first.
-                        sMessage = FullMethod.Check_ArzPrice(B_Price.Text.Replace(",", ""), "کرایه حمل") +
-                                                        FullMethod.Check_ArzPrice(B_MaliatArzeshAfzoodeh.Text.Replace(",", ""), "مالیات ارزش افزوده") +
-                                                        FullMethod.Check_ArzPrice(B_AvarezArzeshAfzoodeh.Text.Replace(",", ""), "عوارض ارزش افزوده") +
-                                                        FullMethod.Check_ArzPrice(B_SayerAvarez.Text.Replace(",", ""), "سایر عوارض") +
-                                                        FullMethod.Check_ArzPrice(B_txtTakhfifPrice.Text.Replace(",", ""), "تخفیف");
+                        // Thousands separators are removed first.
+                        sMessage = FullMethod.Check_ArzPrice(B_ArzPrice.Text.Replace(",", ""), "کرایه حمل") +
+                                                        FullMethod.Check_ArzPrice(B_ArzMaliatArzeshAfzoodeh.Text.Replace(",", ""), "مالیات ارزش افزوده") +
+                                                        FullMethod.Check_ArzPrice(B_ArzAvarezArzeshAfzoodeh.Text.Replace(",", ""), "عوارض ارزش افزوده") +
+                                                        FullMethod.Check_ArzPrice(B_Arz_SayerAvarez.Text.Replace(",", ""), "سایر عوارض") +
+                                                        FullMethod.Check_ArzPrice(B_ArztxtTakhfifPrice.Text.Replace(",", ""), "تخفیف");
                         // Each check returns an empty string when it passes, so the joined text is
                         // empty only when all five passed.
                         if (sMessage.Trim().Length > 0)

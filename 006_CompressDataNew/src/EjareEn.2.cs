@@ -167,9 +167,9 @@ namespace CompressDataNew
 
                 //  چک کردن وجود مقادیر -بخش نرخ برابری
                 strResult = "";
-                strResult = CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
+                strResult = (!ArzBarabari_MaliatArzeshAfzoodeh.Enabled ? "" : CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده")) +
                             CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_NaKhales.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ") +
-                            (isVisibleAvarezArzeshAfzoodeh ? CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +
+                            (isVisibleAvarezArzeshAfzoodeh && ArzBarabari_AvarezArzeshAfzoodeh.Enabled ? CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_MaksoorePrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
 
                 if (strResult.Trim().Length > 0)

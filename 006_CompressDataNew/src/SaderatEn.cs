@@ -299,7 +299,7 @@ namespace CompressDataNew
                       + FullMethod.Check_ArzBarabari(ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace(FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
                      (!IsVisibleArzeshAfzoode ? "" : FullMethod.Check_ArzBarabari(ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace(FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده")) +
                       FullMethod.Check_ArzBarabari(ArzBarabari_SayerAvarez.Text.Replace(FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +
-                       FullMethod.Check_ArzBarabari(ArzBarabari_TakhfifPrice.Text.Replace(FullMethod.NumberGroupSeparator, ""), "تخفیف") + FullMethod.Check_ArzBarabari(ArzBarabari_MaksoorePrice.Text.Replace(FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
+                       FullMethod.Check_ArzBarabari(ArzBarabari_MaksoorePrice.Text.Replace(FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
                     if (ForoushType.SelectedIndex != 1)
                     {
                         msg2 += FullMethod.Check_ArzBarabari(ArzBarabari_TakhfifPrice.Text.Replace(FullMethod.NumberGroupSeparator, ""), "تخفیف");

@@ -159,10 +159,6 @@ namespace CompressDataNew
                                                                 MyClass.FullMethod.NumberGroupSeparator, ""),
                                                             "سایر عوارض") +
                                                         MyClass.FullMethod.Check_ArzBarabari(
-                                                            ArzBarabari_TakhfifPrice.Text.Replace(
-                                                                MyClass.FullMethod.NumberGroupSeparator, ""),
-                                                            "تخفیف") +
-                                                        MyClass.FullMethod.Check_ArzBarabari(
                                                             ArzBarabari_MaksoorePrice.Text.Replace(
                                                                 MyClass.FullMethod.NumberGroupSeparator, ""),
                                                             "مالیات مکسوره")

@@ -71,6 +71,44 @@ namespace CompressDataNew.Tests
             });
         }
 
+        // A row in foreign currency: its currency amounts and rates alone (the rial boxes and the
+        // boxes the form disables left empty) are enough to save it, and a click on it brings the
+        // currency mode back for editing.
+        [Theory]
+        [InlineData("rbnBarBar", "comArz_B", 1, "comArzType_B")]
+        [InlineData("rbnBarBime", "comArz_M", 1, "comArzType_M")]
+        [InlineData("rbnBarEjare", "comArz", 2, "comArzType")]
+        [InlineData("rbnBarMosafer", "comArz_M", 1, "comArzType_M")]
+        [InlineData("rbnBarSaderat", "comArz", 2, "comArzType")]
+        [InlineData("rbnBarVaredat", "comArz", 2, "comArzType")]
+        public void CurrencyRow(string ribbon, string arz, int currency, string arzType)
+        {
+            Through(ribbon, f =>
+            {
+                Pick(f, "txtSession", 0);
+                FormDriver.Find<Control>(f, "txtYear").Text = "1396";
+                FormDriver.Message(() => FormDriver.Click(f, "btnGo"));
+                TabPage page = Tab(f, 1);
+                Fill(page);
+                Pick(f, "H_Vasile", 2);
+                Pick(f, "KarbariType", 1);
+                Set(f, "BGar_NationalCode", "10101234565");
+                if (ribbon == "rbnBarVaredat") Set(f, "KharidarNationalCode", "123456789012");
+                Pick(f, arz, currency);
+                Pick(f, arzType, 2);
+                foreach (var t in All(page).OfType<TextBoxBase>().Where(t => t.Visible && t.Enabled && t.Text == ""
+                         && (t.Name.Replace("Arzesh", "").Contains("Arz") || t.Name.Contains("Moadel") || t.Name.Contains("Model"))))
+                    t.Text = t.Name.Contains("Maliat") || t.Name.Contains("Avarez") || t.Name.Contains("Maksoore") ? "10" : Value(t.Name);
+                Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+
+                var grid = FormDriver.Find<DataGridView>(f, "dataGridViewX1");
+                CellClick(grid, 2);
+                Assert.Equal(currency, FormDriver.Find<ComboBox>(f, arz).SelectedIndex);
+                Assert.Equal(2, FormDriver.Find<ComboBox>(f, arzType).SelectedIndex);
+                Assert.Contains("با موفقیت ویرایش شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+            });
+        }
+
         // Opens the form behind a ribbon item of Index as the item's handler does (modal), drives it, closes it.
         static void Through(string ribbon, Action<Form> drive)
         {
@@ -142,7 +180,7 @@ namespace CompressDataNew.Tests
             if (name.Contains("Address")) return "تهران خیابان آزادی پلاک ده";
             if (name.EndsWith("Name") || name.Contains("LastName")) return "رضایی";
             if (name.Contains("Number") || name.EndsWith("No") || name.Contains("Pelak") || name.Contains("Bakhsh") || name.Contains("shomare")) return "123";
-            return "1000";
+            return name.Contains("Takhfif") && !name.Contains("Barabari") ? "0" : "1000";
         }
 
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
