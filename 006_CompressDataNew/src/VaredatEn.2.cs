@@ -28,9 +28,9 @@ namespace CompressDataNew
             }
             else
             {
-                // Purchase types at index 2 and 3 make the seller name and the customs offices
-                // mandatory. For every other type they may be left empty, but if filled they are
-                // still checked.
+                // Purchase types at index 2 and 3 make the seller name mandatory and let the
+                // customs offices (their boxes disabled) stay empty; filled values are still
+                // checked.
                 if (KharidType.SelectedIndex == 2 || KharidType.SelectedIndex == 3)
                 {
                     Required = true;
@@ -197,8 +197,8 @@ namespace CompressDataNew
                         return;
 
                     // The assessment customs office is checked first, then the entry office. Each
-                    // returns an empty string when acceptable, and Required decides whether an
-                    // empty office is allowed.
+                    // returns an empty string when acceptable; with Required an empty office is
+                    // allowed.
                     string err = "";
                     err = MyClass.FullMethod.checkGomrok(Gomrok_Arzyabi.Text, "گمرک ارزیابی", Required);
                     if (err != "")

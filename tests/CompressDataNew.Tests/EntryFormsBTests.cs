@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -109,23 +108,46 @@ namespace CompressDataNew.Tests
             });
         }
 
+        // A return (its customs boxes disabled in Saderat/Varedat) is saved beside a plain row, and
+        // the totals keep the two apart.
+        [Theory]
+        [InlineData("rbnBarBime", "comBargashtType", 2, "txtMablaq_M", "txtMablaqB_M")]
+        [InlineData("rbnBarEjare", "MozuType", 4, "txtMablaq_Mujer_Ejare", "txtMablaq_Mujer_Bargashti_Ejare")]
+        [InlineData("rbnBarSaderat", "ForoushType", 3, "txtMablaq", "txtMablaqB")]
+        [InlineData("rbnBarVaredat", "KharidType", 3, "txtMablaq", "txtMablaqB")]
+        public void ReturnedRow(string ribbon, string kind, int returned, string totalBox, string returnedBox)
+        {
+            Through(ribbon, f =>
+            {
+                Pick(f, "txtSession", 0);
+                FormDriver.Find<Control>(f, "txtYear").Text = "1396";
+                FormDriver.Message(() => FormDriver.Click(f, "btnGo"));
+                foreach (int row in new[] { 0, 1 })
+                {
+                    TabPage page = Tab(f, 1);
+                    if (row == 1) Pick(f, kind, returned);
+                    Fill(page);
+                    Pick(f, "KarbariType", 1);
+                    Set(f, "BGar_NationalCode", "10101234565");
+                    Set(f, "KharidarNationalCode", "112233445566");
+                    Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                }
+                Tab(f, 2);
+                Assert.Equal(FormDriver.Find<Control>(f, totalBox).Text, FormDriver.Find<Control>(f, returnedBox).Text);
+                Assert.Matches("^1,?000$", FormDriver.Find<Control>(f, returnedBox).Text);
+            });
+        }
+
         // Opens the form behind a ribbon item of Index as the item's handler does (modal), drives it, closes it.
         static void Through(string ribbon, Action<Form> drive)
         {
             DataFile.Fresh();
-            ExceptionDispatchInfo error = null;
             FormDriver.Run(() =>
             {
                 Index index = FormDriver.Show(new Index());
-                FormDriver.OnForm(f =>
-                {
-                    try { drive(f); }
-                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
-                    finally { f.Close(); }
-                });
+                FormDriver.OnForm(f => { drive(f); f.Close(); });
                 FormDriver.Click(index, ribbon);
             });
-            error?.Throw();
         }
 
         // A click on a cell of the grid, as the mouse gives it.

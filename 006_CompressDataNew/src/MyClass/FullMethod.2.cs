@@ -564,13 +564,14 @@ namespace CompressDataNew.MyClass
         }
 
         /// <summary>
-        /// A customs office code: digits, at most 10. Empty passes unless required.
+        /// A customs office code: digits, at most 10. Empty passes only with allowNull: the
+        /// kinds 2 and 3 of Saderat/Varedat, whose customs boxes the forms clear and disable.
         /// </summary>
-        public static string checkGomrok(string code, string label, bool required)
+        public static string checkGomrok(string code, string label, bool allowNull)
         {
             string s = (code ?? "").Trim();
             if (s == "")
-                return required ? "کد " + label + " وارد نشده است" : "";
+                return allowNull ? "" : "کد " + label + " وارد نشده است";
             return Regex.IsMatch(s, @"^\d{1,10}$") ? "" : "کد " + label + " معتبر نیست";
         }
 
