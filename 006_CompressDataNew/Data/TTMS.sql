@@ -13,7 +13,7 @@ CREATE TABLE EdareKol (Code INT PRIMARY KEY, Name TEXT(100));
 -- The first two digits of ShahrCode are OstanCode; 98 holds the foreign countries. The code's
 -- repeated Zone and Arz inserts rely on the unique keys to add nothing twice.
 CREATE TABLE Zone (ShahrCode INT PRIMARY KEY, Shahr TEXT(50), Ostan TEXT(50), OstanCode INT);
-CREATE TABLE Arz (Code SMALLINT PRIMARY KEY, Name TEXT(100));
+CREATE TABLE Arz (Code INT PRIMARY KEY, Name TEXT(100));
 CREATE TABLE KalaType (ID INT NOT NULL, Title TEXT(255) NOT NULL);
 CREATE TABLE GharardadActivityType (ID INT NOT NULL, Title TEXT(255) NOT NULL);
 
