@@ -195,6 +195,31 @@ namespace CompressDataNew
         private System.Windows.Forms.Label label85;
         private System.Windows.Forms.Label label86;
         private System.Windows.Forms.Label label87;
+        private System.Windows.Forms.Button btnGo;
+        private System.Windows.Forms.Button btnHazf;
+        private System.Windows.Forms.TabPage tabPage3;
+        private System.Windows.Forms.TabPage tabPage4;
+        private System.Windows.Forms.DataGridViewImageColumn Delete;
+        private System.Windows.Forms.Label txtMablaq;
+        private System.Windows.Forms.Label txtVAT;
+        private System.Windows.Forms.Label txtAvarez;
+        private System.Windows.Forms.Label txtMablaqB;
+        private System.Windows.Forms.Label txtVATB;
+        private System.Windows.Forms.Label txtAvarezB;
+        private System.Windows.Forms.Label txtCount;
+        private System.Windows.Forms.Label label88;
+        private System.Windows.Forms.Label label89;
+        private System.Windows.Forms.Label label90;
+        private System.Windows.Forms.Label label91;
+        private System.Windows.Forms.Label label92;
+        private System.Windows.Forms.Label label93;
+        private System.Windows.Forms.Label label94;
+        private System.Windows.Forms.Label label95;
+        private System.Windows.Forms.TextBox txtFind;
+        private System.Windows.Forms.Button btnFind;
+        private System.Windows.Forms.Button btnReplace_F;
+        private System.Windows.Forms.Button btnReplace_K;
+        private System.Windows.Forms.DataGridView grdFind;
 
         protected override void Dispose(bool disposing)
         {
@@ -401,6 +426,31 @@ namespace CompressDataNew
             this.label85 = new System.Windows.Forms.Label();
             this.label86 = new System.Windows.Forms.Label();
             this.label87 = new System.Windows.Forms.Label();
+            this.btnGo = new System.Windows.Forms.Button();
+            this.btnHazf = new System.Windows.Forms.Button();
+            this.tabPage3 = new System.Windows.Forms.TabPage();
+            this.tabPage4 = new System.Windows.Forms.TabPage();
+            this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
+            this.txtMablaq = new System.Windows.Forms.Label();
+            this.txtVAT = new System.Windows.Forms.Label();
+            this.txtAvarez = new System.Windows.Forms.Label();
+            this.txtMablaqB = new System.Windows.Forms.Label();
+            this.txtVATB = new System.Windows.Forms.Label();
+            this.txtAvarezB = new System.Windows.Forms.Label();
+            this.txtCount = new System.Windows.Forms.Label();
+            this.label88 = new System.Windows.Forms.Label();
+            this.label89 = new System.Windows.Forms.Label();
+            this.label90 = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.label92 = new System.Windows.Forms.Label();
+            this.label93 = new System.Windows.Forms.Label();
+            this.label94 = new System.Windows.Forms.Label();
+            this.label95 = new System.Windows.Forms.Label();
+            this.txtFind = new System.Windows.Forms.TextBox();
+            this.btnFind = new System.Windows.Forms.Button();
+            this.btnReplace_F = new System.Windows.Forms.Button();
+            this.btnReplace_K = new System.Windows.Forms.Button();
+            this.grdFind = new System.Windows.Forms.DataGridView();
             this.groupBox_Foroushande.SuspendLayout();
             this.groupBox_Kharidar.SuspendLayout();
             this.groupBox_MoameleAsli.SuspendLayout();
@@ -415,6 +465,7 @@ namespace CompressDataNew
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdFind)).BeginInit();
             this.SuspendLayout();
             // 
             // F_TypeCode
@@ -609,6 +660,7 @@ namespace CompressDataNew
             this.comboDaryaftAz.Name = "comboDaryaftAz";
             this.comboDaryaftAz.Size = new System.Drawing.Size(170, 22);
             this.comboDaryaftAz.TabIndex = 1;
+            this.comboDaryaftAz.SelectedIndexChanged += new System.EventHandler(this.comboReportType_SelectedIndexChanged);
             // 
             // comboKalaType
             // 
@@ -647,6 +699,7 @@ namespace CompressDataNew
             this.comboReportType.Name = "comboReportType";
             this.comboReportType.Size = new System.Drawing.Size(170, 22);
             this.comboReportType.TabIndex = 2;
+            this.comboReportType.SelectedIndexChanged += new System.EventHandler(this.comboReportType_SelectedIndexChanged);
             // 
             // txtSession
             // 
@@ -1435,6 +1488,8 @@ namespace CompressDataNew
             // 
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
@@ -1444,6 +1499,7 @@ namespace CompressDataNew
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(992, 680);
             this.tabControl1.TabIndex = 1;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabPage1
             // 
@@ -1451,6 +1507,8 @@ namespace CompressDataNew
             this.tabPage1.Controls.Add(this.txtYear);
             this.tabPage1.Controls.Add(this.label17);
             this.tabPage1.Controls.Add(this.txtSession);
+            this.tabPage1.Controls.Add(this.btnGo);
+            this.tabPage1.Controls.Add(this.btnHazf);
             this.tabPage1.AutoScroll = true;
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
@@ -1482,11 +1540,14 @@ namespace CompressDataNew
             this.dataGridViewX1.AllowUserToAddRows = false;
             this.dataGridViewX1.AllowUserToDeleteRows = false;
             this.dataGridViewX1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewX1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Delete});
             this.dataGridViewX1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridViewX1.Location = new System.Drawing.Point(8, 1406);
             this.dataGridViewX1.Name = "dataGridViewX1";
             this.dataGridViewX1.Size = new System.Drawing.Size(948, 220);
             this.dataGridViewX1.TabIndex = 7;
+            this.dataGridViewX1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewX1_CellClick);
             // 
             // buttonX1
             // 
@@ -2106,6 +2167,223 @@ namespace CompressDataNew
             this.label87.Size = new System.Drawing.Size(130, 18);
             this.label87.Text = "معادل ریالی سایر عوارض:";
             // 
+            // btnGo
+            // 
+            this.btnGo.Location = new System.Drawing.Point(30, 8);
+            this.btnGo.Name = "btnGo";
+            this.btnGo.Size = new System.Drawing.Size(150, 24);
+            this.btnGo.Text = "ثبت دوره";
+            this.btnGo.UseVisualStyleBackColor = true;
+            this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
+            // 
+            // btnHazf
+            // 
+            this.btnHazf.Location = new System.Drawing.Point(30, 36);
+            this.btnHazf.Name = "btnHazf";
+            this.btnHazf.Size = new System.Drawing.Size(150, 24);
+            this.btnHazf.Text = "حذف دوره";
+            this.btnHazf.UseVisualStyleBackColor = true;
+            this.btnHazf.Click += new System.EventHandler(this.btnHazf_Click);
+            // 
+            // tabPage3
+            // 
+            this.tabPage3.Controls.Add(this.label88);
+            this.tabPage3.Controls.Add(this.txtMablaq);
+            this.tabPage3.Controls.Add(this.label89);
+            this.tabPage3.Controls.Add(this.txtVAT);
+            this.tabPage3.Controls.Add(this.label90);
+            this.tabPage3.Controls.Add(this.txtAvarez);
+            this.tabPage3.Controls.Add(this.label91);
+            this.tabPage3.Controls.Add(this.txtMablaqB);
+            this.tabPage3.Controls.Add(this.label92);
+            this.tabPage3.Controls.Add(this.txtVATB);
+            this.tabPage3.Controls.Add(this.label93);
+            this.tabPage3.Controls.Add(this.txtAvarezB);
+            this.tabPage3.Controls.Add(this.label94);
+            this.tabPage3.Controls.Add(this.txtCount);
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage3.TabIndex = 3;
+            this.tabPage3.Text = "جمع";
+            // 
+            // label88
+            // 
+            this.label88.Location = new System.Drawing.Point(826, 11);
+            this.label88.Name = "label88";
+            this.label88.Size = new System.Drawing.Size(130, 18);
+            this.label88.Text = "جمع مبلغ:";
+            // 
+            // txtMablaq
+            // 
+            this.txtMablaq.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaq.Location = new System.Drawing.Point(650, 8);
+            this.txtMablaq.Name = "txtMablaq";
+            this.txtMablaq.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaq.Text = "";
+            // 
+            // label89
+            // 
+            this.label89.Location = new System.Drawing.Point(516, 11);
+            this.label89.Name = "label89";
+            this.label89.Size = new System.Drawing.Size(130, 18);
+            this.label89.Text = "جمع مالیات ارزش افزوده:";
+            // 
+            // txtVAT
+            // 
+            this.txtVAT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVAT.Location = new System.Drawing.Point(340, 8);
+            this.txtVAT.Name = "txtVAT";
+            this.txtVAT.Size = new System.Drawing.Size(170, 22);
+            this.txtVAT.Text = "";
+            // 
+            // label90
+            // 
+            this.label90.Location = new System.Drawing.Point(206, 11);
+            this.label90.Name = "label90";
+            this.label90.Size = new System.Drawing.Size(130, 18);
+            this.label90.Text = "جمع عوارض:";
+            // 
+            // txtAvarez
+            // 
+            this.txtAvarez.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarez.Location = new System.Drawing.Point(30, 8);
+            this.txtAvarez.Name = "txtAvarez";
+            this.txtAvarez.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarez.Text = "";
+            // 
+            // label91
+            // 
+            this.label91.Location = new System.Drawing.Point(826, 39);
+            this.label91.Name = "label91";
+            this.label91.Size = new System.Drawing.Size(130, 18);
+            this.label91.Text = "جمع مبلغ برگشتی:";
+            // 
+            // txtMablaqB
+            // 
+            this.txtMablaqB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtMablaqB.Location = new System.Drawing.Point(650, 36);
+            this.txtMablaqB.Name = "txtMablaqB";
+            this.txtMablaqB.Size = new System.Drawing.Size(170, 22);
+            this.txtMablaqB.Text = "";
+            // 
+            // label92
+            // 
+            this.label92.Location = new System.Drawing.Point(516, 39);
+            this.label92.Name = "label92";
+            this.label92.Size = new System.Drawing.Size(130, 18);
+            this.label92.Text = "مالیات برگشتی:";
+            // 
+            // txtVATB
+            // 
+            this.txtVATB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtVATB.Location = new System.Drawing.Point(340, 36);
+            this.txtVATB.Name = "txtVATB";
+            this.txtVATB.Size = new System.Drawing.Size(170, 22);
+            this.txtVATB.Text = "";
+            // 
+            // label93
+            // 
+            this.label93.Location = new System.Drawing.Point(206, 39);
+            this.label93.Name = "label93";
+            this.label93.Size = new System.Drawing.Size(130, 18);
+            this.label93.Text = "عوارض برگشتی:";
+            // 
+            // txtAvarezB
+            // 
+            this.txtAvarezB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtAvarezB.Location = new System.Drawing.Point(30, 36);
+            this.txtAvarezB.Name = "txtAvarezB";
+            this.txtAvarezB.Size = new System.Drawing.Size(170, 22);
+            this.txtAvarezB.Text = "";
+            // 
+            // label94
+            // 
+            this.label94.Location = new System.Drawing.Point(826, 67);
+            this.label94.Name = "label94";
+            this.label94.Size = new System.Drawing.Size(130, 18);
+            this.label94.Text = "تعداد:";
+            // 
+            // txtCount
+            // 
+            this.txtCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.txtCount.Location = new System.Drawing.Point(650, 64);
+            this.txtCount.Name = "txtCount";
+            this.txtCount.Size = new System.Drawing.Size(170, 22);
+            this.txtCount.Text = "";
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Controls.Add(this.label95);
+            this.tabPage4.Controls.Add(this.txtFind);
+            this.tabPage4.Controls.Add(this.btnFind);
+            this.tabPage4.Controls.Add(this.btnReplace_F);
+            this.tabPage4.Controls.Add(this.btnReplace_K);
+            this.tabPage4.Controls.Add(this.grdFind);
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage4.TabIndex = 4;
+            this.tabPage4.Text = "جستجو";
+            // 
+            // label95
+            // 
+            this.label95.Location = new System.Drawing.Point(826, 11);
+            this.label95.Name = "label95";
+            this.label95.Size = new System.Drawing.Size(130, 18);
+            this.label95.Text = "کد/شناسه ملی";
+            // 
+            // txtFind
+            // 
+            this.txtFind.Location = new System.Drawing.Point(650, 8);
+            this.txtFind.Name = "txtFind";
+            this.txtFind.Size = new System.Drawing.Size(170, 22);
+            this.txtFind.TabIndex = 1;
+            this.txtFind.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFind_KeyPress);
+            // 
+            // btnFind
+            // 
+            this.btnFind.Location = new System.Drawing.Point(496, 8);
+            this.btnFind.Name = "btnFind";
+            this.btnFind.Size = new System.Drawing.Size(150, 24);
+            this.btnFind.Text = "جستجو";
+            this.btnFind.UseVisualStyleBackColor = true;
+            this.btnFind.Click += new System.EventHandler(this.btnFind_Click);
+            // 
+            // btnReplace_F
+            // 
+            this.btnReplace_F.Location = new System.Drawing.Point(340, 8);
+            this.btnReplace_F.Name = "btnReplace_F";
+            this.btnReplace_F.Size = new System.Drawing.Size(150, 24);
+            this.btnReplace_F.Text = "انتقال به فروشنده";
+            this.btnReplace_F.UseVisualStyleBackColor = true;
+            this.btnReplace_F.Click += new System.EventHandler(this.btnReplace_F_Click);
+            // 
+            // btnReplace_K
+            // 
+            this.btnReplace_K.Location = new System.Drawing.Point(186, 8);
+            this.btnReplace_K.Name = "btnReplace_K";
+            this.btnReplace_K.Size = new System.Drawing.Size(150, 24);
+            this.btnReplace_K.Text = "انتقال به خریدار";
+            this.btnReplace_K.UseVisualStyleBackColor = true;
+            this.btnReplace_K.Click += new System.EventHandler(this.btnReplace_K_Click);
+            // 
+            // grdFind
+            // 
+            this.grdFind.AllowUserToAddRows = false;
+            this.grdFind.AllowUserToDeleteRows = false;
+            this.grdFind.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.grdFind.ReadOnly = true;
+            this.grdFind.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdFind.Location = new System.Drawing.Point(8, 44);
+            this.grdFind.Name = "grdFind";
+            this.grdFind.Size = new System.Drawing.Size(948, 220);
+            this.grdFind.TabIndex = 5;
+            // 
+            // Delete
+            // 
+            this.Delete.HeaderText = "حذف";
+            this.Delete.Name = "Delete";
+            this.Delete.Width = 40;
+            // 
             // HagholAmalEn
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -2120,6 +2398,7 @@ namespace CompressDataNew
             this.Load += new System.EventHandler(this.HagholAmalEn_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HagholAmalEn_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.grdFind)).EndInit();
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
             this.tabPage1.ResumeLayout(false);
