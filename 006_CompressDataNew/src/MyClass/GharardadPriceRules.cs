@@ -38,7 +38,6 @@ namespace CompressDataNew.MyClass
         protected override void Rules()
         {
             Required(_naKhales);
-            NotAbove(_khales, _naKhales);
         }
     }
 }
