@@ -318,15 +318,19 @@ namespace CompressDataNew
         }
 
         /// <summary>
-        /// The sections in use follow the report type and the party the commission came from, as
-        /// buttonX1_Click sets its flags; CheckValidate skips the fields of a disabled section.
+        /// The sections in use follow the report type, the party the commission came from and the
+        /// lump-sum box, as buttonX1_Click sets its flags; CheckValidate skips the fields of a
+        /// disabled section.
         /// </summary>
         private void comboReportType_SelectedIndexChanged(object sender, EventArgs e)
         {
             groupBox_HagholAmal.Enabled = comboReportType.SelectedIndex == 1;
             groupBox_MoameleAsli.Enabled = comboReportType.SelectedIndex == 2;
-            groupBox_Foroushande.Enabled = comboReportType.SelectedIndex == 2 || (comboReportType.SelectedIndex == 1 && comboDaryaftAz.SelectedIndex == 1);
-            groupBox_Kharidar.Enabled = comboReportType.SelectedIndex == 2 || (comboReportType.SelectedIndex == 1 && comboDaryaftAz.SelectedIndex > 1);
+            groupBox_Foroushande.Enabled = (comboReportType.SelectedIndex == 2 && !chkSarjam.Checked) || (comboReportType.SelectedIndex == 1 && comboDaryaftAz.SelectedIndex == 1);
+            groupBox_Kharidar.Enabled = (comboReportType.SelectedIndex == 2 && !chkSarjam.Checked) || (comboReportType.SelectedIndex == 1 && comboDaryaftAz.SelectedIndex > 1);
+            // A lump sum stores no goods, invoice or document of the main deal (Add writes NULL).
+            foreach (Control control in new Control[] { KalaKhadamatName, KalaCode, comboKalaType, FactorNO_MoameleAsli, FactorDate_MoameleAsli, txtSanadNO_MoameleAsli, txtSanadDate_MoameleAsli })
+                control.Enabled = !chkSarjam.Checked;
         }
 
         /// <summary>
@@ -354,7 +358,7 @@ namespace CompressDataNew
             comboReportType.SelectedIndex = Number(row, "ReportType");
             comboDaryaftAz.SelectedIndex = Number(row, "DaryaftAz");
             comBargashtType.SelectedIndex = bargashtTypeToInt(row.Cells["BargashtType"].Value.ToString().ToLower());
-            chkSarjam.Checked = row.Cells["Sarjam"].Value.ToString().ToLower() == "true";
+            chkSarjam.CheckState = row.Cells["Sarjam"].Value.ToString().ToLower() == "true" ? CheckState.Checked : CheckState.Unchecked;
             comboKalaType.SelectedIndex = Number(row, "KalaType");
             Party(row, "S_", F_TypeCode, F_Tabeiat, F_Type1Code, F_StateCode, F_CityCode);
             Party(row, "K_", K_TypeCode, K_Tabeiat, K_Type1Code, K_StateCode, K_CityCode);

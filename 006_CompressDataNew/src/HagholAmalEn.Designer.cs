@@ -720,6 +720,7 @@ namespace CompressDataNew
             this.chkSarjam.Name = "chkSarjam";
             this.chkSarjam.Size = new System.Drawing.Size(290, 22);
             this.chkSarjam.TabIndex = 4;
+            this.chkSarjam.CheckStateChanged += new System.EventHandler(this.comboReportType_SelectedIndexChanged);
             this.chkSarjam.Text = "سرجمع";
             // 
             // groupBox_Foroushande
