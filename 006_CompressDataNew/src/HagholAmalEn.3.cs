@@ -334,6 +334,18 @@ namespace CompressDataNew
         }
 
         /// <summary>
+        /// Shows the rial and currency panels of each amount section by its kind (1 rial, 2
+        /// currency, 3 both), as the sibling forms do; CheckValidate skips hidden fields.
+        /// </summary>
+        private void comArz_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            panelRiali_MoameleAsli.Visible = comArz_MoameleAsli.SelectedIndex != 2;
+            panelArz_MoameleAsli.Visible = panelArzType_MoameleAsli.Visible = comArz_MoameleAsli.SelectedIndex >= 2;
+            panelRiali_HagholAmal.Visible = comArz_HagholAmal.SelectedIndex != 2;
+            panelArz_HagholAmal.Visible = panelArzType_HagholAmal.Visible = comArz_HagholAmal.SelectedIndex >= 2;
+        }
+
+        /// <summary>
         /// Column 0 deletes the row after a confirmation; any other column loads the row into the
         /// fields for editing, with the save button switched to its edit caption.
         /// </summary>
@@ -390,8 +402,8 @@ namespace CompressDataNew
                 boxes[i].Text = row.Cells[columns[i]].Value.ToString();
             // Index 1 is rial only, 2 currency only, 3 both, as Add stores the currency code only
             // for 2 and 3.
-            Arz(row, "", comArz_MoameleAsli, comArzType_MoameleAsli);
-            Arz(row, "H_", comArz_HagholAmal, comArzType_HagholAmal);
+            SelectArz(row, "", comArz_MoameleAsli, comArzType_MoameleAsli);
+            SelectArz(row, "H_", comArz_HagholAmal, comArzType_HagholAmal);
         }
 
         /// <summary>
@@ -415,7 +427,7 @@ namespace CompressDataNew
             city.SelectedValue = Number(row, prefix + "CityCode");
         }
 
-        private static void Arz(DataGridViewRow row, string prefix, ComboBox arz, ComboBox arzType)
+        private static void SelectArz(DataGridViewRow row, string prefix, ComboBox arz, ComboBox arzType)
         {
             bool rial = row.Cells[prefix + "Price"].Value.ToString() != "";
             if (row.Cells[prefix + "ArzType"].Value.ToString() == "")

@@ -598,6 +598,7 @@ namespace CompressDataNew
             this.comArz_HagholAmal.Name = "comArz_HagholAmal";
             this.comArz_HagholAmal.Size = new System.Drawing.Size(170, 22);
             this.comArz_HagholAmal.TabIndex = 1;
+            this.comArz_HagholAmal.SelectedIndexChanged += new System.EventHandler(this.comArz_SelectedIndexChanged);
             // 
             // comArzType_HagholAmal
             // 
@@ -622,6 +623,7 @@ namespace CompressDataNew
             this.comArz_MoameleAsli.Name = "comArz_MoameleAsli";
             this.comArz_MoameleAsli.Size = new System.Drawing.Size(170, 22);
             this.comArz_MoameleAsli.TabIndex = 1;
+            this.comArz_MoameleAsli.SelectedIndexChanged += new System.EventHandler(this.comArz_SelectedIndexChanged);
             // 
             // comArzType_MoameleAsli
             // 
