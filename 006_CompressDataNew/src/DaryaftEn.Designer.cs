@@ -1418,7 +1418,7 @@ namespace CompressDataNew
             // 
             // ArzBarabari_TotalPrice
             // 
-            this.ArzBarabari_TotalPrice.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.ArzBarabari_TotalPrice.Enabled = false;
             this.ArzBarabari_TotalPrice.Location = new System.Drawing.Point(446, 288);
             this.ArzBarabari_TotalPrice.Name = "ArzBarabari_TotalPrice";
             this.ArzBarabari_TotalPrice.Size = new System.Drawing.Size(170, 22);

@@ -399,7 +399,7 @@ namespace CompressDataNew
             // 
             // ArzBarabari_TotalPrice
             // 
-            this.ArzBarabari_TotalPrice.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.ArzBarabari_TotalPrice.Enabled = false;
             this.ArzBarabari_TotalPrice.Location = new System.Drawing.Point(446, 92);
             this.ArzBarabari_TotalPrice.Name = "ArzBarabari_TotalPrice";
             this.ArzBarabari_TotalPrice.Size = new System.Drawing.Size(170, 22);
@@ -465,7 +465,7 @@ namespace CompressDataNew
             this.AvarezArzeshAfzoodeh.Name = "AvarezArzeshAfzoodeh";
             this.AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.AvarezArzeshAfzoodeh.TabIndex = 1;
-            this.AvarezArzeshAfzoodeh.TextChanged += new System.EventHandler(this.Jam);
+            this.AvarezArzeshAfzoodeh.Leave += new System.EventHandler(this.Jam);
             // 
             // EconomicNO
             // 
@@ -489,7 +489,7 @@ namespace CompressDataNew
             this.MaliatArzeshAfzoodeh.Name = "MaliatArzeshAfzoodeh";
             this.MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.MaliatArzeshAfzoodeh.TabIndex = 2;
-            this.MaliatArzeshAfzoodeh.TextChanged += new System.EventHandler(this.Jam);
+            this.MaliatArzeshAfzoodeh.Leave += new System.EventHandler(this.Jam);
             // 
             // MaliatMaksooreh
             // 
@@ -497,7 +497,7 @@ namespace CompressDataNew
             this.MaliatMaksooreh.Name = "MaliatMaksooreh";
             this.MaliatMaksooreh.Size = new System.Drawing.Size(170, 22);
             this.MaliatMaksooreh.TabIndex = 3;
-            this.MaliatMaksooreh.TextChanged += new System.EventHandler(this.Jam);
+            this.MaliatMaksooreh.Leave += new System.EventHandler(this.Jam);
             // 
             // NaKhales
             // 
@@ -506,7 +506,7 @@ namespace CompressDataNew
             this.NaKhales.Name = "NaKhales";
             this.NaKhales.Size = new System.Drawing.Size(170, 22);
             this.NaKhales.TabIndex = 4;
-            this.NaKhales.TextChanged += new System.EventHandler(this.Jam);
+            this.NaKhales.Leave += new System.EventHandler(this.Jam);
             // 
             // NationalCode
             // 
@@ -536,7 +536,7 @@ namespace CompressDataNew
             this.SayerAvarez.Name = "SayerAvarez";
             this.SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.SayerAvarez.TabIndex = 5;
-            this.SayerAvarez.TextChanged += new System.EventHandler(this.Jam);
+            this.SayerAvarez.Leave += new System.EventHandler(this.Jam);
             // 
             // SuratVaziatNumber
             // 

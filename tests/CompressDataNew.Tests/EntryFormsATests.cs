@@ -137,6 +137,30 @@ namespace CompressDataNew.Tests
             });
         }
 
+        // A contract row in currency only: every enabled currency box and rate filled, the rial
+        // equivalents computed by the form; the row saves and, loaded again, saves as an edit.
+        [Theory]
+        [InlineData("GharardadEn")] [InlineData("DaryaftEn")]
+        public void ACurrencyContractRowIsSavedAndEdited(string form)
+        {
+            Open(form, (f, spec) =>
+            {
+                Period(f);
+                Tab(f, 1);
+                spec.Fill(f);
+                Pick(f, "comArz", 2);
+                Pick(f, "comArzType", 3);
+                foreach (Control box in FormDriver.Find<Panel>(f, "panelArz").Controls)
+                    if (box is TextBox && box.Enabled && !box.Name.StartsWith("txtMoadelRiali"))
+                        box.Text = box.Name.StartsWith("ArzBarabari") ? "500000" : box.Name.Contains("Khales") || box.Name.Contains("TotalPrice") ? "100" : "0";
+                FormDriver.Click(f, "btnArzBarabari");
+                Assert.Equal("اطلاعات شما با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                CellClick(FormDriver.Find<DataGridView>(f, "dataGridViewX1"), 2);
+                Assert.Equal(2, FormDriver.Find<ComboBox>(f, "comArz").SelectedIndex);
+                Assert.Equal("اطلاعات شما با موفقیت ویرایش شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+            });
+        }
+
         static TabControl Tabs(Form f) => FormDriver.Find<TabControl>(f, "tabControl1");
 
         static void Tab(Form f, int index)
@@ -146,6 +170,15 @@ namespace CompressDataNew.Tests
         }
 
         static void Set(Form f, string name, string text) => FormDriver.Find<Control>(f, name).Text = text;
+
+        // Typed into a box and left, as a user tabs on (the form formats and sums on Leave).
+        static void Type(Form f, string name, string text)
+        {
+            Control box = FormDriver.Find<Control>(f, name);
+            typeof(Control).GetMethod("OnEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            box.Text = text;
+            typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+        }
 
         static void Pick(Form f, string name, int index)
         {
@@ -214,8 +247,8 @@ namespace CompressDataNew.Tests
             Pick(f, "comBargashtType", 1);
             Pick(f, "comArz", 1);
             Set(f, "TotalPrice", "5000000");
-            Set(f, "NaKhales", "1000000");
-            Set(f, "MaliatArzeshAfzoodeh", "90000");
+            Type(f, "NaKhales", "1000000");
+            Type(f, "MaliatArzeshAfzoodeh", "90000");
         }
 
         // A pre-sale of a flat to a buyer, paid in rials.
