@@ -32,6 +32,8 @@ namespace DevComponents.DotNetBar
 
         public event EventHandler Click;
 
+        internal bool HasClick => Click != null;
+
         internal void RaiseClick()
         {
             Click?.Invoke(this, EventArgs.Empty);

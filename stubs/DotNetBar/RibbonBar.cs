@@ -163,7 +163,8 @@ namespace DevComponents.DotNetBar
         protected override void OnClick(EventArgs e)
         {
             ButtonItem item = ItemAt(downAt, out Rectangle bounds);
-            if (item == null) { base.OnClick(e); return; }
+            // An item nobody listens to passes the click to its bar (the entry bars hook only the bar).
+            if (item == null || (item.SubItems.Count == 0 && !item.HasClick)) { base.OnClick(e); return; }
             bool onArrow = downAt.Y >= bounds.Bottom - Math.Max(item.SubItemsExpandWidth, 10);
             if (item.SubItems.Count > 0 && (item.AutoExpandOnClick || onArrow))
                 item.DropDown(this, bounds);
