@@ -13,7 +13,8 @@ namespace CompressDataNew.Tests
     public class EntryFormsBTests
     {
         [Theory]
-        //          ribbon item      required text field left empty   totals box      total    find    copy button        party code field        code
+        // ribbon item, a required text field, a totals box and its total, the code searched for, the copy
+        // button, the party's code field and its code, an amount box the totals read
         [InlineData("rbnBarBar", "F_LastNameSherkatName", "txtMablaq_Cm", "1,000", "0012", "btnReplace_F", "F_NationalCode", "0012345679", "B_Price")]
         [InlineData("rbnBarBime", "BGar_LastNameSherkatName", "txtMablaq_M", "1,000", "1010", "btnReplace_BGar", "BGar_NationalCode", "10101234565", "M_Price")]
         [InlineData("rbnBarEjare", "T_LastNameSherkatName", "txtMaksoore_Mujer_Ejare", "1000", "0012", "btnReplace_T", "T_NationalCode", "0012345679", "")]
@@ -24,6 +25,8 @@ namespace CompressDataNew.Tests
         {
             Through(ribbon, f =>
             {
+                FormDriver.Find<Control>(f, "txtYear").Text = "1396";
+                Assert.Contains("فصل وارد نشده است", FormDriver.Message(() => FormDriver.Click(f, "btnGo")));
                 Pick(f, "txtSession", 0);
                 FormDriver.Find<Control>(f, "txtYear").Text = "1390";
                 Assert.Contains("سال اشتباه است", FormDriver.Message(() => FormDriver.Click(f, "btnGo")));
