@@ -210,9 +210,9 @@ namespace CompressDataNew
                 return;
             }
 
-            // Sale kinds 2 and 3 make the buyer name mandatory and let the customs offices (their
-            // boxes disabled) stay empty. The same two kinds also turn on the national-code check
-            // in chkEcoNo_NationalId.
+            // Sale kinds 2 and 3 let the buyer name and the customs offices (their boxes disabled)
+            // stay empty. The same two kinds also turn on the national-code check in
+            // chkEcoNo_NationalId.
             if (ForoushType.SelectedIndex == 2 || ForoushType.SelectedIndex == 3)
                 isRequired = true;
             if (!FullMethod.CheckString(KharidarLastNameSherkatName.Text, 2, 100, isRequired))

@@ -28,9 +28,8 @@ namespace CompressDataNew
             }
             else
             {
-                // Purchase types at index 2 and 3 make the seller name mandatory and let the
-                // customs offices (their boxes disabled) stay empty; filled values are still
-                // checked.
+                // Purchase types at index 2 and 3 let the seller name and the customs offices
+                // (their boxes disabled) stay empty; filled values are still checked.
                 if (KharidType.SelectedIndex == 2 || KharidType.SelectedIndex == 3)
                 {
                     Required = true;

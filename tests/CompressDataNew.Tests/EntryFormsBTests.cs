@@ -141,6 +141,28 @@ namespace CompressDataNew.Tests
             });
         }
 
+        // A final consumer (buyer kind 8) as policyholder or passenger: the form leaves his name,
+        // address and codes optional, and a row without them is saved.
+        [Theory]
+        [InlineData("rbnBarBime", "BGozar")]
+        [InlineData("rbnBarMosafer", "G")]
+        public void FinalConsumerNeedsNoName(string ribbon, string party)
+        {
+            Through(ribbon, f =>
+            {
+                Pick(f, "txtSession", 0);
+                FormDriver.Find<Control>(f, "txtYear").Text = "1396";
+                FormDriver.Message(() => FormDriver.Click(f, "btnGo"));
+                TabPage page = Tab(f, 1);
+                FormDriver.Find<ComboBox>(f, party + "_Type1Code").SelectedValue = 8;
+                Fill(page);
+                Set(f, "BGar_NationalCode", "10101234565");
+                foreach (string field in new[] { "_Name", "_LastNameSherkatName", "_Address", "_NationalCode" })
+                    Set(f, party + field, "");
+                Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+            });
+        }
+
         // Opens the form behind a ribbon item of Index as the item's handler does (modal), drives it, closes it.
         static void Through(string ribbon, Action<Form> drive)
         {

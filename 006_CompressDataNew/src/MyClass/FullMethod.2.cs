@@ -361,7 +361,7 @@ namespace CompressDataNew.MyClass
 
         public static string GharardadSubject(string subject)
         {
-            return CheckString(subject, 7, 100, true) ? "" : "موضوع قرارداد باید بین 7 تا 100 کاراکتر باشد";
+            return CheckString(subject, 7, 100, false) ? "" : "موضوع قرارداد باید بین 7 تا 100 کاراکتر باشد";
         }
 
         #endregion
@@ -369,13 +369,15 @@ namespace CompressDataNew.MyClass
         #region متن، کد ملی و نشانی
 
         /// <summary>
-        /// A text of min to max characters (trimmed). Empty passes unless required.
+        /// A text of min to max characters (trimmed). Empty passes only with allowNull: the forms
+        /// set it for the parties they leave optional (a buyer or seller not registered with the
+        /// tax system, a person's address where the form marks it optional).
         /// </summary>
-        public static bool CheckString(string text, int min, int max, bool required)
+        public static bool CheckString(string text, int min, int max, bool allowNull)
         {
             string s = (text ?? "").Trim();
             if (s == "")
-                return !required;
+                return allowNull;
             return s.Length >= min && s.Length <= max;
         }
 
