@@ -603,7 +603,7 @@ namespace CompressDataNew
             // 
             this.Kotaj_Date.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.Kotaj_Date.Location = new System.Drawing.Point(324, 8);
-            this.Kotaj_Date.Mask = "13##/##/##";
+            this.Kotaj_Date.Mask = "0000/00/00";
             this.Kotaj_Date.Name = "Kotaj_Date";
             this.Kotaj_Date.Size = new System.Drawing.Size(170, 22);
             this.Kotaj_Date.TabIndex = 2;
@@ -848,7 +848,7 @@ namespace CompressDataNew
             // LC_Date
             // 
             this.LC_Date.Location = new System.Drawing.Point(14, 8);
-            this.LC_Date.Mask = "13##/##/##";
+            this.LC_Date.Mask = "0000/00/00";
             this.LC_Date.Name = "LC_Date";
             this.LC_Date.Size = new System.Drawing.Size(170, 22);
             this.LC_Date.TabIndex = 3;
@@ -976,7 +976,7 @@ namespace CompressDataNew
             // txtSanadDate
             // 
             this.txtSanadDate.Location = new System.Drawing.Point(340, 120);
-            this.txtSanadDate.Mask = "13##/##/##";
+            this.txtSanadDate.Mask = "0000/00/00";
             this.txtSanadDate.Name = "txtSanadDate";
             this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate.TabIndex = 17;
@@ -1193,7 +1193,7 @@ namespace CompressDataNew
             // FactorDate
             // 
             this.FactorDate.Location = new System.Drawing.Point(340, 148);
-            this.FactorDate.Mask = "13##/##/##";
+            this.FactorDate.Mask = "0000/00/00";
             this.FactorDate.Name = "FactorDate";
             this.FactorDate.Size = new System.Drawing.Size(170, 22);
             this.FactorDate.TabIndex = 22;

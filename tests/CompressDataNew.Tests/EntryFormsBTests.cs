@@ -141,6 +141,30 @@ namespace CompressDataNew.Tests
             });
         }
 
+        // Ejare, Saderat and Varedat take periods up to 1404, so their date boxes take a 14xx date.
+        [Theory]
+        [InlineData("rbnBarEjare")]
+        [InlineData("rbnBarSaderat")]
+        [InlineData("rbnBarVaredat")]
+        public void RowOf1403(string ribbon)
+        {
+            Through(ribbon, f =>
+            {
+                Pick(f, "txtSession", 0);
+                FormDriver.Find<Control>(f, "txtYear").Text = "1403";
+                Assert.Equal("ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "btnGo")));
+                TabPage page = Tab(f, 1);
+                Fill(page);
+                Pick(f, "KarbariType", 1);
+                Set(f, "KharidarNationalCode", "112233445566");
+                foreach (var date in All(page).OfType<MaskedTextBox>().Where(d => d.Text == "1396/01/15"))
+                    date.Text = "1403/01/15";
+                Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                CellClick(FormDriver.Find<DataGridView>(f, "dataGridViewX1"), 2);
+                Assert.Contains("1403/01/15", All(page).OfType<MaskedTextBox>().Select(d => d.Text));
+            });
+        }
+
         // A final consumer (buyer kind 8) as policyholder or passenger: the form leaves his name,
         // address and codes optional, and a row without them is saved.
         [Theory]
