@@ -643,8 +643,8 @@ namespace CompressDataNew
             BGozar_TypeCode.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[10].Value.ToString()) - 1;
             BGozar_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString()) - 1;
             
-            BGozar_StateCode.SelectedValue =int.Parse( grdFind.CurrentRow.Cells[8].Value.ToString());
-            BGozar_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
+            BGozar_StateCode.SelectedValue =int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[8].Value.ToString());
+            BGozar_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[9].Value.ToString());
 
             // Recolors the policyholder fields to their required/optional look after the values
             // have been filled in.

@@ -615,8 +615,8 @@ namespace CompressDataNew
             T_Tabeiat.SelectedIndex = int.Parse(grdFind.CurrentRow.Cells[11].Value.ToString()) - 1;
             // State and city are set by value, so they depend on the combos' value lists rather
             // than on item order.
-            T_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString());
-            T_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString());
+            T_StateCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[8].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[8].Value.ToString());
+            T_CityCode.SelectedValue = int.Parse(grdFind.CurrentRow.Cells[9].Value.ToString() == "" ? "0" : grdFind.CurrentRow.Cells[9].Value.ToString());
             // Colouring runs after all fields are filled, so the name-box rule sees the copied
             // type.
             Enable(false, "");

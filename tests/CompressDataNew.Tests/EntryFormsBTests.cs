@@ -166,11 +166,12 @@ namespace CompressDataNew.Tests
         }
 
         // A final consumer (buyer kind 8) as policyholder or passenger: the form leaves his name,
-        // address and codes optional, and a row without them is saved.
+        // address and place optional, a row without them is saved, and he is found by his code and
+        // copied back.
         [Theory]
-        [InlineData("rbnBarBime", "BGozar")]
-        [InlineData("rbnBarMosafer", "G")]
-        public void FinalConsumerNeedsNoName(string ribbon, string party)
+        [InlineData("rbnBarBime", "BGozar", "btnReplace_BGozar")]
+        [InlineData("rbnBarMosafer", "G", "btnReplace_G")]
+        public void FinalConsumerNeedsNoName(string ribbon, string party, string copy)
         {
             Through(ribbon, f =>
             {
@@ -181,9 +182,16 @@ namespace CompressDataNew.Tests
                 FormDriver.Find<ComboBox>(f, party + "_Type1Code").SelectedValue = 8;
                 Fill(page);
                 Set(f, "BGar_NationalCode", "10101234565");
-                foreach (string field in new[] { "_Name", "_LastNameSherkatName", "_Address", "_NationalCode" })
+                foreach (string field in new[] { "_Name", "_LastNameSherkatName", "_Address" })
                     Set(f, party + field, "");
+                Set(f, party + "_NationalCode", "0013542419");
                 Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+
+                Tab(f, 3);
+                FormDriver.Find<Control>(f, "txtFind").Text = "0013";
+                FormDriver.Click(f, "btnFind");
+                FormDriver.Click(f, copy);
+                Assert.Equal("0013542419", FormDriver.Find<Control>(f, party + "_NationalCode").Text);
             });
         }
 
