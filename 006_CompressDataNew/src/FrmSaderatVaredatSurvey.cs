@@ -35,7 +35,7 @@ namespace CompressDataNew
             var error = "";
             var type = V(row, TypeColumn);
             var parvane = type == "1";
-            // Kinds 2 and 3 make the party's name and the customs offices required.
+            // Kinds 2 and 3 let the party's name and the customs offices stay empty.
             var isRequired = type == "2" || type == "3";
 
             error += Names(row, Party + "LastNameSherkatName", Party + "Name", V(row, "HC" + Party + "TypeCode") == "1", isRequired,

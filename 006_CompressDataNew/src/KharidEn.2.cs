@@ -133,8 +133,8 @@ namespace CompressDataNew
                 MessageBox.Show("لطفا فیلد های اجباری را پر نمایید");
                 return;
             }
-            // Name and address are passed to CheckString as required unless the form is in sarjam
-            // mode or the seller type code is "5".
+            // A seller not registered with the tax system (type code other than "5") may have an
+            // empty name and address (CheckString's allowNull); in sarjam mode they are not checked.
             if (chkSarjam.CheckState != CheckState.Checked && HCForoushandeType1Code.SelectedValue.ToString() != "5")
             {
                 requireChk = true;
