@@ -434,7 +434,7 @@ namespace CompressDataNew
             // 
             this.GharardadDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.GharardadDate.Location = new System.Drawing.Point(650, 92);
-            this.GharardadDate.Mask = "13##/##/##";
+            this.GharardadDate.Mask = "0000/00/00";
             this.GharardadDate.Name = "GharardadDate";
             this.GharardadDate.Size = new System.Drawing.Size(170, 22);
             this.GharardadDate.TabIndex = 11;
@@ -752,7 +752,7 @@ namespace CompressDataNew
             // 
             this.SuratVaziatDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.SuratVaziatDate.Location = new System.Drawing.Point(650, 178);
-            this.SuratVaziatDate.Mask = "13##/##/##";
+            this.SuratVaziatDate.Mask = "0000/00/00";
             this.SuratVaziatDate.Name = "SuratVaziatDate";
             this.SuratVaziatDate.Size = new System.Drawing.Size(170, 22);
             this.SuratVaziatDate.TabIndex = 20;
@@ -855,7 +855,7 @@ namespace CompressDataNew
             // 
             this.DaryaftDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.DaryaftDate.Location = new System.Drawing.Point(340, 206);
-            this.DaryaftDate.Mask = "13##/##/##";
+            this.DaryaftDate.Mask = "0000/00/00";
             this.DaryaftDate.Name = "DaryaftDate";
             this.DaryaftDate.Size = new System.Drawing.Size(170, 22);
             this.DaryaftDate.TabIndex = 25;
@@ -1192,7 +1192,7 @@ namespace CompressDataNew
             // txtSanadDate
             // 
             this.txtSanadDate.Location = new System.Drawing.Point(30, 206);
-            this.txtSanadDate.Mask = "13##/##/##";
+            this.txtSanadDate.Mask = "0000/00/00";
             this.txtSanadDate.Name = "txtSanadDate";
             this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate.TabIndex = 28;

@@ -606,7 +606,7 @@ namespace CompressDataNew
             // FactorDate
             // 
             this.FactorDate.Location = new System.Drawing.Point(650, 120);
-            this.FactorDate.Mask = "13##/##/##";
+            this.FactorDate.Mask = "0000/00/00";
             this.FactorDate.Name = "FactorDate";
             this.FactorDate.Size = new System.Drawing.Size(170, 22);
             this.FactorDate.TabIndex = 13;
@@ -615,7 +615,7 @@ namespace CompressDataNew
             // txtSanadDate
             // 
             this.txtSanadDate.Location = new System.Drawing.Point(340, 120);
-            this.txtSanadDate.Mask = "13##/##/##";
+            this.txtSanadDate.Mask = "0000/00/00";
             this.txtSanadDate.Name = "txtSanadDate";
             this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate.TabIndex = 14;

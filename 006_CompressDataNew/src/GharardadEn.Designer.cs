@@ -655,7 +655,7 @@ namespace CompressDataNew
             // 
             this.GharardadDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.GharardadDate.Location = new System.Drawing.Point(650, 120);
-            this.GharardadDate.Mask = "13##/##/##";
+            this.GharardadDate.Mask = "0000/00/00";
             this.GharardadDate.Name = "GharardadDate";
             this.GharardadDate.Size = new System.Drawing.Size(170, 22);
             this.GharardadDate.TabIndex = 13;
@@ -664,7 +664,7 @@ namespace CompressDataNew
             // 
             this.SuratVaziatDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.SuratVaziatDate.Location = new System.Drawing.Point(340, 120);
-            this.SuratVaziatDate.Mask = "13##/##/##";
+            this.SuratVaziatDate.Mask = "0000/00/00";
             this.SuratVaziatDate.Name = "SuratVaziatDate";
             this.SuratVaziatDate.Size = new System.Drawing.Size(170, 22);
             this.SuratVaziatDate.TabIndex = 14;
@@ -673,7 +673,7 @@ namespace CompressDataNew
             // 
             this.PardakhtDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.PardakhtDate.Location = new System.Drawing.Point(30, 120);
-            this.PardakhtDate.Mask = "13##/##/##";
+            this.PardakhtDate.Mask = "0000/00/00";
             this.PardakhtDate.Name = "PardakhtDate";
             this.PardakhtDate.Size = new System.Drawing.Size(170, 22);
             this.PardakhtDate.TabIndex = 15;
@@ -681,7 +681,7 @@ namespace CompressDataNew
             // txtSanadDate
             // 
             this.txtSanadDate.Location = new System.Drawing.Point(650, 148);
-            this.txtSanadDate.Mask = "13##/##/##";
+            this.txtSanadDate.Mask = "0000/00/00";
             this.txtSanadDate.Name = "txtSanadDate";
             this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate.TabIndex = 16;

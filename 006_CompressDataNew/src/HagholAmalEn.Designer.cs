@@ -1035,7 +1035,7 @@ namespace CompressDataNew
             // FactorDate_HagholAmal
             // 
             this.FactorDate_HagholAmal.Location = new System.Drawing.Point(324, 20);
-            this.FactorDate_HagholAmal.Mask = "13##/##/##";
+            this.FactorDate_HagholAmal.Mask = "0000/00/00";
             this.FactorDate_HagholAmal.Name = "FactorDate_HagholAmal";
             this.FactorDate_HagholAmal.Size = new System.Drawing.Size(170, 22);
             this.FactorDate_HagholAmal.TabIndex = 5;
@@ -1044,7 +1044,7 @@ namespace CompressDataNew
             // 
             this.FactorDate_MoameleAsli.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.FactorDate_MoameleAsli.Location = new System.Drawing.Point(14, 48);
-            this.FactorDate_MoameleAsli.Mask = "13##/##/##";
+            this.FactorDate_MoameleAsli.Mask = "0000/00/00";
             this.FactorDate_MoameleAsli.Name = "FactorDate_MoameleAsli";
             this.FactorDate_MoameleAsli.Size = new System.Drawing.Size(170, 22);
             this.FactorDate_MoameleAsli.TabIndex = 9;
@@ -1052,7 +1052,7 @@ namespace CompressDataNew
             // txtSanadDate_HagholAmal
             // 
             this.txtSanadDate_HagholAmal.Location = new System.Drawing.Point(14, 20);
-            this.txtSanadDate_HagholAmal.Mask = "13##/##/##";
+            this.txtSanadDate_HagholAmal.Mask = "0000/00/00";
             this.txtSanadDate_HagholAmal.Name = "txtSanadDate_HagholAmal";
             this.txtSanadDate_HagholAmal.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate_HagholAmal.TabIndex = 6;
@@ -1060,7 +1060,7 @@ namespace CompressDataNew
             // txtSanadDate_MoameleAsli
             // 
             this.txtSanadDate_MoameleAsli.Location = new System.Drawing.Point(634, 76);
-            this.txtSanadDate_MoameleAsli.Mask = "13##/##/##";
+            this.txtSanadDate_MoameleAsli.Mask = "0000/00/00";
             this.txtSanadDate_MoameleAsli.Name = "txtSanadDate_MoameleAsli";
             this.txtSanadDate_MoameleAsli.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate_MoameleAsli.TabIndex = 10;

@@ -1007,7 +1007,7 @@ namespace CompressDataNew
             // 
             this.GharardadDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.GharardadDate.Location = new System.Drawing.Point(324, 20);
-            this.GharardadDate.Mask = "13##/##/##";
+            this.GharardadDate.Mask = "0000/00/00";
             this.GharardadDate.Name = "GharardadDate";
             this.GharardadDate.Size = new System.Drawing.Size(170, 22);
             this.GharardadDate.TabIndex = 2;
@@ -1189,7 +1189,7 @@ namespace CompressDataNew
             // txtSanadDate
             // 
             this.txtSanadDate.Location = new System.Drawing.Point(650, 38);
-            this.txtSanadDate.Mask = "13##/##/##";
+            this.txtSanadDate.Mask = "0000/00/00";
             this.txtSanadDate.Name = "txtSanadDate";
             this.txtSanadDate.Size = new System.Drawing.Size(170, 22);
             this.txtSanadDate.TabIndex = 9;
@@ -1205,7 +1205,7 @@ namespace CompressDataNew
             // 
             this.txtPardakhtDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             this.txtPardakhtDate.Location = new System.Drawing.Point(14, 20);
-            this.txtPardakhtDate.Mask = "13##/##/##";
+            this.txtPardakhtDate.Mask = "0000/00/00";
             this.txtPardakhtDate.Name = "txtPardakhtDate";
             this.txtPardakhtDate.Size = new System.Drawing.Size(170, 22);
             this.txtPardakhtDate.TabIndex = 6;
