@@ -1,6 +1,7 @@
 // Stand-in for System.IO.Ports.SerialPort: Mono's SerialPort has no ReceivedBytesThreshold, never raises
-// DataReceived on Unix and cannot open a pseudo-terminal. Only the members PosClient calls, over the tty's
-// file descriptor: Open puts the line in raw mode (8N1) at BaudRate, a reader thread keeps what arrives,
+// DataReceived on Unix and cannot open a pseudo-terminal. Only the members PosClient (003) and 005's
+// caller-ID port call, over the tty's file descriptor: Open puts the line in raw mode (8N1) at BaudRate
+// (DataBits, Parity and StopBits are kept only), a reader thread keeps what arrives,
 // and DataReceived is raised one call at a time when new bytes arrive, as on Windows.
 using System;
 using System.Collections.Generic;
@@ -11,9 +12,9 @@ using System.Threading;
 
 namespace SerialPorts
 {
-    public enum Parity { None = 0 }
+    public enum Parity { None = 0, Odd = 1, Even = 2, Mark = 3, Space = 4 }
 
-    public enum StopBits { One = 1 }
+    public enum StopBits { None = 0, One = 1, Two = 2, OnePointFive = 3 }
 
     public class SerialDataReceivedEventArgs : EventArgs { }
 
@@ -26,6 +27,7 @@ namespace SerialPorts
         public string PortName { get; set; }
         public int BaudRate { get; set; } = 9600;
         public int ReceivedBytesThreshold { get; set; } = 1;
+        public int DataBits { get; set; } = 8;
         public Parity Parity { get; set; }
         public StopBits StopBits { get; set; } = StopBits.One;
         public int ReadTimeout { get; set; } = -1;
@@ -94,6 +96,19 @@ namespace SerialPorts
                 received.CopyTo(0, buffer, offset, n);
                 received.RemoveRange(0, n);
                 return n;
+            }
+        }
+
+        /// <summary>All that has arrived so far, as ASCII text (none: "").</summary>
+        public string ReadExisting()
+        {
+            if (!IsOpen)
+                throw new InvalidOperationException("The port is closed.");
+            lock (received)
+            {
+                string text = System.Text.Encoding.ASCII.GetString(received.ToArray());
+                received.Clear();
+                return text;
             }
         }
 

@@ -69,7 +69,7 @@ namespace SqlServer.Data.SqlClient
         public override void Cancel() { }
         public override void Prepare() { }
 
-        public override int ExecuteNonQuery() => Run(c => c.ExecuteNonQuery());
+        public override int ExecuteNonQuery() => Backup.IsBackup(CommandText) ? Backup.Run(this) : Run(c => c.ExecuteNonQuery());
 
         public override object ExecuteScalar() => Run(c => c.ExecuteScalar());
 

@@ -1,5 +1,5 @@
 // Stand-in for System.Data.SqlClient.SqlException (SQL Server): raised for a connection that fails
-// to open and for a statement MariaDB refuses; Number is MariaDB's error number.
+// to open, for a statement MariaDB refuses and for a failed backup; Number is MariaDB's error number.
 using System;
 using System.Data.Common;
 using MySqlConnector;
@@ -13,6 +13,8 @@ namespace SqlServer.Data.SqlClient
         {
             Number = inner.Number;
         }
+
+        internal SqlException(string message) : base(message) { }
 
         public int Number { get; }
     }

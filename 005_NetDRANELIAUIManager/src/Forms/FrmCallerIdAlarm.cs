@@ -685,49 +685,49 @@ namespace Net.DRANELIA.UIManager.Forms
                 string rp2IDL = "0";
                 if (LineIndex == 1)
                 {
-                    SetLineForShowBallon(1, CallerIDImagePath, itemsL1, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(1, CallerIDImagePath, ref itemsL1, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL1 = rp1IDL;
                     rp2IDL1 = rp2IDL;
                 }
                 else if (LineIndex == 2)
                 {
-                    SetLineForShowBallon(2, CallerIDImagePath, itemsL2, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(2, CallerIDImagePath, ref itemsL2, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL2 = rp1IDL;
                     rp2IDL2 = rp2IDL;
                 }
                 else if (LineIndex == 3)
                 {
-                    SetLineForShowBallon(3, CallerIDImagePath, itemsL3, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(3, CallerIDImagePath, ref itemsL3, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL3 = rp1IDL;
                     rp2IDL3 = rp2IDL;
                 }
                 else if (LineIndex == 4)
                 {
-                    SetLineForShowBallon(4, CallerIDImagePath, itemsL4, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(4, CallerIDImagePath, ref itemsL4, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL4 = rp1IDL;
                     rp2IDL4 = rp2IDL;
                 }
                 else if (LineIndex == 5)
                 {
-                    SetLineForShowBallon(5, CallerIDImagePath, itemsL5, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(5, CallerIDImagePath, ref itemsL5, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL5 = rp1IDL;
                     rp2IDL5 = rp2IDL;
                 }
                 else if (LineIndex == 6)
                 {
-                    SetLineForShowBallon(6, CallerIDImagePath, itemsL6, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(6, CallerIDImagePath, ref itemsL6, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL6 = rp1IDL;
                     rp2IDL6 = rp2IDL;
                 }
                 else if (LineIndex == 7)
                 {
-                    SetLineForShowBallon(7, CallerIDImagePath, itemsL7, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(7, CallerIDImagePath, ref itemsL7, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL7 = rp1IDL;
                     rp2IDL7 = rp2IDL;
                 }
                 else if (LineIndex == 8)
                 {
-                    SetLineForShowBallon(8, CallerIDImagePath, itemsL8, setBallonType, out rp1IDL, out rp2IDL);
+                    SetLineForShowBallon(8, CallerIDImagePath, ref itemsL8, setBallonType, out rp1IDL, out rp2IDL);
                     rp1IDL8 = rp1IDL;
                     rp2IDL8 = rp2IDL;
                 }
@@ -743,7 +743,7 @@ namespace Net.DRANELIA.UIManager.Forms
         /// _contents.RpDT. rp1IDL and rp2IDL come back "0" unless a matching row supplies one of
         /// them.
         /// </summary>
-        private void SetLineForShowBallon(short lineIndex, string callerIDImagePath, CallerItem callerItem, SetBallonType setBallonType, out string rp1IDL, out string rp2IDL)
+        private void SetLineForShowBallon(short lineIndex, string callerIDImagePath, ref CallerItem callerItem, SetBallonType setBallonType, out string rp1IDL, out string rp2IDL)
         {
             rp1IDL = "0";
             rp2IDL = "0";
@@ -1057,7 +1057,7 @@ namespace Net.DRANELIA.UIManager.Forms
         /// <summary>
         /// Checks for a duplicate against only the newest LogCallerId row. It needs the same
         /// number, the same line (also accepting lineNo with "erID" removed) and a TimeOfCall equal
-        /// to the current "HH:mm". An empty table makes Rows[0] throw, which Save catches and
+        /// to the current "HH:mm tt", as Save writes it. An empty table makes Rows[0] throw, which Save catches and
         /// reports, returning 0.
         /// </summary>
         private bool IsSaved(string phone, string lineNo, out string userName)
@@ -1075,7 +1075,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 string lineID = dt.Rows[0]["LineId"].ToString();
                 string toc = dt.Rows[0]["TimeOfCall"].ToString();
 
-                if (callerNumber == phone && (lineID == lineNo || lineID == lineNo.Replace("erID", "")) && DateTime.Now.ToString("HH:mm") == toc.Trim())
+                if (callerNumber == phone && (lineID == lineNo || lineID == lineNo.Replace("erID", "")) && DateTime.Now.ToString("HH:mm tt") == toc.Trim())
                     return true;
                 return false;
             }

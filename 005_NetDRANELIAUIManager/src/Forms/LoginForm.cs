@@ -34,11 +34,10 @@ namespace Net.DRANELIA.UIManager.Forms
         }
         private const string StDate = "LastDate";
         private const string StTime = "LastTime";
-        public object AppSharedObjects;
 
         private const string DefaultFormText = "مجموعه\u200Cی آوا";
 
-        private System.IO.Ports.SerialPort IDcallerPort;
+        private SerialPorts.SerialPort IDcallerPort;
 
         private System.Windows.Forms.UserControl currentController;
 
@@ -1972,7 +1971,6 @@ namespace Net.DRANELIA.UIManager.Forms
             this.Cursor = Cursors.Default;
             _WaitForm.Close();
             _WaitForm.Dispose();
-            this.DialogResult = DialogResult.OK;
             IsValidated = true;
         }
 

@@ -7,7 +7,7 @@ namespace Net.DRANELIA.UIManager.Forms
     using SqlServer.Data.SqlClient;
     using System.IO;
     using System.Diagnostics.CodeAnalysis;
-    using System.IO.Ports;
+    using SerialPorts;
 
     using Net.Landedor.Utils;
     using Net.Landedor.UIManager.Forms.Base;

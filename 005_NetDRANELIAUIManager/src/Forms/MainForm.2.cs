@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using System.IO.Ports;
+using SerialPorts;
 using System.Data;
 using SqlServer.Data.SqlClient;
 using System.Diagnostics;

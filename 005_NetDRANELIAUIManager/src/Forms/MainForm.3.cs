@@ -83,7 +83,7 @@ namespace Net.DRANELIA.UIManager.Forms
                                 ADT = "1";
                             if (radDesktopAlert1 != null)
                                 radDesktopAlert1.AutoCloseDelay = System.Convert.ToInt32(ADT);
-                            string[] portNumList = System.IO.Ports.SerialPort.GetPortNames();
+                            string[] portNumList = SerialPorts.SerialPort.GetPortNames();
                             bool pnValidate = false;
                             DeviceType = rw["DeviceType"].ToString();
                             for (int i = 0; i < portNumList.Length; i++)
@@ -94,7 +94,7 @@ namespace Net.DRANELIA.UIManager.Forms
                                     break;
                                 }
                             }
-                            IDcallerPort = new System.IO.Ports.SerialPort();
+                            IDcallerPort = new SerialPorts.SerialPort();
                             IDcallerPort.PortName = pn;
                             IDcallerPort.DataBits = 8;
                             IDcallerPort.BaudRate = Convert.ToInt32(br);
@@ -105,39 +105,39 @@ namespace Net.DRANELIA.UIManager.Forms
                             switch (pb)
                             {
                                 case "None":
-                                    IDcallerPort.Parity = System.IO.Ports.Parity.None;
+                                    IDcallerPort.Parity = SerialPorts.Parity.None;
                                     break;
 
                                 case "Even":
-                                    IDcallerPort.Parity = System.IO.Ports.Parity.Even;
+                                    IDcallerPort.Parity = SerialPorts.Parity.Even;
                                     break;
 
                                 case "Mark":
-                                    IDcallerPort.Parity = System.IO.Ports.Parity.Mark;
+                                    IDcallerPort.Parity = SerialPorts.Parity.Mark;
                                     break;
 
                                 case "Odd":
-                                    IDcallerPort.Parity = System.IO.Ports.Parity.Odd;
+                                    IDcallerPort.Parity = SerialPorts.Parity.Odd;
                                     break;
 
                                 case "Space":
-                                    IDcallerPort.Parity = System.IO.Ports.Parity.Space;
+                                    IDcallerPort.Parity = SerialPorts.Parity.Space;
                                     break;
                             }
 
                             switch (sb)
                             {
                                 case "One":
-                                    IDcallerPort.StopBits = System.IO.Ports.StopBits.One;
+                                    IDcallerPort.StopBits = SerialPorts.StopBits.One;
                                     break;
                                 case "None":
-                                    IDcallerPort.StopBits = System.IO.Ports.StopBits.None;
+                                    IDcallerPort.StopBits = SerialPorts.StopBits.None;
                                     break;
                                 case "OnePointFive":
-                                    IDcallerPort.StopBits = System.IO.Ports.StopBits.OnePointFive;
+                                    IDcallerPort.StopBits = SerialPorts.StopBits.OnePointFive;
                                     break;
                                 case "Two":
-                                    IDcallerPort.StopBits = System.IO.Ports.StopBits.Two;
+                                    IDcallerPort.StopBits = SerialPorts.StopBits.Two;
                                     break;
                             }
 
@@ -148,7 +148,7 @@ namespace Net.DRANELIA.UIManager.Forms
                             if (pnValidate)
                             {
                                 IDcallerPort.DataReceived +=
-                                    new System.IO.Ports.SerialDataReceivedEventHandler(IDcallerPort_DataReceived);
+                                    new SerialPorts.SerialDataReceivedEventHandler(IDcallerPort_DataReceived);
                                 if (!IDcallerPort.IsOpen)
                                     IDcallerPort.Open();
                             }
@@ -446,6 +446,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
             tmCardex.Enabled = true;
             tmCardex.Interval = 3000;
+            tmCardex.Tick -= new EventHandler(tmCardex_Tick);
             tmCardex.Tick += new EventHandler(tmCardex_Tick);
 
             tmMemory.Interval = 1000;
@@ -625,6 +626,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 t.Select();
             }
 
+            this.Activated -= new EventHandler(MainForm_Activated);
             this.Activated += new EventHandler(MainForm_Activated);
 
             _ToolStrip.KeyDown += new KeyEventHandler(_ToolStrip_KeyDown);

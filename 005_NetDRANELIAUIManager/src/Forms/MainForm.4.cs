@@ -19,6 +19,7 @@ namespace Net.DRANELIA.UIManager.Forms
 		private void InitMenu()
 		{
 
+			KeyUp -= MainForm_KeyUp;
 			KeyUp += MainForm_KeyUp;
 
 			var sharedObjects = (SharedObjects)AppSharedObjects;

@@ -28,7 +28,7 @@ namespace Net.DRANELIA.UIManager.Forms
         /// lives in itemsL1 to itemsL8, rp1IDLn/rp2IDLn and LnInsertedLogID, and it persists
         /// between calls, so one event can act on state left by an earlier one.
         /// </summary>
-        private void myport_DataRecieved_Client(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
+        private void myport_DataRecieved_Client(object sender, SerialPorts.SerialDataReceivedEventArgs e)
         {
             var time = "0";
             //  تبدیل آدرس آی پی به عدد
@@ -80,7 +80,7 @@ namespace Net.DRANELIA.UIManager.Forms
             // branch can call ReadExisting.
             if (IDcallerPort == null)
             {
-                IDcallerPort = new System.IO.Ports.SerialPort();
+                IDcallerPort = new SerialPorts.SerialPort();
                 IDcallerPort.Open();
             }
             // DeviceType must match one of these two strings exactly, since the comparison is
@@ -934,7 +934,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     lastcommand = false;
                     try
                     {
-                        lastcommand = SendLastCommandToNetwork("192.168.1.088");
+                        lastcommand = SendLastCommandToNetwork(System.Configuration.ConfigurationManager.AppSettings["CallerIdNetworkPeer"]);
 
                     }
                     catch

@@ -13,7 +13,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.IO.Ports;
+using SerialPorts;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -299,8 +299,8 @@ namespace Net.DRANELIA.UIManager.Forms
 
                 // A row counts as already saved only when the number, the line and the stored time
                 // all match exactly. The stored time is trimmed and compared with the current
-                // clock formatted as "HH:mm".
-                if (numRecord == phone && lineRecord == lineNo && DateTime.Now.ToString("HH:mm") == timeOfCall.Trim())
+                // clock formatted as "HH:mm tt", as the SaveLn methods write it.
+                if (numRecord == phone && lineRecord == lineNo && DateTime.Now.ToString("HH:mm tt") == timeOfCall.Trim())
                     return true;
                 return false;
             }

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Diagnostics;
-using System.IO.Ports;
+using SerialPorts;
 using System.Xml;
 using System.Globalization;
 using System.Collections;
@@ -417,7 +417,7 @@ namespace Net.DRANELIA.UIManager.Forms {
             radDesktopAlert1.ShowOptionsButton = false;
 
             int ascr = Screen.PrimaryScreen.WorkingArea.Width;
-            int ascrh = Screen.PrimaryScreen.WorkingArea.Width;
+            int ascrh = Screen.PrimaryScreen.WorkingArea.Height;
 
             // In this branch InitializeComponent never runs, so no designer-built controls exist
             // on the form. _shouldClose is what tells later code which branch was taken.
@@ -521,7 +521,7 @@ namespace Net.DRANELIA.UIManager.Forms {
             radDesktopAlert1.ShowOptionsButton = false;
 
             int ascr = Screen.PrimaryScreen.WorkingArea.Width;
-            int ascrh = Screen.PrimaryScreen.WorkingArea.Width;
+            int ascrh = Screen.PrimaryScreen.WorkingArea.Height;
 
             if (ascr < 1024 | ascrh < 768) {
 
@@ -610,7 +610,7 @@ namespace Net.DRANELIA.UIManager.Forms {
             this.radDesktopAlert1.ShowOptionsButton = false;
 
             int ascr = Screen.PrimaryScreen.WorkingArea.Width;
-            int ascrh = Screen.PrimaryScreen.WorkingArea.Width;
+            int ascrh = Screen.PrimaryScreen.WorkingArea.Height;
 
             if (ascr < 1024 | ascrh < 768) {
                 if (spalshForm != null)

@@ -5,7 +5,7 @@ using Net.DRANELIA.Foundation.Logic.UI;
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.IO.Ports;
+using SerialPorts;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -150,6 +150,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
     public void IDcallerPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
     {
+      this.Invoke(new SerialDataReceivedDelegate(this.myport_DataRecieved_Client), sender, e);
     }
   }
 }
