@@ -51,14 +51,14 @@ CREATE TABLE ufa (
   DefaultShortCut NVARCHAR(200) NULL
 );
 
--- Menu: a = id, b = parent a (NULL = top level), c = code (root '1'..'9', then 3, 5, 7 digits),
+-- Menu: a = id, b = parent a (NULL = top level), c = code, a number (root 1..9, then 3, 5, 7 digits; the menu filters it as one),
 -- d = publisher key (D-, V-, VC-, R-), e = order, g_fa/g_en/g_ar = captions, h = shown under
 -- access rules, i = package code ('1' accounting .. '6' foreign orders), j = icon under Image,
 -- k/l/m/n = shown in the IR / IONE / A / AS editions.
 CREATE TABLE mn (
   a INT NOT NULL PRIMARY KEY,
   b INT NULL,
-  c NVARCHAR(10) NOT NULL,
+  c INT NOT NULL,
   d NVARCHAR(20) NULL,
   e INT NOT NULL DEFAULT 0,
   g_fa NVARCHAR(100) NULL,

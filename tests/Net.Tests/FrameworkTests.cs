@@ -102,7 +102,7 @@ namespace Net.Tests
         [Fact]
         public void GetRealPath_PutsABackslashPathUnderTheInstallFolder()
         {
-            Assert.Equal(Path.Combine(Application.StartupPath, "Image", "Background", "bg07.gif"), GlobalClass.GetRealPath(@"Image\Background\bg07.gif"));
+            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Image", "Background", "bg07.gif"), GlobalClass.GetRealPath(@"Image\Background\bg07.gif"));
             Assert.Equal("/tmp/logo.png", GlobalClass.GetRealPath("/tmp/logo.png"));
         }
     }

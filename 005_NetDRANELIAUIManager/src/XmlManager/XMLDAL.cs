@@ -13,7 +13,7 @@ namespace XmlManager
 
         public XMLDAL(string relPath)
         {
-            _path = Path.Combine(Application.StartupPath, relPath.Replace('\\', Path.DirectorySeparatorChar));
+            _path = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, relPath.Replace('\\', Path.DirectorySeparatorChar));
         }
 
         /// <summary>گزارش تماس ها از پرونده ثبت شناسه تماس گیرنده؛ null اگر پرونده نباشد</summary>

@@ -74,7 +74,7 @@ namespace Net.DRANELIA.Foundation.Logic
 
         static SharedObjects()
         {
-            var gs = new SettingsReader(Application.StartupPath + "\\Scripts.RAR");
+            var gs = new SettingsReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts.RAR"));
             SetupProgram = gs.Read("SetupProgram");
             dbInstance = gs.Read("dbInstance");
             strVersion = gs.Read("Version");
@@ -297,7 +297,7 @@ namespace Net.DRANELIA.Foundation.Logic
         public XmlNode GetPanelNode(string panelName)
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(Application.StartupPath, "Panels.xml"));
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Panels.xml"));
             return doc.SelectSingleNode("/panels/panel[@name='" + panelName + "']");
         }
 
@@ -305,7 +305,7 @@ namespace Net.DRANELIA.Foundation.Logic
         public XmlNode GetPanelNode(int package, string code)
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(Application.StartupPath, "Panels.xml"));
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Panels.xml"));
             return doc.SelectSingleNode("/panels/panel[@package='" + package + "' and contains(concat(' ', @codes, ' '), ' " + code + " ')]");
         }
 

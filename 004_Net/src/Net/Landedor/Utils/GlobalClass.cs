@@ -16,7 +16,7 @@ namespace Net.Landedor.Utils
             {
                 return local;
             }
-            return Path.Combine(Application.StartupPath, local);
+            return Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, local);
         }
     }
 }

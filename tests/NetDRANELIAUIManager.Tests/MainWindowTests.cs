@@ -1,0 +1,123 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Net.DRANELIA.Foundation.Logic;
+using Net.DRANELIA.UIManager.Forms;
+using Xunit;
+
+namespace NetDRANELIAUIManager.Tests
+{
+    /// <summary>The main window behind the licence checks: a seeded session as LoginForm builds it.</summary>
+    public class MainWindowTests
+    {
+        static ToolStrip Strip(Form main)
+        {
+            return (ToolStrip)typeof(MainForm).GetField("_ToolStrip", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+        }
+
+        static ToolStripItem Item(Form main, string code)
+        {
+            return Items(Strip(main).Items).FirstOrDefault(i => i.Name == code);
+        }
+
+        static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem i in items)
+            {
+                yield return i;
+                if (i is ToolStripDropDownItem d)
+                    foreach (ToolStripItem c in Items(d.DropDownItems)) yield return c;
+            }
+        }
+
+        static string PanelsOf(Form f)
+        {
+            return string.Join(",", Ui.All(f).OfType<UserControl>().Select(c => c.GetType().Name).Where(n => n != "NavigationBar" && n != "NavigationPane"));
+        }
+
+        [Fact]
+        public void Accounting_StartsWithItsMenu_ItsPanelsStayBehindTheServerLock()
+        {
+            DialogResult result = DialogResult.None;
+            string title = null, status = null, item = null;
+            string[] roots = null;
+            var texts = Ui.Each(() =>
+            {
+                var login = new LoginForm();
+                result = new MainForm(login, 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog();
+            }, f =>
+            {
+                if (f is MainForm)
+                {
+                    title = f.Text;
+                    status = string.Join(" ", Ui.All(f).OfType<Label>().Select(l => l.Text));
+                    roots = Strip(f).Items.OfType<ToolStripDropDownButton>().Select(b => b.Text).ToArray();
+                    ToolStripItem opening = Item(f, "303");
+                    item = opening.Text + " " + opening.Enabled;
+                    opening.PerformClick();
+                }
+                else
+                    Ui.Answer(f);
+            });
+            Assert.Contains("TESTBOOK", title);
+            Assert.Contains("شرکت آزمایشی", status);
+            Assert.Equal(new[] { "حساب‌ها و تعاریف", "منوی ۲ (test)" }, roots.Take(2));
+            Assert.Contains("خروج", roots);
+            Assert.Equal("منوی ۳۰۳ (test) True", item);
+            Assert.Contains(texts, t => t.StartsWith("Box") && t.Contains("قفل سرور متصل نمی باشد"));
+            Assert.Equal(DialogResult.OK, result);
+        }
+
+        [Fact]
+        public void Crm_OpensItsPanelInTheMainWindow_AndEscapeClosesIt()
+        {
+            string during = null, after = null;
+            Ui.Each(() =>
+            {
+                var login = new LoginForm();
+                new MainForm(login, 5) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
+            }, f =>
+            {
+                if (f is MainForm)
+                {
+                    Item(f, "101").PerformClick();
+                    Ui.When(() => PanelsOf(f).Contains("CRMDefinitions"), () =>
+                    {
+                        during = PanelsOf(f);
+                        Ui.All(f).OfType<Button>().First(b => b.Name == "btnReturn").PerformClick();
+                        Ui.When(() => !PanelsOf(f).Contains("CRMDefinitions"), () =>
+                        {
+                            after = PanelsOf(f);
+                            f.Close();
+                        });
+                    });
+                }
+                else
+                    Ui.Answer(f);
+            });
+            Assert.Contains("CRMDefinitions", during);
+            Assert.DoesNotContain("CRMDefinitions", after);
+        }
+
+        [Fact]
+        public void Management_ShowsItsPanel_AndExitGoesBackToLogin()
+        {
+            DialogResult result = DialogResult.None;
+            string panel = null;
+            Ui.Run(() =>
+            {
+                SharedObjects so = Ui.LogIn("admin", "admin", 1);
+                so.dbName = null;
+                var main = new MainForm(2) { AppSharedObjects = so };
+                result = main.ShowDialog();
+            },
+            main =>
+            {
+                panel = string.Join(",", Ui.All(main).OfType<UserControl>().Select(c => c.GetType().FullName));
+                typeof(MainForm).GetMethod("ExitManagement").Invoke(main, null);
+            });
+            Assert.Contains("Net.DRANELIA.Management.UI.Panels.MainPanel", panel);
+            Assert.Equal(DialogResult.OK, result);
+        }
+    }
+}
