@@ -24,7 +24,7 @@ namespace SqlServer.Data.SqlClient
             string dir = Path.GetDirectoryName(path);
             if (dir != "")
                 Directory.CreateDirectory(dir);
-            var login = new MySqlConnectionStringBuilder(command.Connection.Inner.ConnectionString);
+            var login = new MySqlConnectionStringBuilder(SqlConnection.ToMariaDb(command.Connection.ConnectionString));
             var start = new ProcessStartInfo("mariadb-dump", "--host=" + login.Server + " --port=" + login.Port + " --user=" + login.UserID
                 + " --single-transaction --routines --databases " + m.Groups[1].Value + " --result-file=\"" + path + "\"")
             {

@@ -71,7 +71,7 @@ namespace SqlServer.Data.SqlClient
 
         /// <summary>Turns a SQL Server connection string into MySqlConnector's, keeping the
         /// catalog, login and timeout and pointing the host at the MariaDbServer setting.</summary>
-        private static string ToMariaDb(string connectionString)
+        internal static string ToMariaDb(string connectionString)
         {
             var given = new DbConnectionStringBuilder { ConnectionString = connectionString };
             string server = ConfigurationManager.AppSettings["MariaDbServer"] ?? Environment.GetEnvironmentVariable("MariaDbServer") ?? "127.0.0.1:3306";

@@ -69,13 +69,13 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         [Fact]
-        public void Crm_OpensItsPanelInTheMainWindow_AndEscapeClosesIt()
+        public void Crm_OpensItsPanelInTheMainWindow_AndReturnClosesIt()
         {
             string during = null, after = null;
             Ui.Each(() =>
             {
                 var login = new LoginForm();
-                new MainForm(login, 5) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
+                new MainForm(login, 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
             }, f =>
             {
                 if (f is MainForm)
