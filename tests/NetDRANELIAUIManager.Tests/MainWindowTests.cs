@@ -81,7 +81,7 @@ namespace NetDRANELIAUIManager.Tests
                 if (f is MainForm)
                 {
                     Item(f, "101").PerformClick();
-                    Ui.When(() => PanelsOf(f).Contains("CRMDefinitions"), () =>
+                    Ui.When(() => PanelsOf(f).Contains("CRMDefinitions") && Ui.All(f).OfType<Button>().Any(b => b.Name == "btnReturn"), () =>
                     {
                         during = PanelsOf(f);
                         Ui.All(f).OfType<Button>().First(b => b.Name == "btnReturn").PerformClick();

@@ -9,7 +9,7 @@ using Net.DRANELIA.Foundation.Logic.Global;
 namespace NetDRANELIAUIManager.Tests
 {
     /// <summary>
-    /// Runs 005's UI code on an STA thread and drives it: each window that appears on top gets the
+    /// Runs 005's UI code on the tests' one UI thread and drives it: each window that appears on top gets the
     /// next step (through BeginInvoke, so its modal loop goes on). Messages of the windows seen are kept.
     /// </summary>
     static class Ui
@@ -25,13 +25,38 @@ namespace NetDRANELIAUIManager.Tests
             return Run(body, n => handler);
         }
 
+        static Control host;
+
+        /// <summary>
+        /// One UI thread for all tests, as the program has: Mono's WindowsFormsSynchronizationContext
+        /// posts every BackgroundWorker completion to the first UI thread there was.
+        /// </summary>
+        static Control Host()
+        {
+            if (host != null) return host;
+            var ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                host = new Control();
+                host.CreateControl();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return host;
+        }
+
         static List<string> Run(Action body, Func<int, Action<Form>> stepAt)
         {
             var seen = new List<Form>();
             var texts = new List<string>();
             Exception error = null;
-            Thread thread = new Thread(() =>
+            var done = new ManualResetEvent(false);
+            Host().BeginInvoke(new Action(() =>
             {
+                seen.AddRange(Application.OpenForms.Cast<Form>());
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 int next = 0;
                 timer.Tick += (s, e) =>
@@ -47,11 +72,9 @@ namespace NetDRANELIAUIManager.Tests
                 timer.Start();
                 try { body(); }
                 catch (Exception ex) { error = ex; }
-                finally { timer.Stop(); timer.Dispose(); }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(60000)) throw new TimeoutException("the window was not closed: " + string.Join(" | ", texts));
+                finally { timer.Stop(); timer.Dispose(); done.Set(); }
+            }));
+            if (!done.WaitOne(60000)) throw new TimeoutException("the window was not closed: " + string.Join(" | ", texts));
             if (error != null) throw new Exception("UI code failed: " + string.Join(" | ", texts), error);
             return texts;
         }
@@ -74,7 +97,7 @@ namespace NetDRANELIAUIManager.Tests
         public static void When(Func<bool> condition, Action then)
         {
             var poll = new System.Windows.Forms.Timer { Interval = 200 };
-            int left = 25;
+            int left = 75;
             poll.Tick += (s, e) =>
             {
                 if (!condition() && --left > 0) return;
