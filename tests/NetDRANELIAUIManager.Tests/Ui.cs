@@ -64,7 +64,7 @@ namespace NetDRANELIAUIManager.Tests
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !seen.Contains(f));
                     if (top == null) return;
                     seen.Add(top);
-                    texts.Add(top.GetType().Name + ": " + string.Join(" ", All(top).Select(c => c.Text)));
+                    texts.Add(top.GetType().Name + ": " + top.Text + " " + string.Join(" ", All(top).Select(c => c.Text)));
                     Action<Form> step = stepAt(next++);
                     if (step != null)
                         top.BeginInvoke(new Action(() => step(top)));

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Net.DRANELIA.UIManager.Forms;
+using Xunit;
+
+namespace NetDRANELIAUIManager.Tests
+{
+    /// <summary>Caller ID in the CRM package with caller ID on (book option ISIdCaller, a test row).</summary>
+    public class CallerIdTests
+    {
+        [Fact]
+        public void ACallerNumberPopsTheContactsName_AnsweringLogsTheCallOnceAndOpensItsEditor()
+        {
+            string events = Path.Combine(Environment.CurrentDirectory, "DllTechnoCaller.events");
+            File.WriteAllText(events, "");
+            Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
+            // An earlier call: the duplicate check reads the newest row and fails on an empty log.
+            Ui.Sql("TESTBOOK", "INSERT INTO LogCallerId (CallerNumber, LineId, TimeOfCall) VALUES ('02100000000', 'L2', '00:00 AM')");
+            Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
+            while (DateTime.Now.Second > 50) System.Threading.Thread.Sleep(500);  // both answers in one minute
+            int editors = 0;
+            Form popup = null;
+            try
+            {
+                var texts = Ui.Each(() =>
+                {
+                    var login = new LoginForm();
+                    new MainForm(login, 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
+                }, f =>
+                {
+                    if (f is MainForm)
+                        File.AppendAllText(events, "2 1 1 09120000000 L1=09120000000;\n");
+                    else if (f.GetType().Name == "DesktopAlertPopup")
+                        Ui.All(popup = f).OfType<Button>().First(b => b.Text == "پاسخ دادن").PerformClick();
+                    else if (f.GetType().Name == "LogCallerId")
+                    {
+                        f.Close();
+                        Form next = ++editors == 1 ? popup : Application.OpenForms.OfType<MainForm>().First();
+                        next.BeginInvoke(new Action(() =>
+                        {
+                            if (next == popup) Ui.All(popup).OfType<Button>().First(b => b.Text == "پاسخ دادن").PerformClick();
+                            else next.Close();
+                        }));
+                    }
+                    else if (!(f is FrmCallerIdAlarm))
+                        Ui.Answer(f);
+                });
+                Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("09120000000") && t.Contains("علی آزمایشی"));
+                Assert.Contains(texts, t => t.StartsWith("LogCallerId") && t.Contains("علی آزمایشی"));
+                // The second answer within the minute is the same call: logged once, editor again.
+                Assert.Equal(2, editors);
+                Assert.Contains(texts, t => t.StartsWith("MessageBoxForm"));
+                Assert.Equal("09120000000", Ui.Sql("TESTBOOK", "SELECT CallerNumber FROM LogCallerId WHERE LineId = 'L1'"));
+            }
+            finally
+            {
+                Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'ISIdCaller'");
+            }
+        }
+    }
+}
