@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Net.DRANELIA.UIManager.Forms;
 using Xunit;
@@ -57,6 +58,55 @@ namespace NetDRANELIAUIManager.Tests
             finally
             {
                 Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'ISIdCaller'");
+            }
+        }
+
+        [DllImport("libc")] static extern int posix_openpt(int flags);
+        [DllImport("libc")] static extern int grantpt(int fd);
+        [DllImport("libc")] static extern int unlockpt(int fd);
+        [DllImport("libc")] static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>
+        /// The "Ouj Segal" device on a serial port (a pseudo-terminal here): its text reaches the
+        /// decoder through the port's DataReceived, and a caller number with a second ring pops the
+        /// contact's name.
+        /// </summary>
+        [Fact]
+        public void TheSerialDevicesCallerNumberPopsTheContactsName()
+        {
+            int master = posix_openpt(2 | 0x100);  // O_RDWR | O_NOCTTY
+            Assert.True(master >= 0 && grantpt(master) == 0 && unlockpt(master) == 0);
+            string port = Marshal.PtrToStringAnsi(ptsname(master));
+            Ui.Sql("THR", "UPDATE SetPortConfig SET DeviceType = 'Ouj Segal', PortName = '" + port + "'");
+            try
+            {
+                var texts = Ui.Each(() =>
+                {
+                    var login = new LoginForm();
+                    new MainForm(login, 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
+                }, f =>
+                {
+                    if (f is MainForm)
+                    {
+                        byte[] data = System.Text.Encoding.ASCII.GetBytes("L1C09120000000@L1R2@");
+                        write(master, data, (IntPtr)data.Length);
+                    }
+                    else if (f.GetType().Name == "DesktopAlertPopup")
+                    {
+                        Form main = Application.OpenForms.OfType<MainForm>().First();
+                        main.BeginInvoke(new Action(main.Close));
+                    }
+                    else
+                        Ui.Answer(f);
+                });
+                Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("09120000000") && t.Contains("علی آزمایشی"));
+            }
+            finally
+            {
+                Ui.Sql("THR", "UPDATE SetPortConfig SET DeviceType = 'Manshor Simin', PortName = 'COM1'");
+                close(master);
             }
         }
     }

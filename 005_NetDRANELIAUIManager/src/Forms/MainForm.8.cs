@@ -1075,7 +1075,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
                 }
 
-                if (itemsL1.PhoneNumber1 != "" && itemsL1.ringNo > 1)
+                if (itemsL1.PhoneNumber1 != "" && itemsL1.PhoneNumber1 != null && itemsL1.ringNo > 1)
                 {
                     string vMsg = "\t1 شماره خط" + "\n";
                     vMsg = vMsg + itemsL1.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";
@@ -1129,7 +1129,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
 
                 }
-                if (itemsL2.PhoneNumber1 != "" && itemsL2.ringNo > 1)
+                if (itemsL2.PhoneNumber1 != "" && itemsL2.PhoneNumber1 != null && itemsL2.ringNo > 1)
                 {
                     string vMsg = "\t2 شماره خط" + "\n";
                     vMsg = vMsg + itemsL2.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";
@@ -1175,7 +1175,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     radDesktopAlert1.Show();
 
                 }
-                if (itemsL3.PhoneNumber1 != "" && itemsL3.ringNo > 1)
+                if (itemsL3.PhoneNumber1 != "" && itemsL3.PhoneNumber1 != null && itemsL3.ringNo > 1)
                 {
                     var vMsg = "\t3 شماره خط" + "\n";
                     vMsg = vMsg + itemsL3.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";
@@ -1221,7 +1221,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     radDesktopAlert1.Show();
 
                 }
-                if (itemsL4.PhoneNumber1 != "" && itemsL4.ringNo > 1)
+                if (itemsL4.PhoneNumber1 != "" && itemsL4.PhoneNumber1 != null && itemsL4.ringNo > 1)
                 {
                     var vMsg = "\t4 شماره خط" + "\n";
                     vMsg = vMsg + itemsL4.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";
