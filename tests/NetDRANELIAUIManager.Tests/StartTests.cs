@@ -1,0 +1,78 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace NetDRANELIAUIManager.Tests
+{
+    /// <summary>
+    /// Program.Main as the README starts it, from a copy of the install folder whose Scripts.RAR
+    /// names the install variant; its windows are found by title (xdotool) and answered with Escape.
+    /// </summary>
+    public class StartTests
+    {
+        const string LoginTitle = "مجموعه\u200Cی آوا";
+
+        static string Xdotool(string args)
+        {
+            var p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string output = p.StandardOutput.ReadToEnd().Trim();
+            p.WaitForExit();
+            return output;
+        }
+
+        /// <summary>The window whose title is the given one or contains it (xdotool's own search reads no Persian).</summary>
+        static string Window(string title)
+        {
+            foreach (string id in Xdotool("search --name .").Split('\n'))
+            {
+                string name = id == "" ? "" : Xdotool("getwindowname " + id);
+                if (title == LoginTitle ? name == title : name.Contains(title)) return id;
+            }
+            return null;
+        }
+
+        static bool WaitWindow(string title, int seconds)
+        {
+            for (int i = 0; i < seconds * 2; i++, Thread.Sleep(500))
+                if (Window(title) != null) return true;
+            return false;
+        }
+
+        /// <summary>Starts the program with the variant; returns which windows it showed and whether Escape on the first ended it.</summary>
+        static string Start(string setupProgram, string firstTitle)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "005-start-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string file in Directory.GetFiles(Environment.CurrentDirectory))
+                File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
+            File.WriteAllText(Path.Combine(dir, "Scripts.RAR"), File.ReadAllText(Path.Combine(dir, "Scripts.RAR")).Replace("SetupProgram=A", "SetupProgram=" + setupProgram));
+            var start = new ProcessStartInfo("mono", "NetDRANELIAUIManager.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process program = Process.Start(start);
+            try
+            {
+                if (!WaitWindow(firstTitle, 30)) return "no window";
+                if (firstTitle == LoginTitle) return "login";
+                Xdotool("windowfocus --sync " + Window(firstTitle));
+                Xdotool("key Escape");
+                bool ended = program.WaitForExit(15000);
+                return (ended ? "ended" : "went on") + (WaitWindow(LoginTitle, 1) ? ", login" : "");
+            }
+            finally
+            {
+                if (!program.HasExited) program.Kill();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void EachVariantOpensItsFirstWindow_ACancelledDemoOrActivationEndsTheProgram()
+        {
+            Assert.Equal("login", Start("A", LoginTitle));
+            Assert.Equal("ended", Start("Demo", "نسخه دمو"));
+            Assert.Equal("ended", Start("IR", "شركت نمونه"));
+        }
+    }
+}
