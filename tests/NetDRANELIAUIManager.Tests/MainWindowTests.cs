@@ -100,6 +100,50 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         [Fact]
+        public void PostingQueueBarFollowsVglog_AndAnFKeyOpensTheUsersShortcut()
+        {
+            Ui.Sql("TESTBOOK", "INSERT INTO VGLOG () VALUES (), (), (), ()");
+            Ui.Sql("THR", "UPDATE f SET DefaultShortCut = 'x_11111_0_0_0_0_0_0_0_0_0_0_0' WHERE b = 'TESTBOOK'");
+            try
+            {
+                string bar = "", panel = null;
+                Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
+                {
+                    if (f is MainForm)
+                    {
+                        ProgressBar prg = Ui.All(f).OfType<ProgressBar>().First();
+                        Ui.When(() => prg.Visible && prg.Maximum == 4, () =>
+                        {
+                            bar += prg.Value + "/" + prg.Maximum;
+                            Ui.Sql("TESTBOOK", "DELETE FROM VGLOG LIMIT 3");
+                            Ui.When(() => prg.Value == 3, () =>
+                            {
+                                bar += " " + prg.Value + "/" + prg.Maximum;
+                                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.F1) });
+                                f.Close();
+                            });
+                        });
+                    }
+                    else if (f is MainForm2)
+                        Ui.When(() => Ui.All(f).OfType<Button>().Any(b => b.Name == "btnReturn"), () =>
+                        {
+                            panel = PanelsOf(f);
+                            Ui.All(f).OfType<Button>().First(b => b.Name == "btnReturn").PerformClick();
+                        });
+                    else
+                        Ui.Answer(f);
+                });
+                Assert.Equal("0/4 3/4", bar);
+                Assert.Equal("SalePriceList", panel);
+            }
+            finally
+            {
+                Ui.Sql("TESTBOOK", "DELETE FROM VGLOG");
+                Ui.Sql("THR", "UPDATE f SET DefaultShortCut = NULL WHERE b = 'TESTBOOK'");
+            }
+        }
+
+        [Fact]
         public void Management_ShowsItsPanel_AndExitGoesBackToLogin()
         {
             DialogResult result = DialogResult.None;
