@@ -143,6 +143,43 @@ namespace NetDRANELIAUIManager.Tests
             }
         }
 
+        /// <summary>
+        /// After login: backup not set up, stock of inventory and accounting differing (book option
+        /// IsDefferntQuantityEnvAndAcc, a test row) and goods at their reorder point; yes to each.
+        /// </summary>
+        [Fact]
+        public void PostLoginChecks_AskAndOpenWhatTheyOffer()
+        {
+            Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('IsDefferntQuantityEnvAndAcc', '1')");
+            try
+            {
+                var opened = new System.Collections.Generic.List<string>();
+                Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
+                {
+                    if (f is MainForm)
+                        Ui.When(() => opened.Count == 3, f.Close);
+                    else if (f is MainForm2)
+                        Ui.When(() => Ui.All(f).OfType<Button>().Any(b => b.Name == "btnReturn"), () =>
+                        {
+                            opened.Add(PanelsOf(f));
+                            Ui.All(f).OfType<Button>().First(b => b.Name == "btnReturn").PerformClick();
+                        });
+                    else if (f.GetType().Name == "BackupFormGlobal")
+                    {
+                        opened.Add(f.GetType().Name);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (f.GetType().Name == "YesNo")
+                        f.DialogResult = DialogResult.OK;
+                });
+                Assert.Equal(new[] { "BackupFormGlobal", "DefferentQuantityEnvAndAcc", "PersonPoint" }, opened);
+            }
+            finally
+            {
+                Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'IsDefferntQuantityEnvAndAcc'");
+            }
+        }
+
         [Fact]
         public void Management_ShowsItsPanel_AndExitGoesBackToLogin()
         {
