@@ -181,6 +181,29 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         [Fact]
+        public void ANewerVersionInUpverIsOffered()
+        {
+            Ui.Sql("THR", "INSERT INTO upver (b, c, d, e, message) VALUES ('A', '9', '0', '0', 'test row: version 9')");
+            try
+            {
+                var texts = Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
+                {
+                    if (f is MainForm)
+                        f.Close();
+                    else if (f.GetType().Name == "UV")
+                        f.DialogResult = DialogResult.OK;  // later
+                    else
+                        Ui.Answer(f);
+                });
+                Assert.Contains(texts, t => t.StartsWith("UV") && t.Contains("test row: version 9") && t.Contains("A.9.0.0") && t.Contains("A.1.0.0"));
+            }
+            finally
+            {
+                Ui.Sql("THR", "DELETE FROM upver");
+            }
+        }
+
+        [Fact]
         public void Management_ShowsItsPanel_AndExitGoesBackToLogin()
         {
             DialogResult result = DialogResult.None;
