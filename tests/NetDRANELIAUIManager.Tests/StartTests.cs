@@ -41,16 +41,22 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         /// <summary>Starts the program with the variant; returns which windows it showed and whether Escape on the first ended it.</summary>
-        static string Start(string setupProgram, string firstTitle)
+        static string Start(string setupProgram, string firstTitle, string mariaDbServer = "127.0.0.1:3306")
         {
             string dir = Path.Combine(Path.GetTempPath(), "005-start-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             foreach (string file in Directory.GetFiles(Environment.CurrentDirectory))
                 File.Copy(file, Path.Combine(dir, Path.GetFileName(file)));
             File.WriteAllText(Path.Combine(dir, "Scripts.RAR"), File.ReadAllText(Path.Combine(dir, "Scripts.RAR")).Replace("SetupProgram=A", "SetupProgram=" + setupProgram));
-            var start = new ProcessStartInfo("mono", "NetDRANELIAUIManager.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            string config = Path.Combine(dir, "NetDRANELIAUIManager.exe.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1:3306", mariaDbServer));
+            var start = new ProcessStartInfo("mono", "NetDRANELIAUIManager.exe") { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             Process program = Process.Start(start);
+            program.OutputDataReceived += (s, e) => { };
+            program.ErrorDataReceived += (s, e) => { };
+            program.BeginOutputReadLine();
+            program.BeginErrorReadLine();
             try
             {
                 if (!WaitWindow(firstTitle, 30)) return "no window";
@@ -68,8 +74,9 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         [Fact]
-        public void EachVariantOpensItsFirstWindow_ACancelledDemoOrActivationEndsTheProgram()
+        public void EachVariantOpensItsFirstWindow_ACancelledDemoActivationOrServerChoiceEndsTheProgram()
         {
+            Assert.Equal("ended", Start("A", "خطا در ارتباط با سرور", "127.0.0.1:1"));
             Assert.Equal("login", Start("A", LoginTitle));
             Assert.Equal("ended", Start("Demo", "نسخه دمو"));
             Assert.Equal("ended", Start("IR", "شركت نمونه"));

@@ -114,6 +114,8 @@ namespace Net.DRANELIA.UIManager.Forms
                 PerpareLoginServer();
                 if (!_shouldClose)
                     AppSharedObjects = new SharedObjects(this.Handle);
+                else
+                    return;
                 
                 Net.DRANELIA.Foundation.Logic.SharedObjects.SO = SO;
 
