@@ -203,6 +203,53 @@ namespace NetDRANELIAUIManager.Tests
             }
         }
 
+        /// <summary>
+        /// After a CRM login: the day's note, today's birthdays (option BirthDate_CRM) and the
+        /// caller-ID log file (option CallerIdReport_CRM); options, note, birthday and log are test rows.
+        /// </summary>
+        [Fact]
+        public void CrmPostLoginChecks_ShowTheDaysNoteBirthdaysAndCallerIdLog()
+        {
+            int today = new Net.Landedor.Utils.DateTime.ShamsiDate().GetSystemJalaliDateInt();
+            string log = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", "CallerIdLog.xml");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(log));
+            System.IO.File.WriteAllText(log, "<Log><Call><Number>09120000000</Number><Line>L1</Line></Call></Log>");
+            Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('BirthDate_CRM', '1'), ('CallerIdReport_CRM', '1')");
+            Ui.Sql("TESTBOOK", "UPDATE rp SET BirthDate = '1370" + today.ToString().Substring(4) + "', BirthDateLog = NULL");
+            Ui.Sql("TESTBOOK", "INSERT INTO CommentList (Date, u_a, Comment, IsNotify) VALUES (" + today + ", 1, 'test row: note of the day', TRUE)");
+            try
+            {
+                string alerts = null;
+                var texts = Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog(), f =>
+                {
+                    if (f is MainForm || f.GetType().Name == "DesktopAlertPopup")
+                        return;
+                    // The note's alert stays up beside the dialogs that follow it.
+                    alerts += string.Join(" ", Application.OpenForms.Cast<Form>().Where(o => o.Visible && o.GetType().Name == "DesktopAlertPopup").SelectMany(o => Ui.All(o)).Select(c => c.Text));
+                    if (f.GetType().Name == "LogCallerIdReport")
+                    {
+                        f.Close();
+                        Form main = Application.OpenForms.OfType<MainForm>().First();
+                        main.BeginInvoke(new Action(main.Close));
+                    }
+                    else if (f.GetType().Name == "FrmBirthDateReports")
+                        f.Close();
+                    else
+                        Ui.Answer(f);
+                });
+                Assert.Contains("test row: note of the day", alerts);
+                Assert.Contains(texts, t => t.StartsWith("FrmBirthDateReports"));
+                Assert.Contains(texts, t => t.StartsWith("LogCallerIdReport"));
+            }
+            finally
+            {
+                System.IO.File.Delete(log);
+                Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a IN ('BirthDate_CRM', 'CallerIdReport_CRM')");
+                Ui.Sql("TESTBOOK", "UPDATE rp SET BirthDate = NULL");
+                Ui.Sql("TESTBOOK", "DELETE FROM CommentList");
+            }
+        }
+
         [Fact]
         public void Management_ShowsItsPanel_AndExitGoesBackToLogin()
         {
