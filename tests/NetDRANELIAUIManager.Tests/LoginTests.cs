@@ -7,7 +7,7 @@ using Xunit;
 
 namespace NetDRANELIAUIManager.Tests
 {
-    /// <summary>The login screen as Program.Main opens it: its refusals, each with the code's message.</summary>
+    /// <summary>The login screen as Program.Main opens it: its refusals, each with the code's message; Exit closes it.</summary>
     public class LoginTests
     {
         static List<string> Login(System.Action<LoginForm> act)
@@ -17,7 +17,7 @@ namespace NetDRANELIAUIManager.Tests
                 if (f is LoginForm login)
                 {
                     act(login);
-                    login.Close();
+                    Ui.Find<Button>(login, "btnExit").PerformClick();
                 }
                 else
                     Ui.Answer(f);

@@ -68,35 +68,63 @@ namespace NetDRANELIAUIManager.Tests
             Assert.Equal(DialogResult.OK, result);
         }
 
-        [Fact]
-        public void Crm_OpensItsPanelInTheMainWindow_AndReturnClosesIt()
+        static int GridRows(Form f)
         {
-            string during = null, after = null;
-            Ui.Each(() =>
+            return ((System.Data.DataTable)Ui.All(f).OfType<DataGridView>().First().DataSource).Rows.Count;
+        }
+
+        /// <summary>
+        /// A CRM menu item opens its panel in the main window; its F5 key runs the panel's refresh;
+        /// Return with a voucher open asks first (no: the panel stays), then closes it.
+        /// </summary>
+        [Fact]
+        public void Crm_OpensItsPanelInTheMainWindow_KeysRunItsButtons_ReturnAsksThenClosesIt()
+        {
+            string during = null, after = null, rows = null;
+            SharedObjects so = null;
+            try
             {
-                var login = new LoginForm();
-                new MainForm(login, 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
-            }, f =>
-            {
-                if (f is MainForm)
+                var texts = Ui.Each(() =>
                 {
-                    Item(f, "101").PerformClick();
-                    Ui.When(() => PanelsOf(f).Contains("CRMDefinitions") && Ui.All(f).OfType<Button>().Any(b => b.Name == "btnReturn"), () =>
+                    so = Ui.LogIn("admin", "admin", 5);
+                    new MainForm(new LoginForm(), 1) { AppSharedObjects = so }.ShowDialog();
+                }, f =>
+                {
+                    if (f is MainForm)
                     {
-                        during = PanelsOf(f);
-                        Ui.All(f).OfType<Button>().First(b => b.Name == "btnReturn").PerformClick();
-                        Ui.When(() => !PanelsOf(f).Contains("CRMDefinitions"), () =>
+                        Item(f, "101").PerformClick();
+                        Func<Button> ret = () => Ui.All(f).OfType<Button>().FirstOrDefault(b => b.Name == "btnReturn");
+                        Ui.When(() => PanelsOf(f).Contains("CRMDefinitions") && ret() != null, () =>
                         {
-                            after = PanelsOf(f);
-                            f.Close();
+                            during = PanelsOf(f);
+                            rows = GridRows(f).ToString();
+                            Ui.Sql("TESTBOOK", "INSERT INTO rp (Name, LName) VALUES ('test row', 'F5')");
+                            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.F5) });
+                            rows += " " + GridRows(f);
+                            so.vCode = "V1";
+                            ret().PerformClick();
+                            rows += " " + PanelsOf(f);
+                            so.vCode = "";
+                            ret().PerformClick();
+                            Ui.When(() => !PanelsOf(f).Contains("CRMDefinitions"), () =>
+                            {
+                                after = PanelsOf(f);
+                                f.Close();
+                            });
                         });
-                    });
-                }
-                else
-                    Ui.Answer(f);
-            });
-            Assert.Contains("CRMDefinitions", during);
-            Assert.DoesNotContain("CRMDefinitions", after);
+                    }
+                    else
+                        Ui.Answer(f);
+                });
+                Assert.Contains("CRMDefinitions", during);
+                Assert.Equal("1 2 CRMDefinitions", rows);
+                Assert.Contains(texts, t => t.StartsWith("YesNo") && t.Contains("آيا از ثبت سند منصرف شده ايد"));
+                Assert.DoesNotContain("CRMDefinitions", after);
+            }
+            finally
+            {
+                Ui.Sql("TESTBOOK", "DELETE FROM rp WHERE Name = 'test row'");
+            }
         }
 
         [Fact]
