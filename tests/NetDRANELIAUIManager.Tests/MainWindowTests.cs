@@ -278,6 +278,46 @@ namespace NetDRANELIAUIManager.Tests
             }
         }
 
+        /// <summary>Opens a menu item of a package; gives the window its publisher put the panel on, and the panel.</summary>
+        static string OpenFromMenu(int package, string code)
+        {
+            string shown = null;
+            Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", package) }.ShowDialog(), f =>
+            {
+                Func<Button> ret = () => Ui.All(f).OfType<Button>().FirstOrDefault(b => b.Name == "btnReturn");
+                if (f is MainForm)
+                {
+                    Item(f, code).PerformClick();
+                    Ui.When(() => shown != null || ret() != null, () =>
+                    {
+                        if (shown == null)
+                        {
+                            shown = "MainForm " + PanelsOf(f);
+                            ret().PerformClick();
+                        }
+                        f.BeginInvoke(new Action(f.Close));
+                    });
+                }
+                else if (f is MainForm2)
+                    Ui.When(() => ret() != null, () =>
+                    {
+                        shown = "MainForm2 " + PanelsOf(f);
+                        ret().PerformClick();
+                    });
+                else
+                    Ui.Answer(f);
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void EachPackagesPublisherOpensItsPanelWhereItsCodeBelongs()
+        {
+            Assert.Equal("MainForm2 EnvironmentDefinitions", OpenFromMenu(4, "401"));
+            Assert.Equal("MainForm PriceChangingForm", OpenFromMenu(4, "203"));
+            Assert.Equal("MainForm FODefinitions", OpenFromMenu(6, "101"));
+        }
+
         [Fact]
         public void Management_ShowsItsPanel_AndExitGoesBackToLogin()
         {
@@ -293,7 +333,7 @@ namespace NetDRANELIAUIManager.Tests
             main =>
             {
                 panel = string.Join(",", Ui.All(main).OfType<UserControl>().Select(c => c.GetType().FullName));
-                typeof(MainForm).GetMethod("ExitManagement").Invoke(main, null);
+                Ui.All(main).OfType<Button>().First(b => b.Text == "خروج از مدیریت").PerformClick();
             });
             Assert.Contains("Net.DRANELIA.Management.UI.Panels.MainPanel", panel);
             Assert.Equal(DialogResult.OK, result);

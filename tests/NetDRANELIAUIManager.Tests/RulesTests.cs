@@ -30,18 +30,20 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         [Fact]
-        public void Menu_APlainUserGetsOnlyTheItemsGrantedOnTheBook_AnAdministratorAll()
+        public void Menu_APlainUserGetsOnlyTheItemsGrantedOnTheBook_AnAdministratorAll_InTheLoginsLanguage()
         {
+            string caption = null;
             Func<string, string> menuOf = user =>
             {
                 string enabled = null;
-                Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn(user, user, 1) }.ShowDialog(), f =>
+                Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn(user, user, 1, user == "admin" ? "EN" : "FA") }.ShowDialog(), f =>
                 {
                     if (f is MainForm)
                     {
                         var strip = (ToolStrip)typeof(MainForm).GetField("_ToolStrip", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
                         var first = (ToolStripDropDownItem)strip.Items[0];
                         enabled = string.Join(",", first.DropDownItems.Cast<ToolStripItem>().Where(i => i.Enabled).Select(i => i.Name));
+                        caption += first.Text + ";";
                         f.Close();
                     }
                     else
@@ -51,6 +53,7 @@ namespace NetDRANELIAUIManager.Tests
             };
             Assert.Equal("101", menuOf("test"));
             Assert.Equal("101,102,103", menuOf("admin"));
+            Assert.Equal("حساب‌ها و تعاریف;Accounts and definitions;", caption);
         }
 
         [Fact]

@@ -116,7 +116,7 @@ namespace NetDRANELIAUIManager.Tests
         {
             if (f.GetType() == typeof(Form)) return;
             string text = string.Join(" ", All(f).Select(c => c.Text));
-            f.DialogResult = f.GetType().Name != "YesNo" || text.Contains("خارج") ? DialogResult.OK : DialogResult.Cancel;
+            f.DialogResult = f.GetType().Name != "YesNo" || text.Contains("خارج") || text.Contains("exit") ? DialogResult.OK : DialogResult.Cancel;
         }
 
         /// <summary>Answers a Box or YesNo with its OK/Yes button (Enter).</summary>
@@ -128,13 +128,13 @@ namespace NetDRANELIAUIManager.Tests
         /// The session LoginForm builds after its checks, for a seeded user on TESTBOOK: the same
         /// statements in the same order (LoginForm.btnEnter_Click after CheckServerLock).
         /// </summary>
-        public static SharedObjects LogIn(string user, string password, int packageCode)
+        public static SharedObjects LogIn(string user, string password, int packageCode, string language = "FA")
         {
             SharedObjects.SO = new SharedObjects(IntPtr.Zero);
             SharedObjects.UserName = user;
             SharedObjects.Password = password;
             SharedObjects so = new SharedObjects(IntPtr.Zero);
-            so.SetLanguageCode("FA");
+            so.SetLanguageCode(language);
             so.PackageCode = packageCode;
             so.dbName = "TESTBOOK";
             SharedObjects.SO.dbName = so.dbName;
