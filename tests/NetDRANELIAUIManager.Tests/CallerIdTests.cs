@@ -61,6 +61,54 @@ namespace NetDRANELIAUIManager.Tests
             }
         }
 
+        /// <summary>
+        /// On the caller-ID server workstation (SetPortConfig.ServerIp = this machine's address, a
+        /// test setting): hanging up an answered call logs its duration, and three rings unanswered
+        /// log a missed call.
+        /// </summary>
+        [Fact]
+        public void OnTheServerWorkstationACallsDurationAndAMissedCallAreLogged()
+        {
+            while (DateTime.Now.Second > 50) System.Threading.Thread.Sleep(500);
+            string events = Path.Combine(Environment.CurrentDirectory, "DllTechnoCaller.events");
+            File.WriteAllText(events, "");
+            string myIp = System.Net.Dns.GetHostByName(System.Net.Dns.GetHostName()).AddressList[0].ToString();
+            Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
+            Ui.Sql("TESTBOOK", "INSERT INTO LogCallerId (CallerNumber, LineId, TimeOfCall) VALUES ('02100000000', 'L3', '00:00 AM')");
+            Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
+            Ui.Sql("THR", "UPDATE SetPortConfig SET ServerIp = '" + myIp + "'");
+            Func<bool> logged = () => Convert.ToInt64(Ui.Sql("TESTBOOK", "SELECT COUNT(*) FROM LogCallerId WHERE (LineId = 'L1' AND DurationTime = '45') OR (LineId = 'L2' AND Comment = 'تماس برقرار نشده')")) == 2;
+            try
+            {
+                bool answered = false;
+                Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog(), f =>
+                {
+                    if (f is MainForm)
+                        File.AppendAllText(events, "2 1 1 09120000000 L1=09120000000;\n");
+                    else if (f.GetType().Name == "DesktopAlertPopup" && !answered)
+                    {
+                        answered = true;
+                        Ui.All(f).OfType<Button>().First(b => b.Text == "پاسخ دادن").PerformClick();
+                    }
+                    else if (f.GetType().Name == "LogCallerId")
+                    {
+                        f.Close();
+                        File.AppendAllText(events, "3 1 1 45\n2 1 2 09121111111 L2=09121111111;\n8 1 2 3\n");
+                        Form main = Application.OpenForms.OfType<MainForm>().First();
+                        Ui.When(logged, main.Close);
+                    }
+                    else if (!(f is FrmCallerIdAlarm) && f.GetType().Name != "DesktopAlertPopup")
+                        Ui.Answer(f);
+                });
+                Assert.True(logged());
+            }
+            finally
+            {
+                Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'ISIdCaller'");
+                Ui.Sql("THR", "UPDATE SetPortConfig SET ServerIp = '127.0.0.1'");
+            }
+        }
+
         [DllImport("libc")] static extern int posix_openpt(int flags);
         [DllImport("libc")] static extern int grantpt(int fd);
         [DllImport("libc")] static extern int unlockpt(int fd);
