@@ -12,13 +12,11 @@ namespace NetDRANELIAUIManager.Tests
     public class CallerIdTests
     {
         [Fact]
-        public void ACallerNumberPopsTheContactsName_AnsweringLogsTheCallOnceAndOpensItsEditor()
+        public void ACallerNumberPopsTheContactsName_AnsweringLogsTheCallOnceEvenTheFirstAndOpensItsEditor()
         {
             string events = Path.Combine(Environment.CurrentDirectory, "DllTechnoCaller.events");
             File.WriteAllText(events, "");
             Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
-            // An earlier call: the duplicate check reads the newest row and fails on an empty log.
-            Ui.Sql("TESTBOOK", "INSERT INTO LogCallerId (CallerNumber, LineId, TimeOfCall) VALUES ('02100000000', 'L2', '00:00 AM')");
             Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
             while (DateTime.Now.Second > 50) System.Threading.Thread.Sleep(500);  // both answers in one minute
             int editors = 0;
@@ -74,7 +72,6 @@ namespace NetDRANELIAUIManager.Tests
             File.WriteAllText(events, "");
             string myIp = System.Net.Dns.GetHostByName(System.Net.Dns.GetHostName()).AddressList[0].ToString();
             Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
-            Ui.Sql("TESTBOOK", "INSERT INTO LogCallerId (CallerNumber, LineId, TimeOfCall) VALUES ('02100000000', 'L3', '00:00 AM')");
             Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
             Ui.Sql("THR", "UPDATE SetPortConfig SET ServerIp = '" + myIp + "'");
             Func<bool> logged = () => Convert.ToInt64(Ui.Sql("TESTBOOK", "SELECT COUNT(*) FROM LogCallerId WHERE (LineId = 'L1' AND DurationTime = '45') OR (LineId = 'L2' AND Comment = 'تماس برقرار نشده')")) == 2;

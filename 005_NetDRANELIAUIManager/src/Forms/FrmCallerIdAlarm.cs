@@ -1057,8 +1057,8 @@ namespace Net.DRANELIA.UIManager.Forms
         /// <summary>
         /// Checks for a duplicate against only the newest LogCallerId row. It needs the same
         /// number, the same line (also accepting lineNo with "erID" removed) and a TimeOfCall equal
-        /// to the current "HH:mm tt", as Save writes it. An empty table makes Rows[0] throw, which Save catches and
-        /// reports, returning 0.
+        /// to the current "HH:mm tt", as Save writes it. An empty table holds no duplicate, as in
+        /// MainForm's IsSaved.
         /// </summary>
         private bool IsSaved(string phone, string lineNo, out string userName)
         {
@@ -1070,6 +1070,11 @@ namespace Net.DRANELIA.UIManager.Forms
                 string query = @"Select Top 1 CallerNumber, LineId, UserName, TimeOfCall From LogCallerId Order By logid desc";
                 SqlDataAdapter da = new SqlDataAdapter(query, conn);
                 da.Fill(dt);
+                if (dt.Rows.Count == 0)
+                {
+                    userName = "";
+                    return false;
+                }
                 userName = dt.Rows[0]["UserName"].ToString();
                 string callerNumber = dt.Rows[0]["CallerNumber"].ToString();
                 string lineID = dt.Rows[0]["LineId"].ToString();
