@@ -173,16 +173,18 @@ namespace NetDRANELIAUIManager.Tests
 
         /// <summary>
         /// After login: backup not set up, stock of inventory and accounting differing (book option
-        /// IsDefferntQuantityEnvAndAcc, a test row) and goods at their reorder point; yes to each.
+        /// IsDefferntQuantityEnvAndAcc, a test row) and goods at their reorder point; yes to each;
+        /// a news item (a test row) shown once.
         /// </summary>
         [Fact]
-        public void PostLoginChecks_AskAndOpenWhatTheyOffer()
+        public void PostLoginChecks_AskAndOpenWhatTheyOffer_AndShowTheNews()
         {
             Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('IsDefferntQuantityEnvAndAcc', '1')");
+            Ui.Sql("THR", "INSERT INTO OnlineMessages (bodyText, Link) VALUES ('test row: news', 'http://127.0.0.1/')");
             try
             {
                 var opened = new System.Collections.Generic.List<string>();
-                Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
+                var texts = Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
                 {
                     if (f is MainForm)
                         Ui.When(() => opened.Count == 3, f.Close);
@@ -201,9 +203,12 @@ namespace NetDRANELIAUIManager.Tests
                         f.DialogResult = DialogResult.OK;
                 });
                 Assert.Equal(new[] { "BackupFormGlobal", "DefferentQuantityEnvAndAcc", "PersonPoint" }, opened);
+                Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("test row: news"));
+                Assert.Equal(true, Ui.Sql("THR", "SELECT Disabled FROM OnlineMessages"));
             }
             finally
             {
+                Ui.Sql("THR", "DELETE FROM OnlineMessages");
                 Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'IsDefferntQuantityEnvAndAcc'");
             }
         }
