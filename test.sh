@@ -19,10 +19,11 @@ for dll in tests/*/bin/Debug/net48/*.Tests.dll; do
   echo "== $name"
   ( cd "$(dirname "$dll")" && timeout 1200 xvfb-run -a -s "-screen 0 1280x1024x24" \
       mono "$runner" "$(basename "$dll")" -noshadow -parallel none -xml "$OLDPWD/$out/$name.xml" ) || status=1
+  [ -f "$out/$name.xml" ] || { echo "$name: the runner ended without results"; missing=$((${missing:-0} + 1)); }
 done
-python3 - "$out" <<'PY' || status=1
+python3 - "$out" "${missing:-0}" <<'PY' || status=1
 import glob, sys, xml.etree.ElementTree as ET
-passed = failed = 0
+passed, failed = 0, int(sys.argv[2])
 for f in glob.glob(sys.argv[1] + "/*.xml"):
     for a in ET.parse(f).getroot().iter("assembly"):
         passed += int(a.get("passed", 0)); failed += int(a.get("failed", 0)) + int(a.get("errors", 0))

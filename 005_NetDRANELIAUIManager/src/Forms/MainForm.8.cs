@@ -28,7 +28,7 @@ namespace Net.DRANELIA.UIManager.Forms
         /// lives in itemsL1 to itemsL8, rp1IDLn/rp2IDLn and LnInsertedLogID, and it persists
         /// between calls, so one event can act on state left by an earlier one.
         /// </summary>
-        private void myport_DataRecieved_Client(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
+        private void myport_DataRecieved_Client(object sender, SerialPorts.SerialDataReceivedEventArgs e)
         {
             var time = "0";
             //  تبدیل آدرس آی پی به عدد
@@ -80,7 +80,7 @@ namespace Net.DRANELIA.UIManager.Forms
             // branch can call ReadExisting.
             if (IDcallerPort == null)
             {
-                IDcallerPort = new System.IO.Ports.SerialPort();
+                IDcallerPort = new SerialPorts.SerialPort();
                 IDcallerPort.Open();
             }
             // DeviceType must match one of these two strings exactly, since the comparison is
@@ -934,7 +934,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     lastcommand = false;
                     try
                     {
-                        lastcommand = SendLastCommandToNetwork("192.168.1.088");
+                        lastcommand = SendLastCommandToNetwork(System.Configuration.ConfigurationManager.AppSettings["CallerIdNetworkPeer"]);
 
                     }
                     catch
@@ -1075,7 +1075,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
                 }
 
-                if (itemsL1.PhoneNumber1 != "" && itemsL1.ringNo > 1)
+                if (itemsL1.PhoneNumber1 != "" && itemsL1.PhoneNumber1 != null && itemsL1.ringNo > 1)
                 {
                     string vMsg = "\t1 شماره خط" + "\n";
                     vMsg = vMsg + itemsL1.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";
@@ -1129,7 +1129,7 @@ namespace Net.DRANELIA.UIManager.Forms
 
 
                 }
-                if (itemsL2.PhoneNumber1 != "" && itemsL2.ringNo > 1)
+                if (itemsL2.PhoneNumber1 != "" && itemsL2.PhoneNumber1 != null && itemsL2.ringNo > 1)
                 {
                     string vMsg = "\t2 شماره خط" + "\n";
                     vMsg = vMsg + itemsL2.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";
@@ -1175,7 +1175,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     radDesktopAlert1.Show();
 
                 }
-                if (itemsL3.PhoneNumber1 != "" && itemsL3.ringNo > 1)
+                if (itemsL3.PhoneNumber1 != "" && itemsL3.PhoneNumber1 != null && itemsL3.ringNo > 1)
                 {
                     var vMsg = "\t3 شماره خط" + "\n";
                     vMsg = vMsg + itemsL3.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";
@@ -1221,7 +1221,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     radDesktopAlert1.Show();
 
                 }
-                if (itemsL4.PhoneNumber1 != "" && itemsL4.ringNo > 1)
+                if (itemsL4.PhoneNumber1 != "" && itemsL4.PhoneNumber1 != null && itemsL4.ringNo > 1)
                 {
                     var vMsg = "\t4 شماره خط" + "\n";
                     vMsg = vMsg + itemsL4.PhoneNumber1.Trim() + ": تلفن شماره " + "\n";

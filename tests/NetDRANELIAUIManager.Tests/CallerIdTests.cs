@@ -1,0 +1,158 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Net.DRANELIA.UIManager.Forms;
+using Xunit;
+
+namespace NetDRANELIAUIManager.Tests
+{
+    /// <summary>Caller ID in the CRM package with caller ID on (book option ISIdCaller, a test row).</summary>
+    public class CallerIdTests
+    {
+        [Fact]
+        public void ACallerNumberPopsTheContactsName_AnsweringLogsTheCallOnceEvenTheFirstAndOpensItsEditor()
+        {
+            string events = Path.Combine(Environment.CurrentDirectory, "DllTechnoCaller.events");
+            File.WriteAllText(events, "");
+            Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
+            Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
+            while (DateTime.Now.Second > 50) System.Threading.Thread.Sleep(500);  // both answers in one minute
+            int editors = 0;
+            Form popup = null;
+            try
+            {
+                var texts = Ui.Each(() =>
+                {
+                    var login = new LoginForm();
+                    new MainForm(login, 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
+                }, f =>
+                {
+                    if (f is MainForm)
+                        File.AppendAllText(events, "2 1 1 09120000000 L1=09120000000;\n");
+                    else if (f.GetType().Name == "DesktopAlertPopup")
+                        Ui.All(popup = f).OfType<Button>().First(b => b.Text == "پاسخ دادن").PerformClick();
+                    else if (f.GetType().Name == "LogCallerId")
+                    {
+                        f.Close();
+                        Form next = ++editors == 1 ? popup : Application.OpenForms.OfType<MainForm>().First();
+                        next.BeginInvoke(new Action(() =>
+                        {
+                            if (next == popup) Ui.All(popup).OfType<Button>().First(b => b.Text == "پاسخ دادن").PerformClick();
+                            else next.Close();
+                        }));
+                    }
+                    else if (!(f is FrmCallerIdAlarm))
+                        Ui.Answer(f);
+                });
+                Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("09120000000") && t.Contains("علی آزمایشی"));
+                Assert.Contains(texts, t => t.StartsWith("LogCallerId") && t.Contains("علی آزمایشی"));
+                // The second answer within the minute is the same call: logged once, editor again.
+                Assert.Equal(2, editors);
+                Assert.Contains(texts, t => t.StartsWith("MessageBoxForm"));
+                Assert.Equal("09120000000", Ui.Sql("TESTBOOK", "SELECT CallerNumber FROM LogCallerId WHERE LineId = 'L1'"));
+            }
+            finally
+            {
+                Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'ISIdCaller'");
+            }
+        }
+
+        /// <summary>
+        /// On the caller-ID server workstation (SetPortConfig.ServerIp = this machine's address, a
+        /// test setting): hanging up an answered call logs its duration, and three rings unanswered
+        /// log a missed call.
+        /// </summary>
+        [Fact]
+        public void OnTheServerWorkstationACallsDurationAndAMissedCallAreLogged()
+        {
+            while (DateTime.Now.Second > 50) System.Threading.Thread.Sleep(500);
+            string events = Path.Combine(Environment.CurrentDirectory, "DllTechnoCaller.events");
+            File.WriteAllText(events, "");
+            string myIp = System.Net.Dns.GetHostByName(System.Net.Dns.GetHostName()).AddressList[0].ToString();
+            Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
+            Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
+            Ui.Sql("THR", "UPDATE SetPortConfig SET ServerIp = '" + myIp + "'");
+            Func<bool> logged = () => Convert.ToInt64(Ui.Sql("TESTBOOK", "SELECT COUNT(*) FROM LogCallerId WHERE (LineId = 'L1' AND DurationTime = '45') OR (LineId = 'L2' AND Comment = 'تماس برقرار نشده')")) == 2;
+            try
+            {
+                bool answered = false;
+                Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog(), f =>
+                {
+                    if (f is MainForm)
+                        File.AppendAllText(events, "2 1 1 09120000000 L1=09120000000;\n");
+                    else if (f.GetType().Name == "DesktopAlertPopup" && !answered)
+                    {
+                        answered = true;
+                        Ui.All(f).OfType<Button>().First(b => b.Text == "پاسخ دادن").PerformClick();
+                    }
+                    else if (f.GetType().Name == "LogCallerId")
+                    {
+                        f.Close();
+                        File.AppendAllText(events, "3 1 1 45\n2 1 2 09121111111 L2=09121111111;\n8 1 2 3\n");
+                        Form main = Application.OpenForms.OfType<MainForm>().First();
+                        Ui.When(logged, main.Close);
+                    }
+                    else if (!(f is FrmCallerIdAlarm) && f.GetType().Name != "DesktopAlertPopup")
+                        Ui.Answer(f);
+                });
+                Assert.True(logged());
+            }
+            finally
+            {
+                Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'ISIdCaller'");
+                Ui.Sql("THR", "UPDATE SetPortConfig SET ServerIp = '127.0.0.1'");
+            }
+        }
+
+        [DllImport("libc")] static extern int posix_openpt(int flags);
+        [DllImport("libc")] static extern int grantpt(int fd);
+        [DllImport("libc")] static extern int unlockpt(int fd);
+        [DllImport("libc")] static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>
+        /// The "Ouj Segal" device on a serial port (a pseudo-terminal here): its text reaches the
+        /// decoder through the port's DataReceived, and a caller number with a second ring pops the
+        /// contact's name.
+        /// </summary>
+        [Fact]
+        public void TheSerialDevicesCallerNumberPopsTheContactsName()
+        {
+            int master = posix_openpt(2 | 0x100);  // O_RDWR | O_NOCTTY
+            Assert.True(master >= 0 && grantpt(master) == 0 && unlockpt(master) == 0);
+            string port = Marshal.PtrToStringAnsi(ptsname(master));
+            Ui.Sql("THR", "UPDATE SetPortConfig SET DeviceType = 'Ouj Segal', PortName = '" + port + "'");
+            try
+            {
+                var texts = Ui.Each(() =>
+                {
+                    var login = new LoginForm();
+                    new MainForm(login, 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog();
+                }, f =>
+                {
+                    if (f is MainForm)
+                    {
+                        byte[] data = System.Text.Encoding.ASCII.GetBytes("L1C09120000000@L1R2@");
+                        write(master, data, (IntPtr)data.Length);
+                    }
+                    else if (f.GetType().Name == "DesktopAlertPopup")
+                    {
+                        Form main = Application.OpenForms.OfType<MainForm>().First();
+                        main.BeginInvoke(new Action(main.Close));
+                    }
+                    else
+                        Ui.Answer(f);
+                });
+                Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("09120000000") && t.Contains("علی آزمایشی"));
+            }
+            finally
+            {
+                Ui.Sql("THR", "UPDATE SetPortConfig SET DeviceType = 'Manshor Simin', PortName = 'COM1'");
+                close(master);
+            }
+        }
+    }
+}
