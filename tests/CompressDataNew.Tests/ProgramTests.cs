@@ -1,5 +1,11 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
+using CompressDataNew.MyClass;
+using DevComponents.DotNetBar;
 using Xunit;
 
 namespace CompressDataNew.Tests
@@ -7,7 +13,7 @@ namespace CompressDataNew.Tests
     public class ProgramTests
     {
         [Fact]
-        public void EntekhabOpensIndex()
+        public void EntekhabOpensIndexAndASecondCopyIsRefused()
         {
             DataFile.Fresh();
             FormDriver.Run(() =>
@@ -15,7 +21,103 @@ namespace CompressDataNew.Tests
                 Entekhab start = FormDriver.Show(new Entekhab());
                 FormDriver.Click(start, "btnIndex");
                 Assert.False(start.Visible);
-                Assert.Single(Application.OpenForms.OfType<Index>());
+                Assert.Contains(Application.OpenForms.OfType<Index>(), f => f.Visible);
+            });
+
+            // The first copy holds the machine-wide lock; Program.Main then refuses to run.
+            string guid = ((GuidAttribute)typeof(Index).Assembly.GetCustomAttributes(typeof(GuidAttribute), false)[0]).Value;
+            using (Mutex first = new Mutex(true, "Global\\" + guid))
+                FormDriver.Run(() =>
+                {
+                    string text = FormDriver.Message(() =>
+                        typeof(Index).Assembly.EntryPoint.Invoke(null, null));
+                    Assert.Equal("یک نسخه از نرم افزار فقط می تواند باز باشد", text);
+                });
+        }
+
+        // Answers Index's open-file dialog with file (null: cancel).
+        static void Pick(Form dialog, string file)
+        {
+            if (file == null)
+            {
+                AllControls(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+                return;
+            }
+            // The folder first, then the name in it, as a user types them.
+            ComboBox name = AllControls(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.StartsWith("*."));
+            Button open = AllControls(dialog).OfType<Button>().First(b => b.Text == "Open");
+            name.Text = System.IO.Path.GetDirectoryName(file);
+            open.PerformClick();
+            name.Text = System.IO.Path.GetFileName(file);
+            open.PerformClick();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> AllControls(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void SelectingAGoodFileUpgradesItAndEnablesTheBars()
+        {
+            string file = DataFile.Fresh();
+            Global.AddressDataBase = "";
+            FormDriver.Run(() =>
+            {
+                Index index = FormDriver.Show(new Index());
+                Assert.False(FormDriver.Find<RibbonBar>(index, "ribbonBar8").Enabled);
+                FormDriver.OnForm(d => Pick(d, file));
+                Assert.Null(FormDriver.Message(() => FormDriver.Click(index, "buttonItem2")));
+                Assert.Equal(file, Global.AddressDataBase);
+                Assert.True(FormDriver.Find<RibbonBar>(index, "ribbonBar8").Enabled);
+                Assert.Equal("نام مودی : مودی آزمایشی", index.btntitle);
+            });
+        }
+    
+        static string Fresh(params string[] drop)
+        {
+            string file = DataFile.Fresh();
+            foreach (string table in drop)
+            {
+                DataAccess data = new DataAccess();
+                data.Createcommand("DROP TABLE " + table);
+                data.CmdExeNonQuery();
+            }
+            Global.AddressDataBase = "";
+            return file;
+        }
+
+        [Fact]
+        public void SelectingABadFileIsRefused()
+        {
+            string old = Fresh("Saderat", "Varedat", "Pardakht", "Daryaft");
+            string broken = Fresh("EdareKol");
+            string notMdb = System.IO.Path.ChangeExtension(broken, ".MDB");
+            System.IO.File.Copy(broken, notMdb);
+            FormDriver.Run(() =>
+            {
+                Index index = FormDriver.Show(new Index());
+                // A name not ending in lower-case .mdb: the dialog opens again, and cancelling it ends the loop.
+                FormDriver.OnForm(d => Pick(d, notMdb));
+                FormDriver.OnForm(d => Pick(d, null));
+                Assert.Equal("فایل انتخابی شما دارای مشکل است لطفا آن را مجددا از سایت دریافت نمایید\nابتدا فایل اکسس را انتخاب فرمایید",
+                    FormDriver.Message(() => FormDriver.Click(index, "buttonItem2")));
+
+                FormDriver.OnForm(d => Pick(d, old));
+                Assert.Equal("ساختار این فایل اکسس مربوط به فهرست معاملات پیش از سال 96 می باشد ",
+                    FormDriver.Message(() => FormDriver.Click(index, "buttonItem2")));
+                Assert.Equal("", Global.AddressDataBase);
+
+                string report = null;
+                FormDriver.OnForm(d => Pick(d, broken));
+                FormDriver.OnForm(d => { report = ((FrmStructure)d).txt; d.Close(); });
+                FormDriver.Click(index, "buttonItem2");
+                Assert.Contains("edarekol", report);
+                Assert.False(FormDriver.Find<RibbonBar>(index, "ribbonBar8").Enabled);
             });
         }
     }
