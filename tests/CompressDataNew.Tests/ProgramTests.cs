@@ -35,6 +35,17 @@ namespace CompressDataNew.Tests
                 });
         }
 
+        // Inside FormDriver.Run: shows Index and selects file as the user does.
+        internal static Index Open(string file)
+        {
+            Global.AddressDataBase = "";
+            Index index = FormDriver.Show(new Index());
+            FormDriver.OnForm(d => Pick(d, file));
+            FormDriver.Click(index, "buttonItem2");
+            Assert.Equal(file, Global.AddressDataBase);
+            return index;
+        }
+
         // Answers Index's open-file dialog with file (null: cancel).
         static void Pick(Form dialog, string file)
         {
