@@ -131,5 +131,61 @@ namespace CompressDataNew.Tests
                 Assert.False(FormDriver.Find<RibbonBar>(index, "ribbonBar8").Enabled);
             });
         }
+        static void Sql(string text)
+        {
+            DataAccess data = new DataAccess();
+            data.Createcommand(text);
+            data.CmdExeNonQuery();
+        }
+
+        [Fact]
+        public void ValidationListsFaultyRowsThenShowsTheTaxpayersDetails()
+        {
+            string file = DataFile.Fresh();
+            SendTests.Sale(false);
+            DataAccess header = new DataAccess();
+            header.Createcommand("INSERT INTO Foroush (Code,HCFaslTypeCode,HCYearCode) values (@Code,@HCFaslTypeCode,@HCYearCode)");
+            header.AddParametr("@Code", Guid.NewGuid());
+            header.AddParametr("@HCFaslTypeCode", 2);
+            header.AddParametr("@HCYearCode", 1402);
+            header.CmdExeNonQuery();
+            Sql("UPDATE Foroush_Detail SET KharidarNationalCode='0012345678'");
+            FormDriver.Run(() =>
+            {
+                Index index = Open(file);
+                // Each validation runs as it opens; the eight other kinds have no rows and close at once.
+                int listed = -1;
+                FormDriver.OnForm(survey =>
+                {
+                    listed = FormDriver.Find<DataGridView>(survey, "dgv").Rows.Count;
+                    survey.Close();
+                });
+                Assert.Contains("اطلاعات جزئیات فروش تایید نشده اند", FormDriver.Message(() => FormDriver.Click(index, "buttonItem20")));
+                Assert.Equal(1, listed);
+
+                Sql("UPDATE Foroush_Detail SET KharidarNationalCode='0012345679'");
+                string details = null;
+                FormDriver.OnForm(taxpayer => { details = FormDriver.Find<Label>(taxpayer, "lblName").Text; taxpayer.Close(); });
+                FormDriver.Click(index, "buttonItem20");
+                Assert.Equal("نام مودی : مودی آزمایشی", details);
+            });
+        }
+
+        [Fact]
+        public void SystemNotesAndExitAsksFirst()
+        {
+            DataFile.Fresh();
+            FormDriver.Run(() =>
+            {
+                Index index = FormDriver.Show(new Index());
+                string notes = null;
+                FormDriver.OnForm(f => { notes = FormDriver.Find<TextBox>(f, "txtNotes").Text; f.Close(); });
+                FormDriver.Click(index, "buttonItem14");
+                Assert.False(string.IsNullOrEmpty(notes));
+                Assert.Equal("آیا  از خروج اطمینان دارید؟ ", FormDriver.Message(() => FormDriver.Click(index, "buttonItem8"), DialogResult.No));
+                // Yes calls Application.Exit, which would end every later test's windows too.
+                Assert.True(index.Visible);
+            });
+        }
     }
 }

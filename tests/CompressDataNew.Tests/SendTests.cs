@@ -55,7 +55,7 @@ namespace CompressDataNew.Tests
         }
 
         // One sale of summer 1402 that passes the sale rules, as the entry form saves it.
-        static void Sale(bool sent)
+        internal static void Sale(bool sent)
         {
             DataAccess data = new DataAccess();
             data.Createcommand("INSERT INTO Foroush_Detail (IsSent,KalaCode,KalaKhadamatName,KalaType,FactorNo,FactorDate,StateCode,CityCode," +
@@ -94,7 +94,7 @@ namespace CompressDataNew.Tests
                 FormDriver.Click(index, "buttonItem5");
                 FormDriver.Until(() => Application.OpenForms.OfType<FrmForoushMain>().Any(f => f.Visible));
                 Form main = Application.OpenForms.OfType<FrmForoushMain>().First();
-                FormDriver.OnForm(survey => FormDriver.Click(survey, "btnSurveyDetail"));
+                // The validation runs as it opens and closes once the rows pass.
                 main.BeginInvoke(new Action(() => FormDriver.Click(main, "btnSurvey")));
                 FormDriver.Until(() => FormDriver.Find<Button>(main, "button1").Enabled);
                 bool signedIn = false;
