@@ -168,7 +168,9 @@ namespace Telerik.WinControls.UI
                 b.Text = Plain(item.Text);
                 b.Font = item.Font ?? p.Font;
                 b.AutoSize = item.AutoSize;
-                if (!item.AutoSize && !item.Size.IsEmpty) b.Size = item.Size;
+                // A button as wide as the alert fits inside its frame, and is as high as its text.
+                if (!item.AutoSize && !item.Size.IsEmpty)
+                    b.Size = new Size(Math.Min(item.Size.Width, p.ClientSize.Width - b.Margin.Horizontal), Math.Max(item.Size.Height, TextRenderer.MeasureText(b.Text, b.Font).Height + 8));
                 if (!item.ForeColor.IsEmpty) b.ForeColor = item.ForeColor;
                 b.TextAlign = item.TextAlignment;
                 b.Name = item.Name;

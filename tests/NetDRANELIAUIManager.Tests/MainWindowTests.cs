@@ -172,13 +172,14 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         /// <summary>
-        /// After login: backup not set up, stock of inventory and accounting differing (book option
-        /// IsDefferntQuantityEnvAndAcc, a test row) and goods at their reorder point; yes to each;
-        /// a news item (a test row) shown once.
+        /// After login: backup not set up, more than 100 deleted vouchers (test rows, b = 0), stock of
+        /// inventory and accounting differing (book option IsDefferntQuantityEnvAndAcc, a test row) and
+        /// goods at their reorder point; yes to each; a news item (a test row) shown once.
         /// </summary>
         [Fact]
         public void PostLoginChecks_AskAndOpenWhatTheyOffer_AndShowTheNews()
         {
+            Ui.Sql("TESTBOOK", "INSERT INTO v (b, Deleted) SELECT 0, TRUE FROM information_schema.columns LIMIT 101");
             Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('IsDefferntQuantityEnvAndAcc', '1')");
             Ui.Sql("THR", "INSERT INTO OnlineMessages (bodyText, Link) VALUES ('test row: news', 'http://127.0.0.1/')");
             try
@@ -187,11 +188,11 @@ namespace NetDRANELIAUIManager.Tests
                 var texts = Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
                 {
                     if (f is MainForm)
-                        Ui.When(() => opened.Count == 3, f.Close);
+                        Ui.When(() => opened.Count == 4, f.Close);
                     else if (f is MainForm2)
                         Ui.When(() => Ui.All(f).OfType<Button>().Any(b => b.Name == "btnReturn"), () =>
                         {
-                            opened.Add(PanelsOf(f));
+                            opened.Add(PanelsOf(f) + " " + GridRows(f));
                             Ui.All(f).OfType<Button>().First(b => b.Name == "btnReturn").PerformClick();
                         });
                     else if (f.GetType().Name == "BackupFormGlobal")
@@ -202,7 +203,7 @@ namespace NetDRANELIAUIManager.Tests
                     else if (f.GetType().Name == "YesNo")
                         f.DialogResult = DialogResult.OK;
                 });
-                Assert.Equal(new[] { "BackupFormGlobal", "DefferentQuantityEnvAndAcc", "PersonPoint" }, opened);
+                Assert.Equal(new[] { "BackupFormGlobal", "DeletedRecordList 101", "DefferentQuantityEnvAndAcc 1", "PersonPoint 1" }, opened);
                 Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("test row: news"));
                 Assert.Equal(true, Ui.Sql("THR", "SELECT Disabled FROM OnlineMessages"));
             }
@@ -210,6 +211,32 @@ namespace NetDRANELIAUIManager.Tests
             {
                 Ui.Sql("THR", "DELETE FROM OnlineMessages");
                 Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'IsDefferntQuantityEnvAndAcc'");
+                Ui.Sql("TESTBOOK", "DELETE FROM v WHERE b = 0");
+            }
+        }
+
+        /// <summary>
+        /// A login logged on a later date than today (a test row) means the clock was set back: the
+        /// registration notice asks to register and tells the logins left.
+        /// </summary>
+        [Fact]
+        public void RegistrationNoticeShowsWhenTheClockWasSetBack()
+        {
+            Ui.Sql("THR", "INSERT INTO LoginInfo (u_a, HostName, JalaliDate) VALUES (1, 'test row', 99991231)");
+            try
+            {
+                var texts = Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
+                {
+                    if (f.GetType().Name == "DesktopAlertPopup")
+                        Application.OpenForms.OfType<MainForm>().First().Close();
+                    else if (!(f is MainForm))
+                        Ui.Answer(f);
+                });
+                Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("ثبت نسخه") && t.Contains("تعداد دفعات مجاز ورود به نرم افزار : 29"));
+            }
+            finally
+            {
+                Ui.Sql("THR", "DELETE FROM LoginInfo WHERE HostName = 'test row'");
             }
         }
 
