@@ -133,8 +133,12 @@ namespace PosTerminal
                 throw new IOException("Write to the pseudo-terminal failed");
         }
 
+        /// <summary>Closing the master drops what the PC has not read yet, so the line stays open until the PC
+        /// closes its side (reading the master then fails), at most 5 seconds.</summary>
         public override void Dispose()
         {
+            var buffer = new byte[1024];
+            for (var until = DateTime.Now.AddSeconds(5); DateTime.Now < until && ReadSome(buffer, 100) >= 0; ) { }
             close(master);
         }
 

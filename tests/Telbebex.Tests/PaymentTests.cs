@@ -43,25 +43,31 @@ namespace Telbebex.Tests
             pos.PosResultReceived += (s, e) => run.Result = e;
             pos.PosClientInitialize();
             Assert.True(pos.WaitForPos());
+            var ended = new ManualResetEvent(false);
             var terminal = new Thread(() =>
             {
                 try
                 {
                     using (Link link = serial ? pty : (Link)new TcpLink(port, 5000))
+                    {
                         if (!serial || pty.WaitForPc(5000))
                             run.Terminal.Run(link);
                         else
                             run.Terminal.Failure = "the PC did not open the port";
+                        ended.Set();  // the pseudo-terminal stays open until the PC closes its side
+                    }
                 }
                 catch (Exception ex)
                 {
                     run.Terminal.Failure = ex.Message;
                 }
+                ended.Set();
             });
             terminal.Start();
-            Assert.True(terminal.Join(30000), "the transaction did not end");
+            Assert.True(ended.WaitOne(30000), "the transaction did not end");
             Thread.Sleep(800);  // the PC reads the terminal's last EOT
             pos.Dispose();
+            terminal.Join();
             Assert.Null(run.Terminal.Failure);
             return run;
         }
@@ -109,10 +115,12 @@ namespace Telbebex.Tests
             AssertPaid(run, "80000");
         }
 
-        [Fact]
-        public void CancelBeforeResultIsError98()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CancelBeforeResultIsError98(bool serial)
         {
-            var run = Pay("cancel");
+            var run = Pay("cancel", serial);
             Assert.Equal(new[] { "98" }, run.Errors);
             Assert.Null(run.Result);
         }
