@@ -283,21 +283,34 @@ namespace CustomChartCtl.Tests
         }
 
         [Fact]
-        public void GridEditsReachTheChart()
+        public void GridEditsAndAddedRowsReachTheChart()
         {
             Click("btnGrid");
             FrmGrid frm = Field<FrmGrid>("frm");
             Assert.False(chart1.Visible);
             DataGridView grid = frm.Grid1;
+            // Types into the current cell and leaves it with the key, as the user does.
+            void Type(string text, Keys key)
+            {
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = text;
+                typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { key });
+            }
             grid.CurrentCell = grid.Rows[11].Cells[1];
+            Type("5000", Keys.Return);
+            // The grid's empty last row takes a new row; a click on another row leaves it.
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+            Type("Jan2", Keys.Tab);
+            Type("700", Keys.Tab);
             grid.BeginEdit(true);
-            grid.EditingControl.Text = "5000";
-            // Return moves on to the grid's empty last row, which adds no row to the chart.
-            grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+            grid.EditingControl.Text = "500";
+            grid.CurrentCell = grid.Rows[3].Cells[1];
             Click("btnGrid");
             Assert.True(chart1.Visible);
-            Assert.Equal(5000, Values(1)[11]);
-            Assert.Equal(12, Values(1).Length);
+            Assert.Equal(Sales.Take(11).Concat(new double[] { 5000, 700 }), Values(1));
+            Assert.Equal(500, Values(2)[12]);
+            Assert.Equal("Jan2", chart.DataSource.Rows[12][0]);
         }
 
         [Fact]

@@ -40,13 +40,23 @@ namespace CustomChartCtl
 
         public void LoadItems(DataGridView Grid, DataTable dt)
         {
-            Grid.DataSource = dt;
+            // The table's columns and rows are put in the grid, not bound to it: Mono's grid, bound
+            // to a table, cancels the row it is adding as soon as an edit in it ends, and fails.
+            // SaveChanges puts the grid's rows back into the table.
+            foreach (DataColumn dc in dt.Columns)
+            {
+                Grid.Columns.Add(dc.ColumnName, dc.ColumnName);
+                Grid.Columns[dc.Ordinal].ValueType = dc.DataType;
+            }
+            foreach (DataRow dr in dt.Rows)
+            {
+                Grid.Rows.Add(dr.ItemArray);
+            }
         }
 
         public void SaveChanges()
         {
-            // The placeholder form has no chart. A closed form still holds its table, so the
-            // edits are taken from the table and not from the grid.
+            // The placeholder form has no chart. A closed form's edits are already in its table.
             if (_Chart == null || _DataSource == null || _DataSource.Columns.Count == 0)
             {
                 return;
@@ -54,10 +64,16 @@ namespace CustomChartCtl
             if (!Grid1.IsDisposed)
             {
                 Grid1.EndEdit();
-                ((CurrencyManager)Grid1.BindingContext[_DataSource]).EndCurrentEdit();
+                _DataSource.Rows.Clear();
+                foreach (DataGridViewRow r in Grid1.Rows)
+                {
+                    if (!r.IsNewRow)
+                    {
+                        _DataSource.Rows.Add(r.Cells.Cast<DataGridViewCell>().Select(c => c.Value ?? DBNull.Value).ToArray());
+                    }
+                }
             }
-            // A row with no value at all is the grid's empty last row: Mono's grid adds it to the
-            // table as soon as it is entered.
+            // A row whose values were all cleared is left out.
             foreach (DataRow dr in _DataSource.Select().Where(r => r.ItemArray.All(v => v == DBNull.Value)).ToArray())
             {
                 _DataSource.Rows.Remove(dr);
