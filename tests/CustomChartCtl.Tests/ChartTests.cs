@@ -264,7 +264,7 @@ namespace CustomChartCtl.Tests
             Click("btnSaveTemplate");
             Assert.True(File.Exists(Path.Combine(CustomChart.GetAppPath(), "Templates", "t1.xml")));
 
-            Click("btnBar");
+            Click("btnHorzBar");
             Click("btn2D");
             Click("btnHideValues");
             Field<ToolStripComboBox>("comboYScale").SelectedIndex = 0;
@@ -274,10 +274,12 @@ namespace CustomChartCtl.Tests
 
             Field<ToolStripComboBox>("comboTemplate").SelectedItem = "t1";
             Assert.Equal(ChartType.Pie, chart1.Type);
+            Assert.Equal("Month", chart.XTitle);
             Assert.True(chart1.Use3D);
             Assert.True(chart.ShowValues);
             Assert.Equal(dotnetCHARTING.WinForms.Scale.Stacked, chart1.YAxis.Scale);
             Assert.False(chart1.ShadingEffect);
+            Assert.Equal("", Field<ToolStripComboBox>("comboShadow").SelectedItem);
             Assert.Equal("3", Field<ToolStripTextBox>("txtLineWidth").Text);
             Assert.Equal(Color.LightBlue.ToArgb(), chart1.YAxis.AlternateGridBackground.Color.ToArgb());
         }

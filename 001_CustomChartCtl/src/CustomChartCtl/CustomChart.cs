@@ -1902,6 +1902,11 @@ namespace CustomChartCtl
                 dotnetCHARTING.WinForms.ChartType ct = (dotnetCHARTING.WinForms.ChartType)
                    Enum.Parse(typeof(dotnetCHARTING.WinForms.ChartType), s3);
                 SetChartType(ct);
+                // The titles are swapped for horizontal bars only, as the toolbar's bar buttons do.
+                if (this.bTitlesReplaced != (ct == dotnetCHARTING.WinForms.ChartType.ComboHorizontal))
+                {
+                    ReplaceAxisTitles(false);
+                }
             }
             s4 = root[StSeriesType].InnerText;
             if (s4 != "")
@@ -1932,6 +1937,7 @@ namespace CustomChartCtl
             }
             else
             {
+                comboShadow.SelectedIndex = 0;
                 this.chart1.ShadingEffect = false;
             }
             RefreshAnnot();
