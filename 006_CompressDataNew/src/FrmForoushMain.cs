@@ -741,14 +741,18 @@ namespace CompressDataNew
 
         /// <summary>
         /// Runs on the worker thread started by GroupTxt. It sends the survey rows in batches of at
-        /// most 50 and stops at the first batch the service rejects.
+        /// most 50 and stops at the first batch the service rejects. The window is changed through
+        /// Invoke, on the thread that made it.
         /// </summary>
         private void SerializeToTXTemtenaeDetail()
         {
-            this.progressBar1.Maximum = FrmForoushSurvey.ForushData.Rows.Count;
-            this.progressBar1.Step = 50;
-            this.progressBar1.Value = 0;
-            this.progressBar1.Minimum = 0;
+            base.Invoke(new MethodInvoker(delegate
+            {
+                this.progressBar1.Maximum = FrmForoushSurvey.ForushData.Rows.Count;
+                this.progressBar1.Step = 50;
+                this.progressBar1.Value = 0;
+                this.progressBar1.Minimum = 0;
+            }));
             this.sb = new StringBuilder();
             this.sbOther = new StringBuilder();
             this.sbOther2 = new StringBuilder();
@@ -778,7 +782,7 @@ namespace CompressDataNew
                 // Step is 50, and PerformStep clamps at Maximum, so for 120 rows the bar reads 50,
                 // 100, then 120. The value is advanced before the batch is sent, so it counts the
                 // rows of the batch now being sent.
-                this.progressBar1.PerformStep();
+                base.Invoke(new MethodInvoker(this.progressBar1.PerformStep));
                 // The builders are recreated for every batch, so each service call carries only
                 // the rows of its own batch.
                 this.sb = new StringBuilder();
@@ -1009,16 +1013,19 @@ namespace CompressDataNew
                 }
                 // Shows the progress value after a successful batch, the number of rows sent so
                 // far.
-                this.label2.Text = this.progressBar1.Value.ToString();
+                base.Invoke(new MethodInvoker(delegate { this.label2.Text = this.progressBar1.Value.ToString(); }));
                 // This success test works only because the clamped final step lands exactly on the
                 // row count. Any change to Step or Maximum must keep that equality, or the
                 // completion message and button reset never happen.
                 if (this.progressBar1.Value == FrmForoushSurvey.ForushData.Rows.Count)
                 {
-                    MessageBox.Show("اطلاعات شما با موفقیت ارسال شد-لطفا چند ساعت بعد به سایت سازمان امور مالیاتی کشور به آدرس \nhttp://ttms.tax.gov.ir/\nوارد شده و بر حسب نوع فرم، ثبت نهایی را انجام و کد رهگیری دریافت نمایید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.button1.Enabled = false;
-                    this.threadC.Enabled = false;
-                    this.btnCancel.Enabled = true;
+                    base.Invoke(new MethodInvoker(delegate
+                    {
+                        MessageBox.Show("اطلاعات شما با موفقیت ارسال شد-لطفا چند ساعت بعد به سایت سازمان امور مالیاتی کشور به آدرس \nhttp://ttms.tax.gov.ir/\nوارد شده و بر حسب نوع فرم، ثبت نهایی را انجام و کد رهگیری دریافت نمایید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        this.button1.Enabled = false;
+                        this.threadC.Enabled = false;
+                        this.btnCancel.Enabled = true;
+                    }));
                     // The shared table is replaced with an empty one, so a repeat click on send
                     // finds no rows. GroupTxt then shows its nothing-to-send message instead of
                     // sending again.
@@ -1051,13 +1058,16 @@ namespace CompressDataNew
             if (this._SendDataServices.SentDataMethod(this.sb.ToString(), "@Foroush", "1396", this._security.GetIp(), this._security.GetSystemMACID(), this._security.GetComputerName(), Security.UserName, this.Foroush().Rows[0]["Code"].ToString(), this.Foroush().Rows[0]["HCFaslTypeCode"].ToString(), this.Foroush().Rows[0]["HCYearCode"].ToString(), "KodeRahgiri", this.sbOther.ToString(), this.sbOther2.ToString(), this.sbOther3.ToString(), this.sbOther4.ToString(), this.sbO5.ToString(), this.sbO6.ToString(), this.sbO7.ToString(), this.sbO8.ToString(), this.sbO9.ToString(), Security.NationalCode, this._security.EncryptMethod(Security.tprId), this._security.EncryptMethod(Security.postalCode), this._security.EncryptMethod(MyClass.FullMethod.VersionNo), "SERVICE_KEY_1_PLACEHOLDER", "SERVICE_KEY_2_PLACEHOLDER", this.sbO10.ToString()))
             {
                 this.Update(FrmForoushSurvey.ForushData, y, p);
-                this.dgv.Enabled = true;
+                base.Invoke(new MethodInvoker(delegate { this.dgv.Enabled = true; }));
                 sent = true;
             }
             else
             {
-                MessageBox.Show(".درارسال اطلاعات مشکلی پیش آمده است لطفا دوباره اقدام فرمایید. کار از ادامه دنبال خواهد شد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                base.Close();
+                base.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(".درارسال اطلاعات مشکلی پیش آمده است لطفا دوباره اقدام فرمایید. کار از ادامه دنبال خواهد شد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    base.Close();
+                }));
                 sent = false;
             }
             return sent;

@@ -762,23 +762,26 @@ namespace CompressDataNew
         /// <summary>
         /// Runs on the worker thread started by GroupTxt. It sends the rows in batches of at most
         /// 50 (for 120 rows: [0,50), [50,100), [100,120)) and stops at the first batch the service
-        /// rejects.
+        /// rejects. The window is changed through Invoke, on the thread that made it.
         /// </summary>
         private void SerializeToTXTemtenaeDetail()
         {
             DataTable data = this.Data;
             string[][] groups = this.Groups;
-            this.progressBar1.Maximum = data.Rows.Count;
-            this.progressBar1.Step = 50;
-            this.progressBar1.Value = 0;
-            this.progressBar1.Minimum = 0;
+            base.Invoke(new MethodInvoker(delegate
+            {
+                this.progressBar1.Maximum = data.Rows.Count;
+                this.progressBar1.Step = 50;
+                this.progressBar1.Value = 0;
+                this.progressBar1.Minimum = 0;
+            }));
             int remaining = data.Rows.Count;
             int start = 0;
             int end = remaining < 50 ? remaining : 50;
             while (remaining > 0)
             {
                 // PerformStep clamps at Maximum, so the bar ends exactly on the row count.
-                this.progressBar1.PerformStep();
+                base.Invoke(new MethodInvoker(this.progressBar1.PerformStep));
                 // The builders are recreated for every batch, so each service call carries only
                 // the rows of its own batch.
                 for (int g = 0; g < this.sb.Length; g++)
@@ -833,13 +836,16 @@ namespace CompressDataNew
                     end += 50;
                 }
                 // The number of rows sent so far.
-                this.label2.Text = this.progressBar1.Value.ToString();
+                base.Invoke(new MethodInvoker(delegate { this.label2.Text = this.progressBar1.Value.ToString(); }));
                 if (this.progressBar1.Value == data.Rows.Count)
                 {
-                    MessageBox.Show("اطلاعات شما با موفقیت ارسال شد-لطفا چند ساعت بعد به سایت سازمان امور مالیاتی کشور به آدرس \nhttp://ttms.tax.gov.ir/\nوارد شده و بر حسب نوع فرم، ثبت نهایی را انجام و کد رهگیری دریافت نمایید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    this.button1.Enabled = false;
-                    this.threadC.Enabled = false;
-                    this.btnCancel.Enabled = true;
+                    base.Invoke(new MethodInvoker(delegate
+                    {
+                        MessageBox.Show("اطلاعات شما با موفقیت ارسال شد-لطفا چند ساعت بعد به سایت سازمان امور مالیاتی کشور به آدرس \nhttp://ttms.tax.gov.ir/\nوارد شده و بر حسب نوع فرم، ثبت نهایی را انجام و کد رهگیری دریافت نمایید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        this.button1.Enabled = false;
+                        this.threadC.Enabled = false;
+                        this.btnCancel.Enabled = true;
+                    }));
                     // The rows are replaced with an empty table, so a repeat click on send finds
                     // none and GroupTxt shows its nothing-to-send message.
                     this.Data = new DataTable();
@@ -869,11 +875,14 @@ namespace CompressDataNew
             if (this._SendDataServices.SentDataMethod(this.sb[0].ToString(), "@" + this.Table, "1396", this._security.GetIp(), this._security.GetSystemMACID(), this._security.GetComputerName(), Security.UserName, header["Code"].ToString(), header["HCFaslTypeCode"].ToString(), header["HCYearCode"].ToString(), "KodeRahgiri", this.sb[1].ToString(), this.sb[2].ToString(), this.sb[3].ToString(), this.sb[4].ToString(), this.sb[5].ToString(), this.sb[6].ToString(), this.sb[7].ToString(), this.sb[8].ToString(), this.sb[9].ToString(), Security.NationalCode, this._security.EncryptMethod(Security.tprId), this._security.EncryptMethod(Security.postalCode), this._security.EncryptMethod(FullMethod.VersionNo), "SERVICE_KEY_1_PLACEHOLDER", "SERVICE_KEY_2_PLACEHOLDER", this.sb[10].ToString()))
             {
                 this.Update(data, y, p);
-                this.dgv.Enabled = true;
+                base.Invoke(new MethodInvoker(delegate { this.dgv.Enabled = true; }));
                 return true;
             }
-            MessageBox.Show(".درارسال اطلاعات مشکلی پیش آمده است لطفا دوباره اقدام فرمایید. کار از ادامه دنبال خواهد شد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            base.Close();
+            base.Invoke(new MethodInvoker(delegate
+            {
+                MessageBox.Show(".درارسال اطلاعات مشکلی پیش آمده است لطفا دوباره اقدام فرمایید. کار از ادامه دنبال خواهد شد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                base.Close();
+            }));
             return false;
         }
 

@@ -92,8 +92,8 @@ namespace CompressDataNew.Tests
             string messages = FormDriver.Message(() =>
             {
                 FormDriver.Click(index, "buttonItem5");
-                FormDriver.Until(() => Application.OpenForms.OfType<FrmForoushMain>().Any(f => f.Visible));
-                Form main = Application.OpenForms.OfType<FrmForoushMain>().First();
+                FormDriver.Until(() => FormDriver.OpenForms().OfType<FrmForoushMain>().Any(f => f.Visible));
+                Form main = FormDriver.OpenForms().OfType<FrmForoushMain>().First();
                 // The validation runs as it opens and closes once the rows pass.
                 main.BeginInvoke(new Action(() => FormDriver.Click(main, "btnSurvey")));
                 FormDriver.Until(() => FormDriver.Find<Button>(main, "button1").Enabled);
