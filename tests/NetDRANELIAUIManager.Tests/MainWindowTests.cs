@@ -350,6 +350,31 @@ namespace NetDRANELIAUIManager.Tests
             Assert.Equal("MainForm FODefinitions", OpenFromMenu(6, "101"));
         }
 
+        /// <summary>The menu's Exit item asks first: no keeps the window, yes closes it with Cancel, on which LoginForm ends the program.</summary>
+        [Fact]
+        public void ExitFromTheMenuAsks_NoKeepsTheWindow_YesClosesIt()
+        {
+            DialogResult result = DialogResult.None;
+            bool stayed = false;
+            int asked = 0;
+            Ui.Each(() => result = new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
+            {
+                if (f is MainForm)
+                {
+                    Item(f, "701").PerformClick();
+                    stayed = f.Visible;
+                    Item(f, "701").PerformClick();
+                }
+                else if (f.GetType().Name == "YesNo" && string.Join(" ", Ui.All(f).Select(c => c.Text)).Contains("خارج"))
+                    f.DialogResult = ++asked == 1 ? DialogResult.Cancel : DialogResult.OK;
+                else
+                    Ui.Answer(f);
+            });
+            Assert.Equal(2, asked);
+            Assert.True(stayed);
+            Assert.Equal(DialogResult.Cancel, result);
+        }
+
         [Fact]
         public void Management_ShowsItsPanel_AndExitGoesBackToLogin()
         {

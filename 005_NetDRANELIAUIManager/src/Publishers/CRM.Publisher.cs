@@ -9,8 +9,8 @@ namespace Net.DRANELIA.CRM
     /// </summary>
     public class Publisher : PanelPublisher
     {
-        public Publisher(Form host, SharedObjects so) : base(5, host, null, so) { }
+        public Publisher(Form host, SharedObjects so) : base(5, "201", host, null, so) { }
 
-        public Publisher(Form host, Form main2, SharedObjects so) : base(5, host, main2, so) { }
+        public Publisher(Form host, Form main2, SharedObjects so) : base(5, "201", host, main2, so) { }
     }
 }

@@ -9,9 +9,9 @@ namespace Net.DRANELIA.Environment
     /// </summary>
     public class Publisher : PanelPublisher
     {
-        public Publisher(Form host, SharedObjects so) : base(4, host, null, so) { }
+        public Publisher(Form host, SharedObjects so) : base(4, "601", host, null, so) { }
 
-        public Publisher(Form host, Form main2, SharedObjects so) : base(4, host, main2, so) { }
+        public Publisher(Form host, Form main2, SharedObjects so) : base(4, "601", host, main2, so) { }
 
         /// <summary>2: چیزی برای نمایش در MainForm2 نیست</summary>
         protected override int NotFound

@@ -5,8 +5,8 @@ namespace Net.DRANELIA.Foundation.Logic.UI
 {
     /// <summary>
     ///     ناشر یک بسته: پانلی را که Panels.xml برای کد منو در این بسته تعریف کرده روی پنجره میزبان
-    ///     (IMainFormP) باز می کند.
-    ///     نتیجه Publish: 0 پانلی برای کد نیست (منو دوباره باز می شود)، Shown پانل باز شد
+    ///     (IMainFormP) باز می کند؛ کد خروج بسته پنجره اصلی را می بندد (که نخست می پرسد).
+    ///     نتیجه Publish: 0 پانلی برای کد نیست (منو دوباره باز می شود)، Shown پانل باز شد یا خروج
     /// </summary>
     public abstract class PanelPublisher
     {
@@ -15,10 +15,12 @@ namespace Net.DRANELIA.Foundation.Logic.UI
         protected readonly Form Main2;
         protected readonly SharedObjects SO;
         private readonly int _package;
+        private readonly string _exitCode;
 
-        protected PanelPublisher(int package, Form host, Form main2, SharedObjects so)
+        protected PanelPublisher(int package, string exitCode, Form host, Form main2, SharedObjects so)
         {
             _package = package;
+            _exitCode = exitCode;
             Host = host;
             Main2 = main2;
             SO = so;
@@ -38,6 +40,11 @@ namespace Net.DRANELIA.Foundation.Logic.UI
 
         public int Publish(string code, string d)
         {
+            if (code == _exitCode)
+            {
+                ((IMainFormP)Host).Close();
+                return Shown;
+            }
             XmlNode panel = SO.GetPanelNode(_package, code);
             if (panel == null)
                 return NotFound;
