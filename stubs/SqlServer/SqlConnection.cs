@@ -1,10 +1,13 @@
-// Stand-in for System.Data.SqlClient.SqlConnection (SQL Server): opens the MariaDB server that the
-// setting "MariaDbServer" names (app setting, else environment variable; "127.0.0.1:3306" when unset)
-// through MySqlConnector. Data Source's host\instance is not used; Initial Catalog is the database.
+// Stand-in for System.Data.SqlClient.SqlConnection (SQL Server): opens, through MySqlConnector, the
+// MariaDB server on the host of Data Source (host\instance; the instance picks nothing). A host that
+// names this machine (".", "(local)", "localhost", its own name) is the server that the setting
+// "MariaDbServer" names (app setting, else environment variable; "127.0.0.1:3306" when unset);
+// another host is MariaDB's own port there, 3306. Initial Catalog is the database.
 using System;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using MySqlConnector;
 
 namespace SqlServer.Data.SqlClient
@@ -70,7 +73,7 @@ namespace SqlServer.Data.SqlClient
         }
 
         /// <summary>Turns a SQL Server connection string into MySqlConnector's, keeping the
-        /// catalog, login and timeout and pointing the host at the MariaDbServer setting.</summary>
+        /// catalog, login and timeout and taking the host of Data Source.</summary>
         internal static string ToMariaDb(string connectionString)
         {
             var given = new DbConnectionStringBuilder { ConnectionString = connectionString };
@@ -82,6 +85,14 @@ namespace SqlServer.Data.SqlClient
                 string value = given[key].ToString();
                 switch (key.ToLowerInvariant())
                 {
+                    case "data source":
+                        string host = value.Split('\\')[0].Trim();
+                        if (!new[] { ".", "(local)", "localhost", Environment.MachineName }.Contains(host, StringComparer.OrdinalIgnoreCase))
+                        {
+                            mariaDb.Server = host;
+                            mariaDb.Port = 3306;
+                        }
+                        break;
                     case "initial catalog":
                     case "database":
                         // SQL Server's system catalog has no MariaDB twin: no database is selected.

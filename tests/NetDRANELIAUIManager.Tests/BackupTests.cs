@@ -44,9 +44,10 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         /// <summary>
-        /// With the database on another machine (the server address the management console keeps;
-        /// the SQL stand-in still reaches this machine's MariaDB) the timer backs up into the
-        /// server's folder too, and the login window stays open for the return from the main window.
+        /// With the database on another machine (the server address the management console keeps,
+        /// here 127.0.0.1: not "localhost" to the code, this machine's MariaDB to the SQL stand-in) the
+        /// timer backs up into the server's folder too, and the login window stays open for the return
+        /// from the main window.
         /// </summary>
         [Fact]
         public void FromAnotherServer_TheBackupIsMade_AndTheLoginWindowStays()
@@ -54,7 +55,7 @@ namespace NetDRANELIAUIManager.Tests
             string file = "/tmp/netdranelia-backup/Auto/TESTBOOK.bak";
             File.Delete(file);
             DialogResult afterBackup = DialogResult.Abort;
-            Net.DRANELIA.Foundation.Logic.Network.Server.SetServerAddress("dbserver");
+            Net.DRANELIA.Foundation.Logic.Network.Server.SetServerAddress("127.0.0.1");
             try
             {
                 var texts = Ui.Each(() => new LoginForm().ShowDialog(), f =>

@@ -22,10 +22,10 @@ namespace NetDRANELIAUIManager.Tests
             return output;
         }
 
-        /// <summary>The window whose title is the given one or contains it (xdotool's own search reads no Persian).</summary>
+        /// <summary>The shown window whose title is the given one or contains it (xdotool's own search reads no Persian).</summary>
         static string Window(string title)
         {
-            foreach (string id in Xdotool("search --name .").Split('\n'))
+            foreach (string id in Xdotool("search --onlyvisible --name .").Split('\n'))
             {
                 string name = id == "" ? "" : Xdotool("getwindowname " + id);
                 if (title == LoginTitle ? name == title : name.Contains(title)) return id;
@@ -40,8 +40,11 @@ namespace NetDRANELIAUIManager.Tests
             return false;
         }
 
-        /// <summary>Starts the program with the variant; returns which windows it showed and whether Escape on the first ended it.</summary>
-        static string Start(string setupProgram, string firstTitle, string mariaDbServer = "127.0.0.1:3306")
+        /// <summary>
+        /// Starts the program with the variant; returns which windows it showed and whether Escape on
+        /// the first ended it, or what drive, given, returns once the first window is up.
+        /// </summary>
+        static string Start(string setupProgram, string firstTitle, string mariaDbServer = "127.0.0.1:3306", Func<string> drive = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "005-start-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -60,6 +63,7 @@ namespace NetDRANELIAUIManager.Tests
             try
             {
                 if (!WaitWindow(firstTitle, 30)) return "no window";
+                if (drive != null) return drive();
                 if (firstTitle == LoginTitle) return "login";
                 Xdotool("windowfocus --sync " + Window(firstTitle));
                 Xdotool("key Escape");
@@ -80,6 +84,42 @@ namespace NetDRANELIAUIManager.Tests
             Assert.Equal("login", Start("A", LoginTitle));
             Assert.Equal("ended", Start("Demo", "نسخه دمو"));
             Assert.Equal("ended", Start("IR", "شركت نمونه"));
+        }
+
+        /// <summary>Types an address into the server dialog and retries.</summary>
+        static void Retry(string window, string address)
+        {
+            Xdotool("windowfocus --sync " + window);
+            Xdotool("key ctrl+a");
+            Xdotool("type " + address);
+            Xdotool("key Return");
+        }
+
+        /// <summary>
+        /// This machine's server unreachable (MariaDbServer on a closed port): in the server dialog a
+        /// wrong address (nothing listens there) fails and brings the dialog again; 127.0.0.1 connects.
+        /// </summary>
+        [Fact]
+        public void TheServerChosenInTheDialogIsTheOneConnectedTo()
+        {
+            const string title = "خطا در ارتباط با سرور";
+            try
+            {
+                Assert.Equal("again, login", Start("A", title, "127.0.0.1:1", () =>
+                {
+                    string first = Window(title);
+                    Retry(first, "127.0.0.2");
+                    string again = null;
+                    for (int i = 0; i < 30 && (again == null || again == first); i++, Thread.Sleep(500))
+                        again = Window(title);
+                    Retry(again, "127.0.0.1");
+                    return (again != first ? "again" : "not again") + (WaitWindow(LoginTitle, 30) ? ", login" : "");
+                }));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Net", "Main", "0.0.0.0", "server.conf"));
+            }
         }
     }
 }
