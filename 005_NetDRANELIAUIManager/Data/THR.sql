@@ -251,9 +251,10 @@ INSERT INTO mn (a, b, c, d, e, g_fa, g_en, g_ar, i) VALUES
 -- test rows: the plain user may open the accounting root 1 and its item 101 in TESTBOOK.
 INSERT INTO umn (u_a, f_a, mn_a) VALUES (2, 1, 100), (2, 1, 101);
 
--- test row: caller ID on this machine only (the "Manshor Simin" device of stubs/DllTechnoCaller).
+-- test row: caller ID on this machine only (the "Manshor Simin" device of stubs/DllTechnoCaller);
+-- mariadb.sh writes this machine's address into ServerIp.
 INSERT INTO SetPortConfig (IpAddresses, ServerIp, IsActive, PortName, BaudRate, Parity, StopBit, AlertShowDelay, DeviceType)
-  VALUES ('127.0.0.1', '127.0.0.1', TRUE, 'COM1', '9600', 'None', 'One', '10', 'Manshor Simin');
+  VALUES ('127.0.0.1', NULL, TRUE, 'COM1', '9600', 'None', 'One', '10', 'Manshor Simin');
 
 -- test row: backup folder of the database server.
 INSERT INTO PublicVariables (a, b) VALUES ('SQL_DB_SERVER_BACKUP_DIR', '/tmp/netdranelia-backup');

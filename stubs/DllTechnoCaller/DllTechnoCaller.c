@@ -10,13 +10,16 @@
  * 7 line disconnected, 8 missed call, 9 device connected, 10 device disconnected, 20 line
  * connected); arg is the caller number (2), the seconds (3), the digit (5), the rings (6, 8) or
  * the device's serial number (9, whose line count is <line>); text is what GetNewAnswer hands back,
- * e.g. "L1=09121234567;" for a caller ID. A line is read once; a truncated file starts again from
- * its beginning. Nothing is sent anywhere: SendLastCommandToNetwork forwards nothing and says so. */
+ * e.g. "L1=09121234567;" for a caller ID. The device is opened at the first poll of its file (and
+ * again when the variable names another file), and reports only the lines appended after that, as a
+ * driver reports what happens once it is open. A line is read once; a truncated file starts again
+ * from its beginning. Nothing is sent anywhere: SendLastCommandToNetwork forwards nothing and says so. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
 static long offset;
+static char opened[4096];
 static short cur_dev, cur_line;
 static char cur_arg[300];
 
@@ -32,6 +35,10 @@ short GetNewAnswer(char *data)
     int code = 0, dev = 0, line = 0, n = 0;
     FILE *f = fopen(events_path(), "r");
     memset(data, 0, 300);
+    if (strcmp(opened, events_path()) != 0) {
+        strncpy(opened, events_path(), sizeof opened - 1);
+        offset = f && fseek(f, 0, SEEK_END) == 0 ? ftell(f) : 0;
+    }
     if (!f)
         return 0;
     fseek(f, 0, SEEK_END);

@@ -11,6 +11,15 @@ namespace NetDRANELIAUIManager.Tests
     /// <summary>Caller ID in the CRM package with caller ID on (book option ISIdCaller, a test row).</summary>
     public class CallerIdTests
     {
+        /// <summary>Appends device events once the caller-ID window has polled the driver, which opens the device.</summary>
+        static void AfterFirstPoll(string events, string lines)
+        {
+            Timer poll = Application.OpenForms.OfType<FrmCallerIdAlarm>().First().timerCallerId;
+            EventHandler append = null;
+            append = (s, e) => { poll.Tick -= append; File.AppendAllText(events, lines); };
+            poll.Tick += append;
+        }
+
         [Fact]
         public void ACallerNumberPopsTheContactsName_AnsweringLogsTheCallOnceEvenTheFirstAndOpensItsEditor()
         {
@@ -30,7 +39,7 @@ namespace NetDRANELIAUIManager.Tests
                 }, f =>
                 {
                     if (f is MainForm)
-                        File.AppendAllText(events, "2 1 1 09120000000 L1=09120000000;\n");
+                        AfterFirstPoll(events, "2 1 1 09120000000 L1=09120000000;\n");
                     else if (f.GetType().Name == "DesktopAlertPopup")
                         Ui.All(popup = f).OfType<Button>().First(b => b.Text == "پاسخ دادن").PerformClick();
                     else if (f.GetType().Name == "LogCallerId")
@@ -60,9 +69,9 @@ namespace NetDRANELIAUIManager.Tests
         }
 
         /// <summary>
-        /// On the caller-ID server workstation (SetPortConfig.ServerIp = this machine's address, a
-        /// test setting): hanging up an answered call logs its duration, and three rings unanswered
-        /// log a missed call.
+        /// On the caller-ID server workstation (SetPortConfig.ServerIp = this machine's address, as
+        /// mariadb.sh seeds it): hanging up an answered call logs its duration, and three rings
+        /// unanswered log a missed call.
         /// </summary>
         [Fact]
         public void OnTheServerWorkstationACallsDurationAndAMissedCallAreLogged()
@@ -70,10 +79,8 @@ namespace NetDRANELIAUIManager.Tests
             while (DateTime.Now.Second > 50) System.Threading.Thread.Sleep(500);
             string events = Path.Combine(Environment.CurrentDirectory, "DllTechnoCaller.events");
             File.WriteAllText(events, "");
-            string myIp = System.Net.Dns.GetHostByName(System.Net.Dns.GetHostName()).AddressList[0].ToString();
             Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
             Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
-            Ui.Sql("THR", "UPDATE SetPortConfig SET ServerIp = '" + myIp + "'");
             Func<bool> logged = () => Convert.ToInt64(Ui.Sql("TESTBOOK", "SELECT COUNT(*) FROM LogCallerId WHERE (LineId = 'L1' AND DurationTime = '45') OR (LineId = 'L2' AND Comment = 'تماس برقرار نشده')")) == 2;
             try
             {
@@ -81,7 +88,7 @@ namespace NetDRANELIAUIManager.Tests
                 Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog(), f =>
                 {
                     if (f is MainForm)
-                        File.AppendAllText(events, "2 1 1 09120000000 L1=09120000000;\n");
+                        AfterFirstPoll(events, "2 1 1 09120000000 L1=09120000000;\n");
                     else if (f.GetType().Name == "DesktopAlertPopup" && !answered)
                     {
                         answered = true;
@@ -102,7 +109,42 @@ namespace NetDRANELIAUIManager.Tests
             finally
             {
                 Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'ISIdCaller'");
-                Ui.Sql("THR", "UPDATE SetPortConfig SET ServerIp = '127.0.0.1'");
+            }
+        }
+
+        /// <summary>
+        /// A ring that the device's file held before the driver opened it (an earlier run's) is not
+        /// reported again; a ring after that pops its window.
+        /// </summary>
+        [Fact]
+        public void TheDriverReportsOnlyWhatHappensAfterItIsOpened()
+        {
+            string events = Path.Combine(Environment.CurrentDirectory, "DllTechnoCaller.earlier.events");
+            File.WriteAllText(events, "2 1 1 09121111111 L1=09121111111;\n");
+            Environment.SetEnvironmentVariable("DLLTECHNOCALLER_EVENTS", events);
+            Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('ISIdCaller', '1')");
+            try
+            {
+                var texts = Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 5) }.ShowDialog(), f =>
+                {
+                    if (f is MainForm)
+                        AfterFirstPoll(events, "2 1 2 09120000000 L2=09120000000;\n");
+                    else if (f.GetType().Name == "DesktopAlertPopup")
+                    {
+                        Form main = Application.OpenForms.OfType<MainForm>().First();
+                        main.BeginInvoke(new Action(main.Close));
+                    }
+                    else if (!(f is FrmCallerIdAlarm))
+                        Ui.Answer(f);
+                });
+                Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("09120000000"));
+                Assert.DoesNotContain(texts, t => t.Contains("09121111111"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DLLTECHNOCALLER_EVENTS", null);
+                File.Delete(events);
+                Ui.Sql("TESTBOOK", "DELETE FROM Options WHERE a = 'ISIdCaller'");
             }
         }
 
