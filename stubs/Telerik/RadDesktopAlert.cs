@@ -1,7 +1,7 @@
 // Stand-in for Telerik UI for WinForms (Telerik.WinControls.UI): RadDesktopAlert, the small
 // always-on-top window with a caption, a text, an image and buttons that closes itself after
 // AutoCloseDelay seconds, and RadButtonElement. Only what 005 calls; the <html> markup of texts is
-// shown as plain text, and the popup appears without animation.
+// shown as plain text, the popup appears without animation and sizes itself to what it shows.
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -178,7 +178,11 @@ namespace Telerik.WinControls.UI
                 b.Click += (s, e) => clicked.PerformClick();
                 p.Buttons.Controls.Add(b);
             }
+            // As wide as FixedSize or its caption, as high as its caption, text and buttons; within the screen.
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            p.Width = Math.Min(area.Width, Math.Max(p.Width, p.Width - p.ClientSize.Width + TextRenderer.MeasureText(p.Caption.Text, p.Caption.Font).Width + 16));
+            int text = TextRenderer.MeasureText(p.Content.Text, p.Content.Font, new Size(p.ClientSize.Width - p.Picture.Width, 0), TextFormatFlags.WordBreak).Height;
+            p.Height = Math.Min(area.Height, p.Height - p.ClientSize.Height + p.Caption.Height + Math.Max(text, ContentImage == null ? 0 : 64) + p.Buttons.GetPreferredSize(new Size(p.ClientSize.Width, 0)).Height);
             p.Location = ScreenPosition == AlertScreenPosition.Center
                 ? new Point(area.Left + (area.Width - p.Width) / 2, area.Top + (area.Height - p.Height) / 2)
                 : new Point(area.Right - p.Width, area.Bottom - p.Height);

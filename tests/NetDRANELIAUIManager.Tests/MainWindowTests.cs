@@ -217,7 +217,7 @@ namespace NetDRANELIAUIManager.Tests
 
         /// <summary>
         /// A login logged on a later date than today (a test row) means the clock was set back: the
-        /// registration notice asks to register and tells the logins left.
+        /// registration notice asks to register and tells the logins left, its whole text on the screen.
         /// </summary>
         [Fact]
         public void RegistrationNoticeShowsWhenTheClockWasSetBack()
@@ -225,14 +225,21 @@ namespace NetDRANELIAUIManager.Tests
             Ui.Sql("THR", "INSERT INTO LoginInfo (u_a, HostName, JalaliDate) VALUES (1, 'test row', 99991231)");
             try
             {
+                bool whole = false;
                 var texts = Ui.Each(() => new MainForm(new LoginForm(), 1) { AppSharedObjects = Ui.LogIn("admin", "admin", 1) }.ShowDialog(), f =>
                 {
                     if (f.GetType().Name == "DesktopAlertPopup")
+                    {
+                        Label text = Ui.All(f).OfType<Label>().First(l => l.Text.Contains("ثبت نسخه"));
+                        whole = TextRenderer.MeasureText(text.Text, text.Font, new System.Drawing.Size(text.Width, 0), TextFormatFlags.WordBreak).Height <= text.Height
+                            && Screen.PrimaryScreen.WorkingArea.Contains(f.Bounds);
                         Application.OpenForms.OfType<MainForm>().First().Close();
+                    }
                     else if (!(f is MainForm))
                         Ui.Answer(f);
                 });
                 Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("ثبت نسخه") && t.Contains("تعداد دفعات مجاز ورود به نرم افزار : 29"));
+                Assert.True(whole);
             }
             finally
             {
