@@ -1052,10 +1052,10 @@ namespace CompressDataNew
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(794, 11);
+            this.label39.Location = new System.Drawing.Point(484, 39);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(130, 18);
-            this.label39.Text = "مبلغ ناخالص:";
+            this.label39.Text = "مالیات مکسوره:";
             // 
             // lblT_LastNameSherkatName
             // 
@@ -1346,10 +1346,10 @@ namespace CompressDataNew
             // 
             // lblPrice
             // 
-            this.lblPrice.Location = new System.Drawing.Point(484, 39);
+            this.lblPrice.Location = new System.Drawing.Point(794, 11);
             this.lblPrice.Name = "lblPrice";
             this.lblPrice.Size = new System.Drawing.Size(130, 18);
-            this.lblPrice.Text = "مالیات مکسوره:";
+            this.lblPrice.Text = "مبلغ ناخالص:";
             // 
             // panelArz
             // 

@@ -195,6 +195,30 @@ namespace CompressDataNew.Tests
             });
         }
 
+        // Ejare: the amount typed in the box captioned as the rent is saved as the row's amount
+        // (NaKhales), not as its withheld tax.
+        [Fact]
+        public void EjareRentIsSavedAsTheAmount()
+        {
+            Through("rbnBarEjare", f =>
+            {
+                Pick(f, "txtSession", 0);
+                FormDriver.Find<Control>(f, "txtYear").Text = "1396";
+                FormDriver.Message(() => FormDriver.Click(f, "btnGo"));
+                TabPage page = Tab(f, 1);
+                Fill(page);
+                Pick(f, "KarbariType", 1);
+                Pick(f, "MozuType", 1);
+                Label caption = All(page).OfType<Label>().Single(l => l.Text == "مبلغ اجاره");
+                caption.Parent.Controls.OfType<TextBoxBase>()
+                    .Single(t => Math.Abs(t.Top + 3 - caption.Top) < 4 && t.Right <= caption.Left && caption.Left - t.Right < 20).Text = "50000000";
+                Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                DataGridViewRow row = FormDriver.Find<DataGridView>(f, "dataGridViewX1").Rows[0];
+                Assert.Equal("50000000", row.Cells["NaKhales"].Value.ToString());
+                Assert.NotEqual("50000000", row.Cells["MaliatMaksoore"].Value.ToString());
+            });
+        }
+
         // Opens the form behind a ribbon item of Index as the item's handler does (modal), drives it, closes it.
         static void Through(string ribbon, Action<Form> drive)
         {
