@@ -1025,7 +1025,7 @@ namespace CompressDataNew
             this.TarafeGharardadType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.TarafeGharardadType.FormattingEnabled = true;
             this.TarafeGharardadType.Items.AddRange(new object[] {
-            " طرف معامله",
+            " انتخاب کنید",
             "خریدار",
             "فروشنده"});
             this.TarafeGharardadType.Location = new System.Drawing.Point(14, 20);

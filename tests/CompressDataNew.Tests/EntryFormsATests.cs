@@ -137,6 +137,22 @@ namespace CompressDataNew.Tests
             });
         }
 
+        // PishForoush: a row whose party (TarafeGharardadType) is still the prompt is refused at
+        // saving, as sending would refuse it.
+        [Fact]
+        public void APreSaleWithoutItsPartyIsRefused()
+        {
+            Open("PishForoushEn", (f, spec) =>
+            {
+                Period(f);
+                Tab(f, 1);
+                spec.Fill(f);
+                Pick(f, "TarafeGharardadType", 0);
+                Assert.Equal("لطفا فیلد های اجباری را پر نمایید", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                Assert.Equal(0, FormDriver.Find<DataGridView>(f, "dataGridViewX1").Rows.Count);
+            });
+        }
+
         // A contract row in currency only: every enabled currency box and rate filled, the rial
         // equivalents computed by the form; the row saves and, loaded again, saves as an edit.
         [Theory]
