@@ -4,6 +4,16 @@ namespace CompressDataNew
     {
         #region Windows Form Designer generated code
 
+        private System.Windows.Forms.Label label97;
+        private System.Windows.Forms.Label label98;
+        private System.Windows.Forms.Label label99;
+        private System.Windows.Forms.Label label100;
+        private System.Windows.Forms.Label label101;
+        private System.Windows.Forms.Label label102;
+        private System.Windows.Forms.Label label103;
+        private System.Windows.Forms.Label label104;
+        private System.Windows.Forms.Label label105;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -205,6 +215,15 @@ namespace CompressDataNew
             this.btnArzBarabari_M = new System.Windows.Forms.Button();
             this.btnArzBarabari_B = new System.Windows.Forms.Button();
             this.label26 = new System.Windows.Forms.Label();
+            this.label97 = new System.Windows.Forms.Label();
+            this.label98 = new System.Windows.Forms.Label();
+            this.label99 = new System.Windows.Forms.Label();
+            this.label100 = new System.Windows.Forms.Label();
+            this.label101 = new System.Windows.Forms.Label();
+            this.label102 = new System.Windows.Forms.Label();
+            this.label103 = new System.Windows.Forms.Label();
+            this.label104 = new System.Windows.Forms.Label();
+            this.label105 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tabControl1.SuspendLayout();
@@ -1052,8 +1071,11 @@ namespace CompressDataNew
             // panelArz_M
             // 
             this.panelArz_M.Controls.Add(this.btnArzBarabari_M);
+            this.panelArz_M.Controls.Add(this.label99);
             this.panelArz_M.Controls.Add(this.M_Arz_SayerAvarez);
+            this.panelArz_M.Controls.Add(this.label98);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_Price);
+            this.panelArz_M.Controls.Add(this.label97);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_TakhfifPrice);
             this.panelArz_M.Controls.Add(this.label26);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_MaliatArzeshAfzoodeh);
@@ -1459,7 +1481,7 @@ namespace CompressDataNew
             this.label33.Location = new System.Drawing.Point(826, 11);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "عوارض:";
+            this.label33.Text = "عوارض کارمزد:";
             // 
             // lblCm_Rial
             // 
@@ -1473,16 +1495,22 @@ namespace CompressDataNew
             this.label35.Location = new System.Drawing.Point(516, 11);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "مالیات ارزش افزوده:";
+            this.label35.Text = "مالیات کارمزد:";
             // 
             // panelArz_B
             // 
             this.panelArz_B.Controls.Add(this.btnArzBarabari_B);
+            this.panelArz_B.Controls.Add(this.label105);
             this.panelArz_B.Controls.Add(this.B_Arz_SayerAvarez);
+            this.panelArz_B.Controls.Add(this.label104);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_Price);
+            this.panelArz_B.Controls.Add(this.label103);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_TakhfifPrice);
+            this.panelArz_B.Controls.Add(this.label102);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz_B.Controls.Add(this.label101);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz_B.Controls.Add(this.label100);
             this.panelArz_B.Controls.Add(this.B_ArzBarabari_SayerAvarez);
             this.panelArz_B.Controls.Add(this.label68);
             this.panelArz_B.Controls.Add(this.B_ArzPrice);
@@ -1506,7 +1534,7 @@ namespace CompressDataNew
             this.label36.Location = new System.Drawing.Point(206, 11);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "جمع مبلغ:";
+            this.label36.Text = "جمع مبلغ کارمزد:";
             // 
             // B_ArztxtJam
             // 
@@ -1555,21 +1583,21 @@ namespace CompressDataNew
             this.lblVat.Location = new System.Drawing.Point(516, 39);
             this.lblVat.Name = "lblVat";
             this.lblVat.Size = new System.Drawing.Size(130, 18);
-            this.lblVat.Text = "عوارض:";
+            this.lblVat.Text = "عوارض کرایه حمل:";
             // 
             // lblKhales
             // 
             this.lblKhales.Location = new System.Drawing.Point(206, 39);
             this.lblKhales.Name = "lblKhales";
             this.lblKhales.Size = new System.Drawing.Size(130, 18);
-            this.lblKhales.Text = "مالیات ارزش افزوده:";
+            this.lblKhales.Text = "مالیات کرایه حمل:";
             // 
             // lblAvarez
             // 
             this.lblAvarez.Location = new System.Drawing.Point(826, 67);
             this.lblAvarez.Name = "lblAvarez";
             this.lblAvarez.Size = new System.Drawing.Size(130, 18);
-            this.lblAvarez.Text = "جمع مبلغ:";
+            this.lblAvarez.Text = "جمع مبلغ کرایه حمل:";
             // 
             // B_txtTakhfifPrice
             // 
@@ -1611,7 +1639,7 @@ namespace CompressDataNew
             this.label1.Location = new System.Drawing.Point(516, 67);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "تخفیف:";
+            this.label1.Text = "تخفیف کارمزد:";
             // 
             // BarnameTozih
             // 
@@ -1625,7 +1653,7 @@ namespace CompressDataNew
             this.label17.Location = new System.Drawing.Point(206, 67);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "تخفیف:";
+            this.label17.Text = "تخفیف کرایه حمل:";
             // 
             // dataGridViewX1
             // 
@@ -1662,6 +1690,13 @@ namespace CompressDataNew
             this.M_ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.M_ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 8;
             // 
+            // label97
+            // 
+            this.label97.Location = new System.Drawing.Point(562, 123);
+            this.label97.Name = "label97";
+            this.label97.Size = new System.Drawing.Size(130, 18);
+            this.label97.Text = "نرخ برابری تخفیف:";
+            // 
             // M_ArzBarabari_TakhfifPrice
             // 
             this.M_ArzBarabari_TakhfifPrice.Location = new System.Drawing.Point(386, 120);
@@ -1676,6 +1711,13 @@ namespace CompressDataNew
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
             this.label2.Text = "ارزی جمع:";
+            // 
+            // label98
+            // 
+            this.label98.Location = new System.Drawing.Point(252, 123);
+            this.label98.Name = "label98";
+            this.label98.Size = new System.Drawing.Size(130, 18);
+            this.label98.Text = "نرخ برابری مبلغ:";
             // 
             // M_ArzBarabari_Price
             // 
@@ -1699,6 +1741,13 @@ namespace CompressDataNew
             this.label6.Size = new System.Drawing.Size(130, 18);
             this.label6.Text = "ارزی تخفیف:";
             // 
+            // label99
+            // 
+            this.label99.Location = new System.Drawing.Point(562, 151);
+            this.label99.Name = "label99";
+            this.label99.Size = new System.Drawing.Size(130, 18);
+            this.label99.Text = "ارزی سایر عوارض:";
+            // 
             // M_Arz_SayerAvarez
             // 
             this.M_Arz_SayerAvarez.Location = new System.Drawing.Point(386, 148);
@@ -1706,6 +1755,13 @@ namespace CompressDataNew
             this.M_Arz_SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.M_Arz_SayerAvarez.TabIndex = 11;
             this.toolTip1.SetToolTip(this.M_Arz_SayerAvarez, "ارزی سایر عوارض");
+            // 
+            // label100
+            // 
+            this.label100.Location = new System.Drawing.Point(252, 67);
+            this.label100.Name = "label100";
+            this.label100.Size = new System.Drawing.Size(130, 18);
+            this.label100.Text = "نرخ برابری سایر عوارض:";
             // 
             // B_ArzBarabari_SayerAvarez
             // 
@@ -1715,6 +1771,13 @@ namespace CompressDataNew
             this.B_ArzBarabari_SayerAvarez.TabIndex = 6;
             this.toolTip1.SetToolTip(this.B_ArzBarabari_SayerAvarez, "نرخ برابری سایر عوارض");
             // 
+            // label101
+            // 
+            this.label101.Location = new System.Drawing.Point(562, 95);
+            this.label101.Name = "label101";
+            this.label101.Size = new System.Drawing.Size(130, 18);
+            this.label101.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
             // B_ArzBarabari_AvarezArzeshAfzoodeh
             // 
             this.B_ArzBarabari_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(386, 92);
@@ -1723,6 +1786,13 @@ namespace CompressDataNew
             this.B_ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 7;
             this.toolTip1.SetToolTip(this.B_ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
             // 
+            // label102
+            // 
+            this.label102.Location = new System.Drawing.Point(252, 95);
+            this.label102.Name = "label102";
+            this.label102.Size = new System.Drawing.Size(130, 18);
+            this.label102.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
             // B_ArzBarabari_MaliatArzeshAfzoodeh
             // 
             this.B_ArzBarabari_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(76, 92);
@@ -1730,6 +1800,13 @@ namespace CompressDataNew
             this.B_ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.B_ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 8;
             this.toolTip1.SetToolTip(this.B_ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
+            // 
+            // label103
+            // 
+            this.label103.Location = new System.Drawing.Point(562, 123);
+            this.label103.Name = "label103";
+            this.label103.Size = new System.Drawing.Size(130, 18);
+            this.label103.Text = "نرخ برابری تخفیف:";
             // 
             // B_ArzBarabari_TakhfifPrice
             // 
@@ -1745,6 +1822,13 @@ namespace CompressDataNew
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(130, 18);
             this.label11.Text = "ارزی عوارض ارزش افزوده:";
+            // 
+            // label104
+            // 
+            this.label104.Location = new System.Drawing.Point(252, 123);
+            this.label104.Name = "label104";
+            this.label104.Size = new System.Drawing.Size(130, 18);
+            this.label104.Text = "نرخ برابری مبلغ:";
             // 
             // B_ArzBarabari_Price
             // 
@@ -1767,6 +1851,13 @@ namespace CompressDataNew
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(130, 18);
             this.label15.Text = "ارزی مالیات ارزش افزوده:";
+            // 
+            // label105
+            // 
+            this.label105.Location = new System.Drawing.Point(562, 151);
+            this.label105.Name = "label105";
+            this.label105.Size = new System.Drawing.Size(130, 18);
+            this.label105.Text = "ارزی سایر عوارض:";
             // 
             // B_Arz_SayerAvarez
             // 

@@ -1677,7 +1677,7 @@ namespace CompressDataNew
             this.label86.Location = new System.Drawing.Point(826, 11);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(130, 18);
-            this.label86.Text = "عوارض:";
+            this.label86.Text = "عوارض برگشتی بیمه نامه:";
             // 
             // txtTakhfifB_M
             // 
@@ -1692,7 +1692,7 @@ namespace CompressDataNew
             this.label92.Location = new System.Drawing.Point(516, 11);
             this.label92.Name = "label92";
             this.label92.Size = new System.Drawing.Size(130, 18);
-            this.label92.Text = "جمع مبلغ:";
+            this.label92.Text = "جمع مبلغ برگشتی بیمه نامه:";
             // 
             // txtTakhfif_M
             // 
@@ -1707,7 +1707,7 @@ namespace CompressDataNew
             this.label90.Location = new System.Drawing.Point(206, 11);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(130, 18);
-            this.label90.Text = "مالیات ارزش افزوده:";
+            this.label90.Text = "مالیات برگشتی بیمه نامه:";
             // 
             // btnReplace_BGozar
             // 
@@ -1763,14 +1763,14 @@ namespace CompressDataNew
             this.label28.Location = new System.Drawing.Point(826, 39);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "عوارض:";
+            this.label28.Text = "عوارض بیمه نامه:";
             // 
             // label43
             // 
             this.label43.Location = new System.Drawing.Point(516, 39);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "مالیات ارزش افزوده:";
+            this.label43.Text = "مالیات بیمه نامه:";
             // 
             // comArz_K
             // 
@@ -1791,7 +1791,7 @@ namespace CompressDataNew
             this.label33.Location = new System.Drawing.Point(206, 39);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "جمع مبلغ:";
+            this.label33.Text = "جمع مبلغ بیمه نامه:";
             // 
             // lblK_Rial
             // 
@@ -1855,21 +1855,21 @@ namespace CompressDataNew
             this.lblVat.Location = new System.Drawing.Point(516, 67);
             this.lblVat.Name = "lblVat";
             this.lblVat.Size = new System.Drawing.Size(130, 18);
-            this.lblVat.Text = "عوارض:";
+            this.lblVat.Text = "عوارض برگشتی نمایندگی:";
             // 
             // lblKhales
             // 
             this.lblKhales.Location = new System.Drawing.Point(206, 67);
             this.lblKhales.Name = "lblKhales";
             this.lblKhales.Size = new System.Drawing.Size(130, 18);
-            this.lblKhales.Text = "جمع مبلغ:";
+            this.lblKhales.Text = "جمع مبلغ برگشتی نمایندگی:";
             // 
             // lblAvarez
             // 
             this.lblAvarez.Location = new System.Drawing.Point(826, 95);
             this.lblAvarez.Name = "lblAvarez";
             this.lblAvarez.Size = new System.Drawing.Size(130, 18);
-            this.lblAvarez.Text = "مالیات ارزش افزوده:";
+            this.lblAvarez.Text = "مالیات برگشتی نمایندگی:";
             // 
             // K_AvarezArzeshAfzoodeh
             // 
@@ -1897,7 +1897,7 @@ namespace CompressDataNew
             this.label1.Location = new System.Drawing.Point(516, 95);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(130, 18);
-            this.label1.Text = "عوارض:";
+            this.label1.Text = "عوارض نمایندگی:";
             // 
             // dataGridViewX1
             // 
@@ -1918,7 +1918,7 @@ namespace CompressDataNew
             this.label2.Location = new System.Drawing.Point(206, 95);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
-            this.label2.Text = "مالیات ارزش افزوده:";
+            this.label2.Text = "مالیات نمایندگی:";
             // 
             // BimeType
             // 
@@ -1941,7 +1941,7 @@ namespace CompressDataNew
             this.label6.Location = new System.Drawing.Point(826, 123);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
-            this.label6.Text = "جمع مبلغ:";
+            this.label6.Text = "جمع مبلغ نمایندگی:";
             // 
             // ErsaLKonande
             // 
@@ -1963,7 +1963,7 @@ namespace CompressDataNew
             this.label16.Location = new System.Drawing.Point(516, 123);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(130, 18);
-            this.label16.Text = "تخفیف:";
+            this.label16.Text = "تخفیف برگشتی بیمه نامه:";
             // 
             // comDaryaftType
             // 
@@ -2028,7 +2028,7 @@ namespace CompressDataNew
             this.label17.Location = new System.Drawing.Point(206, 123);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(130, 18);
-            this.label17.Text = "تخفیف:";
+            this.label17.Text = "تخفیف بیمه نامه:";
             // 
             // N_shomare
             // 

@@ -4,6 +4,15 @@ namespace CompressDataNew
     {
         #region Windows Form Designer generated code
 
+        private System.Windows.Forms.Label label117;
+        private System.Windows.Forms.Label label118;
+        private System.Windows.Forms.Label label119;
+        private System.Windows.Forms.Label label120;
+        private System.Windows.Forms.Label label121;
+        private System.Windows.Forms.Label label122;
+        private System.Windows.Forms.Label label123;
+        private System.Windows.Forms.Label label124;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -163,6 +172,14 @@ namespace CompressDataNew
             this.label115 = new System.Windows.Forms.Label();
             this.GharardadActivityTypeCode = new System.Windows.Forms.ComboBox();
             this.label116 = new System.Windows.Forms.Label();
+            this.label117 = new System.Windows.Forms.Label();
+            this.label118 = new System.Windows.Forms.Label();
+            this.label119 = new System.Windows.Forms.Label();
+            this.label120 = new System.Windows.Forms.Label();
+            this.label121 = new System.Windows.Forms.Label();
+            this.label122 = new System.Windows.Forms.Label();
+            this.label123 = new System.Windows.Forms.Label();
+            this.label124 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tabControl1.SuspendLayout();
@@ -1011,13 +1028,21 @@ namespace CompressDataNew
             // 
             // panelArz
             // 
+            this.panelArz.Controls.Add(this.label124);
             this.panelArz.Controls.Add(this.ArzBarabari_TotalPrice);
+            this.panelArz.Controls.Add(this.label123);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label122);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label121);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
+            this.panelArz.Controls.Add(this.label120);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label119);
             this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label118);
             this.panelArz.Controls.Add(this.txtMoadelRiali_SayerAvarez);
+            this.panelArz.Controls.Add(this.label117);
             this.panelArz.Controls.Add(this.Arz_MaliatMaksooreh);
             this.panelArz.Controls.Add(this.label116);
             this.panelArz.Controls.Add(this.Arz_AvarezArzeshAfzoodeh);
@@ -1173,6 +1198,13 @@ namespace CompressDataNew
             this.Arz_AvarezArzeshAfzoodeh.Name = "Arz_AvarezArzeshAfzoodeh";
             this.Arz_AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.Arz_AvarezArzeshAfzoodeh.TabIndex = 13;
+            // 
+            // label117
+            // 
+            this.label117.Location = new System.Drawing.Point(312, 179);
+            this.label117.Name = "label117";
+            this.label117.Size = new System.Drawing.Size(130, 18);
+            this.label117.Text = "ارزی مالیات مکسوره:";
             // 
             // Arz_MaliatMaksooreh
             // 
@@ -1330,7 +1362,7 @@ namespace CompressDataNew
             // 
             this.label35.Location = new System.Drawing.Point(206, 95);
             this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(130, 18);
+            this.label35.Size = new System.Drawing.Size(134, 18);
             this.label35.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // panelSearchItem
@@ -1368,6 +1400,13 @@ namespace CompressDataNew
             this.label43.Size = new System.Drawing.Size(130, 18);
             this.label43.Text = "مبلغ ناخالص برگشتی:";
             // 
+            // label118
+            // 
+            this.label118.Location = new System.Drawing.Point(622, 207);
+            this.label118.Name = "label118";
+            this.label118.Size = new System.Drawing.Size(130, 18);
+            this.label118.Text = "معادل ریالی سایر عوارض:";
+            // 
             // txtMoadelRiali_SayerAvarez
             // 
             this.txtMoadelRiali_SayerAvarez.Location = new System.Drawing.Point(446, 204);
@@ -1375,6 +1414,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.txtMoadelRiali_SayerAvarez.TabIndex = 15;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_SayerAvarez, "معادل ریالی سایر عوارض");
+            // 
+            // label119
+            // 
+            this.label119.Location = new System.Drawing.Point(312, 207);
+            this.label119.Name = "label119";
+            this.label119.Size = new System.Drawing.Size(130, 18);
+            this.label119.Text = "معادل ریالی عوارض ارزش افزوده:";
             // 
             // txtMoadelRiali_AvarezArzeshAfzoodeh
             // 
@@ -1384,6 +1430,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.TabIndex = 16;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_AvarezArzeshAfzoodeh, "معادل ریالی عوارض ارزش افزوده");
             // 
+            // label120
+            // 
+            this.label120.Location = new System.Drawing.Point(622, 235);
+            this.label120.Name = "label120";
+            this.label120.Size = new System.Drawing.Size(130, 18);
+            this.label120.Text = "معادل ریالی مالیات ارزش افزوده:";
+            // 
             // txtMoadelRiali_MaliatArzeshAfzoodeh
             // 
             this.txtMoadelRiali_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(446, 232);
@@ -1391,6 +1444,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.txtMoadelRiali_MaliatArzeshAfzoodeh.TabIndex = 17;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_MaliatArzeshAfzoodeh, "معادل ریالی مالیات ارزش افزوده");
+            // 
+            // label121
+            // 
+            this.label121.Location = new System.Drawing.Point(312, 235);
+            this.label121.Name = "label121";
+            this.label121.Size = new System.Drawing.Size(130, 18);
+            this.label121.Text = "نرخ برابری سایر عوارض:";
             // 
             // ArzBarabari_SayerAvarez
             // 
@@ -1400,6 +1460,13 @@ namespace CompressDataNew
             this.ArzBarabari_SayerAvarez.TabIndex = 18;
             this.toolTip1.SetToolTip(this.ArzBarabari_SayerAvarez, "نرخ برابری سایر عوارض");
             // 
+            // label122
+            // 
+            this.label122.Location = new System.Drawing.Point(622, 263);
+            this.label122.Name = "label122";
+            this.label122.Size = new System.Drawing.Size(130, 18);
+            this.label122.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
             this.ArzBarabari_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(446, 260);
@@ -1408,6 +1475,13 @@ namespace CompressDataNew
             this.ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 19;
             this.toolTip1.SetToolTip(this.ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
             // 
+            // label123
+            // 
+            this.label123.Location = new System.Drawing.Point(312, 263);
+            this.label123.Name = "label123";
+            this.label123.Size = new System.Drawing.Size(130, 18);
+            this.label123.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 
             this.ArzBarabari_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(136, 260);
@@ -1415,6 +1489,13 @@ namespace CompressDataNew
             this.ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 20;
             this.toolTip1.SetToolTip(this.ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
+            // 
+            // label124
+            // 
+            this.label124.Location = new System.Drawing.Point(622, 291);
+            this.label124.Name = "label124";
+            this.label124.Size = new System.Drawing.Size(130, 18);
+            this.label124.Text = "نرخ برابری مبلغ کل:";
             // 
             // ArzBarabari_TotalPrice
             // 

@@ -214,6 +214,24 @@ namespace CompressDataNew
             this.txtMaksoore_Mostajer_Ejare = new System.Windows.Forms.Label();
             this.txtMaksoore_Mujer_Bargashti_Vadie = new System.Windows.Forms.Label();
             this.txtMaksoore_Mujer_Vadie = new System.Windows.Forms.Label();
+            this.label87 = new System.Windows.Forms.Label();
+            this.label88 = new System.Windows.Forms.Label();
+            this.label89 = new System.Windows.Forms.Label();
+            this.label90 = new System.Windows.Forms.Label();
+            this.label91 = new System.Windows.Forms.Label();
+            this.label92 = new System.Windows.Forms.Label();
+            this.label93 = new System.Windows.Forms.Label();
+            this.label94 = new System.Windows.Forms.Label();
+            this.label95 = new System.Windows.Forms.Label();
+            this.label96 = new System.Windows.Forms.Label();
+            this.label97 = new System.Windows.Forms.Label();
+            this.label98 = new System.Windows.Forms.Label();
+            this.label99 = new System.Windows.Forms.Label();
+            this.label100 = new System.Windows.Forms.Label();
+            this.label101 = new System.Windows.Forms.Label();
+            this.label102 = new System.Windows.Forms.Label();
+            this.label103 = new System.Windows.Forms.Label();
+            this.label104 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tabControl1.SuspendLayout();
@@ -275,10 +293,15 @@ namespace CompressDataNew
             // 
             // tabPage2
             // 
+            this.tabPage2.Controls.Add(this.label100);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Vadie);
+            this.tabPage2.Controls.Add(this.label101);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mujer_Bargashti_Vadie);
+            this.tabPage2.Controls.Add(this.label102);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Ejare);
+            this.tabPage2.Controls.Add(this.label103);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Bargashti_Ejare);
+            this.tabPage2.Controls.Add(this.label104);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Vadie);
             this.tabPage2.Controls.Add(this.label54);
             this.tabPage2.Controls.Add(this.txtMaksoore_Mostajer_Bargashti_Vadie);
@@ -496,7 +519,7 @@ namespace CompressDataNew
             // txtCount
             // 
             this.txtCount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtCount.Location = new System.Drawing.Point(650, 8);
+            this.txtCount.Location = new System.Drawing.Point(560, 8);
             this.txtCount.Name = "txtCount";
             this.txtCount.Size = new System.Drawing.Size(170, 22);
             this.txtCount.Text = "";
@@ -518,7 +541,7 @@ namespace CompressDataNew
             // txtMablaq_Mujer_Ejare
             // 
             this.txtMablaq_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mujer_Ejare.Location = new System.Drawing.Point(340, 8);
+            this.txtMablaq_Mujer_Ejare.Location = new System.Drawing.Point(560, 36);
             this.txtMablaq_Mujer_Ejare.Name = "txtMablaq_Mujer_Ejare";
             this.txtMablaq_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mujer_Ejare.Text = "";
@@ -554,7 +577,7 @@ namespace CompressDataNew
             // txtMablaq_Mostajer_Ejare
             // 
             this.txtMablaq_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mostajer_Ejare.Location = new System.Drawing.Point(30, 8);
+            this.txtMablaq_Mostajer_Ejare.Location = new System.Drawing.Point(128, 36);
             this.txtMablaq_Mostajer_Ejare.Name = "txtMablaq_Mostajer_Ejare";
             this.txtMablaq_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mostajer_Ejare.Text = "";
@@ -622,12 +645,20 @@ namespace CompressDataNew
             // 
             // panelArzType
             // 
+            this.panelArzType.Controls.Add(this.label87);
             this.panelArzType.Controls.Add(this.comArzType);
             this.panelArzType.Location = new System.Drawing.Point(8, 124);
             this.panelArzType.Name = "panelArzType";
             this.panelArzType.Size = new System.Drawing.Size(932, 42);
             this.panelArzType.TabIndex = 2;
             this.panelArzType.Visible = false;
+            // 
+            // label87
+            // 
+            this.label87.Location = new System.Drawing.Point(794, 11);
+            this.label87.Name = "label87";
+            this.label87.Size = new System.Drawing.Size(130, 18);
+            this.label87.Text = "نوع ارز:";
             // 
             // comArzType
             // 
@@ -1292,9 +1323,9 @@ namespace CompressDataNew
             // 
             // lblShoraka
             // 
-            this.lblShoraka.Location = new System.Drawing.Point(826, 11);
+            this.lblShoraka.Location = new System.Drawing.Point(736, 11);
             this.lblShoraka.Name = "lblShoraka";
-            this.lblShoraka.Size = new System.Drawing.Size(130, 18);
+            this.lblShoraka.Size = new System.Drawing.Size(220, 18);
             this.lblShoraka.Text = "تعداد ردیف ها:";
             // 
             // txtShoraka
@@ -1339,9 +1370,9 @@ namespace CompressDataNew
             // 
             // label18
             // 
-            this.label18.Location = new System.Drawing.Point(516, 11);
+            this.label18.Location = new System.Drawing.Point(736, 39);
             this.label18.Name = "label18";
-            this.label18.Size = new System.Drawing.Size(130, 18);
+            this.label18.Size = new System.Drawing.Size(220, 18);
             this.label18.Text = "جمع مبلغ موجر اجاره:";
             // 
             // lblPrice
@@ -1353,18 +1384,30 @@ namespace CompressDataNew
             // 
             // panelArz
             // 
+            this.panelArz.Controls.Add(this.label99);
             this.panelArz.Controls.Add(this.ArztxtMaksoorePrice);
+            this.panelArz.Controls.Add(this.label98);
             this.panelArz.Controls.Add(this.ArzBarabari_MaksoorePrice);
+            this.panelArz.Controls.Add(this.label97);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaksoorePrice);
+            this.panelArz.Controls.Add(this.label96);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label95);
             this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label94);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label93);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label92);
             this.panelArz.Controls.Add(this.txt_ArzMaliat);
+            this.panelArz.Controls.Add(this.label91);
             this.panelArz.Controls.Add(this.txt_ArzAvarez);
+            this.panelArz.Controls.Add(this.label90);
             this.panelArz.Controls.Add(this.txtModelRialiNaKhales);
+            this.panelArz.Controls.Add(this.label89);
             this.panelArz.Controls.Add(this.ArzBarabari_NaKhales);
             this.panelArz.Controls.Add(this.btnArzBarabari);
+            this.panelArz.Controls.Add(this.label88);
             this.panelArz.Controls.Add(this.Arz_NaKhales);
             this.panelArz.Location = new System.Drawing.Point(8, 172);
             this.panelArz.Name = "panelArz";
@@ -1372,6 +1415,13 @@ namespace CompressDataNew
             this.panelArz.TabIndex = 5;
             this.panelArz.Visible = false;
             this.panelArz.VisibleChanged += new System.EventHandler(this.panelArz_VisibleChanged);
+            // 
+            // label88
+            // 
+            this.label88.Location = new System.Drawing.Point(562, 11);
+            this.label88.Name = "label88";
+            this.label88.Size = new System.Drawing.Size(130, 18);
+            this.label88.Text = "ارزی مبلغ ناخالص:";
             // 
             // Arz_NaKhales
             // 
@@ -1384,9 +1434,9 @@ namespace CompressDataNew
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(206, 11);
+            this.label26.Location = new System.Drawing.Point(304, 39);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(130, 18);
+            this.label26.Size = new System.Drawing.Size(220, 18);
             this.label26.Text = "جمع مبلغ مستاجر اجاره:";
             // 
             // btnArzBarabari
@@ -1401,17 +1451,24 @@ namespace CompressDataNew
             // 
             // label30
             // 
-            this.label30.Location = new System.Drawing.Point(826, 39);
+            this.label30.Location = new System.Drawing.Point(304, 95);
             this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(130, 18);
+            this.label30.Size = new System.Drawing.Size(220, 18);
             this.label30.Text = "عوارض مستاجر اجاره:";
             // 
             // label36
             // 
-            this.label36.Location = new System.Drawing.Point(516, 39);
+            this.label36.Location = new System.Drawing.Point(304, 67);
             this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "مستاجر اجاره:";
+            this.label36.Size = new System.Drawing.Size(220, 18);
+            this.label36.Text = "مالیات ارزش افزوده مستاجر اجاره:";
+            // 
+            // label89
+            // 
+            this.label89.Location = new System.Drawing.Point(562, 41);
+            this.label89.Name = "label89";
+            this.label89.Size = new System.Drawing.Size(130, 18);
+            this.label89.Text = "نرخ برابری مبلغ ناخالص:";
             // 
             // ArzBarabari_NaKhales
             // 
@@ -1421,6 +1478,13 @@ namespace CompressDataNew
             this.ArzBarabari_NaKhales.TabIndex = 3;
             this.ArzBarabari_NaKhales.Tag = "Arzi Price";
             this.toolTip1.SetToolTip(this.ArzBarabari_NaKhales, "نرخ برابری مبلغ ناخالص");
+            // 
+            // label90
+            // 
+            this.label90.Location = new System.Drawing.Point(252, 41);
+            this.label90.Name = "label90";
+            this.label90.Size = new System.Drawing.Size(130, 18);
+            this.label90.Text = "معادل ریالی مبلغ ناخالص:";
             // 
             // txtModelRialiNaKhales
             // 
@@ -1433,17 +1497,17 @@ namespace CompressDataNew
             // 
             // label22
             // 
-            this.label22.Location = new System.Drawing.Point(206, 39);
+            this.label22.Location = new System.Drawing.Point(736, 95);
             this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(130, 18);
+            this.label22.Size = new System.Drawing.Size(220, 18);
             this.label22.Text = "عوارض موجر اجاره:";
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(826, 67);
+            this.label38.Location = new System.Drawing.Point(736, 67);
             this.label38.Name = "label38";
-            this.label38.Size = new System.Drawing.Size(130, 18);
-            this.label38.Text = "موجر اجاره:";
+            this.label38.Size = new System.Drawing.Size(220, 18);
+            this.label38.Text = "مالیات ارزش افزوده موجر اجاره:";
             // 
             // txt_Maliat
             // 
@@ -1461,6 +1525,13 @@ namespace CompressDataNew
             this.txt_Avarez.TabIndex = 3;
             this.txt_Avarez.Tag = "Riali";
             // 
+            // label91
+            // 
+            this.label91.Location = new System.Drawing.Point(562, 69);
+            this.label91.Name = "label91";
+            this.label91.Size = new System.Drawing.Size(130, 18);
+            this.label91.Text = "ارزی عوارض:";
+            // 
             // txt_ArzAvarez
             // 
             this.txt_ArzAvarez.Location = new System.Drawing.Point(386, 66);
@@ -1469,6 +1540,13 @@ namespace CompressDataNew
             this.txt_ArzAvarez.TabIndex = 5;
             this.txt_ArzAvarez.Tag = "Arzi Price";
             this.toolTip1.SetToolTip(this.txt_ArzAvarez, "ارزی عوارض");
+            // 
+            // label92
+            // 
+            this.label92.Location = new System.Drawing.Point(252, 69);
+            this.label92.Name = "label92";
+            this.label92.Size = new System.Drawing.Size(130, 18);
+            this.label92.Text = "ارزی مالیات:";
             // 
             // txt_ArzMaliat
             // 
@@ -1506,9 +1584,9 @@ namespace CompressDataNew
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(516, 67);
+            this.label23.Location = new System.Drawing.Point(304, 207);
             this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(130, 18);
+            this.label23.Size = new System.Drawing.Size(220, 18);
             this.label23.Text = "عوارض مستاجر برگشتی اجاره:";
             // 
             // panelVasile
@@ -1538,10 +1616,10 @@ namespace CompressDataNew
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(206, 67);
+            this.label28.Location = new System.Drawing.Point(304, 179);
             this.label28.Name = "label28";
-            this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "مستاجر برگشتی اجاره:";
+            this.label28.Size = new System.Drawing.Size(220, 18);
+            this.label28.Text = "مالیات ارزش افزوده مستاجر برگشتی اجاره:";
             // 
             // txtSanadDate
             // 
@@ -1553,16 +1631,16 @@ namespace CompressDataNew
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(826, 95);
+            this.label24.Location = new System.Drawing.Point(304, 151);
             this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(130, 18);
+            this.label24.Size = new System.Drawing.Size(220, 18);
             this.label24.Text = "جمع مبلغ مستاجر برگشتی اجاره:";
             // 
             // label25
             // 
-            this.label25.Location = new System.Drawing.Point(516, 95);
+            this.label25.Location = new System.Drawing.Point(736, 207);
             this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(130, 18);
+            this.label25.Size = new System.Drawing.Size(220, 18);
             this.label25.Text = "عوارض موجر برگشتی اجاره:";
             // 
             // txtSanadNO
@@ -1575,69 +1653,76 @@ namespace CompressDataNew
             // txtAvarez_Mostajer_Ejare
             // 
             this.txtAvarez_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mostajer_Ejare.Location = new System.Drawing.Point(650, 36);
+            this.txtAvarez_Mostajer_Ejare.Location = new System.Drawing.Point(128, 92);
             this.txtAvarez_Mostajer_Ejare.Name = "txtAvarez_Mostajer_Ejare";
             this.txtAvarez_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mostajer_Ejare.Text = "";
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(206, 95);
+            this.label46.Location = new System.Drawing.Point(736, 179);
             this.label46.Name = "label46";
-            this.label46.Size = new System.Drawing.Size(130, 18);
-            this.label46.Text = "موجر برگشتی اجاره:";
+            this.label46.Size = new System.Drawing.Size(220, 18);
+            this.label46.Text = "مالیات ارزش افزوده موجر برگشتی اجاره:";
             // 
             // txtVat_Mostajer_Ejare
             // 
             this.txtVat_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mostajer_Ejare.Location = new System.Drawing.Point(340, 36);
+            this.txtVat_Mostajer_Ejare.Location = new System.Drawing.Point(128, 64);
             this.txtVat_Mostajer_Ejare.Name = "txtVat_Mostajer_Ejare";
             this.txtVat_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mostajer_Ejare.Text = "";
             // 
             // label48
             // 
-            this.label48.Location = new System.Drawing.Point(826, 123);
+            this.label48.Location = new System.Drawing.Point(736, 151);
             this.label48.Name = "label48";
-            this.label48.Size = new System.Drawing.Size(130, 18);
+            this.label48.Size = new System.Drawing.Size(220, 18);
             this.label48.Text = "جمع مبلغ موجر برگشتی اجاره:";
             // 
             // txtAvarez_Mujer_Ejare
             // 
             this.txtAvarez_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mujer_Ejare.Location = new System.Drawing.Point(30, 36);
+            this.txtAvarez_Mujer_Ejare.Location = new System.Drawing.Point(560, 92);
             this.txtAvarez_Mujer_Ejare.Name = "txtAvarez_Mujer_Ejare";
             this.txtAvarez_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mujer_Ejare.Text = "";
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(516, 123);
+            this.label44.Location = new System.Drawing.Point(304, 431);
             this.label44.Name = "label44";
-            this.label44.Size = new System.Drawing.Size(130, 18);
+            this.label44.Size = new System.Drawing.Size(220, 18);
             this.label44.Text = "عوارض مستاجر برگشتی ودیعه:";
             // 
             // txtVat_Mujer_Ejare
             // 
             this.txtVat_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mujer_Ejare.Location = new System.Drawing.Point(650, 64);
+            this.txtVat_Mujer_Ejare.Location = new System.Drawing.Point(560, 64);
             this.txtVat_Mujer_Ejare.Name = "txtVat_Mujer_Ejare";
             this.txtVat_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mujer_Ejare.Text = "";
             // 
             // label40
             // 
-            this.label40.Location = new System.Drawing.Point(206, 123);
+            this.label40.Location = new System.Drawing.Point(304, 403);
             this.label40.Name = "label40";
-            this.label40.Size = new System.Drawing.Size(130, 18);
-            this.label40.Text = "مستاجر برگشتی ودیعه:";
+            this.label40.Size = new System.Drawing.Size(220, 18);
+            this.label40.Text = "مالیات ارزش افزوده مستاجر برگشتی ودیعه:";
             // 
             // label42
             // 
-            this.label42.Location = new System.Drawing.Point(826, 151);
+            this.label42.Location = new System.Drawing.Point(304, 375);
             this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(130, 18);
+            this.label42.Size = new System.Drawing.Size(220, 18);
             this.label42.Text = "جمع مبلغ مستاجر برگشتی ودیعه:";
+            // 
+            // label93
+            // 
+            this.label93.Location = new System.Drawing.Point(562, 97);
+            this.label93.Name = "label93";
+            this.label93.Size = new System.Drawing.Size(130, 18);
+            this.label93.Text = "نرخ برابری عوارض:";
             // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1648,6 +1733,13 @@ namespace CompressDataNew
             this.ArzBarabari_AvarezArzeshAfzoodeh.Tag = "Arzi Price";
             this.toolTip1.SetToolTip(this.ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
             // 
+            // label94
+            // 
+            this.label94.Location = new System.Drawing.Point(252, 97);
+            this.label94.Name = "label94";
+            this.label94.Size = new System.Drawing.Size(130, 18);
+            this.label94.Text = "نرخ برابری مالیات:";
+            // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 
             this.ArzBarabari_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(76, 94);
@@ -1657,6 +1749,13 @@ namespace CompressDataNew
             this.ArzBarabari_MaliatArzeshAfzoodeh.Tag = "Arzi Price";
             this.toolTip1.SetToolTip(this.ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
             // 
+            // label95
+            // 
+            this.label95.Location = new System.Drawing.Point(562, 125);
+            this.label95.Name = "label95";
+            this.label95.Size = new System.Drawing.Size(130, 18);
+            this.label95.Text = "معادل ریالی عوارض:";
+            // 
             // txtMoadelRiali_AvarezArzeshAfzoodeh
             // 
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(386, 122);
@@ -1665,6 +1764,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.TabIndex = 9;
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Tag = "Arzi Control Disable";
             this.toolTip1.SetToolTip(this.txtMoadelRiali_AvarezArzeshAfzoodeh, "معادل ریالی عوارض ارزش افزوده");
+            // 
+            // label96
+            // 
+            this.label96.Location = new System.Drawing.Point(252, 125);
+            this.label96.Name = "label96";
+            this.label96.Size = new System.Drawing.Size(130, 18);
+            this.label96.Text = "معادل ریالی مالیات:";
             // 
             // txtMoadelRiali_MaliatArzeshAfzoodeh
             // 
@@ -1678,7 +1784,7 @@ namespace CompressDataNew
             // txtAvarez_Mostajer_Bargashti_Ejare
             // 
             this.txtAvarez_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(340, 64);
+            this.txtAvarez_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(128, 204);
             this.txtAvarez_Mostajer_Bargashti_Ejare.Name = "txtAvarez_Mostajer_Bargashti_Ejare";
             this.txtAvarez_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mostajer_Bargashti_Ejare.Text = "";
@@ -1686,7 +1792,7 @@ namespace CompressDataNew
             // txtVat_Mostajer_Bargashti_Ejare
             // 
             this.txtVat_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(30, 64);
+            this.txtVat_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(128, 176);
             this.txtVat_Mostajer_Bargashti_Ejare.Name = "txtVat_Mostajer_Bargashti_Ejare";
             this.txtVat_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mostajer_Bargashti_Ejare.Text = "";
@@ -1694,7 +1800,7 @@ namespace CompressDataNew
             // txtMablaq_Mostajer_Bargashti_Ejare
             // 
             this.txtMablaq_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(650, 92);
+            this.txtMablaq_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(128, 148);
             this.txtMablaq_Mostajer_Bargashti_Ejare.Name = "txtMablaq_Mostajer_Bargashti_Ejare";
             this.txtMablaq_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mostajer_Bargashti_Ejare.Text = "";
@@ -1702,7 +1808,7 @@ namespace CompressDataNew
             // txtAvarez_Mujer_Bargashti_Ejare
             // 
             this.txtAvarez_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(340, 92);
+            this.txtAvarez_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(560, 204);
             this.txtAvarez_Mujer_Bargashti_Ejare.Name = "txtAvarez_Mujer_Bargashti_Ejare";
             this.txtAvarez_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mujer_Bargashti_Ejare.Text = "";
@@ -1710,7 +1816,7 @@ namespace CompressDataNew
             // txtVat_Mujer_Bargashti_Ejare
             // 
             this.txtVat_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(30, 92);
+            this.txtVat_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(560, 176);
             this.txtVat_Mujer_Bargashti_Ejare.Name = "txtVat_Mujer_Bargashti_Ejare";
             this.txtVat_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mujer_Bargashti_Ejare.Text = "";
@@ -1718,29 +1824,29 @@ namespace CompressDataNew
             // txtMablaq_Mujer_Bargashti_Ejare
             // 
             this.txtMablaq_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(650, 120);
+            this.txtMablaq_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(560, 148);
             this.txtMablaq_Mujer_Bargashti_Ejare.Name = "txtMablaq_Mujer_Bargashti_Ejare";
             this.txtMablaq_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mujer_Bargashti_Ejare.Text = "";
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(516, 151);
+            this.label55.Location = new System.Drawing.Point(304, 319);
             this.label55.Name = "label55";
-            this.label55.Size = new System.Drawing.Size(130, 18);
+            this.label55.Size = new System.Drawing.Size(220, 18);
             this.label55.Text = "عوارض مستاجر ودیعه:";
             // 
             // label56
             // 
-            this.label56.Location = new System.Drawing.Point(206, 151);
+            this.label56.Location = new System.Drawing.Point(304, 291);
             this.label56.Name = "label56";
-            this.label56.Size = new System.Drawing.Size(130, 18);
-            this.label56.Text = "مستاجر ودیعه:";
+            this.label56.Size = new System.Drawing.Size(220, 18);
+            this.label56.Text = "مالیات ارزش افزوده مستاجر ودیعه:";
             // 
             // txtAvarez_Mostajer_Bargashti_Vadie
             // 
             this.txtAvarez_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(340, 120);
+            this.txtAvarez_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(128, 428);
             this.txtAvarez_Mostajer_Bargashti_Vadie.Name = "txtAvarez_Mostajer_Bargashti_Vadie";
             this.txtAvarez_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mostajer_Bargashti_Vadie.Text = "";
@@ -1748,7 +1854,7 @@ namespace CompressDataNew
             // txtVat_Mostajer_Bargashti_Vadie
             // 
             this.txtVat_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(30, 120);
+            this.txtVat_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(128, 400);
             this.txtVat_Mostajer_Bargashti_Vadie.Name = "txtVat_Mostajer_Bargashti_Vadie";
             this.txtVat_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mostajer_Bargashti_Vadie.Text = "";
@@ -1756,7 +1862,7 @@ namespace CompressDataNew
             // txtMablaq_Mostajer_Bargashti_Vadie
             // 
             this.txtMablaq_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(650, 148);
+            this.txtMablaq_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(128, 372);
             this.txtMablaq_Mostajer_Bargashti_Vadie.Name = "txtMablaq_Mostajer_Bargashti_Vadie";
             this.txtMablaq_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mostajer_Bargashti_Vadie.Text = "";
@@ -1764,7 +1870,7 @@ namespace CompressDataNew
             // txtAvarez_Mostajer_Vadie
             // 
             this.txtAvarez_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mostajer_Vadie.Location = new System.Drawing.Point(340, 148);
+            this.txtAvarez_Mostajer_Vadie.Location = new System.Drawing.Point(128, 316);
             this.txtAvarez_Mostajer_Vadie.Name = "txtAvarez_Mostajer_Vadie";
             this.txtAvarez_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mostajer_Vadie.Text = "";
@@ -1772,7 +1878,7 @@ namespace CompressDataNew
             // txtVat_Mostajer_Vadie
             // 
             this.txtVat_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mostajer_Vadie.Location = new System.Drawing.Point(30, 148);
+            this.txtVat_Mostajer_Vadie.Location = new System.Drawing.Point(128, 288);
             this.txtVat_Mostajer_Vadie.Name = "txtVat_Mostajer_Vadie";
             this.txtVat_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mostajer_Vadie.Text = "";
@@ -1780,51 +1886,51 @@ namespace CompressDataNew
             // txtMablaq_Mostajer_Vadie
             // 
             this.txtMablaq_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mostajer_Vadie.Location = new System.Drawing.Point(650, 176);
+            this.txtMablaq_Mostajer_Vadie.Location = new System.Drawing.Point(128, 260);
             this.txtMablaq_Mostajer_Vadie.Name = "txtMablaq_Mostajer_Vadie";
             this.txtMablaq_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mostajer_Vadie.Text = "";
             // 
             // label57
             // 
-            this.label57.Location = new System.Drawing.Point(826, 179);
+            this.label57.Location = new System.Drawing.Point(304, 263);
             this.label57.Name = "label57";
-            this.label57.Size = new System.Drawing.Size(130, 18);
+            this.label57.Size = new System.Drawing.Size(220, 18);
             this.label57.Text = "جمع مبلغ مستاجر ودیعه:";
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(516, 179);
+            this.label58.Location = new System.Drawing.Point(736, 431);
             this.label58.Name = "label58";
-            this.label58.Size = new System.Drawing.Size(130, 18);
+            this.label58.Size = new System.Drawing.Size(220, 18);
             this.label58.Text = "عوارض موجر برگشتی ودیعه:";
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(206, 179);
+            this.label43.Location = new System.Drawing.Point(736, 403);
             this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "موجر برگشتی ودیعه:";
+            this.label43.Size = new System.Drawing.Size(220, 18);
+            this.label43.Text = "مالیات ارزش افزوده موجر برگشتی ودیعه:";
             // 
             // txtAvarez_Mujer_Bargashti_Vadie
             // 
             this.txtAvarez_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(340, 176);
+            this.txtAvarez_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(560, 428);
             this.txtAvarez_Mujer_Bargashti_Vadie.Name = "txtAvarez_Mujer_Bargashti_Vadie";
             this.txtAvarez_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mujer_Bargashti_Vadie.Text = "";
             // 
             // label47
             // 
-            this.label47.Location = new System.Drawing.Point(826, 207);
+            this.label47.Location = new System.Drawing.Point(736, 375);
             this.label47.Name = "label47";
-            this.label47.Size = new System.Drawing.Size(130, 18);
+            this.label47.Size = new System.Drawing.Size(220, 18);
             this.label47.Text = "جمع مبلغ موجر برگشتی ودیعه:";
             // 
             // txtVat_Mujer_Bargashti_Vadie
             // 
             this.txtVat_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(30, 176);
+            this.txtVat_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(560, 400);
             this.txtVat_Mujer_Bargashti_Vadie.Name = "txtVat_Mujer_Bargashti_Vadie";
             this.txtVat_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mujer_Bargashti_Vadie.Text = "";
@@ -1832,7 +1938,7 @@ namespace CompressDataNew
             // txtMablaq_Mujer_Bargashti_Vadie
             // 
             this.txtMablaq_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(650, 204);
+            this.txtMablaq_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(560, 372);
             this.txtMablaq_Mujer_Bargashti_Vadie.Name = "txtMablaq_Mujer_Bargashti_Vadie";
             this.txtMablaq_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mujer_Bargashti_Vadie.Text = "";
@@ -1840,7 +1946,7 @@ namespace CompressDataNew
             // txtAvarez_Mujer_Vadie
             // 
             this.txtAvarez_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtAvarez_Mujer_Vadie.Location = new System.Drawing.Point(340, 204);
+            this.txtAvarez_Mujer_Vadie.Location = new System.Drawing.Point(560, 316);
             this.txtAvarez_Mujer_Vadie.Name = "txtAvarez_Mujer_Vadie";
             this.txtAvarez_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtAvarez_Mujer_Vadie.Text = "";
@@ -1848,7 +1954,7 @@ namespace CompressDataNew
             // txtVat_Mujer_Vadie
             // 
             this.txtVat_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtVat_Mujer_Vadie.Location = new System.Drawing.Point(30, 204);
+            this.txtVat_Mujer_Vadie.Location = new System.Drawing.Point(560, 288);
             this.txtVat_Mujer_Vadie.Name = "txtVat_Mujer_Vadie";
             this.txtVat_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtVat_Mujer_Vadie.Text = "";
@@ -1856,37 +1962,37 @@ namespace CompressDataNew
             // txtMablaq_Mujer_Vadie
             // 
             this.txtMablaq_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMablaq_Mujer_Vadie.Location = new System.Drawing.Point(650, 232);
+            this.txtMablaq_Mujer_Vadie.Location = new System.Drawing.Point(560, 260);
             this.txtMablaq_Mujer_Vadie.Name = "txtMablaq_Mujer_Vadie";
             this.txtMablaq_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMablaq_Mujer_Vadie.Text = "";
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(516, 207);
+            this.label60.Location = new System.Drawing.Point(736, 319);
             this.label60.Name = "label60";
-            this.label60.Size = new System.Drawing.Size(130, 18);
+            this.label60.Size = new System.Drawing.Size(220, 18);
             this.label60.Text = "عوارض موجر ودیعه:";
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(206, 207);
+            this.label61.Location = new System.Drawing.Point(736, 291);
             this.label61.Name = "label61";
-            this.label61.Size = new System.Drawing.Size(130, 18);
-            this.label61.Text = "موجر ودیعه:";
+            this.label61.Size = new System.Drawing.Size(220, 18);
+            this.label61.Text = "مالیات ارزش افزوده موجر ودیعه:";
             // 
             // label63
             // 
-            this.label63.Location = new System.Drawing.Point(826, 235);
+            this.label63.Location = new System.Drawing.Point(736, 263);
             this.label63.Name = "label63";
-            this.label63.Size = new System.Drawing.Size(130, 18);
+            this.label63.Size = new System.Drawing.Size(220, 18);
             this.label63.Text = "جمع مبلغ موجر ودیعه:";
             // 
             // label45
             // 
-            this.label45.Location = new System.Drawing.Point(516, 235);
+            this.label45.Location = new System.Drawing.Point(736, 235);
             this.label45.Name = "label45";
-            this.label45.Size = new System.Drawing.Size(130, 18);
+            this.label45.Size = new System.Drawing.Size(220, 18);
             this.label45.Text = "مالیات مکسوره موجر برگشتی اجاره:";
             // 
             // txtMaksoorePrice
@@ -1897,6 +2003,13 @@ namespace CompressDataNew
             this.txtMaksoorePrice.TabIndex = 4;
             this.txtMaksoorePrice.Tag = "Riali";
             // 
+            // label97
+            // 
+            this.label97.Location = new System.Drawing.Point(562, 153);
+            this.label97.Name = "label97";
+            this.label97.Size = new System.Drawing.Size(138, 18);
+            this.label97.Text = "معادل ریالی مالیات مکسوره:";
+            // 
             // txtMoadelRialiMaksoorePrice
             // 
             this.txtMoadelRialiMaksoorePrice.Location = new System.Drawing.Point(386, 150);
@@ -1906,6 +2019,13 @@ namespace CompressDataNew
             this.txtMoadelRialiMaksoorePrice.Tag = "Arzi Control Disable";
             this.toolTip1.SetToolTip(this.txtMoadelRialiMaksoorePrice, "معادل ریالی مالیات مکسوره");
             // 
+            // label98
+            // 
+            this.label98.Location = new System.Drawing.Point(252, 153);
+            this.label98.Name = "label98";
+            this.label98.Size = new System.Drawing.Size(130, 18);
+            this.label98.Text = "نرخ برابری مالیات مکسوره:";
+            // 
             // ArzBarabari_MaksoorePrice
             // 
             this.ArzBarabari_MaksoorePrice.Location = new System.Drawing.Point(76, 150);
@@ -1914,6 +2034,13 @@ namespace CompressDataNew
             this.ArzBarabari_MaksoorePrice.TabIndex = 12;
             this.ArzBarabari_MaksoorePrice.Tag = "Arzi Price";
             this.toolTip1.SetToolTip(this.ArzBarabari_MaksoorePrice, "نرخ برابری مالیات مکسوره");
+            // 
+            // label99
+            // 
+            this.label99.Location = new System.Drawing.Point(562, 181);
+            this.label99.Name = "label99";
+            this.label99.Size = new System.Drawing.Size(130, 18);
+            this.label99.Text = "ارزی مالیات مکسوره:";
             // 
             // ArztxtMaksoorePrice
             // 
@@ -1927,7 +2054,7 @@ namespace CompressDataNew
             // txtMaksoore_Mujer_Bargashti_Ejare
             // 
             this.txtMaksoore_Mujer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(340, 232);
+            this.txtMaksoore_Mujer_Bargashti_Ejare.Location = new System.Drawing.Point(560, 232);
             this.txtMaksoore_Mujer_Bargashti_Ejare.Name = "txtMaksoore_Mujer_Bargashti_Ejare";
             this.txtMaksoore_Mujer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mujer_Bargashti_Ejare.Text = "";
@@ -1935,75 +2062,110 @@ namespace CompressDataNew
             // txtMaksoore_Mujer_Ejare
             // 
             this.txtMaksoore_Mujer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mujer_Ejare.Location = new System.Drawing.Point(30, 232);
+            this.txtMaksoore_Mujer_Ejare.Location = new System.Drawing.Point(560, 120);
             this.txtMaksoore_Mujer_Ejare.Name = "txtMaksoore_Mujer_Ejare";
             this.txtMaksoore_Mujer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mujer_Ejare.Text = "";
             // 
             // label53
             // 
-            this.label53.Location = new System.Drawing.Point(206, 235);
+            this.label53.Location = new System.Drawing.Point(736, 123);
             this.label53.Name = "label53";
-            this.label53.Size = new System.Drawing.Size(130, 18);
+            this.label53.Size = new System.Drawing.Size(220, 18);
             this.label53.Text = "مالیات مکسوره موجر اجاره:";
             // 
             // txtMaksoore_Mostajer_Bargashti_Vadie
             // 
             this.txtMaksoore_Mostajer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(650, 260);
+            this.txtMaksoore_Mostajer_Bargashti_Vadie.Location = new System.Drawing.Point(128, 456);
             this.txtMaksoore_Mostajer_Bargashti_Vadie.Name = "txtMaksoore_Mostajer_Bargashti_Vadie";
             this.txtMaksoore_Mostajer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mostajer_Bargashti_Vadie.Text = "";
             // 
+            // label104
+            // 
+            this.label104.Location = new System.Drawing.Point(304, 347);
+            this.label104.Name = "label104";
+            this.label104.Size = new System.Drawing.Size(220, 18);
+            this.label104.Text = "مالیات مکسوره مستاجر ودیعه:";
+            // 
             // txtMaksoore_Mostajer_Vadie
             // 
             this.txtMaksoore_Mostajer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mostajer_Vadie.Location = new System.Drawing.Point(356, 263);
+            this.txtMaksoore_Mostajer_Vadie.Location = new System.Drawing.Point(128, 344);
             this.txtMaksoore_Mostajer_Vadie.Name = "txtMaksoore_Mostajer_Vadie";
-            this.txtMaksoore_Mostajer_Vadie.Size = new System.Drawing.Size(290, 18);
+            this.txtMaksoore_Mostajer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mostajer_Vadie.Text = "";
             this.toolTip1.SetToolTip(this.txtMaksoore_Mostajer_Vadie, "مالیات مکسوره مستاجر ودیعه");
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(826, 263);
+            this.label54.Location = new System.Drawing.Point(304, 459);
             this.label54.Name = "label54";
-            this.label54.Size = new System.Drawing.Size(130, 18);
+            this.label54.Size = new System.Drawing.Size(220, 18);
             this.label54.Text = "مالیات مکسوره مستاجر برگشتی ودیعه:";
+            // 
+            // label103
+            // 
+            this.label103.Location = new System.Drawing.Point(304, 235);
+            this.label103.Name = "label103";
+            this.label103.Size = new System.Drawing.Size(220, 18);
+            this.label103.Text = "مالیات مکسوره مستاجر برگشتی اجاره:";
             // 
             // txtMaksoore_Mostajer_Bargashti_Ejare
             // 
             this.txtMaksoore_Mostajer_Bargashti_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(46, 263);
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Location = new System.Drawing.Point(128, 232);
             this.txtMaksoore_Mostajer_Bargashti_Ejare.Name = "txtMaksoore_Mostajer_Bargashti_Ejare";
-            this.txtMaksoore_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(290, 18);
+            this.txtMaksoore_Mostajer_Bargashti_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mostajer_Bargashti_Ejare.Text = "";
             this.toolTip1.SetToolTip(this.txtMaksoore_Mostajer_Bargashti_Ejare, "مالیات مکسوره مستاجر برگشتی اجاره");
+            // 
+            // label102
+            // 
+            this.label102.Location = new System.Drawing.Point(304, 123);
+            this.label102.Name = "label102";
+            this.label102.Size = new System.Drawing.Size(220, 18);
+            this.label102.Text = "مالیات مکسوره مستاجر اجاره:";
             // 
             // txtMaksoore_Mostajer_Ejare
             // 
             this.txtMaksoore_Mostajer_Ejare.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mostajer_Ejare.Location = new System.Drawing.Point(666, 291);
+            this.txtMaksoore_Mostajer_Ejare.Location = new System.Drawing.Point(128, 120);
             this.txtMaksoore_Mostajer_Ejare.Name = "txtMaksoore_Mostajer_Ejare";
-            this.txtMaksoore_Mostajer_Ejare.Size = new System.Drawing.Size(290, 18);
+            this.txtMaksoore_Mostajer_Ejare.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mostajer_Ejare.Text = "";
             this.toolTip1.SetToolTip(this.txtMaksoore_Mostajer_Ejare, "مالیات مکسوره مستاجر اجاره");
+            // 
+            // label101
+            // 
+            this.label101.Location = new System.Drawing.Point(736, 459);
+            this.label101.Name = "label101";
+            this.label101.Size = new System.Drawing.Size(220, 18);
+            this.label101.Text = "مالیات مکسوره موجر برگشتی ودیعه:";
             // 
             // txtMaksoore_Mujer_Bargashti_Vadie
             // 
             this.txtMaksoore_Mujer_Bargashti_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(356, 291);
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Location = new System.Drawing.Point(560, 456);
             this.txtMaksoore_Mujer_Bargashti_Vadie.Name = "txtMaksoore_Mujer_Bargashti_Vadie";
-            this.txtMaksoore_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(290, 18);
+            this.txtMaksoore_Mujer_Bargashti_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mujer_Bargashti_Vadie.Text = "";
             this.toolTip1.SetToolTip(this.txtMaksoore_Mujer_Bargashti_Vadie, "مالیات مکسوره موجر برگشتی ودیعه");
+            // 
+            // label100
+            // 
+            this.label100.Location = new System.Drawing.Point(736, 347);
+            this.label100.Name = "label100";
+            this.label100.Size = new System.Drawing.Size(220, 18);
+            this.label100.Text = "مالیات مکسوره موجر ودیعه:";
             // 
             // txtMaksoore_Mujer_Vadie
             // 
             this.txtMaksoore_Mujer_Vadie.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtMaksoore_Mujer_Vadie.Location = new System.Drawing.Point(46, 291);
+            this.txtMaksoore_Mujer_Vadie.Location = new System.Drawing.Point(560, 344);
             this.txtMaksoore_Mujer_Vadie.Name = "txtMaksoore_Mujer_Vadie";
-            this.txtMaksoore_Mujer_Vadie.Size = new System.Drawing.Size(290, 18);
+            this.txtMaksoore_Mujer_Vadie.Size = new System.Drawing.Size(170, 22);
             this.txtMaksoore_Mujer_Vadie.Text = "";
             this.toolTip1.SetToolTip(this.txtMaksoore_Mujer_Vadie, "مالیات مکسوره موجر ودیعه");
             // 
@@ -2276,5 +2438,23 @@ namespace CompressDataNew
         private System.Windows.Forms.Label txtMaksoore_Mostajer_Ejare;
         private System.Windows.Forms.Label txtMaksoore_Mujer_Bargashti_Vadie;
         private System.Windows.Forms.Label txtMaksoore_Mujer_Vadie;
+        private System.Windows.Forms.Label label87;
+        private System.Windows.Forms.Label label88;
+        private System.Windows.Forms.Label label89;
+        private System.Windows.Forms.Label label90;
+        private System.Windows.Forms.Label label91;
+        private System.Windows.Forms.Label label92;
+        private System.Windows.Forms.Label label93;
+        private System.Windows.Forms.Label label94;
+        private System.Windows.Forms.Label label95;
+        private System.Windows.Forms.Label label96;
+        private System.Windows.Forms.Label label97;
+        private System.Windows.Forms.Label label98;
+        private System.Windows.Forms.Label label99;
+        private System.Windows.Forms.Label label100;
+        private System.Windows.Forms.Label label101;
+        private System.Windows.Forms.Label label102;
+        private System.Windows.Forms.Label label103;
+        private System.Windows.Forms.Label label104;
     }
 }

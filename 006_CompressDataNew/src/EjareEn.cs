@@ -288,9 +288,10 @@ namespace CompressDataNew
                 }
 
                 // As a side effect, hidden or disabled controls are cleared so their values are
-                // not saved; because checking returns at the first failure, later controls keep
-                // their text when validation fails.
-                if (control.Visible == false || control.Enabled  == false)
+                // not saved (captions keep theirs, for when their fields show again); because
+                // checking returns at the first failure, later controls keep their text when
+                // validation fails.
+                if ((control.Visible == false || control.Enabled  == false) && !(control is Label))
                 {
                     control.Text = "";
                 }
@@ -311,7 +312,7 @@ namespace CompressDataNew
 
                     }
 
-                    if (control.Visible == false || control.Enabled == false)
+                    if ((control.Visible == false || control.Enabled == false) && !(control is Label))
                     {
                         control.Text = "";
                     }
@@ -330,7 +331,7 @@ namespace CompressDataNew
 
                 }
 
-                if (control.Visible == false || control.Enabled == false)
+                if ((control.Visible == false || control.Enabled == false) && !(control is Label))
                 {
                     control.Text = "";
                 }
@@ -384,7 +385,7 @@ namespace CompressDataNew
 
                 }
 
-                if (control.Visible == false || control.Enabled == false)
+                if ((control.Visible == false || control.Enabled == false) && !(control is Label))
                 {
                     control.Text = "";
                 }
@@ -402,7 +403,7 @@ namespace CompressDataNew
 
                 }
 
-                if (control.Visible == false || control.Enabled == false)
+                if ((control.Visible == false || control.Enabled == false) && !(control is Label))
                 {
                     control.Text = "";
                 }
@@ -420,7 +421,7 @@ namespace CompressDataNew
 
                 }
 
-                if (control.Visible == false || control.Enabled == false)
+                if ((control.Visible == false || control.Enabled == false) && !(control is Label))
                 {
                     control.Text = "";
                 }

@@ -1519,7 +1519,7 @@ namespace CompressDataNew
             // 
             this.label32.Location = new System.Drawing.Point(826, 39);
             this.label32.Name = "label32";
-            this.label32.Size = new System.Drawing.Size(130, 18);
+            this.label32.Size = new System.Drawing.Size(140, 18);
             this.label32.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label33

@@ -1655,7 +1655,7 @@ namespace CompressDataNew
             // 
             this.label43.Location = new System.Drawing.Point(826, 123);
             this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(130, 18);
+            this.label43.Size = new System.Drawing.Size(140, 18);
             this.label43.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label44

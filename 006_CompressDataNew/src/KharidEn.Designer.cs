@@ -164,6 +164,15 @@ namespace CompressDataNew
         private System.Windows.Forms.Label label46;
         private System.Windows.Forms.Label txtSumMaksoore;
         private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.Label label68;
+        private System.Windows.Forms.Label label69;
+        private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.Label label71;
+        private System.Windows.Forms.Label label72;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -327,6 +336,15 @@ namespace CompressDataNew
             this.label46 = new System.Windows.Forms.Label();
             this.txtSumMaksoore = new System.Windows.Forms.Label();
             this.label49 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label69 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tabControl1.SuspendLayout();
@@ -763,14 +781,23 @@ namespace CompressDataNew
             // 
             // panelArz
             // 
+            this.panelArz.Controls.Add(this.label72);
             this.panelArz.Controls.Add(this.ArztxtMaksoorePrice);
+            this.panelArz.Controls.Add(this.label71);
             this.panelArz.Controls.Add(this.ArzBarabari_MaksoorePrice);
+            this.panelArz.Controls.Add(this.label70);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaksoorePrice);
+            this.panelArz.Controls.Add(this.label69);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label68);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label67);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
+            this.panelArz.Controls.Add(this.label66);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaliat);
+            this.panelArz.Controls.Add(this.label65);
             this.panelArz.Controls.Add(this.txtMoadelRialiAvarez);
+            this.panelArz.Controls.Add(this.label64);
             this.panelArz.Controls.Add(this.txtMoadelRialiSayerAvarez);
             this.panelArz.Controls.Add(this.label49);
             this.panelArz.Controls.Add(this.txtModelRialiPrice);
@@ -1232,7 +1259,7 @@ namespace CompressDataNew
             // 
             this.label11.Location = new System.Drawing.Point(206, 11);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(130, 18);
+            this.label11.Size = new System.Drawing.Size(134, 18);
             this.label11.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // txtSanadNO
@@ -1548,6 +1575,13 @@ namespace CompressDataNew
             this.lblAlert.Text = "برای این نوع فروشنده، نوع کالا اختیاری است";
             this.lblAlert.Visible = false;
             // 
+            // label64
+            // 
+            this.label64.Location = new System.Drawing.Point(622, 153);
+            this.label64.Name = "label64";
+            this.label64.Size = new System.Drawing.Size(130, 18);
+            this.label64.Text = "معادل ریالی سایر عوارض:";
+            // 
             // txtMoadelRialiSayerAvarez
             // 
             this.txtMoadelRialiSayerAvarez.Location = new System.Drawing.Point(446, 150);
@@ -1555,6 +1589,13 @@ namespace CompressDataNew
             this.txtMoadelRialiSayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.txtMoadelRialiSayerAvarez.TabIndex = 11;
             this.toolTip1.SetToolTip(this.txtMoadelRialiSayerAvarez, "معادل ریالی سایر عوارض");
+            // 
+            // label65
+            // 
+            this.label65.Location = new System.Drawing.Point(312, 153);
+            this.label65.Name = "label65";
+            this.label65.Size = new System.Drawing.Size(130, 18);
+            this.label65.Text = "معادل ریالی عوارض:";
             // 
             // txtMoadelRialiAvarez
             // 
@@ -1564,6 +1605,13 @@ namespace CompressDataNew
             this.txtMoadelRialiAvarez.TabIndex = 12;
             this.toolTip1.SetToolTip(this.txtMoadelRialiAvarez, "معادل ریالی عوارض");
             // 
+            // label66
+            // 
+            this.label66.Location = new System.Drawing.Point(622, 181);
+            this.label66.Name = "label66";
+            this.label66.Size = new System.Drawing.Size(130, 18);
+            this.label66.Text = "معادل ریالی مالیات:";
+            // 
             // txtMoadelRialiMaliat
             // 
             this.txtMoadelRialiMaliat.Location = new System.Drawing.Point(446, 178);
@@ -1571,6 +1619,13 @@ namespace CompressDataNew
             this.txtMoadelRialiMaliat.Size = new System.Drawing.Size(170, 22);
             this.txtMoadelRialiMaliat.TabIndex = 13;
             this.toolTip1.SetToolTip(this.txtMoadelRialiMaliat, "معادل ریالی مالیات");
+            // 
+            // label67
+            // 
+            this.label67.Location = new System.Drawing.Point(312, 181);
+            this.label67.Name = "label67";
+            this.label67.Size = new System.Drawing.Size(130, 18);
+            this.label67.Text = "نرخ برابری سایر عوارض:";
             // 
             // ArzBarabari_SayerAvarez
             // 
@@ -1580,6 +1635,13 @@ namespace CompressDataNew
             this.ArzBarabari_SayerAvarez.TabIndex = 14;
             this.toolTip1.SetToolTip(this.ArzBarabari_SayerAvarez, "نرخ برابری سایر عوارض");
             // 
+            // label68
+            // 
+            this.label68.Location = new System.Drawing.Point(622, 209);
+            this.label68.Name = "label68";
+            this.label68.Size = new System.Drawing.Size(130, 18);
+            this.label68.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
             this.ArzBarabari_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(446, 206);
@@ -1587,6 +1649,13 @@ namespace CompressDataNew
             this.ArzBarabari_AvarezArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 15;
             this.toolTip1.SetToolTip(this.ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
+            // 
+            // label69
+            // 
+            this.label69.Location = new System.Drawing.Point(312, 209);
+            this.label69.Name = "label69";
+            this.label69.Size = new System.Drawing.Size(130, 18);
+            this.label69.Text = "نرخ برابری مالیات ارزش افزوده:";
             // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 
@@ -1603,6 +1672,13 @@ namespace CompressDataNew
             this.label63.Size = new System.Drawing.Size(130, 18);
             this.label63.Text = "نرخ برابری مبلغ:";
             // 
+            // label70
+            // 
+            this.label70.Location = new System.Drawing.Point(622, 237);
+            this.label70.Name = "label70";
+            this.label70.Size = new System.Drawing.Size(130, 18);
+            this.label70.Text = "معادل ریالی مالیات مکسوره:";
+            // 
             // txtMoadelRialiMaksoorePrice
             // 
             this.txtMoadelRialiMaksoorePrice.Location = new System.Drawing.Point(446, 234);
@@ -1611,6 +1687,13 @@ namespace CompressDataNew
             this.txtMoadelRialiMaksoorePrice.TabIndex = 17;
             this.toolTip1.SetToolTip(this.txtMoadelRialiMaksoorePrice, "معادل ریالی مالیات مکسوره");
             // 
+            // label71
+            // 
+            this.label71.Location = new System.Drawing.Point(312, 237);
+            this.label71.Name = "label71";
+            this.label71.Size = new System.Drawing.Size(130, 18);
+            this.label71.Text = "نرخ برابری مالیات مکسوره:";
+            // 
             // ArzBarabari_MaksoorePrice
             // 
             this.ArzBarabari_MaksoorePrice.Location = new System.Drawing.Point(136, 234);
@@ -1618,6 +1701,13 @@ namespace CompressDataNew
             this.ArzBarabari_MaksoorePrice.Size = new System.Drawing.Size(170, 22);
             this.ArzBarabari_MaksoorePrice.TabIndex = 18;
             this.toolTip1.SetToolTip(this.ArzBarabari_MaksoorePrice, "نرخ برابری مالیات مکسوره");
+            // 
+            // label72
+            // 
+            this.label72.Location = new System.Drawing.Point(622, 265);
+            this.label72.Name = "label72";
+            this.label72.Size = new System.Drawing.Size(130, 18);
+            this.label72.Text = "ارزی مالیات مکسوره:";
             // 
             // ArztxtMaksoorePrice
             // 

@@ -4,6 +4,17 @@ namespace CompressDataNew
     {
         #region Windows Form Designer generated code
 
+        private System.Windows.Forms.Label label97;
+        private System.Windows.Forms.Label label98;
+        private System.Windows.Forms.Label label99;
+        private System.Windows.Forms.Label label100;
+        private System.Windows.Forms.Label label101;
+        private System.Windows.Forms.Label label102;
+        private System.Windows.Forms.Label label103;
+        private System.Windows.Forms.Label label104;
+        private System.Windows.Forms.Label label105;
+        private System.Windows.Forms.Label label106;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -185,6 +196,16 @@ namespace CompressDataNew
             this.Vasile = new System.Windows.Forms.ComboBox();
             this.label20 = new System.Windows.Forms.Label();
             this.label26 = new System.Windows.Forms.Label();
+            this.label97 = new System.Windows.Forms.Label();
+            this.label98 = new System.Windows.Forms.Label();
+            this.label99 = new System.Windows.Forms.Label();
+            this.label100 = new System.Windows.Forms.Label();
+            this.label101 = new System.Windows.Forms.Label();
+            this.label102 = new System.Windows.Forms.Label();
+            this.label103 = new System.Windows.Forms.Label();
+            this.label104 = new System.Windows.Forms.Label();
+            this.label105 = new System.Windows.Forms.Label();
+            this.label106 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tabControl1.SuspendLayout();
@@ -1031,9 +1052,13 @@ namespace CompressDataNew
             // panelArz_M
             // 
             this.panelArz_M.Controls.Add(this.btnArzBarabari_M);
+            this.panelArz_M.Controls.Add(this.label100);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_Price);
+            this.panelArz_M.Controls.Add(this.label99);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_TakhfifPrice);
+            this.panelArz_M.Controls.Add(this.label98);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz_M.Controls.Add(this.label97);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_AvarezArzeshAfzoodeh);
             this.panelArz_M.Controls.Add(this.label26);
             this.panelArz_M.Controls.Add(this.M_ArzBarabari_SayerAvarez);
@@ -1309,14 +1334,14 @@ namespace CompressDataNew
             this.label85.Location = new System.Drawing.Point(826, 11);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(130, 18);
-            this.label85.Text = "عوارض:";
+            this.label85.Text = "عوارض بلیط:";
             // 
             // label86
             // 
             this.label86.Location = new System.Drawing.Point(516, 11);
             this.label86.Name = "label86";
             this.label86.Size = new System.Drawing.Size(130, 18);
-            this.label86.Text = "مالیات ارزش افزوده:";
+            this.label86.Text = "مالیات بلیط:";
             // 
             // txtTakhfif_M
             // 
@@ -1331,7 +1356,7 @@ namespace CompressDataNew
             this.label90.Location = new System.Drawing.Point(206, 11);
             this.label90.Name = "label90";
             this.label90.Size = new System.Drawing.Size(130, 18);
-            this.label90.Text = "جمع مبلغ:";
+            this.label90.Text = "جمع مبلغ بلیط:";
             // 
             // txtTakhfif_Cm
             // 
@@ -1408,14 +1433,14 @@ namespace CompressDataNew
             this.label28.Location = new System.Drawing.Point(516, 39);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(130, 18);
-            this.label28.Text = "عوارض:";
+            this.label28.Text = "عوارض کارمزد:";
             // 
             // label43
             // 
             this.label43.Location = new System.Drawing.Point(206, 39);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(130, 18);
-            this.label43.Text = "مالیات ارزش افزوده:";
+            this.label43.Text = "مالیات کارمزد:";
             // 
             // comArz_Cm
             // 
@@ -1436,7 +1461,7 @@ namespace CompressDataNew
             this.label33.Location = new System.Drawing.Point(826, 67);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(130, 18);
-            this.label33.Text = "جمع مبلغ:";
+            this.label33.Text = "جمع مبلغ کارمزد:";
             // 
             // lblCm_Rial
             // 
@@ -1450,16 +1475,22 @@ namespace CompressDataNew
             this.label35.Location = new System.Drawing.Point(516, 67);
             this.label35.Name = "label35";
             this.label35.Size = new System.Drawing.Size(130, 18);
-            this.label35.Text = "تخفیف:";
+            this.label35.Text = "تخفیف بلیط:";
             // 
             // panelArz_Cm
             // 
             this.panelArz_Cm.Controls.Add(this.btnArzBarabari_Cm);
+            this.panelArz_Cm.Controls.Add(this.label106);
             this.panelArz_Cm.Controls.Add(this.Cm_Arz_SayerAvarez);
+            this.panelArz_Cm.Controls.Add(this.label105);
             this.panelArz_Cm.Controls.Add(this.Cm_ArzBarabari_Price);
+            this.panelArz_Cm.Controls.Add(this.label104);
             this.panelArz_Cm.Controls.Add(this.Cm_ArzBarabari_TakhfifPrice);
+            this.panelArz_Cm.Controls.Add(this.label103);
             this.panelArz_Cm.Controls.Add(this.Cm_ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz_Cm.Controls.Add(this.label102);
             this.panelArz_Cm.Controls.Add(this.Cm_ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz_Cm.Controls.Add(this.label101);
             this.panelArz_Cm.Controls.Add(this.Cm_ArzBarabari_SayerAvarez);
             this.panelArz_Cm.Controls.Add(this.label17);
             this.panelArz_Cm.Controls.Add(this.Cm_ArzPrice);
@@ -1483,7 +1514,7 @@ namespace CompressDataNew
             this.label36.Location = new System.Drawing.Point(206, 67);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(130, 18);
-            this.label36.Text = "تخفیف:";
+            this.label36.Text = "تخفیف کارمزد:";
             // 
             // Cm_ArztxtJam
             // 
@@ -1632,6 +1663,13 @@ namespace CompressDataNew
             this.M_ArzBarabari_SayerAvarez.Size = new System.Drawing.Size(170, 22);
             this.M_ArzBarabari_SayerAvarez.TabIndex = 7;
             // 
+            // label97
+            // 
+            this.label97.Location = new System.Drawing.Point(252, 95);
+            this.label97.Name = "label97";
+            this.label97.Size = new System.Drawing.Size(130, 18);
+            this.label97.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
             // M_ArzBarabari_AvarezArzeshAfzoodeh
             // 
             this.M_ArzBarabari_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(76, 92);
@@ -1640,6 +1678,13 @@ namespace CompressDataNew
             this.M_ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 8;
             this.toolTip1.SetToolTip(this.M_ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
             // 
+            // label98
+            // 
+            this.label98.Location = new System.Drawing.Point(562, 123);
+            this.label98.Name = "label98";
+            this.label98.Size = new System.Drawing.Size(130, 18);
+            this.label98.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
             // M_ArzBarabari_MaliatArzeshAfzoodeh
             // 
             this.M_ArzBarabari_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(386, 120);
@@ -1647,6 +1692,13 @@ namespace CompressDataNew
             this.M_ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.M_ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 9;
             this.toolTip1.SetToolTip(this.M_ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
+            // 
+            // label99
+            // 
+            this.label99.Location = new System.Drawing.Point(252, 123);
+            this.label99.Name = "label99";
+            this.label99.Size = new System.Drawing.Size(130, 18);
+            this.label99.Text = "نرخ برابری تخفیف:";
             // 
             // M_ArzBarabari_TakhfifPrice
             // 
@@ -1663,6 +1715,13 @@ namespace CompressDataNew
             this.label11.Size = new System.Drawing.Size(130, 18);
             this.label11.Text = "نوع ارز:";
             // 
+            // label100
+            // 
+            this.label100.Location = new System.Drawing.Point(562, 151);
+            this.label100.Name = "label100";
+            this.label100.Size = new System.Drawing.Size(130, 18);
+            this.label100.Text = "نرخ برابری مبلغ:";
+            // 
             // M_ArzBarabari_Price
             // 
             this.M_ArzBarabari_Price.Location = new System.Drawing.Point(386, 148);
@@ -1670,6 +1729,13 @@ namespace CompressDataNew
             this.M_ArzBarabari_Price.Size = new System.Drawing.Size(170, 22);
             this.M_ArzBarabari_Price.TabIndex = 11;
             this.toolTip1.SetToolTip(this.M_ArzBarabari_Price, "نرخ برابری مبلغ");
+            // 
+            // label101
+            // 
+            this.label101.Location = new System.Drawing.Point(252, 67);
+            this.label101.Name = "label101";
+            this.label101.Size = new System.Drawing.Size(130, 18);
+            this.label101.Text = "نرخ برابری سایر عوارض:";
             // 
             // Cm_ArzBarabari_SayerAvarez
             // 
@@ -1679,6 +1745,13 @@ namespace CompressDataNew
             this.Cm_ArzBarabari_SayerAvarez.TabIndex = 6;
             this.toolTip1.SetToolTip(this.Cm_ArzBarabari_SayerAvarez, "نرخ برابری سایر عوارض");
             // 
+            // label102
+            // 
+            this.label102.Location = new System.Drawing.Point(562, 95);
+            this.label102.Name = "label102";
+            this.label102.Size = new System.Drawing.Size(130, 18);
+            this.label102.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
             // Cm_ArzBarabari_AvarezArzeshAfzoodeh
             // 
             this.Cm_ArzBarabari_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(386, 92);
@@ -1687,6 +1760,13 @@ namespace CompressDataNew
             this.Cm_ArzBarabari_AvarezArzeshAfzoodeh.TabIndex = 7;
             this.toolTip1.SetToolTip(this.Cm_ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
             // 
+            // label103
+            // 
+            this.label103.Location = new System.Drawing.Point(252, 95);
+            this.label103.Name = "label103";
+            this.label103.Size = new System.Drawing.Size(130, 18);
+            this.label103.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
             // Cm_ArzBarabari_MaliatArzeshAfzoodeh
             // 
             this.Cm_ArzBarabari_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(76, 92);
@@ -1694,6 +1774,13 @@ namespace CompressDataNew
             this.Cm_ArzBarabari_MaliatArzeshAfzoodeh.Size = new System.Drawing.Size(170, 22);
             this.Cm_ArzBarabari_MaliatArzeshAfzoodeh.TabIndex = 8;
             this.toolTip1.SetToolTip(this.Cm_ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
+            // 
+            // label104
+            // 
+            this.label104.Location = new System.Drawing.Point(562, 123);
+            this.label104.Name = "label104";
+            this.label104.Size = new System.Drawing.Size(130, 18);
+            this.label104.Text = "نرخ برابری تخفیف:";
             // 
             // Cm_ArzBarabari_TakhfifPrice
             // 
@@ -1709,6 +1796,13 @@ namespace CompressDataNew
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(130, 18);
             this.label2.Text = "ارزی جمع:";
+            // 
+            // label105
+            // 
+            this.label105.Location = new System.Drawing.Point(252, 123);
+            this.label105.Name = "label105";
+            this.label105.Size = new System.Drawing.Size(130, 18);
+            this.label105.Text = "نرخ برابری مبلغ:";
             // 
             // Cm_ArzBarabari_Price
             // 
@@ -1731,6 +1825,13 @@ namespace CompressDataNew
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(130, 18);
             this.label6.Text = "ارزی تخفیف:";
+            // 
+            // label106
+            // 
+            this.label106.Location = new System.Drawing.Point(562, 151);
+            this.label106.Name = "label106";
+            this.label106.Size = new System.Drawing.Size(130, 18);
+            this.label106.Text = "ارزی سایر عوارض:";
             // 
             // Cm_Arz_SayerAvarez
             // 

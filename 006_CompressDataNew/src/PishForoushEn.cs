@@ -373,8 +373,8 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                     }
                 }
                 // Hidden or disabled controls are blanked, so values the user can no longer see
-                // are not saved with the record.
-                if (!c.Visible || !c.Enabled)
+                // are not saved with the record; captions keep their text.
+                if ((!c.Visible || !c.Enabled) && !(c is Label))
                     c.Text = "";
             }
 
@@ -393,7 +393,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                             return isValid;
                         }
                     }
-                    if (!c.Visible || !c.Enabled)
+                    if ((!c.Visible || !c.Enabled) && !(c is Label))
                         c.Text = "";
                 }
             }
@@ -409,7 +409,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                         return isValid;
                     }
                 }
-                if (!c.Visible || !c.Enabled)
+                if ((!c.Visible || !c.Enabled) && !(c is Label))
                     c.Text = "";
             }
 
@@ -453,7 +453,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                         return isValid;
                     }
                 }
-                if (!c.Visible || !c.Enabled)
+                if ((!c.Visible || !c.Enabled) && !(c is Label))
                     c.Text = "";
             }
 
@@ -470,7 +470,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                     }
 
                 }
-                if (!c.Visible || !c.Enabled)
+                if ((!c.Visible || !c.Enabled) && !(c is Label))
                     c.Text = "";
             }
             return isValid;

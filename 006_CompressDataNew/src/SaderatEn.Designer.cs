@@ -167,6 +167,19 @@ namespace CompressDataNew
         private System.Windows.Forms.Label label44;
         private System.Windows.Forms.Label txtSumMaksoore;
         private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.Label label68;
+        private System.Windows.Forms.Label label69;
+        private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.Label label71;
+        private System.Windows.Forms.Label label72;
+        private System.Windows.Forms.Label label73;
+        private System.Windows.Forms.Label label74;
+        private System.Windows.Forms.Label label75;
+        private System.Windows.Forms.Label label76;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -340,6 +353,19 @@ namespace CompressDataNew
             this.label44 = new System.Windows.Forms.Label();
             this.txtSumMaksoore = new System.Windows.Forms.Label();
             this.label47 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label69 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label74 = new System.Windows.Forms.Label();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label76 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tabPage2.SuspendLayout();
@@ -863,18 +889,31 @@ namespace CompressDataNew
             // 
             // panelArz
             // 
+            this.panelArz.Controls.Add(this.label76);
             this.panelArz.Controls.Add(this.ArztxtMaksoorePrice);
+            this.panelArz.Controls.Add(this.label75);
             this.panelArz.Controls.Add(this.ArzBarabari_MaksoorePrice);
+            this.panelArz.Controls.Add(this.label74);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaksoorePrice);
+            this.panelArz.Controls.Add(this.label73);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label72);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label71);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
+            this.panelArz.Controls.Add(this.label70);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label69);
             this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label68);
             this.panelArz.Controls.Add(this.txtMoadelRiali_SayerAvarez);
+            this.panelArz.Controls.Add(this.label67);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceDafater);
+            this.panelArz.Controls.Add(this.label66);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceParvane);
+            this.panelArz.Controls.Add(this.label65);
             this.panelArz.Controls.Add(this.txtMoadelRiali_TakhfifPrice);
+            this.panelArz.Controls.Add(this.label64);
             this.panelArz.Controls.Add(this.txtArzPriceParvane);
             this.panelArz.Controls.Add(this.label47);
             this.panelArz.Controls.Add(this.ArzBarabari_PriceParvane);
@@ -1303,6 +1342,13 @@ namespace CompressDataNew
             this.ArzBarabari_PriceParvane.Tag = "Arzi Price";
             this.ArzBarabari_PriceParvane.Enabled = false;
             // 
+            // label64
+            // 
+            this.label64.Location = new System.Drawing.Point(312, 125);
+            this.label64.Name = "label64";
+            this.label64.Size = new System.Drawing.Size(130, 18);
+            this.label64.Text = "ارزی مبلغ مطابق پروانه:";
+            // 
             // txtArzPriceParvane
             // 
             this.txtArzPriceParvane.BackColor = System.Drawing.Color.DarkGray;
@@ -1332,7 +1378,7 @@ namespace CompressDataNew
             // 
             this.lblVat.Location = new System.Drawing.Point(826, 39);
             this.lblVat.Name = "lblVat";
-            this.lblVat.Size = new System.Drawing.Size(130, 18);
+            this.lblVat.Size = new System.Drawing.Size(140, 18);
             this.lblVat.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label15
@@ -1445,6 +1491,13 @@ namespace CompressDataNew
             this.label34.Size = new System.Drawing.Size(130, 18);
             this.label34.Text = "تخفیف:";
             // 
+            // label65
+            // 
+            this.label65.Location = new System.Drawing.Point(622, 153);
+            this.label65.Name = "label65";
+            this.label65.Size = new System.Drawing.Size(130, 18);
+            this.label65.Text = "معادل ریالی تخفیف:";
+            // 
             // txtMoadelRiali_TakhfifPrice
             // 
             this.txtMoadelRiali_TakhfifPrice.Location = new System.Drawing.Point(446, 150);
@@ -1455,6 +1508,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_TakhfifPrice.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_TakhfifPrice, "معادل ریالی تخفیف");
             // 
+            // label66
+            // 
+            this.label66.Location = new System.Drawing.Point(312, 153);
+            this.label66.Name = "label66";
+            this.label66.Size = new System.Drawing.Size(130, 18);
+            this.label66.Text = "معادل ریالی مبلغ پروانه:";
+            // 
             // txtMoadelRiali_PriceParvane
             // 
             this.txtMoadelRiali_PriceParvane.Location = new System.Drawing.Point(136, 150);
@@ -1464,6 +1524,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_PriceParvane.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_PriceParvane.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_PriceParvane, "معادل ریالی مبلغ مطابق پروانه");
+            // 
+            // label67
+            // 
+            this.label67.Location = new System.Drawing.Point(622, 181);
+            this.label67.Name = "label67";
+            this.label67.Size = new System.Drawing.Size(130, 18);
+            this.label67.Text = "معادل ریالی مبلغ دفاتر:";
             // 
             // txtMoadelRiali_PriceDafater
             // 
@@ -1683,6 +1750,13 @@ namespace CompressDataNew
             this.Tozih.Size = new System.Drawing.Size(170, 22);
             this.Tozih.TabIndex = 26;
             // 
+            // label68
+            // 
+            this.label68.Location = new System.Drawing.Point(312, 181);
+            this.label68.Name = "label68";
+            this.label68.Size = new System.Drawing.Size(130, 18);
+            this.label68.Text = "معادل ریالی سایر عوارض:";
+            // 
             // txtMoadelRiali_SayerAvarez
             // 
             this.txtMoadelRiali_SayerAvarez.Location = new System.Drawing.Point(136, 178);
@@ -1692,6 +1766,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_SayerAvarez.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_SayerAvarez.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_SayerAvarez, "معادل ریالی سایر عوارض");
+            // 
+            // label69
+            // 
+            this.label69.Location = new System.Drawing.Point(622, 209);
+            this.label69.Name = "label69";
+            this.label69.Size = new System.Drawing.Size(130, 18);
+            this.label69.Text = "معادل ریالی عوارض ارزش افزوده:";
             // 
             // txtMoadelRiali_AvarezArzeshAfzoodeh
             // 
@@ -1703,6 +1784,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_AvarezArzeshAfzoodeh, "معادل ریالی عوارض ارزش افزوده");
             // 
+            // label70
+            // 
+            this.label70.Location = new System.Drawing.Point(312, 209);
+            this.label70.Name = "label70";
+            this.label70.Size = new System.Drawing.Size(130, 18);
+            this.label70.Text = "معادل ریالی مالیات ارزش افزوده:";
+            // 
             // txtMoadelRiali_MaliatArzeshAfzoodeh
             // 
             this.txtMoadelRiali_MaliatArzeshAfzoodeh.Location = new System.Drawing.Point(136, 206);
@@ -1712,6 +1800,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_MaliatArzeshAfzoodeh.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_MaliatArzeshAfzoodeh.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_MaliatArzeshAfzoodeh, "معادل ریالی مالیات ارزش افزوده");
+            // 
+            // label71
+            // 
+            this.label71.Location = new System.Drawing.Point(622, 237);
+            this.label71.Name = "label71";
+            this.label71.Size = new System.Drawing.Size(130, 18);
+            this.label71.Text = "نرخ برابری سایر عوارض:";
             // 
             // ArzBarabari_SayerAvarez
             // 
@@ -1724,6 +1819,13 @@ namespace CompressDataNew
             this.ArzBarabari_SayerAvarez.Enabled = false;
             this.toolTip1.SetToolTip(this.ArzBarabari_SayerAvarez, "نرخ برابری سایر عوارض");
             // 
+            // label72
+            // 
+            this.label72.Location = new System.Drawing.Point(312, 237);
+            this.label72.Name = "label72";
+            this.label72.Size = new System.Drawing.Size(130, 18);
+            this.label72.Text = "نرخ برابری عوارض ارزش افزوده:";
+            // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
             this.ArzBarabari_AvarezArzeshAfzoodeh.BackColor = System.Drawing.Color.DarkGray;
@@ -1734,6 +1836,13 @@ namespace CompressDataNew
             this.ArzBarabari_AvarezArzeshAfzoodeh.Tag = "Arzi Price";
             this.ArzBarabari_AvarezArzeshAfzoodeh.Enabled = false;
             this.toolTip1.SetToolTip(this.ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
+            // 
+            // label73
+            // 
+            this.label73.Location = new System.Drawing.Point(622, 265);
+            this.label73.Name = "label73";
+            this.label73.Size = new System.Drawing.Size(130, 18);
+            this.label73.Text = "نرخ برابری مالیات ارزش افزوده:";
             // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 
@@ -1753,6 +1862,13 @@ namespace CompressDataNew
             this.label63.Size = new System.Drawing.Size(130, 18);
             this.label63.Text = "نرخ برابری تخفیف:";
             // 
+            // label74
+            // 
+            this.label74.Location = new System.Drawing.Point(312, 265);
+            this.label74.Name = "label74";
+            this.label74.Size = new System.Drawing.Size(130, 18);
+            this.label74.Text = "معادل ریالی مالیات مکسوره:";
+            // 
             // txtMoadelRialiMaksoorePrice
             // 
             this.txtMoadelRialiMaksoorePrice.Location = new System.Drawing.Point(136, 262);
@@ -1762,6 +1878,13 @@ namespace CompressDataNew
             this.txtMoadelRialiMaksoorePrice.Tag = "Arzi Control Disable";
             this.txtMoadelRialiMaksoorePrice.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRialiMaksoorePrice, "معادل ریالی مالیات مکسوره");
+            // 
+            // label75
+            // 
+            this.label75.Location = new System.Drawing.Point(622, 293);
+            this.label75.Name = "label75";
+            this.label75.Size = new System.Drawing.Size(130, 18);
+            this.label75.Text = "نرخ برابری مالیات مکسوره:";
             // 
             // ArzBarabari_MaksoorePrice
             // 
@@ -1773,6 +1896,13 @@ namespace CompressDataNew
             this.ArzBarabari_MaksoorePrice.Tag = "Arzi Price";
             this.ArzBarabari_MaksoorePrice.Enabled = false;
             this.toolTip1.SetToolTip(this.ArzBarabari_MaksoorePrice, "نرخ برابری مالیات مکسوره");
+            // 
+            // label76
+            // 
+            this.label76.Location = new System.Drawing.Point(312, 293);
+            this.label76.Name = "label76";
+            this.label76.Size = new System.Drawing.Size(130, 18);
+            this.label76.Text = "ارزی مالیات مکسوره:";
             // 
             // ArztxtMaksoorePrice
             // 
@@ -1799,7 +1929,7 @@ namespace CompressDataNew
             this.label10.Location = new System.Drawing.Point(312, 67);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(130, 18);
-            this.label10.Text = "نرخ برابری مبلغ مطابق دفاتر:";
+            this.label10.Text = "نرخ برابری مبلغ دفاتر:";
             // 
             // txtSumMaksooreBargashti
             // 
@@ -1829,7 +1959,7 @@ namespace CompressDataNew
             this.label47.Location = new System.Drawing.Point(622, 125);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(130, 18);
-            this.label47.Text = "نرخ برابری مبلغ مطابق پروانه:";
+            this.label47.Text = "نرخ برابری مبلغ پروانه:";
             // 
             // Delete
             // 

@@ -4,6 +4,20 @@ namespace CompressDataNew
     {
         #region Windows Form Designer generated code
 
+        private System.Windows.Forms.Label label64;
+        private System.Windows.Forms.Label label65;
+        private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label67;
+        private System.Windows.Forms.Label label68;
+        private System.Windows.Forms.Label label69;
+        private System.Windows.Forms.Label label70;
+        private System.Windows.Forms.Label label71;
+        private System.Windows.Forms.Label label72;
+        private System.Windows.Forms.Label label73;
+        private System.Windows.Forms.Label label74;
+        private System.Windows.Forms.Label label75;
+        private System.Windows.Forms.Label label76;
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -162,6 +176,19 @@ namespace CompressDataNew
             this.label39 = new System.Windows.Forms.Label();
             this.txtSumMaksoore = new System.Windows.Forms.Label();
             this.label52 = new System.Windows.Forms.Label();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label65 = new System.Windows.Forms.Label();
+            this.label66 = new System.Windows.Forms.Label();
+            this.label67 = new System.Windows.Forms.Label();
+            this.label68 = new System.Windows.Forms.Label();
+            this.label69 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.label72 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.label74 = new System.Windows.Forms.Label();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label76 = new System.Windows.Forms.Label();
             this.Delete = new System.Windows.Forms.DataGridViewImageColumn();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.tabPage2.SuspendLayout();
@@ -625,18 +652,31 @@ namespace CompressDataNew
             // 
             // panelArz
             // 
+            this.panelArz.Controls.Add(this.label76);
             this.panelArz.Controls.Add(this.ArztxtMaksoorePrice);
+            this.panelArz.Controls.Add(this.label75);
             this.panelArz.Controls.Add(this.ArzBarabari_MaksoorePrice);
+            this.panelArz.Controls.Add(this.label74);
             this.panelArz.Controls.Add(this.txtMoadelRialiMaksoorePrice);
+            this.panelArz.Controls.Add(this.label73);
             this.panelArz.Controls.Add(this.txtMoadelRiali_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label72);
             this.panelArz.Controls.Add(this.txtMoadelRiali_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label71);
             this.panelArz.Controls.Add(this.txtMoadelRiali_SayerAvarez);
+            this.panelArz.Controls.Add(this.label70);
             this.panelArz.Controls.Add(this.ArzBarabari_MaliatArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label69);
             this.panelArz.Controls.Add(this.ArzBarabari_AvarezArzeshAfzoodeh);
+            this.panelArz.Controls.Add(this.label68);
             this.panelArz.Controls.Add(this.ArzBarabari_SayerAvarez);
+            this.panelArz.Controls.Add(this.label67);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceDafater);
+            this.panelArz.Controls.Add(this.label66);
             this.panelArz.Controls.Add(this.txtMoadelRiali_PriceParvane);
+            this.panelArz.Controls.Add(this.label65);
             this.panelArz.Controls.Add(this.txtMoadelRiali_TakhfifPrice);
+            this.panelArz.Controls.Add(this.label64);
             this.panelArz.Controls.Add(this.txtArzPriceParvane);
             this.panelArz.Controls.Add(this.label52);
             this.panelArz.Controls.Add(this.ArzBarabari_PriceParvane);
@@ -1142,6 +1182,13 @@ namespace CompressDataNew
             this.ArzBarabari_PriceParvane.Tag = "Arzi Price";
             this.ArzBarabari_PriceParvane.Enabled = false;
             // 
+            // label64
+            // 
+            this.label64.Location = new System.Drawing.Point(312, 125);
+            this.label64.Name = "label64";
+            this.label64.Size = new System.Drawing.Size(130, 18);
+            this.label64.Text = "ارزی مبلغ مطابق پروانه:";
+            // 
             // txtArzPriceParvane
             // 
             this.txtArzPriceParvane.BackColor = System.Drawing.Color.DarkGray;
@@ -1153,6 +1200,13 @@ namespace CompressDataNew
             this.txtArzPriceParvane.Enabled = false;
             this.toolTip1.SetToolTip(this.txtArzPriceParvane, "ارزی مبلغ مطابق پروانه");
             // 
+            // label65
+            // 
+            this.label65.Location = new System.Drawing.Point(622, 153);
+            this.label65.Name = "label65";
+            this.label65.Size = new System.Drawing.Size(130, 18);
+            this.label65.Text = "معادل ریالی تخفیف:";
+            // 
             // txtMoadelRiali_TakhfifPrice
             // 
             this.txtMoadelRiali_TakhfifPrice.Location = new System.Drawing.Point(446, 150);
@@ -1163,6 +1217,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_TakhfifPrice.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_TakhfifPrice, "معادل ریالی تخفیف");
             // 
+            // label66
+            // 
+            this.label66.Location = new System.Drawing.Point(312, 153);
+            this.label66.Name = "label66";
+            this.label66.Size = new System.Drawing.Size(130, 18);
+            this.label66.Text = "معادل ریالی مبلغ پروانه:";
+            // 
             // txtMoadelRiali_PriceParvane
             // 
             this.txtMoadelRiali_PriceParvane.Location = new System.Drawing.Point(136, 150);
@@ -1172,6 +1233,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_PriceParvane.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_PriceParvane.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_PriceParvane, "معادل ریالی مبلغ مطابق پروانه");
+            // 
+            // label67
+            // 
+            this.label67.Location = new System.Drawing.Point(622, 181);
+            this.label67.Name = "label67";
+            this.label67.Size = new System.Drawing.Size(130, 18);
+            this.label67.Text = "معادل ریالی مبلغ دفاتر:";
             // 
             // txtMoadelRiali_PriceDafater
             // 
@@ -1308,7 +1376,7 @@ namespace CompressDataNew
             // 
             this.label24.Location = new System.Drawing.Point(826, 67);
             this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(130, 18);
+            this.label24.Size = new System.Drawing.Size(140, 18);
             this.label24.Text = "مالیات ارزش افزوده برگشتی:";
             // 
             // label25
@@ -1506,6 +1574,13 @@ namespace CompressDataNew
             this.Tozih.Size = new System.Drawing.Size(170, 22);
             this.Tozih.TabIndex = 26;
             // 
+            // label68
+            // 
+            this.label68.Location = new System.Drawing.Point(312, 181);
+            this.label68.Name = "label68";
+            this.label68.Size = new System.Drawing.Size(130, 18);
+            this.label68.Text = "نرخ برابری سایر عوارض:";
+            // 
             // ArzBarabari_SayerAvarez
             // 
             this.ArzBarabari_SayerAvarez.BackColor = System.Drawing.Color.DarkGray;
@@ -1516,6 +1591,13 @@ namespace CompressDataNew
             this.ArzBarabari_SayerAvarez.Tag = "Arzi Price";
             this.ArzBarabari_SayerAvarez.Enabled = false;
             this.toolTip1.SetToolTip(this.ArzBarabari_SayerAvarez, "نرخ برابری سایر عوارض");
+            // 
+            // label69
+            // 
+            this.label69.Location = new System.Drawing.Point(622, 209);
+            this.label69.Name = "label69";
+            this.label69.Size = new System.Drawing.Size(130, 18);
+            this.label69.Text = "نرخ برابری عوارض ارزش افزوده:";
             // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1528,6 +1610,13 @@ namespace CompressDataNew
             this.ArzBarabari_AvarezArzeshAfzoodeh.Enabled = false;
             this.toolTip1.SetToolTip(this.ArzBarabari_AvarezArzeshAfzoodeh, "نرخ برابری عوارض ارزش افزوده");
             // 
+            // label70
+            // 
+            this.label70.Location = new System.Drawing.Point(312, 209);
+            this.label70.Name = "label70";
+            this.label70.Size = new System.Drawing.Size(130, 18);
+            this.label70.Text = "نرخ برابری مالیات ارزش افزوده:";
+            // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 
             this.ArzBarabari_MaliatArzeshAfzoodeh.BackColor = System.Drawing.Color.DarkGray;
@@ -1539,6 +1628,13 @@ namespace CompressDataNew
             this.ArzBarabari_MaliatArzeshAfzoodeh.Enabled = false;
             this.toolTip1.SetToolTip(this.ArzBarabari_MaliatArzeshAfzoodeh, "نرخ برابری مالیات ارزش افزوده");
             // 
+            // label71
+            // 
+            this.label71.Location = new System.Drawing.Point(622, 237);
+            this.label71.Name = "label71";
+            this.label71.Size = new System.Drawing.Size(130, 18);
+            this.label71.Text = "معادل ریالی سایر عوارض:";
+            // 
             // txtMoadelRiali_SayerAvarez
             // 
             this.txtMoadelRiali_SayerAvarez.Location = new System.Drawing.Point(446, 234);
@@ -1549,6 +1645,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_SayerAvarez.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_SayerAvarez, "معادل ریالی سایر عوارض");
             // 
+            // label72
+            // 
+            this.label72.Location = new System.Drawing.Point(312, 237);
+            this.label72.Name = "label72";
+            this.label72.Size = new System.Drawing.Size(130, 18);
+            this.label72.Text = "معادل ریالی عوارض ارزش افزوده:";
+            // 
             // txtMoadelRiali_AvarezArzeshAfzoodeh
             // 
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Location = new System.Drawing.Point(136, 234);
@@ -1558,6 +1661,13 @@ namespace CompressDataNew
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Tag = "Arzi Control Disable";
             this.txtMoadelRiali_AvarezArzeshAfzoodeh.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRiali_AvarezArzeshAfzoodeh, "معادل ریالی عوارض ارزش افزوده");
+            // 
+            // label73
+            // 
+            this.label73.Location = new System.Drawing.Point(622, 265);
+            this.label73.Name = "label73";
+            this.label73.Size = new System.Drawing.Size(130, 18);
+            this.label73.Text = "معادل ریالی مالیات ارزش افزوده:";
             // 
             // txtMoadelRiali_MaliatArzeshAfzoodeh
             // 
@@ -1585,6 +1695,13 @@ namespace CompressDataNew
             this.label63.Size = new System.Drawing.Size(130, 18);
             this.label63.Text = "نرخ برابری تخفیف:";
             // 
+            // label74
+            // 
+            this.label74.Location = new System.Drawing.Point(312, 265);
+            this.label74.Name = "label74";
+            this.label74.Size = new System.Drawing.Size(130, 18);
+            this.label74.Text = "معادل ریالی مالیات مکسوره:";
+            // 
             // txtMoadelRialiMaksoorePrice
             // 
             this.txtMoadelRialiMaksoorePrice.Location = new System.Drawing.Point(136, 262);
@@ -1594,6 +1711,13 @@ namespace CompressDataNew
             this.txtMoadelRialiMaksoorePrice.Tag = "Arzi Control Disable";
             this.txtMoadelRialiMaksoorePrice.Enabled = false;
             this.toolTip1.SetToolTip(this.txtMoadelRialiMaksoorePrice, "معادل ریالی مالیات مکسوره");
+            // 
+            // label75
+            // 
+            this.label75.Location = new System.Drawing.Point(622, 293);
+            this.label75.Name = "label75";
+            this.label75.Size = new System.Drawing.Size(130, 18);
+            this.label75.Text = "نرخ برابری مالیات مکسوره:";
             // 
             // ArzBarabari_MaksoorePrice
             // 
@@ -1605,6 +1729,13 @@ namespace CompressDataNew
             this.ArzBarabari_MaksoorePrice.Tag = "Arzi Price";
             this.ArzBarabari_MaksoorePrice.Enabled = false;
             this.toolTip1.SetToolTip(this.ArzBarabari_MaksoorePrice, "نرخ برابری مالیات مکسوره");
+            // 
+            // label76
+            // 
+            this.label76.Location = new System.Drawing.Point(312, 293);
+            this.label76.Name = "label76";
+            this.label76.Size = new System.Drawing.Size(130, 18);
+            this.label76.Text = "ارزی مالیات مکسوره:";
             // 
             // ArztxtMaksoorePrice
             // 
@@ -1631,7 +1762,7 @@ namespace CompressDataNew
             this.label34.Location = new System.Drawing.Point(312, 67);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(130, 18);
-            this.label34.Text = "نرخ برابری مبلغ مطابق دفاتر:";
+            this.label34.Text = "نرخ برابری مبلغ دفاتر:";
             // 
             // txtSumMaksooreBargashti
             // 
@@ -1661,7 +1792,7 @@ namespace CompressDataNew
             this.label52.Location = new System.Drawing.Point(622, 125);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(130, 18);
-            this.label52.Text = "نرخ برابری مبلغ مطابق پروانه:";
+            this.label52.Text = "نرخ برابری مبلغ پروانه:";
             // 
             // Delete
             // 
