@@ -34,6 +34,9 @@ namespace DevComponents.DotNetBar.Controls
         {
             SetStyle(ControlStyles.Selectable, false);
             box.TextChanged += (s, e) => OnTextChanged(e);
+            // A click takes the focus: Mono's click alone does not while no control of the form
+            // has it (after a message box closed), and the keys typed then went nowhere.
+            box.MouseDown += (s, e) => box.Focus();
             Controls.Add(box);
         }
 
