@@ -28,6 +28,11 @@ namespace CompressDataNew
             return ins.Code;
         }
 
+        protected override int LastYear
+        {
+            get { return 1396; }
+        }
+
         protected override Form NewMain()
         {
             return new FrmBimeMain();
