@@ -87,11 +87,12 @@ namespace CompressDataNew.Tests
             {
                 FormDriver.Find<ComboBox>(add, "txtSession").SelectedIndex = 1;
                 FormDriver.Find<Control>(add, "txtYear").Text = "1402";
-                FormDriver.Click(add, "btnGo");
+                FormDriver.Press(add, "btnGo");
             });
             string messages = FormDriver.Message(() =>
             {
-                FormDriver.Click(index, "buttonItem5");
+                // The send window opens on its own thread; this one draws again once it has closed.
+                FormDriver.Press(index, "buttonItem5");
                 FormDriver.Until(() => FormDriver.OpenForms().OfType<FrmForoushMain>().Any(f => f.Visible));
                 Form main = FormDriver.OpenForms().OfType<FrmForoushMain>().First();
                 // The validation runs as it opens and closes once the rows pass.
@@ -113,7 +114,6 @@ namespace CompressDataNew.Tests
                 FormDriver.Until(() => signedIn);
                 FormDriver.Until(() => !stop.Enabled && main.Enabled || FormDriver.Showed(Refused));
                 if (!main.IsDisposed) main.BeginInvoke(new Action(main.Close));
-                // This thread draws again only once the send window's thread has closed it.
                 FormDriver.Until(() => main.IsDisposed);
             });
             return messages;
