@@ -740,27 +740,13 @@ namespace CompressDataNew
         }
 
         /// <summary>
-        /// Runs change on the window's thread; once the window is closed there is nothing to change.
-        /// </summary>
-        private void OnWindow(MethodInvoker change)
-        {
-            try
-            {
-                base.Invoke(change);
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }
-
-        /// <summary>
         /// Runs on the worker thread started by GroupTxt. It sends the survey rows in batches of at
         /// most 50 and stops at the first batch the service rejects. The window is changed through
         /// Invoke, on the thread that made it.
         /// </summary>
         private void SerializeToTXTemtenaeDetail()
         {
-            this.OnWindow(new MethodInvoker(delegate
+            FullMethod.OnWindow(this, new MethodInvoker(delegate
             {
                 this.progressBar1.Maximum = FrmForoushSurvey.ForushData.Rows.Count;
                 this.progressBar1.Step = 50;
@@ -796,7 +782,7 @@ namespace CompressDataNew
                 // Step is 50, and PerformStep clamps at Maximum, so for 120 rows the bar reads 50,
                 // 100, then 120. The value is advanced before the batch is sent, so it counts the
                 // rows of the batch now being sent.
-                this.OnWindow(new MethodInvoker(this.progressBar1.PerformStep));
+                FullMethod.OnWindow(this, new MethodInvoker(this.progressBar1.PerformStep));
                 // The builders are recreated for every batch, so each service call carries only
                 // the rows of its own batch.
                 this.sb = new StringBuilder();
@@ -1027,13 +1013,13 @@ namespace CompressDataNew
                 }
                 // Shows the progress value after a successful batch, the number of rows sent so
                 // far.
-                this.OnWindow(new MethodInvoker(delegate { this.label2.Text = this.progressBar1.Value.ToString(); }));
+                FullMethod.OnWindow(this, new MethodInvoker(delegate { this.label2.Text = this.progressBar1.Value.ToString(); }));
                 // This success test works only because the clamped final step lands exactly on the
                 // row count. Any change to Step or Maximum must keep that equality, or the
                 // completion message and button reset never happen.
                 if (this.progressBar1.Value == FrmForoushSurvey.ForushData.Rows.Count)
                 {
-                    this.OnWindow(new MethodInvoker(delegate
+                    FullMethod.OnWindow(this, new MethodInvoker(delegate
                     {
                         MessageBox.Show("اطلاعات شما با موفقیت ارسال شد-لطفا چند ساعت بعد به سایت سازمان امور مالیاتی کشور به آدرس \nhttp://ttms.tax.gov.ir/\nوارد شده و بر حسب نوع فرم، ثبت نهایی را انجام و کد رهگیری دریافت نمایید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.button1.Enabled = false;
@@ -1072,12 +1058,12 @@ namespace CompressDataNew
             if (this._SendDataServices.SentDataMethod(this.sb.ToString(), "@Foroush", "1396", this._security.GetIp(), this._security.GetSystemMACID(), this._security.GetComputerName(), Security.UserName, this.Foroush().Rows[0]["Code"].ToString(), this.Foroush().Rows[0]["HCFaslTypeCode"].ToString(), this.Foroush().Rows[0]["HCYearCode"].ToString(), "KodeRahgiri", this.sbOther.ToString(), this.sbOther2.ToString(), this.sbOther3.ToString(), this.sbOther4.ToString(), this.sbO5.ToString(), this.sbO6.ToString(), this.sbO7.ToString(), this.sbO8.ToString(), this.sbO9.ToString(), Security.NationalCode, this._security.EncryptMethod(Security.tprId), this._security.EncryptMethod(Security.postalCode), this._security.EncryptMethod(MyClass.FullMethod.VersionNo), "SERVICE_KEY_1_PLACEHOLDER", "SERVICE_KEY_2_PLACEHOLDER", this.sbO10.ToString()))
             {
                 this.Update(FrmForoushSurvey.ForushData, y, p);
-                this.OnWindow(new MethodInvoker(delegate { this.dgv.Enabled = true; }));
+                FullMethod.OnWindow(this, new MethodInvoker(delegate { this.dgv.Enabled = true; }));
                 sent = true;
             }
             else
             {
-                this.OnWindow(new MethodInvoker(delegate
+                FullMethod.OnWindow(this, new MethodInvoker(delegate
                 {
                     MessageBox.Show(".درارسال اطلاعات مشکلی پیش آمده است لطفا دوباره اقدام فرمایید. کار از ادامه دنبال خواهد شد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     base.Close();

@@ -760,20 +760,6 @@ namespace CompressDataNew
         }
 
         /// <summary>
-        /// Runs change on the window's thread; once the window is closed there is nothing to change.
-        /// </summary>
-        private void OnWindow(MethodInvoker change)
-        {
-            try
-            {
-                base.Invoke(change);
-            }
-            catch (InvalidOperationException)
-            {
-            }
-        }
-
-        /// <summary>
         /// Runs on the worker thread started by GroupTxt. It sends the rows in batches of at most
         /// 50 (for 120 rows: [0,50), [50,100), [100,120)) and stops at the first batch the service
         /// rejects. The window is changed through Invoke, on the thread that made it.
@@ -782,7 +768,7 @@ namespace CompressDataNew
         {
             DataTable data = this.Data;
             string[][] groups = this.Groups;
-            this.OnWindow(new MethodInvoker(delegate
+            FullMethod.OnWindow(this, new MethodInvoker(delegate
             {
                 this.progressBar1.Maximum = data.Rows.Count;
                 this.progressBar1.Step = 50;
@@ -795,7 +781,7 @@ namespace CompressDataNew
             while (remaining > 0)
             {
                 // PerformStep clamps at Maximum, so the bar ends exactly on the row count.
-                this.OnWindow(new MethodInvoker(this.progressBar1.PerformStep));
+                FullMethod.OnWindow(this, new MethodInvoker(this.progressBar1.PerformStep));
                 // The builders are recreated for every batch, so each service call carries only
                 // the rows of its own batch.
                 for (int g = 0; g < this.sb.Length; g++)
@@ -850,10 +836,10 @@ namespace CompressDataNew
                     end += 50;
                 }
                 // The number of rows sent so far.
-                this.OnWindow(new MethodInvoker(delegate { this.label2.Text = this.progressBar1.Value.ToString(); }));
+                FullMethod.OnWindow(this, new MethodInvoker(delegate { this.label2.Text = this.progressBar1.Value.ToString(); }));
                 if (this.progressBar1.Value == data.Rows.Count)
                 {
-                    this.OnWindow(new MethodInvoker(delegate
+                    FullMethod.OnWindow(this, new MethodInvoker(delegate
                     {
                         MessageBox.Show("اطلاعات شما با موفقیت ارسال شد-لطفا چند ساعت بعد به سایت سازمان امور مالیاتی کشور به آدرس \nhttp://ttms.tax.gov.ir/\nوارد شده و بر حسب نوع فرم، ثبت نهایی را انجام و کد رهگیری دریافت نمایید", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.button1.Enabled = false;
@@ -889,10 +875,10 @@ namespace CompressDataNew
             if (this._SendDataServices.SentDataMethod(this.sb[0].ToString(), "@" + this.Table, "1396", this._security.GetIp(), this._security.GetSystemMACID(), this._security.GetComputerName(), Security.UserName, header["Code"].ToString(), header["HCFaslTypeCode"].ToString(), header["HCYearCode"].ToString(), "KodeRahgiri", this.sb[1].ToString(), this.sb[2].ToString(), this.sb[3].ToString(), this.sb[4].ToString(), this.sb[5].ToString(), this.sb[6].ToString(), this.sb[7].ToString(), this.sb[8].ToString(), this.sb[9].ToString(), Security.NationalCode, this._security.EncryptMethod(Security.tprId), this._security.EncryptMethod(Security.postalCode), this._security.EncryptMethod(FullMethod.VersionNo), "SERVICE_KEY_1_PLACEHOLDER", "SERVICE_KEY_2_PLACEHOLDER", this.sb[10].ToString()))
             {
                 this.Update(data, y, p);
-                this.OnWindow(new MethodInvoker(delegate { this.dgv.Enabled = true; }));
+                FullMethod.OnWindow(this, new MethodInvoker(delegate { this.dgv.Enabled = true; }));
                 return true;
             }
-            this.OnWindow(new MethodInvoker(delegate
+            FullMethod.OnWindow(this, new MethodInvoker(delegate
             {
                 MessageBox.Show(".درارسال اطلاعات مشکلی پیش آمده است لطفا دوباره اقدام فرمایید. کار از ادامه دنبال خواهد شد", "اخطار", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 base.Close();

@@ -184,6 +184,21 @@ namespace CompressDataNew.MyClass
 
         #endregion
 
+        /// <summary>
+        /// Runs change on window's thread (a send window's worker changes it so); once the window is
+        /// closed there is nothing to change.
+        /// </summary>
+        public static void OnWindow(Control window, MethodInvoker change)
+        {
+            try
+            {
+                window.Invoke(change);
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
+
         #region نوار ابزار
 
         /// <summary>
