@@ -15,6 +15,20 @@ namespace Telbebex.Example
     {
         static int Main(string[] args)
         {
+            try
+            {
+                return Run(args);
+            }
+            catch (Exception ex)
+            {
+                // A port that is not a number, or one the library cannot open: its message alone.
+                Console.WriteLine(ex.Message);
+                return 1;
+            }
+        }
+
+        static int Run(string[] args)
+        {
             if (args.Length < 3 || (args[0] != "tcp" && args[0] != "serial"))
             {
                 Console.Error.WriteLine("Telbebex.Example.exe tcp LISTENPORT AMOUNT [en|fa]  |  Telbebex.Example.exe serial PORTNAME AMOUNT [en|fa]");
@@ -32,7 +46,12 @@ namespace Telbebex.Example
             pos.CardSwiped += (sender, e) =>
             {
                 Console.WriteLine("Card {0} swiped, authorization id {1}; sending amount {2}", e.CardNumber.GetMasked(), e.AuthorizationId, amount);
-                pos.SendAmount(amount, e.AuthorizationId);
+                if (!pos.SendAmount(amount, e.AuthorizationId))
+                {
+                    // The library refused the amount and raises no event: nothing more will come.
+                    Console.WriteLine("The amount {0} was not sent", amount);
+                    finished.Set();
+                }
             };
             pos.ErrorReceived += (sender, e) =>
             {

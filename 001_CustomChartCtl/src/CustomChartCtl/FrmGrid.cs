@@ -56,7 +56,8 @@ namespace CustomChartCtl
 
         public void SaveChanges()
         {
-            // The placeholder form has no chart. A closed form's edits are already in its table.
+            // The placeholder form has no chart. A grid closed earlier put its rows in the table when it
+            // closed; the grid button reaches it again while the print preview hides the chart.
             if (_Chart == null || _DataSource == null || _DataSource.Columns.Count == 0)
             {
                 return;
