@@ -1812,6 +1812,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 MainForm frmMainMenu = new MainForm(this, 1);
                 frmMainMenu.AppSharedObjects = SO;
                 tbPW.Text = "";
+                using (frmMainMenu)
                 if (frmMainMenu.ShowDialog(this) == DialogResult.OK)
                 {
                     this.lblWait.Visible = false;

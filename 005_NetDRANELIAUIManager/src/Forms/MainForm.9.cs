@@ -159,6 +159,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 cid.StartPosition = FormStartPosition.CenterScreen;
 
                 cid.ShowDialog(this);
+                cid.Dispose();
             }
 
         }
