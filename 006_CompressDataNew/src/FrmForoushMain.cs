@@ -702,7 +702,8 @@ namespace CompressDataNew
             this.button1.Enabled = false;
             this.threadC.Enabled = true;
             this.btnCancel.Enabled = false;
-            new Login(Security._Sal, Security._FaslYaMah, "Foroush") { MaxFactorDate = this._maxFactorDate }.ShowDialog();
+            using (Login login = new Login(Security._Sal, Security._FaslYaMah, "Foroush") { MaxFactorDate = this._maxFactorDate })
+                login.ShowDialog();
             if (Login.CheckUserValid)
             {
                 this.lblError.Visible = false;

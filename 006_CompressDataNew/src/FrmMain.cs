@@ -725,7 +725,8 @@ namespace CompressDataNew
             this.button1.Enabled = false;
             this.threadC.Enabled = true;
             this.btnCancel.Enabled = false;
-            new Login(Security._Sal, Security._FaslYaMah, this.Table).ShowDialog();
+            using (Login login = new Login(Security._Sal, Security._FaslYaMah, this.Table))
+                login.ShowDialog();
             if (Login.CheckUserValid)
             {
                 this.lblError.Visible = false;

@@ -25,30 +25,39 @@ namespace CompressDataNew
             // The argument 1 is passed to every survey form in the same way.
             FrmKharidSurvey kh = new FrmKharidSurvey(1);
             kh.ShowDialog();
+            kh.Dispose();
 
             FrmForoushSurvey fr = new FrmForoushSurvey(1);
             fr.ShowDialog();
+            fr.Dispose();
 
             FrmPardakhtSurvey p = new FrmPardakhtSurvey(1);
             p.ShowDialog();
+            p.Dispose();
 
             FrmDaryaftSurvey d = new FrmDaryaftSurvey(1);
             d.ShowDialog();
+            d.Dispose();
 
             FrmSaderatSurvey sa = new FrmSaderatSurvey(1);
             sa.ShowDialog();
+            sa.Dispose();
 
             FrmHagholAmalSurvey haa = new FrmHagholAmalSurvey(1);
             haa.ShowDialog();
+            haa.Dispose();
 
             FrmEjareSurvey ej = new FrmEjareSurvey(1);
             ej.ShowDialog();
+            ej.Dispose();
 
             FrmPishForoushSurvey pi = new FrmPishForoushSurvey(1);
             pi.ShowDialog();
+            pi.Dispose();
 
             FrmVaredatSurvey fa = new FrmVaredatSurvey(1);
             fa.ShowDialog();
+            fa.Dispose();
 
             // This runs even if the user closed some dialogs early. The flag check inside decides
             // whether anything opens.

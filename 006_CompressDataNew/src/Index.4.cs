@@ -420,24 +420,33 @@ namespace CompressDataNew
         {
             FrmKharidSurvey frm = new FrmKharidSurvey(1);
             frm.ShowDialog();
+            frm.Dispose();
             FrmForoushSurvey frm1 = new FrmForoushSurvey(1);
             frm1.ShowDialog();
+            frm1.Dispose();
             FrmPardakhtSurvey frm2 = new FrmPardakhtSurvey(1);
             frm2.ShowDialog();
+            frm2.Dispose();
             FrmDaryaftSurvey frm3 = new FrmDaryaftSurvey(1);
             frm3.ShowDialog();
+            frm3.Dispose();
             FrmSaderatSurvey frm4 = new FrmSaderatSurvey(1);
             frm4.ShowDialog();
+            frm4.Dispose();
             FrmVaredatSurvey frm5 = new FrmVaredatSurvey(1);
             frm5.ShowDialog();
+            frm5.Dispose();
             FrmEjareSurvey frm7 = new FrmEjareSurvey(1);
             frm7.ShowDialog();
+            frm7.Dispose();
             FrmPishForoushSurvey frm8 = new FrmPishForoushSurvey(1);
             frm8.ShowDialog();
+            frm8.Dispose();
             // The survey that matches this button is placed last in the chain. The same holds for
             // the other survey buttons below.
             FrmHagholAmalSurvey frm9 = new FrmHagholAmalSurvey(1);
             frm9.ShowDialog();
+            frm9.Dispose();
             showMoshakhasat();
         }
 
@@ -445,22 +454,31 @@ namespace CompressDataNew
         {
             FrmKharidSurvey frm = new FrmKharidSurvey(1);
             frm.ShowDialog();
+            frm.Dispose();
             FrmForoushSurvey frm1 = new FrmForoushSurvey(1);
             frm1.ShowDialog();
+            frm1.Dispose();
             FrmPardakhtSurvey frm2 = new FrmPardakhtSurvey(1);
             frm2.ShowDialog();
+            frm2.Dispose();
             FrmDaryaftSurvey frm3 = new FrmDaryaftSurvey(1);
             frm3.ShowDialog();
+            frm3.Dispose();
             FrmSaderatSurvey frm4 = new FrmSaderatSurvey(1);
             frm4.ShowDialog();
+            frm4.Dispose();
             FrmVaredatSurvey frm5 = new FrmVaredatSurvey(1);
             frm5.ShowDialog();
+            frm5.Dispose();
             FrmHagholAmalSurvey frm7 = new FrmHagholAmalSurvey(1);
             frm7.ShowDialog();
+            frm7.Dispose();
             FrmPishForoushSurvey frm8 = new FrmPishForoushSurvey(1);
             frm8.ShowDialog();
+            frm8.Dispose();
             FrmEjareSurvey frm9 = new FrmEjareSurvey(1);
             frm9.ShowDialog();
+            frm9.Dispose();
             showMoshakhasat();
         }
 
@@ -468,22 +486,31 @@ namespace CompressDataNew
         {
             FrmKharidSurvey frm = new FrmKharidSurvey(1);
             frm.ShowDialog();
+            frm.Dispose();
             FrmForoushSurvey frm1 = new FrmForoushSurvey(1);
             frm1.ShowDialog();
+            frm1.Dispose();
             FrmPardakhtSurvey frm2 = new FrmPardakhtSurvey(1);
             frm2.ShowDialog();
+            frm2.Dispose();
             FrmDaryaftSurvey frm3 = new FrmDaryaftSurvey(1);
             frm3.ShowDialog();
+            frm3.Dispose();
             FrmSaderatSurvey frm4 = new FrmSaderatSurvey(1);
             frm4.ShowDialog();
+            frm4.Dispose();
             FrmVaredatSurvey frm5 = new FrmVaredatSurvey(1);
             frm5.ShowDialog();
+            frm5.Dispose();
             FrmHagholAmalSurvey frm7 = new FrmHagholAmalSurvey(1);
             frm7.ShowDialog();
+            frm7.Dispose();
             FrmEjareSurvey frm8 = new FrmEjareSurvey(1);
             frm8.ShowDialog();
+            frm8.Dispose();
             FrmPishForoushSurvey frm9 = new FrmPishForoushSurvey(1);
             frm9.ShowDialog();
+            frm9.Dispose();
             showMoshakhasat();
         }
 
@@ -496,28 +523,40 @@ namespace CompressDataNew
         {
             FrmKharidSurvey frm = new FrmKharidSurvey(1);
             frm.ShowDialog();
+            frm.Dispose();
             FrmForoushSurvey frm1 = new FrmForoushSurvey(1);
             frm1.ShowDialog();
+            frm1.Dispose();
             FrmPardakhtSurvey frm2 = new FrmPardakhtSurvey(1);
             frm2.ShowDialog();
+            frm2.Dispose();
             FrmDaryaftSurvey frm3 = new FrmDaryaftSurvey(1);
             frm3.ShowDialog();
+            frm3.Dispose();
             FrmSaderatSurvey frm4 = new FrmSaderatSurvey(1);
             frm4.ShowDialog();
+            frm4.Dispose();
             FrmVaredatSurvey frm5 = new FrmVaredatSurvey(1);
             frm5.ShowDialog();
+            frm5.Dispose();
             FrmHagholAmalSurvey frm7 = new FrmHagholAmalSurvey(1);
             frm7.ShowDialog();
+            frm7.Dispose();
             FrmMosaferSurvey frm8 = new FrmMosaferSurvey(1);
             frm8.ShowDialog();
+            frm8.Dispose();
             FrmBimeSurvey frm9 = new FrmBimeSurvey(1);
             frm9.ShowDialog();
+            frm9.Dispose();
             FrmEjareSurvey frm10 = new FrmEjareSurvey(1);
             frm10.ShowDialog();
+            frm10.Dispose();
             FrmPishForoushSurvey frm11 = new FrmPishForoushSurvey(1);
             frm11.ShowDialog();
+            frm11.Dispose();
             FrmBarSurvey frm12 = new FrmBarSurvey(1);
             frm12.ShowDialog();
+            frm12.Dispose();
             // The details view is refreshed once, after the whole chain has finished, not after
             // each survey.
             showMoshakhasat();
@@ -527,28 +566,40 @@ namespace CompressDataNew
         {
             FrmKharidSurvey frm = new FrmKharidSurvey(1);
             frm.ShowDialog();
+            frm.Dispose();
             FrmForoushSurvey frm1 = new FrmForoushSurvey(1);
             frm1.ShowDialog();
+            frm1.Dispose();
             FrmPardakhtSurvey frm2 = new FrmPardakhtSurvey(1);
             frm2.ShowDialog();
+            frm2.Dispose();
             FrmDaryaftSurvey frm3 = new FrmDaryaftSurvey(1);
             frm3.ShowDialog();
+            frm3.Dispose();
             FrmSaderatSurvey frm4 = new FrmSaderatSurvey(1);
             frm4.ShowDialog();
+            frm4.Dispose();
             FrmVaredatSurvey frm5 = new FrmVaredatSurvey(1);
             frm5.ShowDialog();
+            frm5.Dispose();
             FrmHagholAmalSurvey frm7 = new FrmHagholAmalSurvey(1);
             frm7.ShowDialog();
+            frm7.Dispose();
             FrmBarSurvey frm8 = new FrmBarSurvey(1);
             frm8.ShowDialog();
+            frm8.Dispose();
             FrmBimeSurvey frm9 = new FrmBimeSurvey(1);
             frm9.ShowDialog();
+            frm9.Dispose();
             FrmEjareSurvey frm10 = new FrmEjareSurvey(1);
             frm10.ShowDialog();
+            frm10.Dispose();
             FrmPishForoushSurvey frm11 = new FrmPishForoushSurvey(1);
             frm11.ShowDialog();
+            frm11.Dispose();
             FrmMosaferSurvey frm12 = new FrmMosaferSurvey(1);
             frm12.ShowDialog();
+            frm12.Dispose();
             showMoshakhasat();
         }
 
@@ -556,28 +607,40 @@ namespace CompressDataNew
         {
             FrmKharidSurvey frm = new FrmKharidSurvey(1);
             frm.ShowDialog();
+            frm.Dispose();
             FrmForoushSurvey frm1 = new FrmForoushSurvey(1);
             frm1.ShowDialog();
+            frm1.Dispose();
             FrmPardakhtSurvey frm2 = new FrmPardakhtSurvey(1);
             frm2.ShowDialog();
+            frm2.Dispose();
             FrmDaryaftSurvey frm3 = new FrmDaryaftSurvey(1);
             frm3.ShowDialog();
+            frm3.Dispose();
             FrmSaderatSurvey frm4 = new FrmSaderatSurvey(1);
             frm4.ShowDialog();
+            frm4.Dispose();
             FrmVaredatSurvey frm5 = new FrmVaredatSurvey(1);
             frm5.ShowDialog();
+            frm5.Dispose();
             FrmHagholAmalSurvey frm7 = new FrmHagholAmalSurvey(1);
             frm7.ShowDialog();
+            frm7.Dispose();
             FrmBarSurvey frm8 = new FrmBarSurvey(1);
             frm8.ShowDialog();
+            frm8.Dispose();
             FrmMosaferSurvey frm9 = new FrmMosaferSurvey(1);
             frm9.ShowDialog();
+            frm9.Dispose();
             FrmEjareSurvey frm10 = new FrmEjareSurvey(1);
             frm10.ShowDialog();
+            frm10.Dispose();
             FrmPishForoushSurvey frm11 = new FrmPishForoushSurvey(1);
             frm11.ShowDialog();
+            frm11.Dispose();
             FrmBimeSurvey frm12 = new FrmBimeSurvey(1);
             frm12.ShowDialog();
+            frm12.Dispose();
             showMoshakhasat();
         }
 

@@ -269,6 +269,7 @@ namespace CompressDataNew
         private void ShowForm(Form form)
         {
             form.ShowDialog();
+            form.Dispose();
         }
 
         private DataAccess _dataAccess;
@@ -333,6 +334,7 @@ namespace CompressDataNew
                             FrmStructure frm = new FrmStructure();
                             frm.txt = FullMethod.ContentFileDataStructure;
                             frm.ShowDialog();
+                            frm.Dispose();
                             break;
                         }
                         _dataAccess.Check_Constraints();
@@ -604,30 +606,39 @@ namespace CompressDataNew
         {
             FrmKharidSurvey _frmkharid = new FrmKharidSurvey(1);
             _frmkharid.ShowDialog();
+            _frmkharid.Dispose();
 
             FrmForoushSurvey _frmfoorush = new FrmForoushSurvey(1);
             _frmfoorush.ShowDialog();
+            _frmfoorush.Dispose();
 
             FrmDaryaftSurvey _frdaryaft = new FrmDaryaftSurvey(1);
             _frdaryaft.ShowDialog();
+            _frdaryaft.Dispose();
 
             FrmSaderatSurvey _frmsaderat = new FrmSaderatSurvey(1);
             _frmsaderat.ShowDialog();
+            _frmsaderat.Dispose();
 
             FrmVaredatSurvey _frmvaredat = new FrmVaredatSurvey(1);
             _frmvaredat.ShowDialog();
+            _frmvaredat.Dispose();
 
             FrmHagholAmalSurvey _frmhagholAmal = new FrmHagholAmalSurvey(1);
             _frmhagholAmal.ShowDialog();
+            _frmhagholAmal.Dispose();
 
             FrmEjareSurvey _frmejareh = new FrmEjareSurvey(1);
             _frmejareh.ShowDialog();
+            _frmejareh.Dispose();
 
             FrmPishForoushSurvey _frmpishforoush = new FrmPishForoushSurvey(1);
             _frmpishforoush.ShowDialog();
+            _frmpishforoush.Dispose();
 
             FrmPardakhtSurvey _frmpardakht = new FrmPardakhtSurvey(1);
             _frmpardakht.ShowDialog();
+            _frmpardakht.Dispose();
 
             showMoshakhasat();
         }
@@ -636,30 +647,39 @@ namespace CompressDataNew
         {
             FrmKharidSurvey _frmkharid = new FrmKharidSurvey(1);
             _frmkharid.ShowDialog();
+            _frmkharid.Dispose();
 
             FrmPardakhtSurvey _frmpardakht = new FrmPardakhtSurvey(1);
             _frmpardakht.ShowDialog();
+            _frmpardakht.Dispose();
 
             FrmDaryaftSurvey _frdaryaft = new FrmDaryaftSurvey(1);
             _frdaryaft.ShowDialog();
+            _frdaryaft.Dispose();
 
             FrmSaderatSurvey _frmsaderat = new FrmSaderatSurvey(1);
             _frmsaderat.ShowDialog();
+            _frmsaderat.Dispose();
 
             FrmVaredatSurvey _frmvaredat = new FrmVaredatSurvey(1);
             _frmvaredat.ShowDialog();
+            _frmvaredat.Dispose();
 
             FrmHagholAmalSurvey _frmhagholAmal = new FrmHagholAmalSurvey(1);
             _frmhagholAmal.ShowDialog();
+            _frmhagholAmal.Dispose();
 
             FrmEjareSurvey _frmejareh = new FrmEjareSurvey(1);
             _frmejareh.ShowDialog();
+            _frmejareh.Dispose();
 
             FrmPishForoushSurvey _frmpishforoush = new FrmPishForoushSurvey(1);
             _frmpishforoush.ShowDialog();
+            _frmpishforoush.Dispose();
 
             FrmForoushSurvey _frfurush = new FrmForoushSurvey(1);
             _frfurush.ShowDialog();
+            _frfurush.Dispose();
 
             showMoshakhasat();
         }
@@ -668,30 +688,39 @@ namespace CompressDataNew
         {
             FrmForoushSurvey _frfurush = new FrmForoushSurvey(1);
             _frfurush.ShowDialog();
+            _frfurush.Dispose();
 
             FrmPardakhtSurvey _frmpardakht = new FrmPardakhtSurvey(1);
             _frmpardakht.ShowDialog();
+            _frmpardakht.Dispose();
 
             FrmDaryaftSurvey _frdaryaft = new FrmDaryaftSurvey(1);
             _frdaryaft.ShowDialog();
+            _frdaryaft.Dispose();
 
             FrmSaderatSurvey _frmsaderat = new FrmSaderatSurvey(1);
             _frmsaderat.ShowDialog();
+            _frmsaderat.Dispose();
 
             FrmVaredatSurvey _frmvaredat = new FrmVaredatSurvey(1);
             _frmvaredat.ShowDialog();
+            _frmvaredat.Dispose();
 
             FrmHagholAmalSurvey _frmhagholAmal = new FrmHagholAmalSurvey(1);
             _frmhagholAmal.ShowDialog();
+            _frmhagholAmal.Dispose();
 
             FrmEjareSurvey _frmejareh = new FrmEjareSurvey(1);
             _frmejareh.ShowDialog();
+            _frmejareh.Dispose();
 
             FrmPishForoushSurvey _frmpishforoush = new FrmPishForoushSurvey(1);
             _frmpishforoush.ShowDialog();
+            _frmpishforoush.Dispose();
 
             FrmKharidSurvey _frmkharid = new FrmKharidSurvey(1);
             _frmkharid.ShowDialog();
+            _frmkharid.Dispose();
 
             showMoshakhasat();
         }
@@ -700,30 +729,39 @@ namespace CompressDataNew
         {
             FrmKharidSurvey _frmkharid = new FrmKharidSurvey(1);
             _frmkharid.ShowDialog();
+            _frmkharid.Dispose();
 
             FrmForoushSurvey _frfurush = new FrmForoushSurvey(1);
             _frfurush.ShowDialog();
+            _frfurush.Dispose();
 
             FrmPardakhtSurvey _frmpardakht = new FrmPardakhtSurvey(1);
             _frmpardakht.ShowDialog();
+            _frmpardakht.Dispose();
 
             FrmSaderatSurvey _frmsaderat = new FrmSaderatSurvey(1);
             _frmsaderat.ShowDialog();
+            _frmsaderat.Dispose();
 
             FrmVaredatSurvey _frmvaredat = new FrmVaredatSurvey(1);
             _frmvaredat.ShowDialog();
+            _frmvaredat.Dispose();
 
             FrmHagholAmalSurvey _frmhagholAmal = new FrmHagholAmalSurvey(1);
             _frmhagholAmal.ShowDialog();
+            _frmhagholAmal.Dispose();
 
             FrmEjareSurvey _frmejareh = new FrmEjareSurvey(1);
             _frmejareh.ShowDialog();
+            _frmejareh.Dispose();
 
             FrmPishForoushSurvey _frmpishforoush = new FrmPishForoushSurvey(1);
             _frmpishforoush.ShowDialog();
+            _frmpishforoush.Dispose();
 
             FrmDaryaftSurvey _frdaryaft = new FrmDaryaftSurvey(1);
             _frdaryaft.ShowDialog();
+            _frdaryaft.Dispose();
 
             showMoshakhasat();
         }
@@ -732,30 +770,39 @@ namespace CompressDataNew
         {
             FrmKharidSurvey _frmkharid = new FrmKharidSurvey(1);
             _frmkharid.ShowDialog();
+            _frmkharid.Dispose();
 
             FrmForoushSurvey _frfurush = new FrmForoushSurvey(1);
             _frfurush.ShowDialog();
+            _frfurush.Dispose();
 
             FrmPardakhtSurvey _frmpardakht = new FrmPardakhtSurvey(1);
             _frmpardakht.ShowDialog();
+            _frmpardakht.Dispose();
 
             FrmDaryaftSurvey _frdaryaft = new FrmDaryaftSurvey(1);
             _frdaryaft.ShowDialog();
+            _frdaryaft.Dispose();
 
             FrmVaredatSurvey _frmvaredat = new FrmVaredatSurvey(1);
             _frmvaredat.ShowDialog();
+            _frmvaredat.Dispose();
 
             FrmHagholAmalSurvey _frmhagholAmal = new FrmHagholAmalSurvey(1);
             _frmhagholAmal.ShowDialog();
+            _frmhagholAmal.Dispose();
 
             FrmEjareSurvey _frmejareh = new FrmEjareSurvey(1);
             _frmejareh.ShowDialog();
+            _frmejareh.Dispose();
 
             FrmPishForoushSurvey _frmpishforoush = new FrmPishForoushSurvey(1);
             _frmpishforoush.ShowDialog();
+            _frmpishforoush.Dispose();
 
             FrmSaderatSurvey _frmsaderat = new FrmSaderatSurvey(1);
             _frmsaderat.ShowDialog();
+            _frmsaderat.Dispose();
 
             showMoshakhasat();
         }

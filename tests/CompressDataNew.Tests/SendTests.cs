@@ -133,6 +133,34 @@ namespace CompressDataNew.Tests
             });
             Assert.Contains(Directory.GetFiles(service.Batches), f => f.EndsWith("_accepted_Foroush.txt"));
         }
+        // Period dialogs that showed their own message are closed, then collected. Mono finalizes
+        // an undisposed one, its font and its message box in any order; where the font goes first,
+        // the message box lays the dialog out with it and the process ends (about one dialog in
+        // three, so ten of them). The program goes on.
+        [Fact]
+        public void ClosedDialogsThatShowedAMessageAreCollectedAndTheProgramGoesOn()
+        {
+            string file = DataFile.Fresh();
+            Sale(false);
+            FormDriver.Run(() =>
+            {
+                Index index = ProgramTests.Open(file);
+                for (int i = 0; i < 10; i++)
+                {
+                    FormDriver.OnForm(add => { FormDriver.Click(add, "btnGo"); add.Close(); });
+                    Assert.Equal("فصل وارد نشده است  ", FormDriver.Message(() => FormDriver.Click(index, "buttonItem5")));
+                }
+                // The watcher lets go of the closed forms at its next tick.
+                Thread.Sleep(200);
+                Application.DoEvents();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                string opened = null;
+                FormDriver.OnForm(add => { opened = add.GetType().Name; add.Close(); });
+                FormDriver.Click(index, "buttonItem5");
+                Assert.Equal("FrmForoushAdd", opened);
+            });
+        }
         [Fact]
         public void NothingToSendAndAllAlreadySentAreTold()
         {
