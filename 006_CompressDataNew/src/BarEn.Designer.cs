@@ -1773,10 +1773,11 @@ namespace CompressDataNew
             // 
             // label101
             // 
-            this.label101.Location = new System.Drawing.Point(562, 95);
+            this.label101.Location = new System.Drawing.Point(562, 89);
             this.label101.Name = "label101";
-            this.label101.Size = new System.Drawing.Size(130, 18);
+            this.label101.Size = new System.Drawing.Size(130, 28);
             this.label101.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label101.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // B_ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1788,10 +1789,11 @@ namespace CompressDataNew
             // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(252, 95);
+            this.label102.Location = new System.Drawing.Point(252, 89);
             this.label102.Name = "label102";
-            this.label102.Size = new System.Drawing.Size(130, 18);
+            this.label102.Size = new System.Drawing.Size(130, 28);
             this.label102.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label102.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // B_ArzBarabari_MaliatArzeshAfzoodeh
             // 
@@ -2068,10 +2070,11 @@ namespace CompressDataNew
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(562, 95);
+            this.label58.Location = new System.Drawing.Point(562, 89);
             this.label58.Name = "label58";
-            this.label58.Size = new System.Drawing.Size(130, 18);
+            this.label58.Size = new System.Drawing.Size(130, 28);
             this.label58.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label58.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // VIN
             // 
@@ -2131,10 +2134,11 @@ namespace CompressDataNew
             // 
             // label26
             // 
-            this.label26.Location = new System.Drawing.Point(252, 95);
+            this.label26.Location = new System.Drawing.Point(252, 89);
             this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(130, 18);
+            this.label26.Size = new System.Drawing.Size(130, 28);
             this.label26.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label26.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // Delete
             // 

@@ -2263,17 +2263,19 @@ namespace CompressDataNew
             // 
             // label61
             // 
-            this.label61.Location = new System.Drawing.Point(252, 67);
+            this.label61.Location = new System.Drawing.Point(252, 61);
             this.label61.Name = "label61";
-            this.label61.Size = new System.Drawing.Size(130, 18);
+            this.label61.Size = new System.Drawing.Size(130, 28);
             this.label61.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label61.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(562, 95);
+            this.label10.Location = new System.Drawing.Point(562, 89);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(130, 18);
+            this.label10.Size = new System.Drawing.Size(130, 28);
             this.label10.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // M_ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -2349,17 +2351,19 @@ namespace CompressDataNew
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(252, 39);
+            this.label29.Location = new System.Drawing.Point(252, 33);
             this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(130, 18);
+            this.label29.Size = new System.Drawing.Size(130, 28);
             this.label29.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label29.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(562, 67);
+            this.label50.Location = new System.Drawing.Point(562, 61);
             this.label50.Name = "label50";
-            this.label50.Size = new System.Drawing.Size(130, 18);
+            this.label50.Size = new System.Drawing.Size(130, 28);
             this.label50.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // BimenameNumber
             // 

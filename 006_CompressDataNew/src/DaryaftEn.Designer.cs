@@ -495,7 +495,7 @@ namespace CompressDataNew
             // 
             this.lblNationalCode.Location = new System.Drawing.Point(516, 39);
             this.lblNationalCode.Name = "lblNationalCode";
-            this.lblNationalCode.Size = new System.Drawing.Size(130, 18);
+            this.lblNationalCode.Size = new System.Drawing.Size(134, 18);
             this.lblNationalCode.Text = "کد ملی کارفرما(10رقم) :";
             // 
             // lblLastNameSherkatName
@@ -1417,10 +1417,11 @@ namespace CompressDataNew
             // 
             // label119
             // 
-            this.label119.Location = new System.Drawing.Point(312, 207);
+            this.label119.Location = new System.Drawing.Point(312, 201);
             this.label119.Name = "label119";
-            this.label119.Size = new System.Drawing.Size(130, 18);
+            this.label119.Size = new System.Drawing.Size(130, 28);
             this.label119.Text = "معادل ریالی عوارض ارزش افزوده:";
+            this.label119.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtMoadelRiali_AvarezArzeshAfzoodeh
             // 
@@ -1432,10 +1433,11 @@ namespace CompressDataNew
             // 
             // label120
             // 
-            this.label120.Location = new System.Drawing.Point(622, 235);
+            this.label120.Location = new System.Drawing.Point(622, 229);
             this.label120.Name = "label120";
-            this.label120.Size = new System.Drawing.Size(130, 18);
+            this.label120.Size = new System.Drawing.Size(130, 28);
             this.label120.Text = "معادل ریالی مالیات ارزش افزوده:";
+            this.label120.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtMoadelRiali_MaliatArzeshAfzoodeh
             // 
@@ -1462,10 +1464,11 @@ namespace CompressDataNew
             // 
             // label122
             // 
-            this.label122.Location = new System.Drawing.Point(622, 263);
+            this.label122.Location = new System.Drawing.Point(622, 257);
             this.label122.Name = "label122";
-            this.label122.Size = new System.Drawing.Size(130, 18);
+            this.label122.Size = new System.Drawing.Size(130, 28);
             this.label122.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label122.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1477,10 +1480,11 @@ namespace CompressDataNew
             // 
             // label123
             // 
-            this.label123.Location = new System.Drawing.Point(312, 263);
+            this.label123.Location = new System.Drawing.Point(312, 257);
             this.label123.Name = "label123";
-            this.label123.Size = new System.Drawing.Size(130, 18);
+            this.label123.Size = new System.Drawing.Size(130, 28);
             this.label123.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label123.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 

@@ -839,7 +839,7 @@ namespace CompressDataNew
             // 
             this.lblNationalCode.Location = new System.Drawing.Point(516, 67);
             this.lblNationalCode.Name = "lblNationalCode";
-            this.lblNationalCode.Size = new System.Drawing.Size(130, 18);
+            this.lblNationalCode.Size = new System.Drawing.Size(134, 18);
             this.lblNationalCode.Text = "کد ملی خریدار(10رقم) :";
             // 
             // lblAlert
@@ -1643,17 +1643,19 @@ namespace CompressDataNew
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(622, 123);
+            this.label50.Location = new System.Drawing.Point(622, 117);
             this.label50.Name = "label50";
-            this.label50.Size = new System.Drawing.Size(130, 18);
+            this.label50.Size = new System.Drawing.Size(130, 28);
             this.label50.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label50.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label51
             // 
-            this.label51.Location = new System.Drawing.Point(312, 123);
+            this.label51.Location = new System.Drawing.Point(312, 117);
             this.label51.Name = "label51";
-            this.label51.Size = new System.Drawing.Size(130, 18);
+            this.label51.Size = new System.Drawing.Size(130, 28);
             this.label51.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label51.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label52
             // 

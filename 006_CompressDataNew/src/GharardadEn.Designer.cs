@@ -850,7 +850,7 @@ namespace CompressDataNew
             // 
             this.lblNationalCode.Location = new System.Drawing.Point(206, 11);
             this.lblNationalCode.Name = "lblNationalCode";
-            this.lblNationalCode.Size = new System.Drawing.Size(130, 18);
+            this.lblNationalCode.Size = new System.Drawing.Size(134, 18);
             this.lblNationalCode.Text = "کد ملی پیمانکار(10رقم) :";
             // 
             // lblSal
@@ -1660,10 +1660,11 @@ namespace CompressDataNew
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(622, 11);
+            this.label44.Location = new System.Drawing.Point(622, 5);
             this.label44.Name = "label44";
-            this.label44.Size = new System.Drawing.Size(130, 18);
+            this.label44.Size = new System.Drawing.Size(130, 28);
             this.label44.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label44.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label45
             // 
@@ -1674,10 +1675,11 @@ namespace CompressDataNew
             // 
             // label46
             // 
-            this.label46.Location = new System.Drawing.Point(622, 39);
+            this.label46.Location = new System.Drawing.Point(622, 33);
             this.label46.Name = "label46";
-            this.label46.Size = new System.Drawing.Size(130, 18);
+            this.label46.Size = new System.Drawing.Size(130, 28);
             this.label46.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label46.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label47
             // 
@@ -1758,10 +1760,11 @@ namespace CompressDataNew
             // 
             // label58
             // 
-            this.label58.Location = new System.Drawing.Point(622, 207);
+            this.label58.Location = new System.Drawing.Point(622, 201);
             this.label58.Name = "label58";
-            this.label58.Size = new System.Drawing.Size(130, 18);
+            this.label58.Size = new System.Drawing.Size(130, 28);
             this.label58.Text = "معادل ریالی عوارض ارزش افزوده:";
+            this.label58.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label59
             // 
@@ -1772,10 +1775,11 @@ namespace CompressDataNew
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(622, 235);
+            this.label60.Location = new System.Drawing.Point(622, 229);
             this.label60.Name = "label60";
-            this.label60.Size = new System.Drawing.Size(130, 18);
+            this.label60.Size = new System.Drawing.Size(130, 28);
             this.label60.Text = "معادل ریالی مالیات ارزش افزوده:";
+            this.label60.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label61
             // 

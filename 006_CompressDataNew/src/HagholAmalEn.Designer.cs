@@ -2046,17 +2046,19 @@ namespace CompressDataNew
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(252, 95);
+            this.label70.Location = new System.Drawing.Point(252, 89);
             this.label70.Name = "label70";
-            this.label70.Size = new System.Drawing.Size(130, 18);
+            this.label70.Size = new System.Drawing.Size(130, 28);
             this.label70.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label70.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(562, 123);
+            this.label71.Location = new System.Drawing.Point(562, 117);
             this.label71.Name = "label71";
-            this.label71.Size = new System.Drawing.Size(130, 18);
+            this.label71.Size = new System.Drawing.Size(130, 28);
             this.label71.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label71.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label72
             // 
@@ -2081,17 +2083,19 @@ namespace CompressDataNew
             // 
             // label75
             // 
-            this.label75.Location = new System.Drawing.Point(252, 95);
+            this.label75.Location = new System.Drawing.Point(252, 89);
             this.label75.Name = "label75";
-            this.label75.Size = new System.Drawing.Size(130, 18);
+            this.label75.Size = new System.Drawing.Size(130, 28);
             this.label75.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label75.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label76
             // 
-            this.label76.Location = new System.Drawing.Point(562, 123);
+            this.label76.Location = new System.Drawing.Point(562, 117);
             this.label76.Name = "label76";
-            this.label76.Size = new System.Drawing.Size(130, 18);
+            this.label76.Size = new System.Drawing.Size(130, 28);
             this.label76.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label76.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label77
             // 
@@ -2116,17 +2120,19 @@ namespace CompressDataNew
             // 
             // label80
             // 
-            this.label80.Location = new System.Drawing.Point(562, 179);
+            this.label80.Location = new System.Drawing.Point(562, 173);
             this.label80.Name = "label80";
-            this.label80.Size = new System.Drawing.Size(130, 18);
+            this.label80.Size = new System.Drawing.Size(130, 28);
             this.label80.Text = "معادل ریالی مالیات ارزش افزوده:";
+            this.label80.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label81
             // 
-            this.label81.Location = new System.Drawing.Point(252, 179);
+            this.label81.Location = new System.Drawing.Point(252, 173);
             this.label81.Name = "label81";
-            this.label81.Size = new System.Drawing.Size(130, 18);
+            this.label81.Size = new System.Drawing.Size(130, 28);
             this.label81.Text = "معادل ریالی عوارض ارزش افزوده:";
+            this.label81.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label82
             // 
@@ -2151,17 +2157,19 @@ namespace CompressDataNew
             // 
             // label85
             // 
-            this.label85.Location = new System.Drawing.Point(562, 179);
+            this.label85.Location = new System.Drawing.Point(562, 173);
             this.label85.Name = "label85";
-            this.label85.Size = new System.Drawing.Size(130, 18);
+            this.label85.Size = new System.Drawing.Size(130, 28);
             this.label85.Text = "معادل ریالی مالیات ارزش افزوده:";
+            this.label85.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label86
             // 
-            this.label86.Location = new System.Drawing.Point(252, 179);
+            this.label86.Location = new System.Drawing.Point(252, 173);
             this.label86.Name = "label86";
-            this.label86.Size = new System.Drawing.Size(130, 18);
+            this.label86.Size = new System.Drawing.Size(130, 28);
             this.label86.Text = "معادل ریالی عوارض ارزش افزوده:";
+            this.label86.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label87
             // 

@@ -1117,10 +1117,11 @@ namespace CompressDataNew
             // 
             // lblNationalCode
             // 
-            this.lblNationalCode.Location = new System.Drawing.Point(516, 183);
+            this.lblNationalCode.Location = new System.Drawing.Point(516, 177);
             this.lblNationalCode.Name = "lblNationalCode";
-            this.lblNationalCode.Size = new System.Drawing.Size(130, 18);
+            this.lblNationalCode.Size = new System.Drawing.Size(130, 28);
             this.lblNationalCode.Text = "کد ملی فروشنده(10رقم) :";
+            this.lblNationalCode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // FactorNo
             // 
@@ -1637,10 +1638,11 @@ namespace CompressDataNew
             // 
             // label68
             // 
-            this.label68.Location = new System.Drawing.Point(622, 209);
+            this.label68.Location = new System.Drawing.Point(622, 203);
             this.label68.Name = "label68";
-            this.label68.Size = new System.Drawing.Size(130, 18);
+            this.label68.Size = new System.Drawing.Size(130, 28);
             this.label68.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label68.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1652,10 +1654,11 @@ namespace CompressDataNew
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(312, 209);
+            this.label69.Location = new System.Drawing.Point(312, 203);
             this.label69.Name = "label69";
-            this.label69.Size = new System.Drawing.Size(130, 18);
+            this.label69.Size = new System.Drawing.Size(130, 28);
             this.label69.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label69.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 

@@ -1665,10 +1665,11 @@ namespace CompressDataNew
             // 
             // label97
             // 
-            this.label97.Location = new System.Drawing.Point(252, 95);
+            this.label97.Location = new System.Drawing.Point(252, 89);
             this.label97.Name = "label97";
-            this.label97.Size = new System.Drawing.Size(130, 18);
+            this.label97.Size = new System.Drawing.Size(130, 28);
             this.label97.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label97.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // M_ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1680,10 +1681,11 @@ namespace CompressDataNew
             // 
             // label98
             // 
-            this.label98.Location = new System.Drawing.Point(562, 123);
+            this.label98.Location = new System.Drawing.Point(562, 117);
             this.label98.Name = "label98";
-            this.label98.Size = new System.Drawing.Size(130, 18);
+            this.label98.Size = new System.Drawing.Size(130, 28);
             this.label98.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label98.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // M_ArzBarabari_MaliatArzeshAfzoodeh
             // 
@@ -1747,10 +1749,11 @@ namespace CompressDataNew
             // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(562, 95);
+            this.label102.Location = new System.Drawing.Point(562, 89);
             this.label102.Name = "label102";
-            this.label102.Size = new System.Drawing.Size(130, 18);
+            this.label102.Size = new System.Drawing.Size(130, 28);
             this.label102.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label102.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // Cm_ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1762,10 +1765,11 @@ namespace CompressDataNew
             // 
             // label103
             // 
-            this.label103.Location = new System.Drawing.Point(252, 95);
+            this.label103.Location = new System.Drawing.Point(252, 89);
             this.label103.Name = "label103";
-            this.label103.Size = new System.Drawing.Size(130, 18);
+            this.label103.Size = new System.Drawing.Size(130, 28);
             this.label103.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label103.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // Cm_ArzBarabari_MaliatArzeshAfzoodeh
             // 

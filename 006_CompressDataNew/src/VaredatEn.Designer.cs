@@ -847,7 +847,7 @@ namespace CompressDataNew
             // 
             this.lblCity.Location = new System.Drawing.Point(826, 67);
             this.lblCity.Name = "lblCity";
-            this.lblCity.Size = new System.Drawing.Size(130, 18);
+            this.lblCity.Size = new System.Drawing.Size(140, 18);
             this.lblCity.Text = "کشور:";
             // 
             // label12
@@ -1123,10 +1123,11 @@ namespace CompressDataNew
             // 
             // lblKhales
             // 
-            this.lblKhales.Location = new System.Drawing.Point(810, 39);
+            this.lblKhales.Location = new System.Drawing.Point(810, 33);
             this.lblKhales.Name = "lblKhales";
-            this.lblKhales.Size = new System.Drawing.Size(130, 18);
+            this.lblKhales.Size = new System.Drawing.Size(130, 28);
             this.lblKhales.Text = "مبلغ کالا یا خدمت مطابق دفاتر:";
+            this.lblKhales.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label40
             // 
@@ -1594,10 +1595,11 @@ namespace CompressDataNew
             // 
             // label69
             // 
-            this.label69.Location = new System.Drawing.Point(622, 209);
+            this.label69.Location = new System.Drawing.Point(622, 203);
             this.label69.Name = "label69";
-            this.label69.Size = new System.Drawing.Size(130, 18);
+            this.label69.Size = new System.Drawing.Size(130, 28);
             this.label69.Text = "نرخ برابری عوارض ارزش افزوده:";
+            this.label69.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ArzBarabari_AvarezArzeshAfzoodeh
             // 
@@ -1612,10 +1614,11 @@ namespace CompressDataNew
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(312, 209);
+            this.label70.Location = new System.Drawing.Point(312, 203);
             this.label70.Name = "label70";
-            this.label70.Size = new System.Drawing.Size(130, 18);
+            this.label70.Size = new System.Drawing.Size(130, 28);
             this.label70.Text = "نرخ برابری مالیات ارزش افزوده:";
+            this.label70.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ArzBarabari_MaliatArzeshAfzoodeh
             // 
@@ -1647,10 +1650,11 @@ namespace CompressDataNew
             // 
             // label72
             // 
-            this.label72.Location = new System.Drawing.Point(312, 237);
+            this.label72.Location = new System.Drawing.Point(312, 231);
             this.label72.Name = "label72";
-            this.label72.Size = new System.Drawing.Size(130, 18);
+            this.label72.Size = new System.Drawing.Size(130, 28);
             this.label72.Text = "معادل ریالی عوارض ارزش افزوده:";
+            this.label72.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtMoadelRiali_AvarezArzeshAfzoodeh
             // 
@@ -1664,10 +1668,11 @@ namespace CompressDataNew
             // 
             // label73
             // 
-            this.label73.Location = new System.Drawing.Point(622, 265);
+            this.label73.Location = new System.Drawing.Point(622, 259);
             this.label73.Name = "label73";
-            this.label73.Size = new System.Drawing.Size(130, 18);
+            this.label73.Size = new System.Drawing.Size(130, 28);
             this.label73.Text = "معادل ریالی مالیات ارزش افزوده:";
+            this.label73.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // txtMoadelRiali_MaliatArzeshAfzoodeh
             // 
