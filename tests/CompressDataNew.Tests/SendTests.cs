@@ -20,13 +20,13 @@ namespace CompressDataNew.Tests
 
         public TaxServiceRunning()
         {
+            // Mono keeps a 100 s timer for each idle connection to the service. One still pending when
+            // the runner unloads the tests can hang the runner there; idle connections end after 1 s.
+            System.Net.ServicePointManager.MaxServicePointIdleTime = 1000;
             // Under the test runner, Mono's System.Web swaps in a configuration of its own the first
             // time a web-service client is made, one without this App.config: make one, then put
             // the service's address back.
             string url = ConfigurationManager.AppSettings["SendDataServicesUrl"];
-            // Mono keeps a 100 s timer for each idle connection to the service. One still pending when
-            // the runner unloads the tests can hang the runner there; idle connections end after 1 s.
-            System.Net.ServicePointManager.MaxServicePointIdleTime = 1000;
             try { Activator.CreateInstance(typeof(SendDataServices.SendDataServices)); }
             catch (TargetInvocationException) { }
             ConfigurationManager.AppSettings.Set("SendDataServicesUrl", url);
