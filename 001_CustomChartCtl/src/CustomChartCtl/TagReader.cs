@@ -47,7 +47,7 @@ namespace CustomChartCtl
             int startPos, endPos;
             string data;
 
-            startPos = Strings.InStr(HTML.ToLower(), tagOpen(tagName).ToLower(),CompareMethod.Text) + tagOpen(tagName).Length + 1;
+            startPos = Strings.InStr(HTML.ToLower(), tagOpen(tagName).ToLower(),CompareMethod.Text) + tagOpen(tagName).Length;
             endPos = Strings.InStr(HTML.ToLower(), tagClose(tagName).ToLower(),CompareMethod.Text);
             data = Strings.Mid(HTML, startPos, endPos - startPos);
             return data;
@@ -93,7 +93,7 @@ namespace CustomChartCtl
         {
             string startTag = GetOpenTagValue(tagName);
             int endPos = Strings.InStr(HTML.ToLower(), startTag.ToLower(), CompareMethod.Text);
-            string data = Strings.Mid(HTML, 1, endPos);
+            string data = Strings.Mid(HTML, 1, Math.Max(endPos - 1, 0));
             return data;
         }
         public string GetAboveTag(string HTML, string tagName)
