@@ -10,7 +10,7 @@ namespace Telbebex.Pc2Pos.Infrastructure
     /// _MediaType.
     /// </summary>
     [Guid("6D1DE095-0620-4B3D-ABB1-610039AB9C22")]
-    [ClassInterface(ClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.AutoDispatch)]
     [ComVisible(true)]     
     [ComSourceInterfaces(typeof(IPosClientEventBase), typeof(IPosClientBase))]  
     public class PosClientBase : IDisposable
