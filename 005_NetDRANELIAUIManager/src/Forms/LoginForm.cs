@@ -1904,7 +1904,6 @@ namespace Net.DRANELIA.UIManager.Forms
                                                 String CurCom = Net.DRANELIA.Foundation.Logic.Network.Server.GetServerAddress().ToLower();
                                                 String path1 = dr["UserBackPath"].ToString() + "\\Timer_Bak" + SO.dbName + ".bak";
                                                 SharedObjects.SO.PackageMan.BackupDatabaseFromPC_Default(Net.DRANELIA.Foundation.Logic.Network.Server.GetServerAddress(), SO.dbName, path1);
-                                                File.Delete(path1);
                                             }
                                         }
                                         SharedObjects.SecondsdElapsedSinceLogin = 0;
