@@ -263,7 +263,8 @@ namespace Net.DRANELIA.UIManager.Forms
                         // This keeps only customers whose BirthDateLog is empty or differs from
                         // today's Jalali date, so rows already logged today are not shown again.
                         // The count below uses the filtered view, not Rows.
-                        dt.DefaultView.RowFilter = "CONVERT(BirthDateLog, System.String) IS NULL OR CONVERT(BirthDateLog, System.String) <> '" + SO.ShamsiDate.GetSystemJalaliDate() + "'";
+                        if (dt != null)
+                            dt.DefaultView.RowFilter = "CONVERT(BirthDateLog, System.String) IS NULL OR CONVERT(BirthDateLog, System.String) <> '" + SO.ShamsiDate.GetSystemJalaliDate() + "'";
 
                         if (dt != null && dt.DefaultView.Count > 0)
                         {
