@@ -664,13 +664,13 @@ namespace Net.DRANELIA.UIManager.Forms
 										}
 										return;
 									}
-									else if (MenuIndex - 1 == 14)
+									else if ((MenuIndex - 1) * 2 == 14)
 									{
 										if (e.KeyCode == Keys.Right)
 											_ToolStrip.Items[i = i - 2].Select();
 										else
-											_ToolStrip.Items[0].Select();
-										ToolStripDropDownItem _WO = _ToolStrip.Items[0] as ToolStripDropDownItem;
+											_ToolStrip.Items[i = 0].Select();
+										ToolStripDropDownItem _WO = _ToolStrip.Items[i] as ToolStripDropDownItem;
 										_WO.ShowDropDown();
 										MenuIndex = -1;
 										return;
