@@ -542,7 +542,7 @@ namespace Net.DRANELIA.UIManager.Forms
             // Everything on the form is removed before scMain is added, so the old layout does not
             // stay under the new working area.
             this.Controls.Clear();
-            lyMain.Dispose();
+            if (lyMain != null) lyMain.Dispose();
             lyMain = null;
             ResumeLayout(false);
             PerformLayout();
