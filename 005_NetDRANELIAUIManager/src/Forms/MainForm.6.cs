@@ -111,6 +111,7 @@ namespace Net.DRANELIA.UIManager.Forms
             _NavPanes.Clear();
             _NavButtons.Clear();
             _NavLabels.Clear();
+            _NavKeyLabels.Clear();
             _NavBLPIndex.Clear();
 
             nbRight.ResumeLayout();
@@ -388,6 +389,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 if (e.KeyCode == Keys.F4 && e.Control)
                 {
                     PrepareLogin();
+                    return;
                 }
                 string filter = "b=" + SO.UID.ToString() + " AND c=" + SO.dbID.ToString();
                 string filter1 = "a=" + SO.dbID.ToString();
@@ -508,9 +510,9 @@ namespace Net.DRANELIA.UIManager.Forms
                             else
                             {
                                 CloseCurrentPanel();
+                                OpenLastMenu();
                             }
                             
-                            OpenLastMenu();
                             break;
                         case DRANELIAMainFormStateEnum.Login:
                             Close();
