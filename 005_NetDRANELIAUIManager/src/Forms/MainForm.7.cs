@@ -52,9 +52,24 @@ namespace Net.DRANELIA.UIManager.Forms
                                     this.Enabled = false;
                                     SqlConnection con = new SqlConnection();
                                     con.ConnectionString = "Data Source=" + Net.DRANELIA.Foundation.Logic.Network.Server.GetServerAddress() + @"\" + SharedObjects.dbInstance + "; User ID=sa; Password=" + SharedObjects.sPD + "; Initial Catalog=THR;";
-                                    con.Open();
-                                    string sBackDir = (string)SharedObjects.SO.PackageMan.GetPublicVariable("SQL_DB_SERVER_BACKUP_DIR", con)["b"];
-                                    con.Close();
+                                    string sBackDir;
+                                    try
+                                    {
+                                        con.Open();
+                                        sBackDir = (string)SharedObjects.SO.PackageMan.GetPublicVariable("SQL_DB_SERVER_BACKUP_DIR", con)["b"];
+                                    }
+                                    catch (Exception)
+                                    {
+                                        this.Enabled = true;
+                                        SharedObjects.DontBackup = false;
+                                        SharedObjects.SecondsdElapsedSinceLogin = 0;
+                                        _DontBackup = false;
+                                        return;
+                                    }
+                                    finally
+                                    {
+                                        con.Close();
+                                    }
                                     string strName = sBackDir + "\\TH" + SO.dbName + "_Backup";
 
                                     Net.DRANELIA.Management.UI.Forms.WaitForm _WaitForm = new Net.DRANELIA.Management.UI.Forms.WaitForm();
@@ -79,6 +94,9 @@ namespace Net.DRANELIA.UIManager.Forms
                                         _WaitForm.Close();
                                         _WaitForm.Dispose();
                                         CloseMe(_WaitForm);
+                                        SharedObjects.DontBackup = false;
+                                        SharedObjects.SecondsdElapsedSinceLogin = 0;
+                                        _DontBackup = false;
                                     }
                                     return;
                                 }
