@@ -412,6 +412,14 @@ namespace Net.DRANELIA.UIManager.Forms
 
         public void bwCreateWorkingArea_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ErrorDialog tErr = new ErrorDialog(e.Error);
+                tErr.ShowDialog(this);
+                tErr.Dispose();
+                Cursor.Current = Cursors.Default;
+                return;
+            }
             if (lyMain != null) lyMain.SuspendLayout();
             SuspendLayout();
             lyMain = null;
@@ -915,7 +923,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     string nm = pnN.Attributes["name"].Value;
                     if (npTemp != null)
                     {
-
+                        this.npTemp = new TD.Eyefinder.NavigationPane();
                         this.npTemp.Name = nm;
                         this.npTemp.Text = pnN.SelectSingleNode("title[@lang='FA']").InnerText;
                         _NavPanes.Add(npTemp);
@@ -1212,6 +1220,13 @@ namespace Net.DRANELIA.UIManager.Forms
                                 return;
                             }
                         }
+                    }
+
+                    // The shortcut acts only while its button is on the bar and enabled.
+                    Control[] bnFound = nbRight.Controls.Find(bN.Attributes["name"].Value, true);
+                    if (bnFound.Length == 0 || !bnFound[0].Enabled)
+                    {
+                        return;
                     }
 
                     if (SharedObjects.IsIR)
