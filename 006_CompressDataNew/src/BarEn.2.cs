@@ -163,13 +163,13 @@ namespace CompressDataNew
 
                 // The equivalent-value fields are stored only when the currency combo is at index
                 // 1, otherwise they are written as NULL. This matches @ArzType, so a non-foreign
-                // record never keeps stale equivalent amounts. These fields are sent as raw text,
-                // without trimming or removing commas or the decimal separator.
-                _dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_Price.Text);
-                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text);
-                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text);
-                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text);
-                _dataAccess.AddParametr("@ArzBarabari_SayerAvarez", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_SayerAvarez.Text);
+                // record never keeps stale equivalent amounts. These fields are trimmed, have
+                // commas removed and the local decimal separator turned into a dot.
+                _dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@ArzBarabari_SayerAvarez", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
 
                 _dataAccess.AddParametr("@BarnameTozih", BarnameTozih.Text.Trim().Replace(",", ""));
                 // "13  /  /" is the empty state of the masked date box, with only the century
@@ -191,11 +191,11 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@B_Arz_AvarezArzeshAfzoodeh", B_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@B_Arz_SayerAvarez", B_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
 
-                _dataAccess.AddParametr("@B_ArzBarabari_Price", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_Price.Text);
-                _dataAccess.AddParametr("@B_ArzBarabari_TakhfifPrice", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_TakhfifPrice.Text);
-                _dataAccess.AddParametr("@B_ArzBarabari_MaliatArzeshAfzoodeh", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_MaliatArzeshAfzoodeh.Text);
-                _dataAccess.AddParametr("@B_ArzBarabari_AvarezArzeshAfzoodeh", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_AvarezArzeshAfzoodeh.Text);
-                _dataAccess.AddParametr("@B_ArzBarabari_SayerAvarez", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_SayerAvarez.Text);
+                _dataAccess.AddParametr("@B_ArzBarabari_Price", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@B_ArzBarabari_TakhfifPrice", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@B_ArzBarabari_MaliatArzeshAfzoodeh", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@B_ArzBarabari_AvarezArzeshAfzoodeh", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@B_ArzBarabari_SayerAvarez", comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(MyClass.FullMethod.DecimalSeparator, "."));
 
                 _dataAccess.AddParametr("@H_TypeCode", H_TypeCode.SelectedIndex + 1);
                 _dataAccess.AddParametr("@H_Tabeiat", H_Tabeiat.SelectedIndex + 1);

@@ -96,19 +96,19 @@ namespace CompressDataNew
 
 
                 // The ArzBarabari amounts are sent only when comArz_M is at index 1, the same
-                // condition that sets @ArzType. Otherwise they are stored as NULL. Unlike the
-                // other amounts, they are sent as the raw Text, without trimming or stripping
-                // separators.
+                // condition that sets @ArzType. Otherwise they are stored as NULL. Like the
+                // foreign amounts, they are trimmed, have commas removed and the local decimal
+                // separator turned into a dot.
                 _dataAccess.AddParametr("@ArzBarabari_Price",
-                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_Price.Text);
+                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice",
-                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_TakhfifPrice.Text);
+                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh",
-                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_MaliatArzeshAfzoodeh.Text);
+                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh",
-                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_AvarezArzeshAfzoodeh.Text);
+                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_SayerAvarez",
-                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_SayerAvarez.Text);
+                    comArz_M.SelectedIndex != 1 ? DBNull.Value : (object) M_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
 
 
                 _dataAccess.AddParametr("@BarnameTozih", BarnameTozih.Text.Trim().Replace(",", ""));
@@ -137,17 +137,17 @@ namespace CompressDataNew
                     B_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
 
                 // Same rule as the M block: these values are stored only when comArz_B is at index
-                // 1, otherwise NULL, and they are sent untrimmed.
+                // 1, otherwise NULL, and they are normalised the same way.
                 _dataAccess.AddParametr("@B_ArzBarabari_Price",
-                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_Price.Text);
+                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@B_ArzBarabari_TakhfifPrice",
-                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_TakhfifPrice.Text);
+                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@B_ArzBarabari_MaliatArzeshAfzoodeh",
-                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_MaliatArzeshAfzoodeh.Text);
+                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@B_ArzBarabari_AvarezArzeshAfzoodeh",
-                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_AvarezArzeshAfzoodeh.Text);
+                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@B_ArzBarabari_SayerAvarez",
-                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_SayerAvarez.Text);
+                    comArz_B.SelectedIndex != 1 ? DBNull.Value : (object)B_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
 
 
                 _dataAccess.AddParametr("@H_TypeCode", H_TypeCode.SelectedIndex + 1);
