@@ -19,9 +19,9 @@ namespace CompressDataNew
             {
                 MessageBox.Show("لطفا فیلد های اجباری را پر نمایید"); return;
             }
-            // The message appears only when both postal codes fail; one valid code is enough to
-            // pass this step.
-            if (!FullMethod.CheckPostCode(BGar_PostCode.Text) && !FullMethod.CheckPostCode(BGozar_PostCode.Text))
+            // The message appears when either postal code fails; each code is checked on its
+            // own.
+            if (!FullMethod.CheckPostCode(BGar_PostCode.Text) || !FullMethod.CheckPostCode(BGozar_PostCode.Text))
             { MessageBox.Show("کد پستی اشتباه است"); return; }
             if (!FullMethod.CheckString(BGar_LastNameSherkatName.Text, 2, 100, isInsurer))
             { MessageBox.Show("لطفا نام بیمه گر را درست وارد نمایید"); return; }
