@@ -227,9 +227,9 @@ namespace CompressDataNew
         }
 
         /// <summary>
-        /// The label texts are decided in sequence. For lblNationalCode and lblLastNameSherkatName,
-        /// the last block always writes a value, so only that block's choice is shown once the
-        /// handler returns.
+        /// The label texts are decided in sequence. For lblLastNameSherkatName, and for
+        /// lblNationalCode unless the foreign-national option is chosen, the last block writes a
+        /// value, so only that block's choice is shown once the handler returns.
         /// </summary>
         private void HCTarafGaradadTypeCode_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -268,16 +268,18 @@ namespace CompressDataNew
                 lblLastNameSherkatName.Text = "نام خانوادگی(کارفرما):";
             }
 
-            if (HCTarafGaradadTypeCode.SelectedIndex == 1)
+            if (HCTarafGaradadTypeCode.SelectedIndex == 1 || HCTarafGaradadTypeCode.SelectedIndex == 2)
             {
-                lblNationalCode.Text = "شناسه ملی کارفرما(11رقم) :";
+                if (HCTarafGharardadType1Code.SelectedIndex != 1)
+                    lblNationalCode.Text = "شناسه ملی کارفرما(11رقم) :";
                 lblLastNameSherkatName.Text = "نام شرکت:";
                 label12.Visible = false;
                 txtName.Visible = false;
             }
             else
             {
-                lblNationalCode.Text = "کد ملی کارفرما(10رقم) :";
+                if (HCTarafGharardadType1Code.SelectedIndex != 1)
+                    lblNationalCode.Text = "کد ملی کارفرما(10رقم) :";
                 lblLastNameSherkatName.Text = "نام خانوادگی:";
                 label12.Visible = true;
                 txtName.Visible = true;
