@@ -83,9 +83,9 @@ namespace CompressDataNew
                 }
             }
             // For a foreign counterparty (T_Tabeiat index 1), both the state value and the first
-            // two characters of the city value must be "98". Substring(0, 2) throws if the city
-            // value is shorter than two characters.
-            if (T_Tabeiat.SelectedIndex == 1 && (T_StateCode.SelectedValue.ToString() != "98" || T_CityCode.SelectedValue.ToString().Substring(0, 2) != "98"))
+            // two characters of the city value must be "98". A city value shorter than two
+            // characters fails this check.
+            if (T_Tabeiat.SelectedIndex == 1 && (T_StateCode.SelectedValue.ToString() != "98" || !T_CityCode.SelectedValue.ToString().StartsWith("98", StringComparison.Ordinal)))
             {
                 MessageBox.Show("کشور محل اقامت طرف قرارداد خارجی اشتباه است");
                 return;
