@@ -759,13 +759,14 @@ namespace CompressDataNew
 
         /// <summary>
         /// Reformats with grouping and no decimals, so 1234567 shows as 1,234,567 and a fraction is
-        /// rounded. Non-numeric text makes Convert.ToDecimal throw, and there is no catch here.
+        /// rounded. Non-numeric text is left as typed.
         /// </summary>
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             College.M_TextBox t = sender as College.M_TextBox;
-            if (t.Text.Trim() != "")
-                t.Text = Convert.ToDecimal(t.Text.Replace(FullMethod.NumberGroupSeparator, "")).ToString("#,##0");
+            decimal v;
+            if (t.Text.Trim() != "" && decimal.TryParse(t.Text.Replace(FullMethod.NumberGroupSeparator, ""), out v))
+                t.Text = v.ToString("#,##0");
         }
 
         /// <summary>
