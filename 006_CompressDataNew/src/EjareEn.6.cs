@@ -600,7 +600,7 @@ namespace CompressDataNew
             // This runs after every branch above, so a property in state code 98 always leaves the
             // address, registry section, plate numbers and property ID optional, whatever the
             // other selections set.
-            if (Melk_StateCode.SelectedValue.ToString() == "98")
+            if (Melk_StateCode.SelectedValue != null && Melk_StateCode.SelectedValue.ToString() == "98")
             {
                 Melk_Address.BackColor = Color.White;
                 BakhshSabti.BackColor = Color.White;
