@@ -172,7 +172,7 @@ namespace CompressDataNew
                 // Currency amounts also have their decimal separator turned into "." so the stored
                 // text does not depend on the culture; for example "1.250,75" becomes "1250.75"
                 // with a dot as group separator and a comma as decimal separator.
-                this._dataAccess.AddParametr("@Arz_NaKhales", this.Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                this._dataAccess.AddParametr("@Arz_NaKhales", this.Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 this._dataAccess.AddParametr("@ArzBarabari_NaKhales", this.comArz.SelectedIndex != 2 && this.comArz.SelectedIndex != 3 || this.ArzBarabari_NaKhales.Text == "" ? (object)DBNull.Value : this.ArzBarabari_NaKhales.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 // The tenant type and nationality are stored one higher than the list index, so an
                 // empty selection (-1) is written as 0.
@@ -194,8 +194,8 @@ namespace CompressDataNew
                 this._dataAccess.AddParametr("@KarbariType", panelNoeEstefade.Visible && this.KarbariType.SelectedIndex >= 1 ? (object)this.KarbariType.SelectedIndex : DBNull.Value);
                 this._dataAccess.AddParametr("@MaliatArzeshAfzoodeh", this.txt_Maliat.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 this._dataAccess.AddParametr("@AvarezArzeshAfzoodeh", this.txt_Avarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
-                this._dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", this.txt_ArzMaliat.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                this._dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", this.txt_ArzAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                this._dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", this.txt_ArzMaliat.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                this._dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", this.txt_ArzAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 this._dataAccess.AddParametr("@MoadelRialiNakhales", this.txtModelRialiNaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "") == "" ? (object)DBNull.Value : this.txtModelRialiNaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 this._dataAccess.AddParametr("@SanadNO", !string.IsNullOrEmpty(this.txtSanadNO.Text) ? (object)this.txtSanadNO.Text : DBNull.Value);
                 // The date box shows a mask, so empty values look like "13  /  /" or "    /  /";
