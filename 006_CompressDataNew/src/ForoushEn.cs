@@ -77,7 +77,7 @@ namespace CompressDataNew
             txtMoadelRialiSayerAvarez.Leave += new EventHandler(Common_txt_Leave);
 
             txtMaksoorePrice.Leave += new EventHandler(Common_txt_Leave);
-            ArztxtMaksoorePrice.Leave += new EventHandler(Common_txt_Leave);
+            ArztxtMaksoorePrice.Leave += new EventHandler(Common_txt_Arz_Leave);
             txtMoadelRialiMaksoorePrice.Leave += new EventHandler(Common_txt_Leave);
 
             ArzBarabari_Price.Leave += new EventHandler(Common_txt_ArzBarabari_Leave);
