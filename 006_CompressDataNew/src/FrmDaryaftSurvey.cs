@@ -764,14 +764,17 @@ namespace CompressDataNew
                                 daryaftDetail.K_EconomicNO = item["K_EconomicNO"].ToString().Trim();
                             else error += strErrorGet + ",";
 
-                            // Convert.ToInt32 throws on an empty or non-numeric K_TypeCode. That
-                            // exception is not caught per row, so it ends the run through the
-                            // outer catch. Both economic-number checks must pass, and each writes
-                            // the same value.
-                            strErrorGet = FullMethod.checkٍEconomicNo(item["K_EconomicNO"].ToString().Trim(), Convert.ToInt32(item["K_TypeCode"].ToString()) - 1, item["K_LastNameSherkatName"].ToString());
-                            if (strErrorGet == string.Empty)
-                                daryaftDetail.K_EconomicNO = item["K_EconomicNO"].ToString().Trim();
-                            else error += strErrorGet + ",";
+                            // An empty or non-numeric K_TypeCode skips the second check; the
+                            // type code check above already lists that row error. Both
+                            // economic-number checks must pass, and each writes the same value.
+                            int typeCodeNo;
+                            if (int.TryParse(item["K_TypeCode"].ToString(), out typeCodeNo))
+                            {
+                                strErrorGet = FullMethod.checkٍEconomicNo(item["K_EconomicNO"].ToString().Trim(), typeCodeNo - 1, item["K_LastNameSherkatName"].ToString());
+                                if (strErrorGet == string.Empty)
+                                    daryaftDetail.K_EconomicNO = item["K_EconomicNO"].ToString().Trim();
+                                else error += strErrorGet + ",";
+                            }
                         }
                     }
 
