@@ -49,15 +49,15 @@ namespace CompressDataNew
                 // The currency type is stored only for comArz indexes 2 and 3; any other choice
                 // stores DBNull, so currency type and equivalent values stay consistent.
                 _dataAccess.AddParametr("@ArzType", (comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3) ? comArzType.SelectedValue : DBNull.Value);
-                // Group separators are removed before and after the decimal separator is swapped
+                // Group separators are removed before the decimal separator is swapped
                 // for ".", so the text reaches the database in invariant form. For example, with
                 // "," grouping and "/" as decimal, "12,500/75" becomes "12500.75".
-                _dataAccess.AddParametr("@Arz_TotalPrice", Arz_TotalPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_Nakhales", Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatMaksooreh", Arz_MaliatMaksooreh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", Arz_MaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", Arz_AvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_TotalPrice", Arz_TotalPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_Nakhales", Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_MaliatMaksooreh", Arz_MaliatMaksooreh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", Arz_MaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", Arz_AvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 // The (object) cast is needed so both branches of the conditional share a type
                 // with DBNull.Value; without it the expression does not compile.
                 _dataAccess.AddParametr("@ArzBarabari_NaKhales", (comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3) ? (object)ArzBarabari_NaKhales.Text.Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
@@ -67,7 +67,7 @@ namespace CompressDataNew
                 // DBNull rather than an empty string, as with the voucher number above.
                 _dataAccess.AddParametr("@SanadDate", (txtSanadDate.Text.Trim().Replace("13  /  /", "").Replace("/  /", "") == "" ? DBNull.Value : (object)txtSanadDate.Text));
                 _dataAccess.AddParametr("@KhalesPrice", txtKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_Khales", Arz_Khales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Khales", Arz_Khales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_Khales", (comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3) ? (object)ArzBarabari_Khales.Text.Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
                 // Rial equivalents are omitted (DBNull) when comArz index is 1 or when the box is
                 // empty after removing separators, so an empty box never reaches the database as
