@@ -200,18 +200,21 @@ namespace CompressDataNew
                 txtName.BackColor = Color.FromArgb(192, 255, 192);
                 lblLastNameSherkatName.Text = "نام خانوادگی(پیمانکار):";
             }
-            // Runs last, so it sets the final national-code and name labels. Only index 1 hides
-            // the first-name box; every other index shows it again.
-            if (HCTarafGaradadTypeCode.SelectedIndex == 1)
+            // Runs last, so it sets the final name label, keeping the foreign-national and company
+            // wording chosen above. Indices 1 and 2 hide the first-name box, as saving refuses a
+            // first name for them; any other index shows it again.
+            if (HCTarafGaradadTypeCode.SelectedIndex == 1 || HCTarafGaradadTypeCode.SelectedIndex == 2)
             {
-                lblNationalCode.Text = "شناسه ملی پیمانکار(11رقم) :";
+                if (HCTarafGharardadType1Code.SelectedIndex != 1)
+                    lblNationalCode.Text = "شناسه ملی پیمانکار(11رقم) :";
                 lblLastNameSherkatName.Text = "نام شرکت:";
                 label12.Visible = false;
                 txtName.Visible = false;
             }
             else
             {
-                lblNationalCode.Text = "کد ملی پیمانکار(10رقم) :";
+                if (HCTarafGharardadType1Code.SelectedIndex != 1)
+                    lblNationalCode.Text = "کد ملی پیمانکار(10رقم) :";
                 lblLastNameSherkatName.Text = "نام خانوادگی:";
                 label12.Visible = true;
                 txtName.Visible = true;
