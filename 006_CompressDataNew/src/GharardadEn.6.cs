@@ -624,8 +624,8 @@ namespace CompressDataNew
                 txtAvarezExchangeRate.Enabled = ArzBarabari_MaliatArzeshAfzoodeh.Enabled;
                 txtAvarezExchangeRate.BackColor = ArzBarabari_MaliatArzeshAfzoodeh.BackColor;
 
-                txtAvarezMoadelRiai.Enabled = txtMoadelRiali_AvarezArzeshAfzoodeh.Enabled;
-                txtAvarezMoadelRiai.BackColor = txtMoadelRiali_AvarezArzeshAfzoodeh.BackColor;
+                txtAvarezMoadelRiai.Enabled = txtMoadelRiali_MaliatArzeshAfzoodeh.Enabled;
+                txtAvarezMoadelRiai.BackColor = txtMoadelRiali_MaliatArzeshAfzoodeh.BackColor;
             }
         }
     }
