@@ -303,7 +303,7 @@ namespace CompressDataNew
                 // A row counts as foreign-currency when a currency type is chosen or any foreign
                 // or equivalent amount is non-empty. Replace("0", "") treats values made only of
                 // zeros as empty, so "0" or "000" does not switch the mode.
-                if (comArzType.SelectedValue.ToString() != "0" || Arz_TotalPrice.Text != "" || Arz_NaKhales.Text != "" || Arz_MaliatMaksooreh.Text != "" || Arz_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_SayerAvarez.Text.Replace("0", "") != "" ||
+                if (comArzType.SelectedValue.ToString() != "0" || Arz_TotalPrice.Text.Replace("0", "") != "" || Arz_NaKhales.Text.Replace("0", "") != "" || Arz_MaliatMaksooreh.Text.Replace("0", "") != "" || Arz_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_SayerAvarez.Text.Replace("0", "") != "" ||
                     ArzBarabari_TotalPrice.Text.Replace("0", "") != "" || ArzBarabari_NaKhales.Text.Replace("0", "") != "" || ArzBarabari_MaliatMaksooreh.Text.Replace("0", "") != "" || ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_SayerAvarez.Text.Replace("0", "") != "")
                 {
                     // If rial amounts are also present the row uses both modes (index 3),
