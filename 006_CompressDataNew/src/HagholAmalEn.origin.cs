@@ -264,10 +264,9 @@ namespace CompressDataNew
                 blnIsKharidarKhareji = true;
             }
 
-            // The message is shown only when both the seller and buyer postcodes fail
-            // CheckPostCode, and only while the seller section is active.
-            if (!_isSarjam && (_isActiveForoushande == true) && (FullMethod.CheckPostCode(F_PostCode.Text) == false) &&
-                (FullMethod.CheckPostCode(K_PostCode.Text) == false))
+            // The message is shown when the postcode of any active party fails CheckPostCode.
+            if (!_isSarjam && (((_isActiveForoushande == true) && (FullMethod.CheckPostCode(F_PostCode.Text) == false)) ||
+                ((_isActiveKharidar == true) && (FullMethod.CheckPostCode(K_PostCode.Text) == false))))
             {
                 MessageBox.Show("کد پستی اشتباه است");
                 return;
