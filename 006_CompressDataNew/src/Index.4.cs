@@ -705,11 +705,11 @@ namespace CompressDataNew
                          "UPDATE Pardakht_Detail SET MoadelRialiKhales = KhalesPrice, KhalesPrice = '' WHERE LEN(Arz_Khales) > 0 AND MoadelRialiKhales is null");
 
                 Lstr.Add(
-                         "UPDATE Pardakht_Detail SET MoadelRialiNaKhales = Nakhales, Nakhales = '' WHERE LEN(Arz_Nakhales) > 0 AND MoadelRialiNaKhales is null");
+                         "UPDATE Daryaft_Detail SET MoadelRialiNaKhales = Nakhales, Nakhales = '' WHERE LEN(Arz_Nakhales) > 0 AND MoadelRialiNaKhales is null");
                 Lstr.Add(
-                         "UPDATE Pardakht_Detail SET MoadelRialiKosoorat = MaliatMaksooreh, MaliatMaksooreh = '' WHERE LEN(Arz_MaliatMaksooreh) > 0 AND MoadelRialiKosoorat is null");
+                         "UPDATE Daryaft_Detail SET MoadelRialiKosoorat = MaliatMaksooreh, MaliatMaksooreh = '' WHERE LEN(Arz_MaliatMaksooreh) > 0 AND MoadelRialiKosoorat is null");
                 Lstr.Add(
-                         "UPDATE Pardakht_Detail SET MoadelRialiKhales = KhalesPrice, KhalesPrice = '' WHERE LEN(Arz_Khales) > 0 AND MoadelRialiKhales is null");
+                         "UPDATE Daryaft_Detail SET MoadelRialiKhales = KhalesPrice, KhalesPrice = '' WHERE LEN(Arz_Khales) > 0 AND MoadelRialiKhales is null");
 
                 Lstr.Add(
                          "UPDATE Saderat_Detail SET MoadelRialiPrice = Price, Price = '' WHERE LEN(Arz_Price) > 0 AND MoadelRialiPrice is null");
