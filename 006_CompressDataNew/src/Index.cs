@@ -304,9 +304,9 @@ namespace CompressDataNew
                 TTMS.Title = "دیتابیس مورد نظر را انتخاب کنید";
                 if (TTMS.ShowDialog() == DialogResult.OK)
                 {
-                    // EndsWith here is case-sensitive, so a name ending in ".MDB" goes to the
-                    // error branch and the dialog opens again.
-                    if (TTMS.FileName.EndsWith(".mdb"))
+                    // EndsWith here ignores case, so a name ending in ".MDB" is accepted as
+                    // well; any other extension goes to the error branch and the dialog opens again.
+                    if (TTMS.FileName.EndsWith(".mdb", StringComparison.OrdinalIgnoreCase))
                     {
 
                         // Set before the DataAccess is built and before any check runs. The "94"

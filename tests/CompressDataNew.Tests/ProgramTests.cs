@@ -106,19 +106,22 @@ namespace CompressDataNew.Tests
         public void SelectingABadFileIsRefused()
         {
             string old = Fresh("Saderat", "Varedat", "Pardakht", "Daryaft");
+            // The extension is taken in either case.
+            string oldUpper = System.IO.Path.ChangeExtension(old, ".MDB");
+            System.IO.File.Copy(old, oldUpper);
             string broken = Fresh("EdareKol");
-            string notMdb = System.IO.Path.ChangeExtension(broken, ".MDB");
+            string notMdb = System.IO.Path.ChangeExtension(broken, ".txt");
             System.IO.File.Copy(broken, notMdb);
             FormDriver.Run(() =>
             {
                 Index index = FormDriver.Show(new Index());
-                // A name not ending in lower-case .mdb: the dialog opens again, and cancelling it ends the loop.
+                // A name not ending in .mdb: the dialog opens again, and cancelling it ends the loop.
                 FormDriver.OnForm(d => Pick(d, notMdb));
                 FormDriver.OnForm(d => Pick(d, null));
                 Assert.Equal("فایل انتخابی شما دارای مشکل است لطفا آن را مجددا از سایت دریافت نمایید\nابتدا فایل اکسس را انتخاب فرمایید",
                     FormDriver.Message(() => FormDriver.Click(index, "buttonItem2")));
 
-                FormDriver.OnForm(d => Pick(d, old));
+                FormDriver.OnForm(d => Pick(d, oldUpper));
                 Assert.Equal("ساختار این فایل اکسس مربوط به فهرست معاملات پیش از سال 96 می باشد ",
                     FormDriver.Message(() => FormDriver.Click(index, "buttonItem2")));
                 Assert.Equal("", Global.AddressDataBase);
