@@ -69,7 +69,7 @@ namespace CompressDataNew
             txtMoadelRialiSayerAvarez.Leave += Common_txt_Leave;
 
             txtMaksoorePrice.Leave += Common_txt_Leave;
-            ArztxtMaksoorePrice.Leave += Common_txt_Leave;
+            ArztxtMaksoorePrice.Leave += Common_txt_Arz_Leave;
             txtMoadelRialiMaksoorePrice.Leave += Common_txt_Leave;
 
             // Only the ArzBarabari_ boxes get a Leave handler and no TextChanged total.
