@@ -28,9 +28,8 @@ namespace CompressDataNew
             // to the recipient name and address checks.
             if (G_Type1Code.SelectedValue.ToString() != "5") { blG_Type1 = true; };
 
-            // Both postal codes must fail for this to reject, so a valid code in either field lets
-            // the form continue. Requiring both to be valid would need || here.
-            if (!FullMethod.CheckPostCode(E_PostCode.Text) && !FullMethod.CheckPostCode(G_PostCode.Text))
+            // Both postal codes must be valid; an invalid code in either field rejects the form.
+            if (!FullMethod.CheckPostCode(E_PostCode.Text) || !FullMethod.CheckPostCode(G_PostCode.Text))
             {
                 MessageBox.Show("کد پستی اشتباه است");
                 return;
