@@ -41,9 +41,8 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@G_Tell", G_Tell.Text.Trim());
                 // For a buyer whose G_Tabeiat index is 1, a province value of "98" with city "0"
                 // is stored as NULL, as if no province were chosen. If G_CityCode has no
-                // selection, SelectedValue is null and ToString throws, which the catch reports as
-                // a failed save.
-                _dataAccess.AddParametr("@G_StateCode", (G_StateCode.SelectedIndex == -1 || G_StateCode.SelectedValue.ToString() == "0" || (G_Tabeiat.SelectedIndex==1 && G_StateCode.SelectedValue.ToString() == "98" && G_CityCode.SelectedValue.ToString()=="0")) ? System.DBNull.Value : G_StateCode.SelectedValue);
+                // selection, its null value does not count as "0" and the province is kept.
+                _dataAccess.AddParametr("@G_StateCode", (G_StateCode.SelectedIndex == -1 || G_StateCode.SelectedValue.ToString() == "0" || (G_Tabeiat.SelectedIndex==1 && G_StateCode.SelectedValue.ToString() == "98" && System.Convert.ToString(G_CityCode.SelectedValue)=="0")) ? System.DBNull.Value : G_StateCode.SelectedValue);
                 _dataAccess.AddParametr("@G_CityCode", (G_CityCode.SelectedIndex == -1 || G_CityCode.SelectedValue.ToString() == "0") ? System.DBNull.Value : G_CityCode.SelectedValue);
                 _dataAccess.AddParametr("@G_Address", G_Address.Text.Trim());
                 _dataAccess.AddParametr("@G_PostCode", G_PostCode.Text.Trim());
