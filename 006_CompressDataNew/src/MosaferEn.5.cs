@@ -141,14 +141,14 @@ namespace CompressDataNew
                 // Index 1 is chosen when the Cm side carries any foreign-currency data, and index
                 // 2 otherwise. A nonzero currency type or any nonempty amount counts as data. Text
                 // made only of zeros, such as "0" or "000", counts as empty after Replace("0",
-                // ""). The two discount fields and Cm_ArzPrice are checked without that stripping,
-                // so even "0" in them selects index 1.
+                // ""), and this applies to every amount field, including the discount fields and
+                // Cm_ArzPrice.
                 if (comArzType_Cm.SelectedValue.ToString() != "0" ||
-                           Cm_ArzPrice.Text != "" ||
+                           Cm_ArzPrice.Text.Replace("0", "") != "" ||
                            Cm_ArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                            Cm_ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                            Cm_Arz_SayerAvarez.Text.Replace("0", "") != "" ||
-                           Cm_ArztxtTakhfifPrice.Text != "" ||
+                           Cm_ArztxtTakhfifPrice.Text.Replace("0", "") != "" ||
                            Cm_ArzBarabari_Price.Text.Replace("0", "") != "" ||
                            Cm_ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                            Cm_ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
@@ -159,14 +159,14 @@ namespace CompressDataNew
                     comArz_Cm.SelectedIndex = 2;
 
 
-                // This applies the same rule to the M side, including the unstripped check on the
-                // discount and M_ArzPrice fields.
+                // This applies the same rule to the M side, including the discount and M_ArzPrice
+                // fields.
                 if (comArzType_M.SelectedValue.ToString() != "0" ||
-                M_ArzPrice.Text != "" ||
+                M_ArzPrice.Text.Replace("0", "") != "" ||
                 M_ArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 M_ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 M_Arz_SayerAvarez.Text.Replace("0", "") != "" ||
-                M_ArztxtTakhfifPrice.Text != "" ||
+                M_ArztxtTakhfifPrice.Text.Replace("0", "") != "" ||
                 M_ArzBarabari_Price.Text.Replace("0", "") != "" ||
                 M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
