@@ -101,9 +101,16 @@ namespace CompressDataNew.MyClass
             }
             // Opens only when closed, so a connection already open is kept as it is.
             ConOpen();
-            int retVal = _sqlCmd.ExecuteNonQuery();
-            // Skipped when ExecuteNonQuery throws, which leaves the connection open.
-            ConClose();
+            int retVal;
+            try
+            {
+                retVal = _sqlCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                // Runs even when ExecuteNonQuery throws, so the connection is closed.
+                ConClose();
+            }
             // Rows affected, or -1 when the procedure turns off row counts.
             return retVal;
         }
