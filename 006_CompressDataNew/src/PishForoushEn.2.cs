@@ -107,7 +107,7 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Price", txtPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 // Group separators are removed and the local decimal separator becomes ".", e.g.
                 // "1,234.5" in a locale using those marks is stored as "1234.5".
-                _dataAccess.AddParametr("@Arz_Price", txt_Arzi_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Price", txt_Arzi_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_Price", ((comArz.SelectedIndex == 2) || (comArz.SelectedIndex == 3)) && (txt_ArzBarabari_Price.Text != "") ? txt_ArzBarabari_Price.Text.Replace(FullMethod.NumberGroupSeparator, "") : (object)DBNull.Value);
                 _dataAccess.AddParametr("@MoadelRialiPrice", txt_MoadelRiali_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "") == "" ? (object)DBNull.Value : txt_MoadelRiali_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 _dataAccess.AddParametr("@SanadNO", !string.IsNullOrEmpty(txtSanadNO.Text) ? txtSanadNO.Text : (object)DBNull.Value);
