@@ -460,8 +460,9 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             var R = sender as College.M_TextBox;
-            if (R.Text.Trim() != "")
-                R.Text = Convert.ToDecimal(R.Text.Replace(FullMethod.NumberGroupSeparator, "")).ToString("#,##0");
+            decimal v;
+            if (R.Text.Trim() != "" && decimal.TryParse(R.Text.Replace(FullMethod.NumberGroupSeparator, ""), out v))
+                R.Text = v.ToString("#,##0");
         }
 
         private void Common_txt_Arz_Leave(object sender, EventArgs e)
