@@ -101,7 +101,7 @@ namespace CompressDataNew
                 // foreign-currency and rial amounts are present, 2 when only foreign-currency
                 // amounts are, 1 when there are none. Zero-only texts such as "0" or "000" are
                 // treated as empty by stripping every '0'.
-                if (comArzType.SelectedValue.ToString() != "0" || txtArzPriceDafater.Text != "" || txtArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || txtArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || txtArzSayerAvarez.Text.Replace("0", "") != "" || txtArzTakhfifPrice.Text != "" || ArzBarabari_PriceDafater.Text.Replace("0", "") != "" || ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_SayerAvarez.Text.Replace("0", "") != "" || ArzBarabari_TakhfifPrice.Text.Replace("0", "") != "")
+                if (comArzType.SelectedValue.ToString() != "0" || txtArzPriceDafater.Text.Replace("0", "") != "" || txtArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || txtArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || txtArzSayerAvarez.Text.Replace("0", "") != "" || txtArzTakhfifPrice.Text.Replace("0", "") != "" || ArzBarabari_PriceDafater.Text.Replace("0", "") != "" || ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_SayerAvarez.Text.Replace("0", "") != "" || ArzBarabari_TakhfifPrice.Text.Replace("0", "") != "")
                 {
                     if (txtPriceDafater.Text != "" || txtPriceParvane.Text != "" || txtAvarezArzeshAfzoodeh.Text != "" || txtMaliatArzeshAfzoodeh.Text != "" || txtSayerAvarez.Text != "")
                         comArz.SelectedIndex = 3;
