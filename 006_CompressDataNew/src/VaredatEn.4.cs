@@ -79,10 +79,10 @@ namespace CompressDataNew
                 // Group separators are removed before the decimal separator is turned into '.', so
                 // that a separator character shared by both is not lost. For example "1,234.5"
                 // becomes "1234.5".
-                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 // With KharidType index 1 the foreign discount is null; every other purchase type
                 // sends the text even when it is empty.
                 _dataAccess.AddParametr("@Arz_TakhfifPrice", KharidType.SelectedIndex != 1 ? (object)txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
@@ -133,7 +133,7 @@ namespace CompressDataNew
                 // checked.
                 _dataAccess.AddParametr("@BargashtAzSaderat", chk_IsBargashtAzSaderat.Enabled && chk_IsBargashtAzSaderat.Checked);
                 _dataAccess.AddParametr("@MaliatMaksoore", txtMaksoorePrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
-                // Unlike the other foreign amounts, group separators are removed only once here
+                // As with the main foreign amounts, group separators are removed only once here
                 // before the decimal separator is converted.
                 _dataAccess.AddParametr("@Arz_MaliatMaksoore", ArztxtMaksoorePrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_MaliatMaksoore", comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_MaksoorePrice.Text == "" ? DBNull.Value : (object)ArzBarabari_MaksoorePrice.Text.Replace(FullMethod.NumberGroupSeparator, ""));
