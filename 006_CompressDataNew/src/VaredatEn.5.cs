@@ -121,14 +121,13 @@ namespace CompressDataNew
             // index 1 when no currency field holds anything, 2 when only currency fields are
             // filled, 3 when rial amounts are also present. For most fields, Replace("0", "")
             // treats a text made only of zeros, such as "0" or "000", as empty, so a zero amount
-            // alone does not switch the mode; the currency type, txtArzPriceDafater and
-            // txtArzTakhfifPrice are tested without that stripping.
+            // alone does not switch the mode; the currency type is tested without that stripping.
             if (comArzType.SelectedValue.ToString() != "0" ||
-                txtArzPriceDafater.Text != "" ||
+                txtArzPriceDafater.Text.Replace("0", "") != "" ||
                 txtArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 txtArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 txtArzSayerAvarez.Text.Replace("0", "") != "" ||
-                txtArzTakhfifPrice.Text != "" ||
+                txtArzTakhfifPrice.Text.Replace("0", "") != "" ||
 
                 ArzBarabari_PriceDafater.Text.Replace("0", "") != "" ||
                 ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
