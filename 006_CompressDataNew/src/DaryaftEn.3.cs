@@ -86,13 +86,13 @@ namespace CompressDataNew
                 // The per-field messages are joined into one string, and any non-blank result
                 // stops the save after all fields have been checked.
                 var arzError =
-                    MyClass.FullMethod.Check_ArzPrice(Arz_TotalPrice.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کل قرارداد") +
-                    MyClass.FullMethod.Check_ArzPrice(Arz_NaKhales.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ ناخالص صورت وضعیت تایید شده") +
-                    MyClass.FullMethod.Check_ArzPrice(Arz_MaliatMaksooreh.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "کسورات") +
-                    MyClass.FullMethod.Check_ArzPrice(Arz_Khales.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ خالص صورت وضعیت تایید شده") +
-                    MyClass.FullMethod.Check_ArzPrice(Arz_MaliatArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
-                    (visibilityOfAvarezArzzeshAfzoode ? MyClass.FullMethod.Check_ArzPrice(Arz_AvarezArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +
-                    MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +
+                    MyClass.FullMethod.Check_ArzPrice(Arz_TotalPrice.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مبلغ کل قرارداد") +
+                    MyClass.FullMethod.Check_ArzPrice(Arz_NaKhales.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مبلغ ناخالص صورت وضعیت تایید شده") +
+                    MyClass.FullMethod.Check_ArzPrice(Arz_MaliatMaksooreh.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "کسورات") +
+                    MyClass.FullMethod.Check_ArzPrice(Arz_Khales.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مبلغ خالص صورت وضعیت تایید شده") +
+                    MyClass.FullMethod.Check_ArzPrice(Arz_MaliatArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده") +
+                    (visibilityOfAvarezArzzeshAfzoode ? MyClass.FullMethod.Check_ArzPrice(Arz_AvarezArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده") : "") +
+                    MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "سایر عوارض") +
                     "";
                 if (arzError.Trim().Length > 0) { MessageBox.Show(arzError); return; }
 
@@ -134,12 +134,12 @@ namespace CompressDataNew
             else
             {
                 // convert to .9999
-                txtMoadelRiali_NaKhales.Text = txtMoadelRiali_NaKhales.Text.Trim().Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_Khales.Text = txtMoadelRiali_Khales.Text.Trim().Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_MaliatMaksooreh.Text = txtMoadelRiali_MaliatMaksooreh.Text.Trim().Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_SayerAvarez.Text = txtMoadelRiali_SayerAvarez.Text.Trim().Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                txtMoadelRiali_NaKhales.Text = txtMoadelRiali_NaKhales.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_Khales.Text = txtMoadelRiali_Khales.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_MaliatMaksooreh.Text = txtMoadelRiali_MaliatMaksooreh.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_SayerAvarez.Text = txtMoadelRiali_SayerAvarez.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".");
                 // clear stuff
                 txtMoadelRiali_NaKhales.Text = txtMoadelRiali_NaKhales.Text.Trim() != "" && txtMoadelRiali_NaKhales.Text.Contains(".") ? txtMoadelRiali_NaKhales.Text.Trim().Split('.')[0] : txtMoadelRiali_NaKhales.Text;
                 txtMoadelRiali_Khales.Text = txtMoadelRiali_Khales.Text.Trim() != "" && txtMoadelRiali_Khales.Text.Contains(".") ? txtMoadelRiali_Khales.Text.Trim().Split('.')[0] : txtMoadelRiali_Khales.Text;

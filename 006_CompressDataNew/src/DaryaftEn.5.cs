@@ -96,19 +96,18 @@ namespace CompressDataNew {
                 
                 // Currency amounts can carry decimals, so the culture's decimal separator is
                 // turned into "." after group separators are removed. For example, with ","
-                // grouping and "/" as the decimal mark, "1,234/5" becomes "1234.5". The second
-                // group-separator removal acts on text that no longer contains any.
-                _dataAccess.AddParametr("@Arz_TotalPrice", Arz_TotalPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                // grouping and "/" as the decimal mark, "1,234/5" becomes "1234.5".
+                _dataAccess.AddParametr("@Arz_TotalPrice", Arz_TotalPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 
-                _dataAccess.AddParametr("@Arz_Nakhales", Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Nakhales", Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 
-                _dataAccess.AddParametr("@Arz_MaliatMaksooreh", Arz_MaliatMaksooreh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_MaliatMaksooreh", Arz_MaliatMaksooreh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", Arz_MaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", Arz_MaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", Arz_AvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", Arz_AvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 
-                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 
                 // The (object) cast is needed so both branches of the conditional share one type,
                 // because DBNull and string have no common type otherwise. Unlike the rial fields,
@@ -126,7 +125,7 @@ namespace CompressDataNew {
                 
                 _dataAccess.AddParametr("@KhalesPrice", txtKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 
-                _dataAccess.AddParametr("@Arz_Khales", Arz_Khales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Khales", Arz_Khales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                
                 _dataAccess.AddParametr("@ArzBarabari_Khales", (comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3) ? (object)DBNull.Value : ArzBarabari_Khales.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 

@@ -156,7 +156,7 @@ namespace CompressDataNew
                 // In the gross amount the decimal separator is turned into '.', but in the
                 // withheld amount only group separators are removed. The two values reach
                 // Check_ArzPrice in different forms.
-                strResult = CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_NaKhales.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ ناخالص") +
+                strResult = CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_NaKhales.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مبلغ ناخالص") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
 
                 if (strResult.Trim().Length > 0)
@@ -205,10 +205,10 @@ namespace CompressDataNew
                 }
 
                 // حذف کردن نقطه اعشار در مقدار مبالغ
-                txtModelRialiNaKhales.Text = txtModelRialiNaKhales.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
+                txtModelRialiNaKhales.Text = txtModelRialiNaKhales.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
 
                 if (txtModelRialiNaKhales.Text.Trim() != "" && txtModelRialiNaKhales.Text.Contains("."))
                     txtModelRialiNaKhales.Text = txtModelRialiNaKhales.Text.Trim().Split('.')[0];

@@ -65,7 +65,7 @@ namespace CompressDataNew
                 // Group separators are stripped and the local decimal separator becomes "." so the
                 // text parses as a number in the database; for example "1,234/5" with "," grouping
                 // and "/" decimal becomes "1234.5".
-                _dataAccess.AddParametr("@Arz_NaKhales", Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_NaKhales", Arz_NaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 // The rial-equivalent amount is only meaningful when comArz is at index 2 or 3;
                 // for any other currency choice it is forced to NULL even if the box still holds
                 // text.
@@ -90,8 +90,8 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@KarbariType", panelNoeEstefade.Visible && KarbariType.SelectedIndex >= 1 ? (object)KarbariType.SelectedIndex : DBNull.Value);
                 _dataAccess.AddParametr("@MaliatArzeshAfzoodeh", txt_Maliat.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 _dataAccess.AddParametr("@AvarezArzeshAfzoodeh", txt_Avarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txt_ArzMaliat.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txt_ArzAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txt_ArzMaliat.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txt_ArzAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
 
                 _dataAccess.AddParametr("@MoadelRialiNakhales", txtModelRialiNaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "") == "" ? (object)DBNull.Value : txtModelRialiNaKhales.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 _dataAccess.AddParametr("@SanadNO", !string.IsNullOrEmpty(txtSanadNO.Text) ? txtSanadNO.Text : (object)DBNull.Value);

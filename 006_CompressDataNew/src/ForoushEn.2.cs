@@ -62,13 +62,13 @@ namespace CompressDataNew
                 // The currency type is kept only for currency modes 2 and 3; every other mode
                 // clears it.
                 _dataAccess.AddParametr("@ArzType", comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3 ? comArzType.SelectedValue : DBNull.Value);
-                // Currency amounts may have decimals, so the local decimal separator is changed to
-                // "." first, then group separators are removed, e.g. "1٬234٫5" becomes "1234.5".
-                _dataAccess.AddParametr("@Arz_Price", ArzPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator,".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_TakhfifPrice", ArztxtTakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                // Currency amounts may have decimals, so group separators are removed first, then
+                // the local decimal separator is changed to ".", e.g. "1٬234٫5" becomes "1234.5".
+                _dataAccess.AddParametr("@Arz_Price", ArzPrice.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator,"."));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_TakhfifPrice", ArztxtTakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 // Equivalent-currency amounts are stored only in modes 2 and 3 and only when not
                 // blank; otherwise they are null.
                 _dataAccess.AddParametr("@ArzBarabari_Price", comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_Price.Text == "" ? (object)DBNull.Value : ArzBarabari_Price.Text.Replace(FullMethod.NumberGroupSeparator, ""));

@@ -154,14 +154,14 @@ namespace CompressDataNew
                 // The currency type is stored only when comArz is at index 2 or 3. Every other
                 // choice leaves it NULL.
                 _dataAccess.AddParametr("@ArzType", comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3 ? comArzType.SelectedValue : DBNull.Value);
-                // Foreign-currency amounts can hold fractions. Commas are removed first, then the
-                // locale decimal separator becomes "." and the group separator is dropped. For
+                // Foreign-currency amounts can hold fractions. Commas and the group separator are removed
+                // first, then the locale decimal separator becomes ".". For
                 // example, "12,345" plus the decimal separator plus "5" becomes "12345.5".
-                _dataAccess.AddParametr("@Arz_Price", ArzPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_TakhfifPrice", ArztxtTakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Price", ArzPrice.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_TakhfifPrice", ArztxtTakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 // Equivalent amounts are stored only for comArz index 2 or 3, and empty text
                 // becomes NULL. This text is neither trimmed nor stripped of commas, unlike the
                 // fields above.

@@ -305,12 +305,12 @@ namespace CompressDataNew
                 string Msg = "";
                 // Currency amounts are normalised to "." decimals with grouping removed before
                 // checking. All messages are collected so the user sees every bad field at once.
-                Msg += FullMethod.Check_ArzPrice(ArzPrice.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت");
-                Msg += FullMethod.Check_ArzPrice(ArzMaliatArzeshAfzoodeh.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده");
-                Msg += (isVisibleArz) ? FullMethod.Check_ArzPrice(ArzAvarezArzeshAfzoodeh.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "";
-                Msg += FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "سایر عوارض");
-                Msg += FullMethod.Check_ArzPrice(ArztxtTakhfifPrice.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "تخفیف");
-                Msg += FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
+                Msg += FullMethod.Check_ArzPrice(ArzPrice.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مبلغ کالا یا خدمت");
+                Msg += FullMethod.Check_ArzPrice(ArzMaliatArzeshAfzoodeh.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده");
+                Msg += (isVisibleArz) ? FullMethod.Check_ArzPrice(ArzAvarezArzeshAfzoodeh.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده") : "";
+                Msg += FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "سایر عوارض");
+                Msg += FullMethod.Check_ArzPrice(ArztxtTakhfifPrice.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "تخفیف");
+                Msg += FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مالیات مکسوره");
                 if (Msg.Trim().Length > 0)
                 {
                     MessageBox.Show(Msg);
@@ -370,15 +370,15 @@ namespace CompressDataNew
                 return;
             }
 
-            // The rial-equivalent fields are normalised in place: the culture decimal separator
-            // becomes "." and group separators are removed. Because this writes back to the text
+            // The rial-equivalent fields are normalised in place: group separators are removed
+            // and the culture decimal separator becomes ".". Because this writes back to the text
             // boxes, TextChanged fires and MoadelRialiJam runs again.
-            txtModelRialiPrice.Text = txtModelRialiPrice.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRialiTakhfifPrice.Text = txtMoadelRialiTakhfifPrice.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRialiMaliat.Text = txtMoadelRialiMaliat.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRialiAvarez.Text = txtMoadelRialiAvarez.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRialiSayerAvarez.Text = txtMoadelRialiSayerAvarez.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
+            txtModelRialiPrice.Text = txtModelRialiPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRialiTakhfifPrice.Text = txtMoadelRialiTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRialiMaliat.Text = txtMoadelRialiMaliat.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRialiAvarez.Text = txtMoadelRialiAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRialiSayerAvarez.Text = txtMoadelRialiSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
 
             // The fractional part is truncated, not rounded. For example, "1,234.9" becomes
             // "1234". The saved rial-equivalent amounts are therefore always whole numbers.

@@ -113,13 +113,13 @@ namespace CompressDataNew
                     // Each Check_ArzPrice call returns an empty string or a message, and all
                     // messages are concatenated so the user sees every bad amount at once.
                     // Separators are normalised first, as with the rial fields.
-                    string strValidatePriceArz = CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_TotalPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کل قرارداد")
-                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_NaKhales.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ ناخالص صورت وضعیت تایید شده")
-                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_MaliatMaksooreh.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "کسورات")
-                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_Khales.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ خالص صورت وضعیت تایید شده")
-                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_MaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده")
-                                        + (avarezmoafchkarr == false ? "" : CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده"))
-                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "سایر عوارض");
+                    string strValidatePriceArz = CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_TotalPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مبلغ کل قرارداد")
+                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_NaKhales.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مبلغ ناخالص صورت وضعیت تایید شده")
+                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_MaliatMaksooreh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "کسورات")
+                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_Khales.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مبلغ خالص صورت وضعیت تایید شده")
+                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_MaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده")
+                                        + (avarezmoafchkarr == false ? "" : CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده"))
+                                        + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "سایر عوارض");
 
                     if (strValidatePriceArz.Trim().Length > 0)
                     {
@@ -166,15 +166,15 @@ namespace CompressDataNew
                     MessageBox.Show("تاریخ وارد شده به عنوان تاریخ سند حسابداری طبق فرمت صحیح تاریخ شمسی(مثال: 1396/01/01) نمیباشد");
                     return;
                 }
-                // Rial equivalents are normalised before the price rules read them: the culture's
-                // decimal separator becomes "." and group separators are removed. For example,
+                // Rial equivalents are normalised before the price rules read them: group separators
+                // are removed and the culture's decimal separator becomes ".". For example,
                 // with "," as the group separator, "1,250,000.75" becomes "1250000.75".
-                txtMoadelRiali_NaKhales.Text = txtMoadelRiali_NaKhales.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_Khales.Text = txtMoadelRiali_Khales.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_MaliatMaksooreh.Text = txtMoadelRiali_MaliatMaksooreh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                txtMoadelRiali_SayerAvarez.Text = txtMoadelRiali_SayerAvarez.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
+                txtMoadelRiali_NaKhales.Text = txtMoadelRiali_NaKhales.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_Khales.Text = txtMoadelRiali_Khales.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_MaliatMaksooreh.Text = txtMoadelRiali_MaliatMaksooreh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                txtMoadelRiali_SayerAvarez.Text = txtMoadelRiali_SayerAvarez.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
 
                 // Only the integer part of each rial equivalent is kept, so "1250000.75" is
                 // truncated to "1250000", with no rounding. This relies on the normalisation above

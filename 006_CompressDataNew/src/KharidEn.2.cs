@@ -212,16 +212,16 @@ namespace CompressDataNew
                     {
                         
 
-                        // Before checking, currency amounts are turned into invariant form: the
-                        // culture's decimal separator becomes "." and group separators are
-                        // removed, so "1,234/5" with "/" as decimal separator becomes "1234.5".
+                        // Before checking, currency amounts are turned into invariant form: group
+                        // separators are removed and the culture's decimal separator becomes ".",
+                        // so "1,234/5" with "/" as decimal separator becomes "1234.5".
                         // Each check returns an empty string when the value passes.
-                        message = CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت") +
-                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzMaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
-                            (visibleAAA ? CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzAvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +   
-                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +
-                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArztxtTakhfifPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "تخفیف") +
-                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
+                        message = CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مبلغ کالا یا خدمت") +
+                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzMaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده") +
+                            (visibleAAA ? CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzAvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده") : "") +   
+                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "سایر عوارض") +
+                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArztxtTakhfifPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "تخفیف") +
+                            CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مالیات مکسوره");
 
                         
                         if (message.Trim().Length > 0)
@@ -279,12 +279,12 @@ namespace CompressDataNew
                 {
                     // The rial equivalent fields are rewritten in place with invariant, ungrouped
                     // text, so the user also sees the normalised value after a click.
-                    txtModelRialiPrice.Text = txtModelRialiPrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                    txtMoadelRialiTakhfifPrice.Text = txtMoadelRialiTakhfifPrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                    txtMoadelRialiMaliat.Text = txtMoadelRialiMaliat.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                    txtMoadelRialiAvarez.Text = txtMoadelRialiAvarez.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                    txtMoadelRialiSayerAvarez.Text = txtMoadelRialiSayerAvarez.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
-                    txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".").Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "");
+                    txtModelRialiPrice.Text = txtModelRialiPrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                    txtMoadelRialiTakhfifPrice.Text = txtMoadelRialiTakhfifPrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                    txtMoadelRialiMaliat.Text = txtMoadelRialiMaliat.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                    txtMoadelRialiAvarez.Text = txtMoadelRialiAvarez.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                    txtMoadelRialiSayerAvarez.Text = txtMoadelRialiSayerAvarez.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
+                    txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, ".");
 
                     // Rial equivalents keep whole rials only and the fraction is dropped without
                     // rounding; for example, "1500.75" becomes "1500".

@@ -97,28 +97,23 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Arz_Price",
                     ArzPrice.Text.Trim()
                         .Replace(FullMethod.NumberGroupSeparator, "")
-                        .Replace(FullMethod.DecimalSeparator, ".")
-                        .Replace(FullMethod.NumberGroupSeparator, ""));
+                        .Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh",
                     ArzMaliatArzeshAfzoodeh.Text.Trim()
                         .Replace(FullMethod.NumberGroupSeparator, "")
-                        .Replace(FullMethod.DecimalSeparator, ".")
-                        .Replace(FullMethod.NumberGroupSeparator, ""));
+                        .Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh",
                     ArzAvarezArzeshAfzoodeh.Text.Trim()
                         .Replace(FullMethod.NumberGroupSeparator, "")
-                        .Replace(FullMethod.DecimalSeparator, ".")
-                        .Replace(FullMethod.NumberGroupSeparator, ""));
+                        .Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_SayerAvarez",
                     Arz_SayerAvarez.Text.Trim()
                         .Replace(FullMethod.NumberGroupSeparator, "")
-                        .Replace(FullMethod.DecimalSeparator, ".")
-                        .Replace(FullMethod.NumberGroupSeparator, ""));
+                        .Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_TakhfifPrice",
                     ArztxtTakhfifPrice.Text.Trim()
                         .Replace(FullMethod.NumberGroupSeparator, "")
-                        .Replace(FullMethod.DecimalSeparator, ".")
-                        .Replace(FullMethod.NumberGroupSeparator, ""));
+                        .Replace(FullMethod.DecimalSeparator, "."));
                 // The equivalent-currency fields are stored only when comArz is at index 2 or 3
                 // and the box is not empty; otherwise they are saved as null. These boxes are not
                 // trimmed, unlike the rial boxes.

@@ -289,7 +289,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                 // For example, with ',' as the separator, "12,500" becomes "12500".
                 _dataAccess.AddParametr("@Price", txtPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
                 // The foreign amount also has its local decimal separator converted to '.'.
-                _dataAccess.AddParametr("@Arz_Price", txt_Arzi_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Price", txt_Arzi_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_Price", (comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3) && txt_ArzBarabari_Price.Text != "" ? (object)txt_ArzBarabari_Price.Text.Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
                 _dataAccess.AddParametr("@MoadelRialiPrice", txt_MoadelRiali_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "") == "" ? DBNull.Value : (object)(txt_MoadelRiali_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "")));
                 _dataAccess.AddParametr("@SanadNO", string.IsNullOrEmpty(txtSanadNO.Text) ? DBNull.Value : (object)txtSanadNO.Text);
@@ -584,7 +584,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                 }
                 // The foreign amount is passed with '.' as its decimal point and without group
                 // separators, matching the format in which it is stored.
-                c = FullMethod.Check_ArzPrice(txt_Arzi_Price.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مبلغ");
+                c = FullMethod.Check_ArzPrice(txt_Arzi_Price.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مبلغ");
                 if (c.Trim().Length > 0)
                 {
                     MessageBox.Show(c);
@@ -629,7 +629,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
             // removed, the decimal separator becomes '.', and the fraction is then dropped. For
             // example, with ',' as the group separator, "1,234.56" becomes "1234.56" and then
             // "1234".
-            txt_MoadelRiali_Price.Text = txt_MoadelRiali_Price.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
+            txt_MoadelRiali_Price.Text = txt_MoadelRiali_Price.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
 
             // Only the integer part of the rial equivalent is kept.
             if (txt_MoadelRiali_Price.Text.Trim() != "" && txt_MoadelRiali_Price.Text.Contains("."))

@@ -109,11 +109,11 @@ where Radif =@Radif";
                 // Group separators are removed and the culture's decimal separator becomes '.', so
                 // the value is sent in invariant form. For example, with ',' as the group
                 // separator and '/' as the decimal separator, "1,234/5" becomes "1234.5".
-                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_TakhfifPrice", (ForoushType.SelectedIndex == 1 || txtArzTakhfifPrice.Text.Trim() == "") ? (object)DBNull.Value : txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_TakhfifPrice", (ForoushType.SelectedIndex == 1 || txtArzTakhfifPrice.Text.Trim() == "") ? (object)DBNull.Value : txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_Price", (comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3) && ArzBarabari_PriceDafater.Text.Trim() != "" ? (object)ArzBarabari_PriceDafater.Text.Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
                 _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", (ForoushType.SelectedIndex == 1 || !(comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3) || ArzBarabari_TakhfifPrice.Text.Trim() == "") ? DBNull.Value : (object)ArzBarabari_TakhfifPrice.Text.Replace(FullMethod.NumberGroupSeparator,""));
                 _dataAccess.AddParametr("@Kotaj_No", Kotaj_No.Text != "" ? (object)Kotaj_No.Text : DBNull.Value);

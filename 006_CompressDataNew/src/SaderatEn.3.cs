@@ -73,10 +73,10 @@ namespace CompressDataNew
                 // The group separator is removed before the decimal separator becomes ".", so the
                 // database receives an invariant decimal string. For example, with "," as group
                 // and "/" as decimal separator, "12,500/75" becomes "12500.75".
-                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_TakhfifPrice", (ForoushType.SelectedIndex != 1) ? (object)txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
 
                 _dataAccess.AddParametr("@ArzBarabari_Price", ((comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3) && ArzBarabari_PriceDafater.Text.Trim() != "") ? (object)ArzBarabari_PriceDafater.Text.Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);

@@ -276,15 +276,15 @@ namespace CompressDataNew
                     // joined so the user sees every problem at once. The avarez field is checked
                     // only when IsVisibleAvarezArzeshAfzoode reports it is in use for this year
                     // and season.
-                    string msg = FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق دفاتر") +
-                                FullMethod.Check_ArzPrice(txtArzPriceParvane.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق پروانه")
-                     + FullMethod.Check_ArzPrice(txtArzMaliatArzeshAfzoodeh.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
-                     (!IsVisibleArzeshAfzoode ? "" : FullMethod.Check_ArzPrice(txtArzAvarezArzeshAfzoodeh.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده")) +
-                     FullMethod.Check_ArzPrice(txtArzSayerAvarez.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +
-                     FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
+                    string msg = FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مبلغ کالا یا خدمت مطابق دفاتر") +
+                                FullMethod.Check_ArzPrice(txtArzPriceParvane.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مبلغ کالا یا خدمت مطابق پروانه")
+                     + FullMethod.Check_ArzPrice(txtArzMaliatArzeshAfzoodeh.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده") +
+                     (!IsVisibleArzeshAfzoode ? "" : FullMethod.Check_ArzPrice(txtArzAvarezArzeshAfzoodeh.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده")) +
+                     FullMethod.Check_ArzPrice(txtArzSayerAvarez.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "سایر عوارض") +
+                     FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "مالیات مکسوره");
                     if (ForoushType.SelectedIndex != 1)
                     {
-                        msg += FullMethod.Check_ArzPrice(txtArzTakhfifPrice.Text.Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""), "تخفیف");
+                        msg += FullMethod.Check_ArzPrice(txtArzTakhfifPrice.Text.Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."), "تخفیف");
                     }
                     if (msg.Trim().Length > 0)
                     {
@@ -351,17 +351,17 @@ namespace CompressDataNew
                 return;
             }
 
-            // The rial-equivalent boxes are rewritten in place to plain invariant form: culture
-            // decimal separator to ".", grouping separator removed. For example "1,234.56" becomes
+            // The rial-equivalent boxes are rewritten in place to plain invariant form: grouping
+            // separator removed, culture decimal separator to ".". For example "1,234.56" becomes
             // "1234.56". This changes what the user sees, and it happens before the truncation
             // below, which splits on ".".
-            txtMoadelRiali_PriceDafater.Text = txtMoadelRiali_PriceDafater.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRiali_PriceParvane.Text = txtMoadelRiali_PriceParvane.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRiali_TakhfifPrice.Text = txtMoadelRiali_TakhfifPrice.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRiali_SayerAvarez.Text = txtMoadelRiali_SayerAvarez.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
-            txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "");
+            txtMoadelRiali_PriceDafater.Text = txtMoadelRiali_PriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRiali_PriceParvane.Text = txtMoadelRiali_PriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRiali_TakhfifPrice.Text = txtMoadelRiali_TakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRiali_SayerAvarez.Text = txtMoadelRiali_SayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
+            txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".");
             // Rial equivalents are kept as whole rials by dropping everything after the point with
             // no rounding, so "1234.99" becomes "1234". The Contains check means values without a
             // fraction are left untouched.

@@ -114,12 +114,12 @@ namespace CompressDataNew
                             )
                         {
                             // مبالغ ارزی
-                            string Message = MyClass.FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق دفاتر") +
-                                             MyClass.FullMethod.Check_ArzPrice(txtArzPriceParvane.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت مطابق پروانه") +
-                                             MyClass.FullMethod.Check_ArzPrice(txtArzMaliatArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
-                                             (isVisibleAvarezArzeshAfzoode ? MyClass.FullMethod.Check_ArzPrice(txtArzAvarezArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +
-                                             MyClass.FullMethod.Check_ArzPrice(txtArzSayerAvarez.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +
-                                             MyClass.FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(MyClass.FullMethod.DecimalSeparator, ".").Replace(MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره")
+                            string Message = MyClass.FullMethod.Check_ArzPrice(txtArzPriceDafater.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مبلغ کالا یا خدمت مطابق دفاتر") +
+                                             MyClass.FullMethod.Check_ArzPrice(txtArzPriceParvane.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مبلغ کالا یا خدمت مطابق پروانه") +
+                                             MyClass.FullMethod.Check_ArzPrice(txtArzMaliatArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده") +
+                                             (isVisibleAvarezArzeshAfzoode ? MyClass.FullMethod.Check_ArzPrice(txtArzAvarezArzeshAfzoodeh.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده") : "") +
+                                             MyClass.FullMethod.Check_ArzPrice(txtArzSayerAvarez.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "سایر عوارض") +
+                                             MyClass.FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, "."), "مالیات مکسوره")
                                              +
                                              (KharidType.SelectedIndex == 1
                                                  ? ""
@@ -239,26 +239,26 @@ namespace CompressDataNew
                             // fails. For example, "1,234.5" with a comma group separator becomes
                             // "1234.5".
                             txtMoadelRiali_PriceDafater.Text = txtMoadelRiali_PriceDafater.Text.Trim()
-                                .Replace(MyClass.FullMethod.DecimalSeparator, ".")
-                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "")
+                                .Replace(MyClass.FullMethod.DecimalSeparator, ".");
                             txtMoadelRiali_PriceParvane.Text = txtMoadelRiali_PriceParvane.Text.Trim()
-                                .Replace(MyClass.FullMethod.DecimalSeparator, ".")
-                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "")
+                                .Replace(MyClass.FullMethod.DecimalSeparator, ".");
                             txtMoadelRiali_TakhfifPrice.Text = txtMoadelRiali_TakhfifPrice.Text.Trim()
-                                .Replace(MyClass.FullMethod.DecimalSeparator, ".")
-                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "")
+                                .Replace(MyClass.FullMethod.DecimalSeparator, ".");
                             txtMoadelRiali_MaliatArzeshAfzoodeh.Text = txtMoadelRiali_MaliatArzeshAfzoodeh.Text.Trim()
-                                .Replace(MyClass.FullMethod.DecimalSeparator, ".")
-                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "")
+                                .Replace(MyClass.FullMethod.DecimalSeparator, ".");
                             txtMoadelRiali_AvarezArzeshAfzoodeh.Text = txtMoadelRiali_AvarezArzeshAfzoodeh.Text.Trim()
-                                .Replace(MyClass.FullMethod.DecimalSeparator, ".")
-                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "")
+                                .Replace(MyClass.FullMethod.DecimalSeparator, ".");
                             txtMoadelRiali_SayerAvarez.Text = txtMoadelRiali_SayerAvarez.Text.Trim()
-                                .Replace(MyClass.FullMethod.DecimalSeparator, ".")
-                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "")
+                                .Replace(MyClass.FullMethod.DecimalSeparator, ".");
                             txtMoadelRialiMaksoorePrice.Text = txtMoadelRialiMaksoorePrice.Text.Trim()
-                                .Replace(MyClass.FullMethod.DecimalSeparator, ".")
-                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "");
+                                .Replace(MyClass.FullMethod.NumberGroupSeparator, "")
+                                .Replace(MyClass.FullMethod.DecimalSeparator, ".");
 
                             // Rial equivalents are stored as whole numbers. Everything after the
                             // first "." is dropped with no rounding, so "12345.99" becomes

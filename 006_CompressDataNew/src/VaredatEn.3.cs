@@ -114,16 +114,16 @@ namespace CompressDataNew
                 // decimal, "1,234/5" becomes "1234.5".
                 _dataAccess.AddParametr("@Arz_Price",
                     txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(
-                        FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                        FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh",
                     txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(
-                        FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                        FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh",
                     txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(
-                        FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                        FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_SayerAvarez",
                     txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(
-                        FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                        FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Arz_TakhfifPrice",
                     (KharidType.SelectedIndex != 1 && !(txtArzTakhfifPrice.Text.Trim() == ""))
                         ? (object)txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(
@@ -159,7 +159,7 @@ namespace CompressDataNew
                 // are stored only when it is not 1, so the two groups never both hold values.
                 _dataAccess.AddParametr("@PriceParvane", (KharidType.SelectedIndex == 1 ? (object)txtPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value));
                 _dataAccess.AddParametr("@Arz_PriceParvane", (KharidType.SelectedIndex == 1 ? (object)txtArzPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(
-                        FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value));
+                        FullMethod.DecimalSeparator, ".") : DBNull.Value));
                 _dataAccess.AddParametr("@ArzBarabari_PriceParvane", KharidType.SelectedIndex != 1 || (comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3) || ArzBarabari_PriceParvane.Text.Trim() == "" ? DBNull.Value : (object)ArzBarabari_PriceParvane.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 // comArz index 1 never stores MoadelRiali (rial-equivalent) amounts; the same test
                 // guards every MoadelRiali parameter.

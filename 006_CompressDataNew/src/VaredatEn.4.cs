@@ -85,7 +85,7 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 // With KharidType index 1 the foreign discount is null; every other purchase type
                 // sends the text even when it is empty.
-                _dataAccess.AddParametr("@Arz_TakhfifPrice", KharidType.SelectedIndex != 1 ? (object)txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
+                _dataAccess.AddParametr("@Arz_TakhfifPrice", KharidType.SelectedIndex != 1 ? (object)txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
                 _dataAccess.AddParametr("@ArzBarabari_Price", comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_PriceDafater.Text.Trim() == "" ? DBNull.Value : (object)ArzBarabari_PriceDafater.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", KharidType.SelectedIndex == 1 || comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_TakhfifPrice.Text.Trim() == "" ? DBNull.Value : (object)ArzBarabari_TakhfifPrice.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 _dataAccess.AddParametr("@Kotaj_No", Kotaj_No.Text == "" ? DBNull.Value : (object)Kotaj_No.Text);
@@ -106,7 +106,7 @@ namespace CompressDataNew
                 // The license price fields apply only when KharidType index 1 is selected and are
                 // null otherwise; the discount fields do the reverse.
                 _dataAccess.AddParametr("@PriceParvane", KharidType.SelectedIndex == 1 ? (object)txtPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
-                _dataAccess.AddParametr("@Arz_PriceParvane", KharidType.SelectedIndex == 1 ? (object)txtArzPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
+                _dataAccess.AddParametr("@Arz_PriceParvane", KharidType.SelectedIndex == 1 ? (object)txtArzPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
                 _dataAccess.AddParametr("@ArzBarabari_PriceParvane", KharidType.SelectedIndex != 1 || comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_PriceParvane.Text.Trim() == "" ? DBNull.Value : (object)ArzBarabari_PriceParvane.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 // Rial-equivalent amounts are dropped when comArz index 1 is selected, and also
                 // when the box is empty after removing separators.
