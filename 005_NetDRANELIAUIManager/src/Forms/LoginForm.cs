@@ -1884,9 +1884,24 @@ namespace Net.DRANELIA.UIManager.Forms
                                     this.Enabled = false;
                                     SqlConnection s = new SqlConnection();
                                     s.ConnectionString = "Data Source=" + Net.DRANELIA.Foundation.Logic.Network.Server.GetServerAddress() + "\\" + SharedObjects.dbInstance+"; User ID=sa; Password=" + SharedObjects.sPD + "; Initial Catalog=THR;";
-                                    s.Open();
-                                    String autoBackDir=(String)SharedObjects.SO.PackageMan.GetPublicVariable("SQL_DB_SERVER_BACKUP_DIR", s)["b"];
-                                    s.Close();
+                                    String autoBackDir;
+                                    try
+                                    {
+                                        s.Open();
+                                        autoBackDir=(String)SharedObjects.SO.PackageMan.GetPublicVariable("SQL_DB_SERVER_BACKUP_DIR", s)["b"];
+                                    }
+                                    catch (Exception)
+                                    {
+                                        this.Enabled = true;
+                                        SharedObjects.DontBackup = false;
+                                        SharedObjects.SecondsdElapsedSinceLogin = 0;
+                                        _DontBackup = false;
+                                        return;
+                                    }
+                                    finally
+                                    {
+                                        s.Close();
+                                    }
                                     string BaloonFilenameStr = autoBackDir + "\\Auto\\" + SO.dbName + ".bak";
                                     WaitForm wForm = new WaitForm();
                                     wForm.lblOperation.Text = "در حال تهيه نسخه پشتيبان";
