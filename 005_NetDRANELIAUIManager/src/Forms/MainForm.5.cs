@@ -536,6 +536,14 @@ namespace Net.DRANELIA.UIManager.Forms
         }
         void bwCreateWorkingArea_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ErrorDialog tErr = new ErrorDialog(e.Error);
+                tErr.ShowDialog(this);
+                tErr.Dispose();
+                Cursor.Current = Cursors.Default;
+                return;
+            }
             pnArea.SuspendLayout();
             if (lyMain != null) lyMain.SuspendLayout();
             SuspendLayout();

@@ -349,6 +349,12 @@ namespace Net.DRANELIA.UIManager.Forms
                             }
                         }
                     }
+                    // The shortcut acts only while its button is on the bar and enabled.
+                    Control[] bnFound = nbRight.Controls.Find(buttonN.Attributes["name"].Value, true);
+                    if (bnFound.Length == 0 || !bnFound[0].Enabled)
+                    {
+                        return;
+                    }
                     if (SharedObjects.IsIR)
                     {
                         if (buttonN.Attributes["tag"].Value != "doOpenRelations")
