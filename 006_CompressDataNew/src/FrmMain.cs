@@ -893,7 +893,10 @@ namespace CompressDataNew
         private void threadC_Click(object sender, EventArgs e)
         {
             this.btnCancel.Enabled = true;
-            this.threadSerializeToTXTemtenaeDetail.Abort();
+            if (this.threadSerializeToTXTemtenaeDetail != null)
+            {
+                this.threadSerializeToTXTemtenaeDetail.Abort();
+            }
             MessageBox.Show("ارسال اطلاعات متوقف شد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
