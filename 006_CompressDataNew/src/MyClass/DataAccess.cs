@@ -140,9 +140,14 @@ namespace CompressDataNew.MyClass
             if (_sqlCmd == null) throw new ApplicationException("sqlCmd object is null");
             if (_sqlCon == null) throw new ApplicationException("sqlCon object is null");
             ConOpen();
-            var result = _sqlCmd.ExecuteNonQuery();
-            ConClose();
-            return result;
+            try
+            {
+                return _sqlCmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                ConClose();
+            }
         }
 
         /// <summary>
@@ -154,9 +159,14 @@ namespace CompressDataNew.MyClass
             if (_sqlCmd == null) throw new ApplicationException("sqlCmd object is null");
             if (_sqlCon == null) throw new ApplicationException("sqlCon object is null");
             ConOpen();
-            var result = Convert.ToInt32(_sqlCmd.ExecuteScalar());
-            ConClose();
-            return result;
+            try
+            {
+                return Convert.ToInt32(_sqlCmd.ExecuteScalar());
+            }
+            finally
+            {
+                ConClose();
+            }
         }
 
         /// <summary>
@@ -167,9 +177,14 @@ namespace CompressDataNew.MyClass
             if (_sqlCmd == null) throw new ApplicationException("sqlCmd object is null");
             if (_sqlCon == null) throw new ApplicationException("sqlCon object is null");
             ConOpen();
-            var result = _sqlCmd.ExecuteScalar().ToString();
-            ConClose();
-            return result;
+            try
+            {
+                return _sqlCmd.ExecuteScalar().ToString();
+            }
+            finally
+            {
+                ConClose();
+            }
         }
 
         /// <summary>
