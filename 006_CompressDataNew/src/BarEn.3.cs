@@ -25,9 +25,8 @@ namespace CompressDataNew
                 MessageBox.Show("لطفا فیلد های اجباری را پر نمایید");
                 return;
             }
-            // Uses &&, so the form only stops when both the sender and the receiver postal codes
-            // fail; one valid code is enough to pass this check.
-            if (!(FullMethod.CheckPostCode(F_PostCode.Text)) && !(FullMethod.CheckPostCode(G_PostCode.Text)))
+            // The message appears when either postal code fails; each code is checked on its own.
+            if (!(FullMethod.CheckPostCode(F_PostCode.Text)) || !(FullMethod.CheckPostCode(G_PostCode.Text)))
             {
                 MessageBox.Show("کد پستی اشتباه است");
                 return;
