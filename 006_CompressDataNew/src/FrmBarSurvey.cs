@@ -46,7 +46,7 @@ namespace CompressDataNew
         protected override string CheckRow(DataRow row)
         {
             var error = "";
-            if (!FullMethod.CheckPostCode(V(row, "F_PostCode")) && !FullMethod.CheckPostCode(V(row, "G_PostCode")))
+            if (!FullMethod.CheckPostCode(V(row, "F_PostCode")) || !FullMethod.CheckPostCode(V(row, "G_PostCode")))
                 error += M("کد پستی اشتباه است");
             error += Names(row, "F_LastNameSherkatName", "F_Name", V(row, "F_TypeCode") == "1", false,
                 "لطفا نام فرستنده را درست وارد نمایید", "اشکال در نام - در خصوص فرستنده حقوقی،فقط نام شرکت را وارد نمایید");

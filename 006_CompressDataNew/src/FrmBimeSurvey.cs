@@ -55,7 +55,7 @@ namespace CompressDataNew
             var gozarState = V(row, "BimeGozar_StateCode");
             var gozarCity = V(row, "BimeGozar_CityCode");
 
-            if (!FullMethod.CheckPostCode(V(row, "BimeGar_PostCode")) && !FullMethod.CheckPostCode(V(row, "BimeGozar_PostCode")))
+            if (!FullMethod.CheckPostCode(V(row, "BimeGar_PostCode")) || !FullMethod.CheckPostCode(V(row, "BimeGozar_PostCode")))
                 error += M("کد پستی اشتباه است");
             if (!FullMethod.CheckString(V(row, "BimeGar_SherkatName"), 2, 100, false))
                 error += M("لطفا نام بیمه گر را درست وارد نمایید");

@@ -84,7 +84,7 @@ namespace CompressDataNew
             var fRequired = sType1 != "5" && sType1 != "8";
             var kRequired = kType1 != "5";
 
-            if (foroushande && !FullMethod.CheckPostCode(V(row, "S_PostCode")) && !FullMethod.CheckPostCode(V(row, "K_PostCode")))
+            if (foroushande && !FullMethod.CheckPostCode(V(row, "S_PostCode")) || kharidar && !FullMethod.CheckPostCode(V(row, "K_PostCode")))
                 error += M("کد پستی اشتباه است");
             if (foroushande)
                 error += Party(row, "S_", fRequired, "صاحب کالا", "فروشنده");

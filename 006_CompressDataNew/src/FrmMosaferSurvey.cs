@@ -54,7 +54,7 @@ namespace CompressDataNew
             var gState = V(row, "G_StateCode");
             var gCity = V(row, "G_CityCode");
 
-            if (!FullMethod.CheckPostCode(V(row, "E_PostCode")) && !FullMethod.CheckPostCode(V(row, "G_PostCode")))
+            if (!FullMethod.CheckPostCode(V(row, "E_PostCode")) || !FullMethod.CheckPostCode(V(row, "G_PostCode")))
                 error += M("کد پستی اشتباه است");
             error += Names(row, "E_LastNameSherkatName", "E_Name", V(row, "E_TypeCode") == "1", false,
                 "لطفا نام ارائه دهنده را درست وارد نمایید", "اشکال در نام - در خصوص ارائه دهنده حقوقی،فقط نام شرکت را وارد نمایید");
