@@ -69,10 +69,10 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", M_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 // The (object) cast is needed because string and DBNull have no common type for
                 // the conditional operator.
-                _dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_Price.Text : (object)DBNull.Value);
-                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_TakhfifPrice.Text : (object)DBNull.Value);
-                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_MaliatArzeshAfzoodeh.Text : (object)DBNull.Value);
-                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_AvarezArzeshAfzoodeh.Text : (object)DBNull.Value);
+                _dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : (object)DBNull.Value);
+                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : (object)DBNull.Value);
+                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : (object)DBNull.Value);
+                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : (object)DBNull.Value);
                 _dataAccess.AddParametr("@ErsaLKonande", ErsaLKonande.SelectedIndex);
                 _dataAccess.AddParametr("@Daryafti_ArzType", comArz_K.SelectedIndex == 1 ? comArzType_K.SelectedValue : DBNull.Value);
                 _dataAccess.AddParametr("@Daryafti_JamHagheSodoorVaKarmozd", K_Price.Text.Trim().Replace(",", ""));
@@ -81,9 +81,9 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Daryafti_Arz_JamHagheSodoorVaKarmozd", K_ArzPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Daryafti_Arz_MaliatArzeshAfzoodeh", K_ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Daryafti_Arz_AvarezArzeshAfzoodeh", K_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
-                _dataAccess.AddParametr("@Daryafti_ArzBarabari_JamHagheSodoorVaKarmozd", comArz_K.SelectedIndex == 1 ? K_ArzBarabari_Price.Text : (object)DBNull.Value);
-                _dataAccess.AddParametr("@Daryafti_ArzBarabari_MaliatArzeshAfzoodeh", comArz_K.SelectedIndex == 1 ? K_ArzBarabari_MaliatArzeshAfzoodeh.Text : (object)DBNull.Value);
-                _dataAccess.AddParametr("@Daryafti_ArzBarabari_AvarezArzeshAfzoodeh", comArz_K.SelectedIndex == 1 ? K_ArzBarabari_AvarezArzeshAfzoodeh.Text : (object)DBNull.Value);
+                _dataAccess.AddParametr("@Daryafti_ArzBarabari_JamHagheSodoorVaKarmozd", comArz_K.SelectedIndex == 1 ? K_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : (object)DBNull.Value);
+                _dataAccess.AddParametr("@Daryafti_ArzBarabari_MaliatArzeshAfzoodeh", comArz_K.SelectedIndex == 1 ? K_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : (object)DBNull.Value);
+                _dataAccess.AddParametr("@Daryafti_ArzBarabari_AvarezArzeshAfzoodeh", comArz_K.SelectedIndex == 1 ? K_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : (object)DBNull.Value);
                 // Index 0 is saved as NULL. Any other index is saved as is.
                 _dataAccess.AddParametr("@DaryaftType", comDaryaftType.SelectedIndex == 0 ? DBNull.Value : (object)comDaryaftType.SelectedIndex);
                 // Empty text is saved as NULL. Non-numeric or out-of-range text makes

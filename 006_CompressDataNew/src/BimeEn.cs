@@ -231,10 +231,10 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", M_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 // The rial-equivalent amounts are stored only when comArz_M is at index 1. Any
                 // other choice stores NULL, even if the boxes still hold text.
-                _dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_Price.Text);
-                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text);
-                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text);
-                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text);
+                _dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex != 1 ? DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ErsaLKonande", ErsaLKonande.SelectedIndex);
                 _dataAccess.AddParametr("@Daryafti_ArzType", comArz_K.SelectedIndex == 1 ? comArzType_K.SelectedValue : DBNull.Value);
                 _dataAccess.AddParametr("@Daryafti_JamHagheSodoorVaKarmozd", K_Price.Text.Trim().Replace(",", ""));
@@ -243,9 +243,9 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Daryafti_Arz_JamHagheSodoorVaKarmozd", K_ArzPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Daryafti_Arz_MaliatArzeshAfzoodeh", K_ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Daryafti_Arz_AvarezArzeshAfzoodeh", K_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
-                _dataAccess.AddParametr("@Daryafti_ArzBarabari_JamHagheSodoorVaKarmozd", comArz_K.SelectedIndex != 1 ? DBNull.Value : (object)K_ArzBarabari_Price.Text);
-                _dataAccess.AddParametr("@Daryafti_ArzBarabari_MaliatArzeshAfzoodeh", comArz_K.SelectedIndex != 1 ? DBNull.Value : (object)K_ArzBarabari_MaliatArzeshAfzoodeh.Text);
-                _dataAccess.AddParametr("@Daryafti_ArzBarabari_AvarezArzeshAfzoodeh", comArz_K.SelectedIndex != 1 ? DBNull.Value : (object)K_ArzBarabari_AvarezArzeshAfzoodeh.Text);
+                _dataAccess.AddParametr("@Daryafti_ArzBarabari_JamHagheSodoorVaKarmozd", comArz_K.SelectedIndex != 1 ? DBNull.Value : (object)K_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Daryafti_ArzBarabari_MaliatArzeshAfzoodeh", comArz_K.SelectedIndex != 1 ? DBNull.Value : (object)K_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Daryafti_ArzBarabari_AvarezArzeshAfzoodeh", comArz_K.SelectedIndex != 1 ? DBNull.Value : (object)K_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 // Index 0 of comDaryaftType is stored as NULL. Every other choice is stored as its
                 // index.
                 _dataAccess.AddParametr("@DaryaftType", comDaryaftType.SelectedIndex == 0 ? DBNull.Value : (object)comDaryaftType.SelectedIndex);
