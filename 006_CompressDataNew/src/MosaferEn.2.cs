@@ -84,13 +84,14 @@ namespace CompressDataNew
                 this._dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", M_ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 this._dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", M_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 this._dataAccess.AddParametr("@Arz_SayerAvarez", M_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
-                // The equivalent amounts are sent as raw text without comma stripping, and only
-                // when comArz_M is at index 1. Otherwise they go out as NULL.
-                this._dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_Price.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_TakhfifPrice.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@ArzBarabari_SayerAvarez", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_SayerAvarez.Text : DBNull.Value);
+                // The equivalent amounts have commas stripped and the decimal separator turned into
+                // a dot, and are sent only when comArz_M is at index 1. Otherwise they go out as
+                // NULL.
+                this._dataAccess.AddParametr("@ArzBarabari_Price", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@ArzBarabari_SayerAvarez", comArz_M.SelectedIndex == 1 ? (object)M_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
 
                 this._dataAccess.AddParametr("@Com_ArzType", comArz_Cm.SelectedIndex == 1 ? comArzType_Cm.SelectedValue : DBNull.Value);
                 // The commission block mirrors the sale block above. It is keyed on comArz_Cm
@@ -105,11 +106,11 @@ namespace CompressDataNew
                 this._dataAccess.AddParametr("@Com_Arz_MaliatArzeshAfzoodeh", Cm_ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 this._dataAccess.AddParametr("@Com_Arz_AvarezArzeshAfzoodeh", Cm_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 this._dataAccess.AddParametr("@Com_Arz_SayerAvarez", Cm_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
-                this._dataAccess.AddParametr("@Com_ArzBarabari_Price", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_Price.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@Com_ArzBarabari_TakhfifPrice", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_TakhfifPrice.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@Com_ArzBarabari_MaliatArzeshAfzoodeh", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_MaliatArzeshAfzoodeh.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@Com_ArzBarabari_AvarezArzeshAfzoodeh", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_AvarezArzeshAfzoodeh.Text : DBNull.Value);
-                this._dataAccess.AddParametr("@Com_ArzBarabari_SayerAvarez", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_SayerAvarez.Text : DBNull.Value);
+                this._dataAccess.AddParametr("@Com_ArzBarabari_Price", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@Com_ArzBarabari_TakhfifPrice", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@Com_ArzBarabari_MaliatArzeshAfzoodeh", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@Com_ArzBarabari_AvarezArzeshAfzoodeh", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
+                this._dataAccess.AddParametr("@Com_ArzBarabari_SayerAvarez", comArz_Cm.SelectedIndex == 1 ? (object)Cm_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
 
                 this._dataAccess.AddParametr("@FactorNo", FactorNo.Text.Trim());
                 // "13  /  /" is what the date box shows when nothing was typed. In that case an

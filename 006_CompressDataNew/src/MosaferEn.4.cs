@@ -67,13 +67,13 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Arz_SayerAvarez", M_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 // Rial-equivalent amounts are stored only when the main currency combo is at index
                 // 1 (the foreign-currency case); otherwise all five are NULL even if the boxes
-                // hold text. Unlike the other amounts, these are sent as raw Text without removing
-                // separators.
-                _dataAccess.AddParametr("@ArzBarabari_Price", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_Price.Text));
-                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text));
-                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@ArzBarabari_SayerAvarez", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_SayerAvarez.Text));
+                // hold text. Like the foreign amounts, they have "," removed and the decimal
+                // separator turned into ".".
+                _dataAccess.AddParametr("@ArzBarabari_Price", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_SayerAvarez", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
                 _dataAccess.AddParametr("@Com_ArzType", (comArz_Cm.SelectedIndex == 1 ? comArzType_Cm.SelectedValue : System.DBNull.Value));
                 _dataAccess.AddParametr("@Com_Price", Cm_Price.Text.Trim().Replace(",", ""));
                 _dataAccess.AddParametr("@Com_TakhfifPrice", Cm_txtTakhfifPrice.Text.Trim().Replace(",", ""));
@@ -85,11 +85,11 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Com_Arz_MaliatArzeshAfzoodeh", Cm_ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Com_Arz_AvarezArzeshAfzoodeh", Cm_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Com_Arz_SayerAvarez", Cm_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
-                _dataAccess.AddParametr("@Com_ArzBarabari_Price", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_Price.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_TakhfifPrice", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_TakhfifPrice.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_MaliatArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_MaliatArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_AvarezArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_AvarezArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_SayerAvarez", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_SayerAvarez.Text));
+                _dataAccess.AddParametr("@Com_ArzBarabari_Price", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_TakhfifPrice", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_MaliatArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_AvarezArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_SayerAvarez", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
                 _dataAccess.AddParametr("@FactorNo", FactorNo.Text.Trim());
                 // "13  /  /" is the empty mask of the date box, so an untouched date is saved as
                 // an empty string, not as the mask text.
