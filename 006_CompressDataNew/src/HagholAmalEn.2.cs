@@ -168,38 +168,38 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@H_MoadelRialiPrice", (_isActiveHagholAmal && txtMoadelRialiPrice_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") != "") ? (object)txtMoadelRialiPrice_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") : DBNull.Value);
                 _dataAccess.AddParametr("@H_MoadelRialiTakhfifPrice", (_isActiveHagholAmal && txtMoadelRialiTakhfifPrice_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") != "") ? (object)txtMoadelRialiTakhfifPrice_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") : DBNull.Value);
 
-                // Currency-equivalent amounts go in as the raw box text, with no separator
-                // stripping. They are written only for currency indexes 2 and 3, the same as
-                // ArzType.
+                // Currency-equivalent amounts go in with group separators removed and the local
+                // decimal separator turned into a dot, as the foreign amounts do. They are written
+                // only for currency indexes 2 and 3, the same as ArzType.
                 _dataAccess.AddParametr("@ArzBarabari_Price",
                     (_isActiveMoameleAsli && (comArz_MoameleAsli.SelectedIndex == 2 || comArz_MoameleAsli.SelectedIndex == 3))
-                        ? (object)txtArzBarabari_Price.Text
+                        ? (object)txtArzBarabari_Price.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
                 _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice",
                     (_isActiveMoameleAsli && (comArz_MoameleAsli.SelectedIndex == 2 || comArz_MoameleAsli.SelectedIndex == 3))
-                        ? (object)txtArzBarabari_TakhfifPrice.Text
+                        ? (object)txtArzBarabari_TakhfifPrice.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
                 _dataAccess.AddParametr("@H_ArzBarabari_Price",
                     (_isActiveHagholAmal && (comArz_HagholAmal.SelectedIndex == 2 || comArz_HagholAmal.SelectedIndex == 3))
-                        ? (object)txt_H_ArzBarabari_Price.Text
+                        ? (object)txt_H_ArzBarabari_Price.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
                 _dataAccess.AddParametr("@H_ArzBarabari_TakhfifPrice",
                     (_isActiveHagholAmal && (comArz_HagholAmal.SelectedIndex == 2 || comArz_HagholAmal.SelectedIndex == 3))
-                        ? (object)txt_H_ArzBarabari_TakhfifPrice.Text
+                        ? (object)txt_H_ArzBarabari_TakhfifPrice.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
                 _dataAccess.AddParametr("@H_ArzBarabari_MaliatArzeshAfzoodeh",
                     (_isActiveHagholAmal && (comArz_HagholAmal.SelectedIndex == 2 || comArz_HagholAmal.SelectedIndex == 3))
-                        ? (object)txt_H_ArzBarabari_MaliatArzeshAfzoodeh.Text
+                        ? (object)txt_H_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
                 // It needs the levy flag as well as a currency index of 2 or 3. This matches the
                 // other Avarez fields, so a period without the levy leaves every levy column NULL.
                 _dataAccess.AddParametr("@H_ArzBarabari_AvarezArzeshAfzoodeh",
                     (_isActiveHagholAmal && FlagHasAvarez && (comArz_HagholAmal.SelectedIndex == 2 || comArz_HagholAmal.SelectedIndex == 3))
-                        ? (object)txt_H_ArzBarabari_AvarezArzeshAfzoodeh.Text
+                        ? (object)txt_H_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
                 _dataAccess.AddParametr("@H_ArzBarabari_SayerAvarez",
                     (_isActiveHagholAmal && (comArz_HagholAmal.SelectedIndex == 2 || comArz_HagholAmal.SelectedIndex == 3))
-                        ? (object)txt_H_ArzBarabari_SayerAvarez.Text
+                        ? (object)txt_H_ArzBarabari_SayerAvarez.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
                 _dataAccess.AddParametr("@H_MoadelRialiMaliatArzeshAfzoodeh", (_isActiveHagholAmal && txtMoadelRiali_MaliatArzeshAfzoodeh_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") != "") ? (object)txtMoadelRiali_MaliatArzeshAfzoodeh_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") : DBNull.Value);
                 _dataAccess.AddParametr("@H_MoadelRialiAvarezArzeshAfzoodeh", (_isActiveHagholAmal && FlagHasAvarez && txtMoadelRiali_AvarezArzeshAfzoodeh_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") != "") ? (object)txtMoadelRiali_AvarezArzeshAfzoodeh_HagholAmal.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") : DBNull.Value);
@@ -207,17 +207,17 @@ namespace CompressDataNew
 
                 _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh",
                     (_isActiveMoameleAsli && (comArz_MoameleAsli.SelectedIndex == 2 || comArz_MoameleAsli.SelectedIndex == 3))
-                        ? (object)ArzBarabari_MaliatArzeshAfzoodeh.Text
+                        ? (object)ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
 
                 _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh",
                     (_isActiveMoameleAsli && FlagHasAvarez && (comArz_MoameleAsli.SelectedIndex == 2 || comArz_MoameleAsli.SelectedIndex == 3))
-                        ? (object)ArzBarabari_AvarezArzeshAfzoodeh.Text
+                        ? (object)ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
 
                 _dataAccess.AddParametr("@ArzBarabari_SayerAvarez",
                     (_isActiveMoameleAsli && (comArz_MoameleAsli.SelectedIndex == 2 || comArz_MoameleAsli.SelectedIndex == 3))
-                        ? (object)ArzBarabari_SayerAvarez.Text
+                        ? (object)ArzBarabari_SayerAvarez.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "").Replace(MyClass.FullMethod.DecimalSeparator, ".")
                         : DBNull.Value);
 
                 _dataAccess.AddParametr("@MoadelRialiMaliatArzeshAfzoodeh", (_isActiveMoameleAsli && txtMoadelRiali_MaliatArzeshAfzoodeh_MoameleAsli.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") != "") ? (object)txtMoadelRiali_MaliatArzeshAfzoodeh_MoameleAsli.Text.Trim().Replace(MyClass.FullMethod.NumberGroupSeparator, "") : DBNull.Value);
