@@ -167,11 +167,11 @@ namespace CompressDataNew.Tests
 
         // A final consumer (buyer kind 8) as policyholder or passenger: the form leaves his name,
         // address and place optional, a row without them is saved, and he is found by his code and
-        // copied back.
+        // copied back. A wrong postal code of his is refused though the other party's is right.
         [Theory]
-        [InlineData("rbnBarBime", "BGozar", "btnReplace_BGozar")]
-        [InlineData("rbnBarMosafer", "G", "btnReplace_G")]
-        public void FinalConsumerNeedsNoName(string ribbon, string party, string copy)
+        [InlineData("rbnBarBime", "BGozar", "btnReplace_BGozar", "BGar")]
+        [InlineData("rbnBarMosafer", "G", "btnReplace_G", "E")]
+        public void FinalConsumerNeedsNoName(string ribbon, string party, string copy, string other)
         {
             Through(ribbon, f =>
             {
@@ -185,6 +185,10 @@ namespace CompressDataNew.Tests
                 foreach (string field in new[] { "_Name", "_LastNameSherkatName", "_Address" })
                     Set(f, party + field, "");
                 Set(f, party + "_NationalCode", "0013542419");
+                Set(f, other + "_PostCode", "1234567891");
+                Set(f, party + "_PostCode", "123");
+                Assert.Equal("کد پستی اشتباه است", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                Set(f, party + "_PostCode", "");
                 Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
 
                 Tab(f, 3);
