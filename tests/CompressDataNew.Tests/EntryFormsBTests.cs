@@ -200,7 +200,8 @@ namespace CompressDataNew.Tests
         }
 
         // Ejare: the amount typed in the box captioned as the rent is saved as the row's amount
-        // (NaKhales), not as its withheld tax.
+        // (NaKhales), not as its withheld tax; text that is no amount stays as typed when the box
+        // is left.
         [Fact]
         public void EjareRentIsSavedAsTheAmount()
         {
@@ -214,8 +215,13 @@ namespace CompressDataNew.Tests
                 Pick(f, "KarbariType", 1);
                 Pick(f, "MozuType", 1);
                 Label caption = All(page).OfType<Label>().Single(l => l.Text == "مبلغ اجاره");
-                caption.Parent.Controls.OfType<TextBoxBase>()
-                    .Single(t => Math.Abs(t.Top + 3 - caption.Top) < 4 && t.Right <= caption.Left && caption.Left - t.Right < 20).Text = "50000000";
+                TextBoxBase rent = caption.Parent.Controls.OfType<TextBoxBase>()
+                    .Single(t => Math.Abs(t.Top + 3 - caption.Top) < 4 && t.Right <= caption.Left && caption.Left - t.Right < 20);
+                rent.Text = "abc";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rent, new object[] { EventArgs.Empty });
+                Assert.True(f.Visible);
+                Assert.Equal("abc", rent.Text);
+                rent.Text = "50000000";
                 Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
                 DataGridViewRow row = FormDriver.Find<DataGridView>(f, "dataGridViewX1").Rows[0];
                 Assert.Equal("50000000", row.Cells["NaKhales"].Value.ToString());
