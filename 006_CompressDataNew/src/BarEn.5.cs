@@ -132,19 +132,17 @@ namespace CompressDataNew
                 Pelak.Text = dataGridViewX1.Rows[e.RowIndex].Cells[68].Value.ToString();
                 VIN.Text = dataGridViewX1.Rows[e.RowIndex].Cells[69].Value.ToString();
 
-                // A foreign-currency block counts as used if its currency type is set, any foreign
-                // or equivalent amount has a digit other than zero, or the foreign price or
-                // foreign discount box is non-empty at all. Replace("0","") makes "0", "000" and
-                // similar read as unused, so a saved zero does not switch the block on; the price
-                // and discount boxes are tested without it, so a stored "0" there does switch it
+                // A foreign-currency block counts as used if its currency type is set or any
+                // foreign or equivalent amount has a digit other than zero. Replace("0","") makes
+                // "0", "000" and similar read as unused, so a saved zero does not switch the block
                 // on.
                 if (
                     comArzType_B.SelectedValue.ToString() != "0" ||
-                    B_ArzPrice.Text != "" ||
+                    B_ArzPrice.Text.Replace("0", "") != "" ||
                     B_ArzMaliatArzeshAfzoodeh.Text.Replace("0","") != "" ||
                     B_ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                     B_Arz_SayerAvarez.Text.Replace("0", "") != "" ||
-                    B_ArztxtTakhfifPrice.Text != "" ||
+                    B_ArztxtTakhfifPrice.Text.Replace("0", "") != "" ||
                     B_ArzBarabari_Price.Text.Replace("0", "") != "" ||
                     B_ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                     B_ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0","") != "" ||
@@ -158,11 +156,11 @@ namespace CompressDataNew
                 // Same test and the same index meaning as for comArz_B, applied to the M_ block.
                 if (
                    comArzType_M.SelectedValue.ToString() != "0" ||
-                   M_ArzPrice.Text != "" ||
+                   M_ArzPrice.Text.Replace("0", "") != "" ||
                    M_ArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                    M_ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                    M_Arz_SayerAvarez.Text.Replace("0", "") != "" ||
-                   M_ArztxtTakhfifPrice.Text != "" ||
+                   M_ArztxtTakhfifPrice.Text.Replace("0", "") != "" ||
                    M_ArzBarabari_Price.Text.Replace("0", "") != "" ||
                    M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                    M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
