@@ -127,10 +127,9 @@ namespace CompressDataNew
 
             // Foreign-currency mode is on when any currency value is present. Replace("0", "")
             // treats a field made only of zeros, such as "0" or "000", as empty, so only a nonzero
-            // digit counts. The price field is compared as is, so "0" there still counts as
-            // present.
+            // digit counts.
             if (comArzType_K.SelectedValue.ToString() != "0" ||
-                K_ArzPrice.Text != "" ||
+                K_ArzPrice.Text.Replace("0", "") != "" ||
                 K_ArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 K_ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 K_ArzBarabari_Price.Text.Replace("0", "") != "" ||
@@ -140,13 +139,12 @@ namespace CompressDataNew
 
 
 
-            // Same rule for the M block; the two discount fields are checked in different ways,
-            // one raw and one with zeros removed.
+            // Same rule for the M block.
             if (comArzType_M.SelectedValue.ToString() != "0" ||
-                M_ArzPrice.Text != "" ||
+                M_ArzPrice.Text.Replace("0", "") != "" ||
                 M_ArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 M_ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
-                M_ArztxtTakhfifPrice.Text != "" ||
+                M_ArztxtTakhfifPrice.Text.Replace("0", "") != "" ||
                 M_ArzBarabari_Price.Text.Replace("0", "") != "" ||
                 M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" ||
                 M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" ||
