@@ -293,7 +293,7 @@ namespace CompressDataNew
                 txtSanadDate.Text = dataGridViewX1.Rows[e.RowIndex].Cells["SanadDate"].Value.ToString();
 
                 //--------------------------- ارز ----------------------
-                if (comArzType.SelectedValue.ToString() != "0" || Arz_TotalPrice.Text != "" || Arz_NaKhales.Text != "" || Arz_MaliatMaksooreh.Text != "" ||
+                if (comArzType.SelectedValue.ToString() != "0" || Arz_TotalPrice.Text.Replace("0", "") != "" || Arz_NaKhales.Text.Replace("0", "") != "" || Arz_MaliatMaksooreh.Text.Replace("0", "") != "" ||
                     Arz_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_SayerAvarez.Text.Replace("0", "") != "" ||
                       ArzBarabari_TotalPrice.Text.Replace("0", "") != "" || ArzBarabari_NaKhales.Text.Replace("0", "") != "" || ArzBarabari_MaliatMaksooreh.Text.Replace("0", "") != "" ||
                       ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_SayerAvarez.Text.Replace("0", "") != "")
