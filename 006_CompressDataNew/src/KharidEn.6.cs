@@ -104,9 +104,8 @@ namespace CompressDataNew
             txtMoadelRialiAvarez.Text = dataGridViewX1.Rows[e.RowIndex].Cells["MoadelRialiAvarezArzeshAfzoodeh"].Value.ToString();
             txtMoadelRialiSayerAvarez.Text = dataGridViewX1.Rows[e.RowIndex].Cells["MoadelRialiSayerAvarez"].Value.ToString();
             // Replace("0", "") treats fields made only of zeros as empty, so "0" or "000" does not
-            // count as a currency entry. Some fields here are only compared with "" and are
-            // counted even when they hold 0.
-            if (comArzType.SelectedValue.ToString() != "0" || ArzPrice.Text != "" || ArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_SayerAvarez.Text.Replace("0", "") != "" || ArztxtTakhfifPrice.Text != "" || ArzBarabari_Price.Text.Replace("0", "") != "" || ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_SayerAvarez.Text.Replace("0", "") != "" || ArzBarabari_TakhfifPrice.Text.Replace("0", "") != "" || ArztxtMaksoorePrice.Text != "" || ArzBarabari_MaksoorePrice.Text != "")
+            // count as a currency entry.
+            if (comArzType.SelectedValue.ToString() != "0" || ArzPrice.Text.Replace("0", "") != "" || ArzMaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzAvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || Arz_SayerAvarez.Text.Replace("0", "") != "" || ArztxtTakhfifPrice.Text.Replace("0", "") != "" || ArzBarabari_Price.Text.Replace("0", "") != "" || ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace("0", "") != "" || ArzBarabari_SayerAvarez.Text.Replace("0", "") != "" || ArzBarabari_TakhfifPrice.Text.Replace("0", "") != "" || ArztxtMaksoorePrice.Text.Replace("0", "") != "" || ArzBarabari_MaksoorePrice.Text.Replace("0", "") != "")
             {
                 // Index 3 is chosen when both currency and rial fields hold values, and 2 when
                 // only currency fields do. Index 1 is chosen when there is no currency data at
