@@ -121,10 +121,9 @@ namespace CompressDataNew
                 txtMoadelRiali_AvarezArzeshAfzoodeh.Text = dataGridViewX1.Rows[e.RowIndex].Cells["MoadelRialiAvarezArzeshAfzoodeh"].Value.ToString();
 
                 // The record counts as a currency record if it has a non-zero currency type, or a
-                // currency amount or rate with at least one non-zero digit, or any rial
-                // equivalent. Removing the zeros means "0" or "000" count as empty, while "100"
-                // does not.
-                if (comArzType.SelectedValue.ToString() != "0" || Arz_NaKhales.Text.Replace("0", "") != "" || ArzBarabari_NaKhales.Text.Replace("0", "") != "" || txtModelRialiNaKhales.Text != "")
+                // currency amount, rate or rial equivalent with at least one non-zero digit.
+                // Removing the zeros means "0" or "000" count as empty, while "100" does not.
+                if (comArzType.SelectedValue.ToString() != "0" || Arz_NaKhales.Text.Replace("0", "") != "" || ArzBarabari_NaKhales.Text.Replace("0", "") != "" || txtModelRialiNaKhales.Text.Replace("0", "") != "")
                 {
                     // A currency record that also has a rial gross, tax or duty amount selects
                     // mode 3. A currency-only record selects mode 2.
