@@ -267,9 +267,9 @@ namespace CompressDataNew
                 T_Address.Text = dataGridViewX1.Rows[e.RowIndex].Cells["T_Address"].Value.ToString();
                 T_PostCode.Text = dataGridViewX1.Rows[e.RowIndex].Cells["T_PostCode"].Value.ToString();
                 // Infers the currency mode from the stored amounts, since it is not saved: any
-                // currency code, non-zero foreign amount, non-zero equivalent or rial-equivalent
-                // value means mode 2 or 3 (3 when a rial price also exists), otherwise mode 1.
-                if (comArzType.SelectedValue.ToString() != "0" || txt_Arzi_Price.Text.Replace("0", "") != "" || txt_ArzBarabari_Price.Text.Replace("0", "") != "" || txt_MoadelRiali_Price.Text != "")
+                // currency code, or any non-zero foreign amount, equivalent or rial-equivalent
+                // value, means mode 2 or 3 (3 when a rial price also exists), otherwise mode 1.
+                if (comArzType.SelectedValue.ToString() != "0" || txt_Arzi_Price.Text.Replace("0", "") != "" || txt_ArzBarabari_Price.Text.Replace("0", "") != "" || txt_MoadelRiali_Price.Text.Replace("0", "") != "")
                 {
                     if (txtPrice.Text != "")
                         comArz.SelectedIndex = 3;
