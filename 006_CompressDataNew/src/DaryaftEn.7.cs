@@ -170,11 +170,11 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             College.M_TextBox txt = sender as College.M_TextBox;
-            // Empty boxes stay empty rather than becoming "0". Text that is not a number makes
-            // Convert.ToDecimal throw here, because this handler has no catch. The "#,##0" format
-            // rounds away any fraction.
-            if (txt.Text.Trim() != "")
-                txt.Text = Convert.ToDecimal(txt.Text.Replace(FullMethod.NumberGroupSeparator, "")).ToString("#,##0");
+            // Empty boxes stay empty rather than becoming "0", and text that is not a number is
+            // left as typed. The "#,##0" format rounds away any fraction.
+            decimal v;
+            if (txt.Text.Trim() != "" && decimal.TryParse(txt.Text.Replace(FullMethod.NumberGroupSeparator, ""), out v))
+                txt.Text = v.ToString("#,##0");
         }
 
         private void Common_txt_ArzBarabari_Leave(object sender, EventArgs e)
