@@ -402,9 +402,10 @@ namespace CompressDataNew
         {
             College.M_TextBox tx = (College.M_TextBox)sender;
             // The "#,##0" format rounds to a whole number. For example, 1234567.6 becomes
-            // "1,234,568".
-            if (tx.Text.Trim() != "")
-                tx.Text = Convert.ToDecimal(tx.Text.Replace(FullMethod.NumberGroupSeparator, "")).ToString("#,##0");
+            // "1,234,568". Text that is not a number is left as typed.
+            decimal v;
+            if (tx.Text.Trim() != "" && decimal.TryParse(tx.Text.Replace(FullMethod.NumberGroupSeparator, ""), out v))
+                tx.Text = v.ToString("#,##0");
 
         }
         private void Common_txt_ArzBarabari_Leave(object sender, EventArgs e)
