@@ -628,8 +628,9 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             College.M_TextBox c = sender as College.M_TextBox;
-            if (c.Text.Trim() != "")
-                c.Text = Convert.ToDecimal(c.Text.Replace(FullMethod.NumberGroupSeparator, "")).ToString("#,##0");
+            decimal v;
+            if (c.Text.Trim() != "" && decimal.TryParse(c.Text.Replace(FullMethod.NumberGroupSeparator, ""), out v))
+                c.Text = v.ToString("#,##0");
         }
 
         private void Common_txt_ArzBarabari_Leave(object sender, EventArgs e)
