@@ -383,10 +383,11 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             M_TextBox txtComon = (M_TextBox)sender;
-            // Empty text stays empty. Any other text must convert to decimal, or Convert.ToDecimal
-            // throws. The format rounds away the fraction, so 1234567.6 becomes 1,234,568.
-            if (txtComon.Text.Trim() != "")
-                txtComon.Text = Convert.ToDecimal(txtComon.Text.Replace(FullMethod.NumberGroupSeparator, "")).ToString("#,##0");
+            // Empty text, and text that is not a number, stay as they are. The format rounds away
+            // the fraction, so 1234567.6 becomes 1,234,568.
+            decimal v;
+            if (txtComon.Text.Trim() != "" && decimal.TryParse(txtComon.Text.Replace(FullMethod.NumberGroupSeparator, ""), out v))
+                txtComon.Text = v.ToString("#,##0");
         }
         private void Common_txt_ArzBarabari_Leave(object sender, EventArgs e)
         {
