@@ -373,11 +373,11 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             College.M_TextBox txt = (sender as College.M_TextBox);
-            // Empty text is left as is. Otherwise the value is rounded to a whole number:
-            // "1234567.6" becomes "1,234,568". Text that is not a number makes Convert.ToDecimal
-            // throw.
-            if (txt.Text.Trim() != "")
-                txt.Text = Convert.ToDecimal(txt.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, "")).ToString("#,##0");
+            // Empty text, and text that is not a number, are left as is. Otherwise the value is
+            // rounded to a whole number: "1234567.6" becomes "1,234,568".
+            decimal v;
+            if (txt.Text.Trim() != "" && decimal.TryParse(txt.Text.Replace(MyClass.FullMethod.NumberGroupSeparator, ""), out v))
+                txt.Text = v.ToString("#,##0");
         }
         private void Common_txt_ArzBarabari_Leave(object sender, EventArgs e)
         {
