@@ -140,8 +140,9 @@ namespace CompressDataNew
         void Common_txt_Leave(object sender, EventArgs e)
         {
             M_TextBox txt = sender as M_TextBox;
-            if (txt.Text.Trim() != "")
-                txt.Text = Convert.ToDecimal(txt.Text.Replace(",", "")).ToString("#,##0");
+            decimal v;
+            if (txt.Text.Trim() != "" && decimal.TryParse(txt.Text.Replace(",", ""), out v))
+                txt.Text = v.ToString("#,##0");
 
         }
         void Common_txt_Arz_Leave(object sender, EventArgs e)
