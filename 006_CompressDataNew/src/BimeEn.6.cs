@@ -193,8 +193,9 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             M_TextBox txt = (M_TextBox)sender;
-            if (txt.Text.Trim() != "")
-                txt.Text = Convert.ToDecimal(txt.Text.Replace(",", "")).ToString("#,##0");
+            decimal v;
+            if (txt.Text.Trim() != "" && decimal.TryParse(txt.Text.Replace(",", ""), out v))
+                txt.Text = v.ToString("#,##0");
         }
 
         /// <summary>
