@@ -698,8 +698,9 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             var m = sender as College.M_TextBox;
-            if (m.Text.Trim() != "")
-                m.Text = Convert.ToDecimal(m.Text.Replace(",", "")).ToString("#,##0");
+            decimal v;
+            if (m.Text.Trim() != "" && decimal.TryParse(m.Text.Replace(",", ""), out v))
+                m.Text = v.ToString("#,##0");
         }
 
         private void Common_txt_ArzBarabari_Leave(object sender, EventArgs e)
