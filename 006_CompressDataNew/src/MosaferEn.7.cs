@@ -115,10 +115,11 @@ namespace CompressDataNew
         private void Common_txt_Leave(object sender, EventArgs e)
         {
             M_TextBox txt = sender as M_TextBox;
-            // A blank box stays blank. Otherwise the value is regrouped, so 1234567 shows as
-            // "1,234,567".
-            if (txt.Text.Trim()!="")
-                txt.Text = Convert.ToDecimal(txt.Text.Replace(",", "")).ToString("#,##0");
+            // A blank box stays blank, and text that is not a number is left as typed. Otherwise
+            // the value is regrouped, so 1234567 shows as "1,234,567".
+            decimal v;
+            if (txt.Text.Trim() != "" && decimal.TryParse(txt.Text.Replace(",", ""), out v))
+                txt.Text = v.ToString("#,##0");
         }
         private void Common_txt_Arz_Leave(object sender, EventArgs e)
         {
