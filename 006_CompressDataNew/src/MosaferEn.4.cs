@@ -41,9 +41,8 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@G_Tell", G_Tell.Text.Trim());
                 // For a buyer whose G_Tabeiat index is 1, a province value of "98" with city "0"
                 // is stored as NULL, as if no province were chosen. If G_CityCode has no
-                // selection, SelectedValue is null and ToString throws, which the catch reports as
-                // a failed save.
-                _dataAccess.AddParametr("@G_StateCode", (G_StateCode.SelectedIndex == -1 || G_StateCode.SelectedValue.ToString() == "0" || (G_Tabeiat.SelectedIndex==1 && G_StateCode.SelectedValue.ToString() == "98" && G_CityCode.SelectedValue.ToString()=="0")) ? System.DBNull.Value : G_StateCode.SelectedValue);
+                // selection, its null value does not count as "0" and the province is kept.
+                _dataAccess.AddParametr("@G_StateCode", (G_StateCode.SelectedIndex == -1 || G_StateCode.SelectedValue.ToString() == "0" || (G_Tabeiat.SelectedIndex==1 && G_StateCode.SelectedValue.ToString() == "98" && System.Convert.ToString(G_CityCode.SelectedValue)=="0")) ? System.DBNull.Value : G_StateCode.SelectedValue);
                 _dataAccess.AddParametr("@G_CityCode", (G_CityCode.SelectedIndex == -1 || G_CityCode.SelectedValue.ToString() == "0") ? System.DBNull.Value : G_CityCode.SelectedValue);
                 _dataAccess.AddParametr("@G_Address", G_Address.Text.Trim());
                 _dataAccess.AddParametr("@G_PostCode", G_PostCode.Text.Trim());
@@ -68,13 +67,13 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Arz_SayerAvarez", M_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 // Rial-equivalent amounts are stored only when the main currency combo is at index
                 // 1 (the foreign-currency case); otherwise all five are NULL even if the boxes
-                // hold text. Unlike the other amounts, these are sent as raw Text without removing
-                // separators.
-                _dataAccess.AddParametr("@ArzBarabari_Price", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_Price.Text));
-                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text));
-                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@ArzBarabari_SayerAvarez", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_SayerAvarez.Text));
+                // hold text. Like the foreign amounts, they have "," removed and the decimal
+                // separator turned into ".".
+                _dataAccess.AddParametr("@ArzBarabari_Price", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_MaliatArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_AvarezArzeshAfzoodeh", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@ArzBarabari_SayerAvarez", (comArz_M.SelectedIndex != 1 ? System.DBNull.Value : (object)M_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
                 _dataAccess.AddParametr("@Com_ArzType", (comArz_Cm.SelectedIndex == 1 ? comArzType_Cm.SelectedValue : System.DBNull.Value));
                 _dataAccess.AddParametr("@Com_Price", Cm_Price.Text.Trim().Replace(",", ""));
                 _dataAccess.AddParametr("@Com_TakhfifPrice", Cm_txtTakhfifPrice.Text.Trim().Replace(",", ""));
@@ -86,11 +85,11 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@Com_Arz_MaliatArzeshAfzoodeh", Cm_ArzMaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Com_Arz_AvarezArzeshAfzoodeh", Cm_ArzAvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@Com_Arz_SayerAvarez", Cm_Arz_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, "."));
-                _dataAccess.AddParametr("@Com_ArzBarabari_Price", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_Price.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_TakhfifPrice", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_TakhfifPrice.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_MaliatArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_MaliatArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_AvarezArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_AvarezArzeshAfzoodeh.Text));
-                _dataAccess.AddParametr("@Com_ArzBarabari_SayerAvarez", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_SayerAvarez.Text));
+                _dataAccess.AddParametr("@Com_ArzBarabari_Price", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_Price.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_TakhfifPrice", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_TakhfifPrice.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_MaliatArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_MaliatArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_AvarezArzeshAfzoodeh", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_AvarezArzeshAfzoodeh.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
+                _dataAccess.AddParametr("@Com_ArzBarabari_SayerAvarez", (comArz_Cm.SelectedIndex != 1 ? System.DBNull.Value : (object)Cm_ArzBarabari_SayerAvarez.Text.Trim().Replace(",", "").Replace(FullMethod.DecimalSeparator, ".")));
                 _dataAccess.AddParametr("@FactorNo", FactorNo.Text.Trim());
                 // "13  /  /" is the empty mask of the date box, so an untouched date is saved as
                 // an empty string, not as the mask text.

@@ -79,13 +79,13 @@ namespace CompressDataNew
                 // Group separators are removed before the decimal separator is turned into '.', so
                 // that a separator character shared by both is not lost. For example "1,234.5"
                 // becomes "1234.5".
-                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
-                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, ""));
+                _dataAccess.AddParametr("@Arz_Price", txtArzPriceDafater.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_MaliatArzeshAfzoodeh", txtArzMaliatArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_AvarezArzeshAfzoodeh", txtArzAvarezArzeshAfzoodeh.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
+                _dataAccess.AddParametr("@Arz_SayerAvarez", txtArzSayerAvarez.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 // With KharidType index 1 the foreign discount is null; every other purchase type
                 // sends the text even when it is empty.
-                _dataAccess.AddParametr("@Arz_TakhfifPrice", KharidType.SelectedIndex != 1 ? (object)txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
+                _dataAccess.AddParametr("@Arz_TakhfifPrice", KharidType.SelectedIndex != 1 ? (object)txtArzTakhfifPrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
                 _dataAccess.AddParametr("@ArzBarabari_Price", comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_PriceDafater.Text.Trim() == "" ? DBNull.Value : (object)ArzBarabari_PriceDafater.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 _dataAccess.AddParametr("@ArzBarabari_TakhfifPrice", KharidType.SelectedIndex == 1 || comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_TakhfifPrice.Text.Trim() == "" ? DBNull.Value : (object)ArzBarabari_TakhfifPrice.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 _dataAccess.AddParametr("@Kotaj_No", Kotaj_No.Text == "" ? DBNull.Value : (object)Kotaj_No.Text);
@@ -106,7 +106,7 @@ namespace CompressDataNew
                 // The license price fields apply only when KharidType index 1 is selected and are
                 // null otherwise; the discount fields do the reverse.
                 _dataAccess.AddParametr("@PriceParvane", KharidType.SelectedIndex == 1 ? (object)txtPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
-                _dataAccess.AddParametr("@Arz_PriceParvane", KharidType.SelectedIndex == 1 ? (object)txtArzPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".").Replace(FullMethod.NumberGroupSeparator, "") : DBNull.Value);
+                _dataAccess.AddParametr("@Arz_PriceParvane", KharidType.SelectedIndex == 1 ? (object)txtArzPriceParvane.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, ".") : DBNull.Value);
                 _dataAccess.AddParametr("@ArzBarabari_PriceParvane", KharidType.SelectedIndex != 1 || comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_PriceParvane.Text.Trim() == "" ? DBNull.Value : (object)ArzBarabari_PriceParvane.Text.Replace(FullMethod.NumberGroupSeparator, ""));
                 // Rial-equivalent amounts are dropped when comArz index 1 is selected, and also
                 // when the box is empty after removing separators.
@@ -133,7 +133,7 @@ namespace CompressDataNew
                 // checked.
                 _dataAccess.AddParametr("@BargashtAzSaderat", chk_IsBargashtAzSaderat.Enabled && chk_IsBargashtAzSaderat.Checked);
                 _dataAccess.AddParametr("@MaliatMaksoore", txtMaksoorePrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, ""));
-                // Unlike the other foreign amounts, group separators are removed only once here
+                // As with the main foreign amounts, group separators are removed only once here
                 // before the decimal separator is converted.
                 _dataAccess.AddParametr("@Arz_MaliatMaksoore", ArztxtMaksoorePrice.Text.Trim().Replace(FullMethod.NumberGroupSeparator, "").Replace(FullMethod.DecimalSeparator, "."));
                 _dataAccess.AddParametr("@ArzBarabari_MaliatMaksoore", comArz.SelectedIndex != 2 && comArz.SelectedIndex != 3 || ArzBarabari_MaksoorePrice.Text == "" ? DBNull.Value : (object)ArzBarabari_MaksoorePrice.Text.Replace(FullMethod.NumberGroupSeparator, ""));

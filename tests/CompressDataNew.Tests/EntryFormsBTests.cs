@@ -167,11 +167,11 @@ namespace CompressDataNew.Tests
 
         // A final consumer (buyer kind 8) as policyholder or passenger: the form leaves his name,
         // address and place optional, a row without them is saved, and he is found by his code and
-        // copied back.
+        // copied back. A wrong postal code of his is refused though the other party's is right.
         [Theory]
-        [InlineData("rbnBarBime", "BGozar", "btnReplace_BGozar")]
-        [InlineData("rbnBarMosafer", "G", "btnReplace_G")]
-        public void FinalConsumerNeedsNoName(string ribbon, string party, string copy)
+        [InlineData("rbnBarBime", "BGozar", "btnReplace_BGozar", "BGar")]
+        [InlineData("rbnBarMosafer", "G", "btnReplace_G", "E")]
+        public void FinalConsumerNeedsNoName(string ribbon, string party, string copy, string other)
         {
             Through(ribbon, f =>
             {
@@ -185,6 +185,10 @@ namespace CompressDataNew.Tests
                 foreach (string field in new[] { "_Name", "_LastNameSherkatName", "_Address" })
                     Set(f, party + field, "");
                 Set(f, party + "_NationalCode", "0013542419");
+                Set(f, other + "_PostCode", "1234567891");
+                Set(f, party + "_PostCode", "123");
+                Assert.Equal("کد پستی اشتباه است", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                Set(f, party + "_PostCode", "");
                 Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
 
                 Tab(f, 3);
@@ -196,7 +200,8 @@ namespace CompressDataNew.Tests
         }
 
         // Ejare: the amount typed in the box captioned as the rent is saved as the row's amount
-        // (NaKhales), not as its withheld tax.
+        // (NaKhales), not as its withheld tax; text that is no amount stays as typed when the box
+        // is left.
         [Fact]
         public void EjareRentIsSavedAsTheAmount()
         {
@@ -210,8 +215,13 @@ namespace CompressDataNew.Tests
                 Pick(f, "KarbariType", 1);
                 Pick(f, "MozuType", 1);
                 Label caption = All(page).OfType<Label>().Single(l => l.Text == "مبلغ اجاره");
-                caption.Parent.Controls.OfType<TextBoxBase>()
-                    .Single(t => Math.Abs(t.Top + 3 - caption.Top) < 4 && t.Right <= caption.Left && caption.Left - t.Right < 20).Text = "50000000";
+                TextBoxBase rent = caption.Parent.Controls.OfType<TextBoxBase>()
+                    .Single(t => Math.Abs(t.Top + 3 - caption.Top) < 4 && t.Right <= caption.Left && caption.Left - t.Right < 20);
+                rent.Text = "abc";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rent, new object[] { EventArgs.Empty });
+                Assert.True(f.Visible);
+                Assert.Equal("abc", rent.Text);
+                rent.Text = "50000000";
                 Assert.Contains("با موفقیت ثبت شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
                 DataGridViewRow row = FormDriver.Find<DataGridView>(f, "dataGridViewX1").Rows[0];
                 Assert.Equal("50000000", row.Cells["NaKhales"].Value.ToString());

@@ -536,13 +536,21 @@ namespace Net.DRANELIA.UIManager.Forms
         }
         void bwCreateWorkingArea_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ErrorDialog tErr = new ErrorDialog(e.Error);
+                tErr.ShowDialog(this);
+                tErr.Dispose();
+                Cursor.Current = Cursors.Default;
+                return;
+            }
             pnArea.SuspendLayout();
             if (lyMain != null) lyMain.SuspendLayout();
             SuspendLayout();
             // Everything on the form is removed before scMain is added, so the old layout does not
             // stay under the new working area.
             this.Controls.Clear();
-            lyMain.Dispose();
+            if (lyMain != null) lyMain.Dispose();
             lyMain = null;
             ResumeLayout(false);
             PerformLayout();

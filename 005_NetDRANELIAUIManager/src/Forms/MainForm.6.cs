@@ -111,6 +111,7 @@ namespace Net.DRANELIA.UIManager.Forms
             _NavPanes.Clear();
             _NavButtons.Clear();
             _NavLabels.Clear();
+            _NavKeyLabels.Clear();
             _NavBLPIndex.Clear();
 
             nbRight.ResumeLayout();
@@ -348,6 +349,12 @@ namespace Net.DRANELIA.UIManager.Forms
                             }
                         }
                     }
+                    // The shortcut acts only while its button is on the bar and enabled.
+                    Control[] bnFound = nbRight.Controls.Find(buttonN.Attributes["name"].Value, true);
+                    if (bnFound.Length == 0 || !bnFound[0].Enabled)
+                    {
+                        return;
+                    }
                     if (SharedObjects.IsIR)
                     {
                         if (buttonN.Attributes["tag"].Value != "doOpenRelations")
@@ -388,6 +395,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 if (e.KeyCode == Keys.F4 && e.Control)
                 {
                     PrepareLogin();
+                    return;
                 }
                 string filter = "b=" + SO.UID.ToString() + " AND c=" + SO.dbID.ToString();
                 string filter1 = "a=" + SO.dbID.ToString();
@@ -508,9 +516,9 @@ namespace Net.DRANELIA.UIManager.Forms
                             else
                             {
                                 CloseCurrentPanel();
+                                OpenLastMenu();
                             }
                             
-                            OpenLastMenu();
                             break;
                         case DRANELIAMainFormStateEnum.Login:
                             Close();
