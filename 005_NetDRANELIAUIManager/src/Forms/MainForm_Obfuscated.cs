@@ -30,8 +30,8 @@ namespace Net.DRANELIA.UIManager.Forms
       catch (Exception ex)
       {
         ErrorDialog errorDialog = new ErrorDialog(ex);
-        int num = (int) ((Form) errorDialog).ShowDialog((IWin32Window) this);
-        ((Component) errorDialog).Dispose();
+        errorDialog.ShowDialog(this);
+        errorDialog.Dispose();
       }
       // Notices run even if PrepareManagement threw. States 1–2 report RemainLoginCount, states
       // 3–6 report RemainPonyLoginCount, and any other state shows nothing.
