@@ -687,7 +687,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     // The created control must be a UserControl that also implements
                     // PanelInitProto, or the cast throws and the error dialog below is shown. Init
                     // runs before FinalizePanel.
-                    Net.Landedor.UIManager.Panels.PanelInitProto tmpContollerPanelInit = ((Net.Landedor.UIManager.Panels.PanelInitProto)((object)currentController));
+                    Net.Landedor.UIManager.Panels.PanelInitProto tmpContollerPanelInit = (Net.Landedor.UIManager.Panels.PanelInitProto)currentController;
                     tmpContollerPanelInit.Init();
                     tmpContollerPanelInit.FinalizePanel();
                 }

@@ -257,7 +257,7 @@ namespace Net.DRANELIA.UIManager.Forms
         {
             if (currentController != null)
             {
-                ((PanelInitProto)(object)currentController).DisposePanel();
+                ((PanelInitProto)currentController).DisposePanel();
             }
             PrepareMenu();
             OpenLastMenu();
@@ -373,7 +373,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 {
                     if (e.KeyCode != Keys.Escape)
                     {
-                        ((PanelInitProto)(object)currentController).HandleKey(sender, e.KeyData, e);
+                        ((PanelInitProto)currentController).HandleKey(sender, e.KeyData, e);
                         return;
                     }
                 }
