@@ -869,7 +869,7 @@ namespace Telbebex.Pc2Pos
                 // Create the state object.
                 StateObject state = new StateObject();
                 state.workSocket = handler;
-                handler.BeginReceive(state.buffer, 0, 1024, 0, ReadCallback, state);
+                handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, ReadCallback, state);
             }
             catch (Exception e)
             {
@@ -918,7 +918,7 @@ namespace Telbebex.Pc2Pos
                 LogHelper.DebugLog.InfoFormat("Method : DataReceivedHandler.{0}RawMsg: \"{1}\"", Environment.NewLine, Utility.hexString(state.buffer));
 
                 if (state.buffer[0] != 0x04)
-                    handler.BeginReceive(state.buffer, 0, 1024, 0, ReadCallback, state);
+                    handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, ReadCallback, state);
 
                 Byte[] data = new Byte[bytesRead];
                 Array.Copy(state.buffer, data, bytesRead);
