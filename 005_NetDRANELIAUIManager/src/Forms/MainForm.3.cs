@@ -347,14 +347,14 @@ namespace Net.DRANELIA.UIManager.Forms
             {
                 test = false;
             }
-            // The negation of "not 1, not 3, not 4 and not CRM" is "any of 1, 3, 4 or CRM". FO is
-            // added on top of that, so test2 is true for those five packages and false for the
-            // rest.
-            if (!(SO.PackageCode != 1 && SO.PackageCode != 3 && SO.PackageCode != 4 && SO.PackageCode != (int)Net.DRANELIA.Foundation.Logic.SharedObjects.PackageCodes.CRM) || SO.PackageCode == (int)Net.DRANELIA.Foundation.Logic.SharedObjects.PackageCodes.FO)
+            // The negation of "not Accounting, not HR, not Enviorment and not CRM" is "any of
+            // Accounting, HR, Enviorment or CRM". FO is added on top of that, so test2 is true for
+            // those five packages and false for the rest.
+            if (!(SO.PackageCode != (int)SharedObjects.PackageCodes.Accounting && SO.PackageCode != (int)SharedObjects.PackageCodes.HR && SO.PackageCode != (int)SharedObjects.PackageCodes.Enviorment && SO.PackageCode != (int)Net.DRANELIA.Foundation.Logic.SharedObjects.PackageCodes.CRM) || SO.PackageCode == (int)Net.DRANELIA.Foundation.Logic.SharedObjects.PackageCodes.FO)
                 test2 = true;
-            // Payroll (3) and CRM always pass true for the time and date display. Every other
+            // Payroll (HR) and CRM always pass true for the time and date display. Every other
             // package follows the ISShowTimeDate option held in test.
-            if (SO.PackageCode == 3)
+            if (SO.PackageCode == (int)SharedObjects.PackageCodes.HR)
                 pnArea = new BGDoubleBufferPanel(BackGroundPath, false, true, test2, SO);
             else if (SO.PackageCode == (int)Net.DRANELIA.Foundation.Logic.SharedObjects.PackageCodes.CRM)
                 pnArea = new BGDoubleBufferPanel(BackGroundPath, false, true, test2, SO);
