@@ -1775,7 +1775,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 SharedObjects.AutoBackup = ASBSetting.AutoBackup;
 
                 DateTime d = System.DateTime.Now;
-                SharedObjects.SecondsLogin = d.Ticks/ SharedObjects._10;
+                SharedObjects.SecondsLogin = d.Ticks/ SharedObjects.TicksPerSecond;
                 firstTime = true;
                 this.Activate();
 
@@ -1855,7 +1855,7 @@ namespace Net.DRANELIA.UIManager.Forms
             _DontBackup = true;
             int totalSec = SharedObjects.MinuteBackup * 60;
             
-            long currTickTime = DateTime.Now.Ticks / SharedObjects._10;
+            long currTickTime = DateTime.Now.Ticks / SharedObjects.TicksPerSecond;
             if (SharedObjects.DontBackup == false)
             {
                 if (SharedObjects.bLoggedIn)

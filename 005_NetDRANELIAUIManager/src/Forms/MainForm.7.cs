@@ -25,7 +25,7 @@ namespace Net.DRANELIA.UIManager.Forms
             if (_DontBackup == true) return;
             _DontBackup = true;
             int nMinute = (SharedObjects.MinuteBackup * 60);
-            Int64 nCurrentSecond = DateTime.Now.Ticks / SharedObjects._10;
+            Int64 nCurrentSecond = DateTime.Now.Ticks / SharedObjects.TicksPerSecond;
             if (!SharedObjects.DontBackup)
             {
                 if (SharedObjects.bLoggedIn == true)
@@ -465,7 +465,7 @@ namespace Net.DRANELIA.UIManager.Forms
                         Net.DRANELIA.Foundation.Logic.SharedObjects.MinuteBackup = backupsetting.MinuteBackup;
                         Net.DRANELIA.Foundation.Logic.SharedObjects.AutoBackup = backupsetting.AutoBackup;
                         DateTime NOW = DateTime.Now;
-                        SharedObjects.SecondsLogin = NOW.Ticks / SharedObjects._10;
+                        SharedObjects.SecondsLogin = NOW.Ticks / SharedObjects.TicksPerSecond;
                         firstTime = true;
                         InitMenu();
                         _ToolStrip.Visible = true;

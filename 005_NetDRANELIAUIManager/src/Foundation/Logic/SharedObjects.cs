@@ -48,7 +48,7 @@ namespace Net.DRANELIA.Foundation.Logic
         public const string StrAppName = "DRANELIA Enterprise";
         public const string StBackupTime = "BackupTime";
         public const string StBackupDate = "BackupDate";
-        public const long _10 = 10000000;
+        public const long TicksPerSecond = 10000000;
         #endregion
 
         #region Session state
