@@ -30,7 +30,7 @@ namespace CompressDataNew
         CompressDataNew.MyClass.DataAccess _dataAccess;
         public int tpCall;
 
-		private bool uy;
+		private bool _flagExit;
 		/// <summary>
 		/// True when the form closed by cancelling or because there were no rows, and false after a
 		/// passing check.
@@ -39,11 +39,11 @@ namespace CompressDataNew
 		{
 			get
 			{
-				return this.uy;
+				return this._flagExit;
 			}
 			set
 			{
-				this.uy = value;
+				this._flagExit = value;
 			}
 		}
 		/// <summary>
@@ -260,17 +260,17 @@ namespace CompressDataNew
         /// <summary>
         /// These are static, so the last loaded rows are shared by every instance of this form.
         /// </summary>
-        private static DataTable uz;
+        private static DataTable _dataDaryaft;
         public static DataTable dataDaryaft
         {
-            set { uz = value; }
-            get { return uz; }
+            set { _dataDaryaft = value; }
+            get { return _dataDaryaft; }
         }
-        private static DataTable va;
+        private static DataTable _dataDaryaft2;
         public static DataTable dataDaryaft2
         {
-            set { va = value; }
-            get { return va; }
+            set { _dataDaryaft2 = value; }
+            get { return _dataDaryaft2; }
         }
         public void SetDataDaryaftDetailToList()
         {

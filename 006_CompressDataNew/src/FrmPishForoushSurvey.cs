@@ -62,12 +62,12 @@ namespace CompressDataNew
         /// </summary>
         public bool FlagExit
         {
-            get { return ku; }
-            set { ku = value; }
+            get { return _flagExit; }
+            set { _flagExit = value; }
         }
 
         public int tpCall;
-        private bool ku = false;
+        private bool _flagExit = false;
 
         #endregion Properties
 
