@@ -753,7 +753,7 @@ namespace Net.DRANELIA.UIManager.Forms
                 if (setBallonType == SetBallonType.WithPhoneNumber)
                 {
                     context += " شماره تلفن : " + callerItem.PhoneNumber1.Trim() + "\n";
-                    string emplQllt = "";
+                    string phoneFilter = "";
                     // An 11-digit number, the normalised form, is matched against TelCode joined
                     // to each phone column. Any other length is matched against the bare columns,
                     // and MobileNumber is always compared bare. Both PhoneNumber1 and PhoneNumber2
@@ -761,23 +761,23 @@ namespace Net.DRANELIA.UIManager.Forms
                     // anywhere.
                     if (callerItem.PhoneNumber1.Length == 11)
                     {
-                        emplQllt += "TelCode+Phone1 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+Phone2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+Fax like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+Phone3 like '%" + callerItem.PhoneNumber1.Trim() + "%' or ";
-                        emplQllt += "TelCode+Phone1 like '%" + callerItem.PhoneNumber2.Trim() + "%' or TelCode+Phone2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or TelCode+Fax like '%" + callerItem.PhoneNumber2.Trim() + "%' or TelCode+Phone3 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
-                        emplQllt += "TelCode+TelAddress2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+TelAddress2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
-                        emplQllt += " MobileNumber like '%" + callerItem.PhoneNumber1.Trim() + "%' or MobileNumber like '%" + callerItem.PhoneNumber2.Trim() + "%'";
+                        phoneFilter += "TelCode+Phone1 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+Phone2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+Fax like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+Phone3 like '%" + callerItem.PhoneNumber1.Trim() + "%' or ";
+                        phoneFilter += "TelCode+Phone1 like '%" + callerItem.PhoneNumber2.Trim() + "%' or TelCode+Phone2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or TelCode+Fax like '%" + callerItem.PhoneNumber2.Trim() + "%' or TelCode+Phone3 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
+                        phoneFilter += "TelCode+TelAddress2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelCode+TelAddress2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
+                        phoneFilter += " MobileNumber like '%" + callerItem.PhoneNumber1.Trim() + "%' or MobileNumber like '%" + callerItem.PhoneNumber2.Trim() + "%'";
                     }
                     else
                     {
-                        emplQllt += "Phone1 like '%" + callerItem.PhoneNumber1.Trim() + "%' or Phone2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or Fax like '%" + callerItem.PhoneNumber1.Trim() + "%' or Phone3 like '%" + callerItem.PhoneNumber1.Trim() + "%' or ";
-                        emplQllt += "Phone1 like '%" + callerItem.PhoneNumber2.Trim() + "%' or Phone2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or Fax like '%" + callerItem.PhoneNumber2.Trim() + "%' or Phone3 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
-                        emplQllt += "TelAddress2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelAddress2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
-                        emplQllt += " MobileNumber like '%" + callerItem.PhoneNumber1.Trim() + "%'  or MobileNumber like '%" + callerItem.PhoneNumber2.Trim() + "%'";
+                        phoneFilter += "Phone1 like '%" + callerItem.PhoneNumber1.Trim() + "%' or Phone2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or Fax like '%" + callerItem.PhoneNumber1.Trim() + "%' or Phone3 like '%" + callerItem.PhoneNumber1.Trim() + "%' or ";
+                        phoneFilter += "Phone1 like '%" + callerItem.PhoneNumber2.Trim() + "%' or Phone2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or Fax like '%" + callerItem.PhoneNumber2.Trim() + "%' or Phone3 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
+                        phoneFilter += "TelAddress2 like '%" + callerItem.PhoneNumber1.Trim() + "%' or TelAddress2 like '%" + callerItem.PhoneNumber2.Trim() + "%' or ";
+                        phoneFilter += " MobileNumber like '%" + callerItem.PhoneNumber1.Trim() + "%'  or MobileNumber like '%" + callerItem.PhoneNumber2.Trim() + "%'";
                     }
                     // Select on an empty table without the named columns throws EvaluateException,
                     // which SetLineForShowBallonAll swallows. So with no RpDT, no number popup
                     // shows.
                     if (_contents.RpDT == null) _contents.RpDT = new DataTable();
-                    DataRow[] rows = _contents.RpDT.Select(emplQllt);
+                    DataRow[] rows = _contents.RpDT.Select(phoneFilter);
                     // Only the first matching row is used when several contacts share a number.
                     if (rows.Length != 0)
                     {
