@@ -759,7 +759,7 @@ namespace CompressDataNew
                         {
                             // The foreign flag follows K_Tabiat, so K_Tabiat 2 is checked under
                             // the rules for foreign parties.
-                            strErrorGet = FullMethod.checkٍEconomicNo_Khareji(item["K_EconomicNO"].ToString().Trim(), K_Tabiat == 2);
+                            strErrorGet = FullMethod.checkEconomicNo_Khareji(item["K_EconomicNO"].ToString().Trim(), K_Tabiat == 2);
                             if (strErrorGet == string.Empty)
                                 daryaftDetail.K_EconomicNO = item["K_EconomicNO"].ToString().Trim();
                             else error += strErrorGet + ",";
@@ -770,7 +770,7 @@ namespace CompressDataNew
                             int typeCodeNo;
                             if (int.TryParse(item["K_TypeCode"].ToString(), out typeCodeNo))
                             {
-                                strErrorGet = FullMethod.checkٍEconomicNo(item["K_EconomicNO"].ToString().Trim(), typeCodeNo - 1, item["K_LastNameSherkatName"].ToString());
+                                strErrorGet = FullMethod.checkEconomicNo(item["K_EconomicNO"].ToString().Trim(), typeCodeNo - 1, item["K_LastNameSherkatName"].ToString());
                                 if (strErrorGet == string.Empty)
                                     daryaftDetail.K_EconomicNO = item["K_EconomicNO"].ToString().Trim();
                                 else error += strErrorGet + ",";

@@ -768,7 +768,7 @@ namespace CompressDataNew
                                 // The economic-number check receives the person-type code minus
                                 // one, and an empty code is treated as "0". So "2" is passed as 1
                                 // and an empty code as -1.
-                                result = FullMethod.checkٍEconomicNo(row["KharidarEconomicNO"].ToString().Trim(),
+                                result = FullMethod.checkEconomicNo(row["KharidarEconomicNO"].ToString().Trim(),
                                     Convert.ToInt32(row["HCKharidarTypeCode"].ToString() == "" ? "0" : row["HCKharidarTypeCode"].ToString()) - 1,
                                     row["KharidarLastNameSherkatName"].ToString());
                                 if (result == string.Empty)

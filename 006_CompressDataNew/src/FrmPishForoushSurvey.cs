@@ -423,13 +423,13 @@ namespace CompressDataNew
                             // Both economic-number checks always run. When both fail, the row gets
                             // two messages; when both pass, the same trimmed value is stored
                             // twice.
-                            checker = FullMethod.checkٍEconomicNo_Khareji(dr["T_EconomicNO"].ToString().Trim(), IsKhareji == 2);
+                            checker = FullMethod.checkEconomicNo_Khareji(dr["T_EconomicNO"].ToString().Trim(), IsKhareji == 2);
                             if (checker == string.Empty)
                                 _model.T_EconomicNO = dr["T_EconomicNO"].ToString().Trim();
                             else
                                 sectionError += checker + ",";
 
-                            checker = FullMethod.checkٍEconomicNo(dr["T_EconomicNO"].ToString().Trim(), typeCode, dr["T_LastNameSherkatName"].ToString());
+                            checker = FullMethod.checkEconomicNo(dr["T_EconomicNO"].ToString().Trim(), typeCode, dr["T_LastNameSherkatName"].ToString());
                             if (checker == string.Empty)
                                 _model.T_EconomicNO = dr["T_EconomicNO"].ToString().Trim();
                             else

@@ -20,8 +20,8 @@ namespace CompressDataNew.Tests
             Assert.Equal("کد/شناسه ملی 0012345678 معتبر نیست", FullMethod.checkCodeMeli("0012345678", "1"));
             Assert.Null(FullMethod.CheckForbiddenNationalCode("0012345679"));
             Assert.NotNull(FullMethod.CheckForbiddenNationalCode("1111111111"));
-            Assert.Equal("", FullMethod.checkٍEconomicNo("0012345679", 0, "علی"));
-            Assert.Equal("کد اقتصادی 12345 معتبر نیست", FullMethod.checkٍEconomicNo("12345", 0, "علی"));
+            Assert.Equal("", FullMethod.checkEconomicNo("0012345679", 0, "علی"));
+            Assert.Equal("کد اقتصادی 12345 معتبر نیست", FullMethod.checkEconomicNo("12345", 0, "علی"));
             Assert.Equal("", FullMethod.Check_PostCode("1234567890"));
             Assert.NotEqual("", FullMethod.Check_PostCode("0123456789"));
             Assert.Equal("", FullMethod.tell("021-88888888"));

@@ -453,7 +453,7 @@ namespace CompressDataNew.MyClass
             return valid ? "" : "کد/شناسه ملی " + s + " معتبر نیست";
         }
 
-        public static string checkٍEconomicNo(string economicNo, int typeIndex, string name)
+        public static string checkEconomicNo(string economicNo, int typeIndex, string name)
         {
             if ((economicNo ?? "").Trim() == "")
                 return "";
@@ -463,7 +463,7 @@ namespace CompressDataNew.MyClass
         /// <summary>
         /// A foreign party has no economic number.
         /// </summary>
-        public static string checkٍEconomicNo_Khareji(string economicNo, bool foreign)
+        public static string checkEconomicNo_Khareji(string economicNo, bool foreign)
         {
             if (foreign && (economicNo ?? "").Trim() != "")
                 return "طرف معامله خارجی است و اعلام کد اقتصادی نیاز نیست";
