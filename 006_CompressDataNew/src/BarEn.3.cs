@@ -19,7 +19,7 @@ namespace CompressDataNew
         {
             // Passed unchanged to every CheckString call below; it is never set to true in this
             // method.
-            bool huber = false;
+            bool allowNull = false;
             if (!(CheckValidate()))
             {
                 MessageBox.Show("لطفا فیلد های اجباری را پر نمایید");
@@ -31,17 +31,17 @@ namespace CompressDataNew
                 MessageBox.Show("کد پستی اشتباه است");
                 return;
             }
-            if (!(FullMethod.CheckString(F_LastNameSherkatName.Text, 2, 100, huber)))
+            if (!(FullMethod.CheckString(F_LastNameSherkatName.Text, 2, 100, allowNull)))
             {
                 MessageBox.Show("لطفا نام فرستنده را درست وارد نمایید");
                 return;
             }
-            if (!(FullMethod.CheckString(G_LastNameSherkatName.Text, 2, 100, huber)))
+            if (!(FullMethod.CheckString(G_LastNameSherkatName.Text, 2, 100, allowNull)))
             {
                 MessageBox.Show("لطفا نام گیرنده را درست وارد نمایید");
                 return;
             }
-            if (!(FullMethod.CheckString(H_LastNameSherkatName.Text, 2, 100, huber)))
+            if (!(FullMethod.CheckString(H_LastNameSherkatName.Text, 2, 100, allowNull)))
             {
                 MessageBox.Show("لطفا نام حمل کننده را درست وارد نمایید");
                 return;
@@ -51,7 +51,7 @@ namespace CompressDataNew
             // leave the first name empty, because only the company name is used.
             if (F_TypeCode.SelectedIndex == 0)
             {
-                if (!(FullMethod.CheckString(F_Name.Text, 2, 50, huber)))
+                if (!(FullMethod.CheckString(F_Name.Text, 2, 50, allowNull)))
                 {
                     MessageBox.Show("لطفا نام فرستنده را درست وارد نمایید");
                     return;
@@ -65,7 +65,7 @@ namespace CompressDataNew
 
             if (G_TypeCode.SelectedIndex == 0)
             {
-                if (!(FullMethod.CheckString(G_Name.Text, 2, 50, huber)))
+                if (!(FullMethod.CheckString(G_Name.Text, 2, 50, allowNull)))
                 {
                     MessageBox.Show("لطفا نام گیرنده را درست وارد نمایید");
                     return;
@@ -79,7 +79,7 @@ namespace CompressDataNew
 
             if (H_TypeCode.SelectedIndex == 0)
             {
-                if (!(FullMethod.CheckString(H_Name.Text, 2, 50, huber)))
+                if (!(FullMethod.CheckString(H_Name.Text, 2, 50, allowNull)))
                 {
                     MessageBox.Show("لطفا نام حمل کننده را درست وارد نمایید");
                     return;
@@ -103,13 +103,13 @@ namespace CompressDataNew
                 // An address of 10 to 80 characters is required only for a domestic party (Tabeiat
                 // index 0).
                 if (F_Tabeiat.SelectedIndex == 0)
-                    if (!(FullMethod.CheckString(F_Address.Text, 10, 80, huber)))
+                    if (!(FullMethod.CheckString(F_Address.Text, 10, 80, allowNull)))
                     {
                         MessageBox.Show("لطفا آدرس فرستنده را کامل وارد نمایید");
                         return;
                     }
                 if (G_Tabeiat.SelectedIndex == 0)
-                    if (!(FullMethod.CheckString(G_Address.Text, 10, 80, huber)))
+                    if (!(FullMethod.CheckString(G_Address.Text, 10, 80, allowNull)))
                     {
                         MessageBox.Show("لطفا آدرس گیرنده را کامل وارد نمایید");
                         return;

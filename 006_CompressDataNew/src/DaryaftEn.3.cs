@@ -9,7 +9,7 @@ namespace CompressDataNew
         {
             // Passed as the last argument to CheckString. Only the address check passes its
             // negation, true.
-            bool prevOrEgd = false;
+            bool allowNull = false;
             // validations
             if (!CheckValidate())
             {
@@ -17,10 +17,10 @@ namespace CompressDataNew
                 return;
             }
             if (!MyClass.FullMethod.CheckPostCode(PostCode.Text)) { MessageBox.Show("کد پستی اشتباه است"); return; }
-            if (!MyClass.FullMethod.CheckString(LastNameSherkatName.Text, 2, 100, prevOrEgd)) { MessageBox.Show("لطفا نام را درست وارد نمایید"); return; }
+            if (!MyClass.FullMethod.CheckString(LastNameSherkatName.Text, 2, 100, allowNull)) { MessageBox.Show("لطفا نام را درست وارد نمایید"); return; }
             if (HCTarafGaradadTypeCode.SelectedIndex == 0)
             {
-                if (!MyClass.FullMethod.CheckString(txtName.Text, 2, 50, prevOrEgd)) { MessageBox.Show("لطفا نام را درست وارد نمایید"); return; }
+                if (!MyClass.FullMethod.CheckString(txtName.Text, 2, 50, allowNull)) { MessageBox.Show("لطفا نام را درست وارد نمایید"); return; }
             }
             else
             {
@@ -28,8 +28,8 @@ namespace CompressDataNew
                 // txtName must stay blank.
                 if (txtName.Text.Trim() != "") { MessageBox.Show("اشکال در نام - در خصوص اشخاص حقوقی،فقط نام شرکت را وارد نمایید"); return; }
             }
-            if (!MyClass.FullMethod.CheckString(Address.Text, 10, 80, !prevOrEgd)) { MessageBox.Show("لطفا آدرس را کامل وارد نمایید"); return; }
-            if (!MyClass.FullMethod.CheckString(GharardadSubject.Text, 7, 100, prevOrEgd)) { MessageBox.Show("لطفا موضوع قرارداد را کامل وارد نمایید"); return; }
+            if (!MyClass.FullMethod.CheckString(Address.Text, 10, 80, !allowNull)) { MessageBox.Show("لطفا آدرس را کامل وارد نمایید"); return; }
+            if (!MyClass.FullMethod.CheckString(GharardadSubject.Text, 7, 100, allowNull)) { MessageBox.Show("لطفا موضوع قرارداد را کامل وارد نمایید"); return; }
 
             if (HCTarafGharardadType1Code.SelectedIndex == 1)
             {

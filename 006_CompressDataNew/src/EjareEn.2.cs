@@ -16,7 +16,7 @@ namespace CompressDataNew
         /// </summary>
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            bool AccheckTenantAddressIsEmpty = false;
+            bool allowNull = false;
             #region پاک کردن متن مرتبط با موارد مخفی
             // Hidden sections are cleared before validation so leftover text from an earlier
             // choice is neither validated nor saved.
@@ -103,10 +103,10 @@ namespace CompressDataNew
 
             if (groupBox_Melk.Enabled)
             {
-                // AccheckTenantAddressIsEmpty is always false here, so the property address is
+                // allowNull is always false here, so the property address is
                 // passed to CheckString with false, unlike the counterparty address, which passes
                 // true.
-                if (!CompressDataNew.MyClass.FullMethod.CheckString(Melk_Address.Text, 10, 80, AccheckTenantAddressIsEmpty))
+                if (!CompressDataNew.MyClass.FullMethod.CheckString(Melk_Address.Text, 10, 80, allowNull))
                 {
                     MessageBox.Show("لطفا آدرس ملک را کامل وارد نمایید");
                     return;

@@ -12,7 +12,7 @@ namespace CompressDataNew
     {
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            bool minMax = false;
+            bool allowNull = false;
 
             if (CheckValidate() == false)
             {
@@ -24,7 +24,7 @@ namespace CompressDataNew
                 MessageBox.Show("کد پستی اشتباه است");
                 return;
             }
-            else if (CompressDataNew.MyClass.FullMethod.CheckString(LastNameSherkatName.Text, 2, 100, minMax) == false)
+            else if (CompressDataNew.MyClass.FullMethod.CheckString(LastNameSherkatName.Text, 2, 100, allowNull) == false)
             {
                 MessageBox.Show("لطفا نام را درست وارد نمایید");
                 return;
@@ -33,7 +33,7 @@ namespace CompressDataNew
             {
                 if (HCTarafGaradadTypeCode.SelectedIndex == 0)
                 {
-                    if (CompressDataNew.MyClass.FullMethod.CheckString(txtName.Text, 2, 50, minMax) == false)
+                    if (CompressDataNew.MyClass.FullMethod.CheckString(txtName.Text, 2, 50, allowNull) == false)
                     {
                         MessageBox.Show("لطفا نام را درست وارد نمایید");
                         return;
@@ -51,14 +51,14 @@ namespace CompressDataNew
                 }
 
                 // Address length is checked as 10 to 80, and this call passes true where the
-                // others pass minMax, which is false.
+                // others pass allowNull, which is false.
                 if (CompressDataNew.MyClass.FullMethod.CheckString(Address.Text, 10, 80, true) == false)
                 {
                     MessageBox.Show("لطفا آدرس را کامل وارد نمایید");
                     return;
                 }
 
-                else if (CompressDataNew.MyClass.FullMethod.CheckString(GharardadSubject.Text, 7, 100, minMax) == false)
+                else if (CompressDataNew.MyClass.FullMethod.CheckString(GharardadSubject.Text, 7, 100, allowNull) == false)
                 {
                     MessageBox.Show("لطفا موضوع قرارداد را کامل وارد نمایید");
                     return;

@@ -477,7 +477,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
         }
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            bool includeNumber = false;
+            bool allowNull = false;
 
             // When the property group is hidden, its fields are cleared before validation. Stale
             // property data then neither fails the checks below nor reaches the database.
@@ -548,7 +548,7 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                 MessageBox.Show("لطفا آدرس طرف قرارداد را کامل وارد نمایید");
                 return;
             }
-            if (!FullMethod.CheckString(Melk_Address.Text, 10, 80, includeNumber))
+            if (!FullMethod.CheckString(Melk_Address.Text, 10, 80, allowNull))
             {
                 MessageBox.Show("لطفا آدرس ملک را کامل وارد نمایید");
                 return;
