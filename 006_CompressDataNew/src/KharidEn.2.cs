@@ -127,7 +127,7 @@ namespace CompressDataNew
                 }
             }
 
-            bool requireChk = false;
+            bool allowNull = false;
             if (!CheckValidate())
             {
                 MessageBox.Show("لطفا فیلد های اجباری را پر نمایید");
@@ -137,7 +137,7 @@ namespace CompressDataNew
             // empty name and address (CheckString's allowNull); in sarjam mode they are not checked.
             if (chkSarjam.CheckState != CheckState.Checked && HCForoushandeType1Code.SelectedValue.ToString() != "5")
             {
-                requireChk = true;
+                allowNull = true;
             }
 
             // The postcode, name, address and city branches only show a message and then fall out
@@ -147,13 +147,13 @@ namespace CompressDataNew
                 MessageBox.Show("کد پستی اشتباه است");
             }
 
-            else if (chkSarjam.CheckState != CheckState.Checked && !FullMethod.CheckString(ForoushandeLastNameSherkatName.Text, 2, 100, requireChk))
+            else if (chkSarjam.CheckState != CheckState.Checked && !FullMethod.CheckString(ForoushandeLastNameSherkatName.Text, 2, 100, allowNull))
             {
                 MessageBox.Show("لطفا نام را درست وارد نمایید");
             }
 
 
-            else if (HCForoushandeTypeCode.SelectedIndex == 1 && !FullMethod.CheckString(ForoushandeName.Text, 2, 50, requireChk))
+            else if (HCForoushandeTypeCode.SelectedIndex == 1 && !FullMethod.CheckString(ForoushandeName.Text, 2, 50, allowNull))
             {
                 MessageBox.Show("لطفا نام را درست وارد نمایید");
                 return;
@@ -164,7 +164,7 @@ namespace CompressDataNew
                 return;
             }
 
-            else if (chkSarjam.CheckState != CheckState.Checked && !FullMethod.CheckString(ForoushandeAddress.Text, 10, 80, requireChk))
+            else if (chkSarjam.CheckState != CheckState.Checked && !FullMethod.CheckString(ForoushandeAddress.Text, 10, 80, allowNull))
             {
                 MessageBox.Show("لطفا آدرس را کامل وارد نمایید");
             }

@@ -200,7 +200,7 @@ namespace CompressDataNew
 
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            bool isRequired = false;
+            bool allowNull = false;
             // Line breaks in the goods name are folded into spaces before validation. A multi-line
             // entry is therefore checked and saved as a single line.
             KalaKhadamatName.Text = KalaKhadamatName.Text.Trim().Replace(Environment.NewLine, " ").Trim();
@@ -214,8 +214,8 @@ namespace CompressDataNew
             // stay empty. The same two kinds also turn on the national-code check in
             // chkEcoNo_NationalId.
             if (ForoushType.SelectedIndex == 2 || ForoushType.SelectedIndex == 3)
-                isRequired = true;
-            if (!FullMethod.CheckString(KharidarLastNameSherkatName.Text, 2, 100, isRequired))
+                allowNull = true;
+            if (!FullMethod.CheckString(KharidarLastNameSherkatName.Text, 2, 100, allowNull))
             {
                 MessageBox.Show("لطفا نام را درست وارد نمایید");
                 return;
@@ -226,7 +226,7 @@ namespace CompressDataNew
             if (HCKharidarTypeCode.SelectedIndex == 0)
             {
 
-                if (!FullMethod.CheckString(KharidarName.Text, 2, 50, isRequired))
+                if (!FullMethod.CheckString(KharidarName.Text, 2, 50, allowNull))
                 {
                     MessageBox.Show("لطفا نام را درست وارد نمایید");
                     return;
@@ -315,13 +315,13 @@ namespace CompressDataNew
             if (!FullMethod.checkDocDate(Kotaj_Date.Text, lblSal.Text, lblFasl.Text, Kotaj_No.Text, "کوتاژ")) return;
             if (!FullMethod.checkDocDate(LC_Date.Text, lblSal.Text, lblFasl.Text, LC_No.Text, "اعتبار اسنادی")) return;
             string msgKotaj = "";
-            msgKotaj = FullMethod.checkGomrok(Gomrok_Arzyabi.Text, "گمرک ارزیابی", isRequired);
+            msgKotaj = FullMethod.checkGomrok(Gomrok_Arzyabi.Text, "گمرک ارزیابی", allowNull);
             if (msgKotaj != "")
             {
                 MessageBox.Show(msgKotaj);
                 return;
             }
-            msgKotaj = FullMethod.checkGomrok(Gomrok_khoruj.Text, "گمرک خروجی", isRequired);
+            msgKotaj = FullMethod.checkGomrok(Gomrok_khoruj.Text, "گمرک خروجی", allowNull);
             if (msgKotaj != "")
             {
                 MessageBox.Show(msgKotaj);

@@ -15,7 +15,7 @@ namespace CompressDataNew
         /// </summary>
         private void buttonX1_Click(object sender, EventArgs e)
         {
-            bool Required = false;
+            bool allowNull = false;
 
             // Newlines inside the goods or service name become spaces, so the stored name is a
             // single line. The value is written back into the box before any validation runs.
@@ -32,9 +32,9 @@ namespace CompressDataNew
                 // (their boxes disabled) stay empty; filled values are still checked.
                 if (KharidType.SelectedIndex == 2 || KharidType.SelectedIndex == 3)
                 {
-                    Required = true;
+                    allowNull = true;
                 }
-                if (!MyClass.FullMethod.CheckString(ForoushandeLastNameSherkatName.Text, 2, 100, Required))
+                if (!MyClass.FullMethod.CheckString(ForoushandeLastNameSherkatName.Text, 2, 100, allowNull))
                 {
                     MessageBox.Show("لطفا نام را درست وارد نمایید");
                 }
@@ -45,7 +45,7 @@ namespace CompressDataNew
                     // and only the company name is used.
                     if (HCForoushandeTypeCode.SelectedIndex == 0)
                     {
-                        if (!MyClass.FullMethod.CheckString(ForoushandeName.Text, 2, 50, Required))
+                        if (!MyClass.FullMethod.CheckString(ForoushandeName.Text, 2, 50, allowNull))
                         {
                             MessageBox.Show("لطفا نام را درست وارد نمایید");
                             return;
@@ -196,17 +196,17 @@ namespace CompressDataNew
                         return;
 
                     // The assessment customs office is checked first, then the entry office. Each
-                    // returns an empty string when acceptable; with Required an empty office is
+                    // returns an empty string when acceptable; with allowNull an empty office is
                     // allowed.
                     string err = "";
-                    err = MyClass.FullMethod.checkGomrok(Gomrok_Arzyabi.Text, "گمرک ارزیابی", Required);
+                    err = MyClass.FullMethod.checkGomrok(Gomrok_Arzyabi.Text, "گمرک ارزیابی", allowNull);
                     if (err != "")
                     {
                         MessageBox.Show(err);
                     }
                     else
                     {
-                        err = MyClass.FullMethod.checkGomrok(Gomrok_Vorud.Text, "گمرک ورود", Required);
+                        err = MyClass.FullMethod.checkGomrok(Gomrok_Vorud.Text, "گمرک ورود", allowNull);
                         if (err != "")
                         {
                             MessageBox.Show(err);
