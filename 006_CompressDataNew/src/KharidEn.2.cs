@@ -319,21 +319,21 @@ namespace CompressDataNew
                     }
 
                     var priceTemp = new decimal(0);
-                    var tkhfT = new decimal(0);
-                    var lddTemp = new decimal(0);
-                    var aozTemp = new decimal(0);
-                    var seTemp = new decimal(0);
-                    var maksearTemp = new decimal(0);
+                    var takhfifTemp = new decimal(0);
+                    var maliatTemp = new decimal(0);
+                    var avarezTemp = new decimal(0);
+                    var sayerAvarezTemp = new decimal(0);
+                    var maksooreTemp = new decimal(0);
                     // TryParse failures are not reported: unparsable text is left as 0 and so
                     // passes the negative check below.
                     decimal.TryParse(txtModelRialiPrice.Text  , out priceTemp);
-                    decimal.TryParse(txtMoadelRialiTakhfifPrice.Text, out tkhfT);
-                    decimal.TryParse(txtMoadelRialiMaliat.Text, out lddTemp);
-                    decimal.TryParse(txtMoadelRialiAvarez.Text, out aozTemp);
-                    decimal.TryParse(txtMoadelRialiSayerAvarez.Text, out seTemp);
-                    decimal.TryParse(txtMoadelRialiMaksoorePrice.Text, out maksearTemp);
+                    decimal.TryParse(txtMoadelRialiTakhfifPrice.Text, out takhfifTemp);
+                    decimal.TryParse(txtMoadelRialiMaliat.Text, out maliatTemp);
+                    decimal.TryParse(txtMoadelRialiAvarez.Text, out avarezTemp);
+                    decimal.TryParse(txtMoadelRialiSayerAvarez.Text, out sayerAvarezTemp);
+                    decimal.TryParse(txtMoadelRialiMaksoorePrice.Text, out maksooreTemp);
 
-                    if ( priceTemp < 0 || tkhfT < 0 || lddTemp < 0 || aozTemp < 0 || seTemp < 0 || maksearTemp < 0)
+                    if ( priceTemp < 0 || takhfifTemp < 0 || maliatTemp < 0 || avarezTemp < 0 || sayerAvarezTemp < 0 || maksooreTemp < 0)
                     {
                         MessageBox.Show("مقدار وارد شده برای مبالغ نباید مقدار منفی باشند. ");
                     }
