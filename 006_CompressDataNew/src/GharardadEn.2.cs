@@ -95,16 +95,16 @@ namespace CompressDataNew
 
                 // This flag decides whether the VAT-duty fields (Avarez) are required and checked.
                 // The session number is SelectedIndex + 1, so the first session is "1".
-                bool avarezmoafchkarr = CompressDataNew.MyClass.FullMethod.IsVisibleAvarezArzeshAfzoode(txtYear.Text, (txtSession.SelectedIndex + 1).ToString());
+                bool isVisibleAvarezArzeshAfzoodeh = CompressDataNew.MyClass.FullMethod.IsVisibleAvarezArzeshAfzoode(txtYear.Text, (txtSession.SelectedIndex + 1).ToString());
                 // Indexes 2 and 3 of comArz are the only ones that enforce the currency block.
                 // Every currency amount, rate and rial equivalent must be non-empty, except the
                 // VAT-duty pair when the flag above is false.
                 if (comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3)
                 {
                     if (comArzType.SelectedValue.ToString() == "0" || Arz_TotalPrice.Text == "" || Arz_NaKhales.Text == "" || Arz_MaliatMaksooreh.Text == ""
-                        || Arz_Khales.Text == "" || Arz_MaliatArzeshAfzoodeh.Text == "" || (Arz_AvarezArzeshAfzoodeh.Text == "" && avarezmoafchkarr == true) || Arz_SayerAvarez.Text == ""
+                        || Arz_Khales.Text == "" || Arz_MaliatArzeshAfzoodeh.Text == "" || (Arz_AvarezArzeshAfzoodeh.Text == "" && isVisibleAvarezArzeshAfzoodeh == true) || Arz_SayerAvarez.Text == ""
                         || ArzBarabari_NaKhales.Text == "" || ArzBarabari_MaliatMaksooreh.Text == "" || ArzBarabari_Khales.Text == "" || txtMoadelRiali_Khales.Text == "" || txtMoadelRiali_MaliatMaksooreh.Text == ""
-                        || txtMoadelRiali_NaKhales.Text == "" || ArzBarabari_MaliatArzeshAfzoodeh.Text == "" || (ArzBarabari_AvarezArzeshAfzoodeh.Text == "" && avarezmoafchkarr == true) || ArzBarabari_SayerAvarez.Text == "")
+                        || txtMoadelRiali_NaKhales.Text == "" || ArzBarabari_MaliatArzeshAfzoodeh.Text == "" || (ArzBarabari_AvarezArzeshAfzoodeh.Text == "" && isVisibleAvarezArzeshAfzoodeh == true) || ArzBarabari_SayerAvarez.Text == "")
                     {
                         MessageBox.Show("اطلاعات ارزی را کامل نمایید");
                         return;
@@ -118,7 +118,7 @@ namespace CompressDataNew
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_MaliatMaksooreh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "کسورات")
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_Khales.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مبلغ خالص صورت وضعیت تایید شده")
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_MaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده")
-                                        + (avarezmoafchkarr == false ? "" : CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده"))
+                                        + (isVisibleAvarezArzeshAfzoodeh == false ? "" : CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده"))
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "سایر عوارض");
 
                     if (strValidatePriceArz.Trim().Length > 0)
@@ -133,7 +133,7 @@ namespace CompressDataNew
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_Khales.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ خالص")
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_MaliatMaksooreh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "کسورات")
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده")
-                                        + (avarezmoafchkarr == false ? "" : CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده"))
+                                        + (isVisibleAvarezArzeshAfzoodeh == false ? "" : CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده"))
                                         + CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "سایر عوارض");
 
                     if (strValidatePriceArz.Trim().Length > 0)

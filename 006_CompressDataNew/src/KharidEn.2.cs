@@ -185,22 +185,22 @@ namespace CompressDataNew
 
                 // The session index is zero-based, so it is converted to a one-based season
                 // number; for example, SelectedIndex 2 becomes "3".
-                bool visibleAAA =
+                bool isVisibleAvarezArzeshAfzoodeh =
                     CompressDataNew.MyClass.FullMethod.IsVisibleAvarezArzeshAfzoode(txtYear.Text,
                         (txtSession.SelectedIndex + 1).ToString());
 
                 // Currency details are demanded only for comArz indexes 2 and 3. The avarez fields
-                // are required only when visibleAAA is true for that year and season.
+                // are required only when isVisibleAvarezArzeshAfzoodeh is true for that year and season.
                 if (comArz.SelectedIndex == 2 || comArz.SelectedIndex == 3)
                 {
                     if (comArzType.SelectedValue.ToString() == "0" ||
                         ArzPrice.Text == "" ||
                         ArzMaliatArzeshAfzoodeh.Text == "" ||
-                        (ArzAvarezArzeshAfzoodeh.Text == "" && visibleAAA) ||
+                        (ArzAvarezArzeshAfzoodeh.Text == "" && isVisibleAvarezArzeshAfzoodeh) ||
                         Arz_SayerAvarez.Text == "" ||
                         ArztxtTakhfifPrice.Text == "" || ArztxtMaksoorePrice.Text == "" ||
                         ArzBarabari_Price.Text == "" || ArzBarabari_MaliatArzeshAfzoodeh.Text == "" ||
-                        (ArzBarabari_AvarezArzeshAfzoodeh.Text == "" && visibleAAA) ||
+                        (ArzBarabari_AvarezArzeshAfzoodeh.Text == "" && isVisibleAvarezArzeshAfzoodeh) ||
                         ArzBarabari_SayerAvarez.Text == "" ||
                         ArzBarabari_TakhfifPrice.Text == "" || ArzBarabari_MaksoorePrice.Text == ""
                     )
@@ -218,7 +218,7 @@ namespace CompressDataNew
                         // Each check returns an empty string when the value passes.
                         message = CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مبلغ کالا یا خدمت") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzMaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مالیات ارزش افزوده") +
-                            (visibleAAA ? CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzAvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده") : "") +   
+                            (isVisibleAvarezArzeshAfzoodeh ? CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArzAvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "عوارض ارزش افزوده") : "") +   
                             CompressDataNew.MyClass.FullMethod.Check_ArzPrice(Arz_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "سایر عوارض") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArztxtTakhfifPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "تخفیف") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzPrice(ArztxtMaksoorePrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, "").Replace(CompressDataNew.MyClass.FullMethod.DecimalSeparator, "."), "مالیات مکسوره");
@@ -236,7 +236,7 @@ namespace CompressDataNew
                         // separator is left unchanged.
                         message = CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_Price.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مبلغ کالا یا خدمت") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_MaliatArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات ارزش افزوده") +
-                            (visibleAAA ? CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +
+                            (isVisibleAvarezArzeshAfzoodeh ? CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_AvarezArzeshAfzoodeh.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "عوارض ارزش افزوده") : "") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_SayerAvarez.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "سایر عوارض") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_TakhfifPrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "تخفیف") +
                             CompressDataNew.MyClass.FullMethod.Check_ArzBarabari(ArzBarabari_MaksoorePrice.Text.Replace(CompressDataNew.MyClass.FullMethod.NumberGroupSeparator, ""), "مالیات مکسوره");
