@@ -154,8 +154,8 @@ namespace CompressDataNew
                 {
                     // The value goes through Convert.ToDecimal and back before CheckAshar, so the
                     // check sees a normalized number, without commas or the typed dot.
-                    string truco = Convert.ToDecimal(txt.Text.Replace(",", "").Replace(".", FullMethod.DecimalSeparator)).ToString();
-                    if (FullMethod.CheckAshar(truco))
+                    string normalized = Convert.ToDecimal(txt.Text.Replace(",", "").Replace(".", FullMethod.DecimalSeparator)).ToString();
+                    if (FullMethod.CheckAshar(normalized))
                         txt.Text = Convert.ToDecimal(txt.Text.Replace(",", "").Replace(".", FullMethod.DecimalSeparator)).ToString("#,##0.##");
                     else
                     {
