@@ -120,7 +120,7 @@ namespace CompressDataNew
                 comArzType.Enabled = true;
             }
 
-            // Per the code: the tax and duty fields are enabled only for contract types 8 and 9.
+            // The tax and duty fields are enabled only for contract types 8 and 9.
             // comArz 1 or 3 enables the rial tax and duty, and 2 or 3 enables the foreign-currency
             // ones. comArz 0 enables neither.
             btnArzBarabari.Text = "=";
