@@ -5,7 +5,7 @@
 -- SMALLINT = Integer (Int16), TINYINT = Byte, BIT = Yes/No (Boolean), GUID, DECIMAL(p,s), TEXT(n).
 -- A Yes/No column is never NULL (a NULL written to it becomes No, as in Jet). Radif is the AutoNumber.
 -- Every column here is named by 006's SQL or read from its rows; the columns that the upgrade on
--- open (Index.2.cs, Index.3.cs) adds are all present and those it drops are absent, so a file made
+-- open (Index.Upgrade.cs, Index.UpgradeStatements.cs) adds are all present and those it drops are absent, so a file made
 -- from this script is current.
 
 CREATE TABLE Moshakhasat (companyNameField TEXT(255), nationalCodeField TEXT(11), Address TEXT(255));
@@ -188,7 +188,7 @@ CREATE TABLE Ejare_Detail (
  MoadelRialiNakhales TEXT(23), MoadelRialiMaliatArzeshAfzoodeh TEXT(23), MoadelRialiAvarezArzeshAfzoodeh TEXT(23),
  MoadelRialiMaliatMaksoore TEXT(23));
 
--- Pre-sale of real estate: the code's own CREATE TABLE (Index.3.cs) with its later columns.
+-- Pre-sale of real estate: the code's own CREATE TABLE (Index.UpgradeStatements.cs) with its later columns.
 CREATE TABLE PishForoush_Detail (
  Radif INTEGER PRIMARY KEY AUTOINCREMENT, IsSent BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
  BargashtType BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0,
@@ -267,7 +267,7 @@ CREATE TABLE Bime_Detail (
  Daryafti_Arz_AvarezArzeshAfzoodeh TEXT(23), Daryafti_ArzBarabari_JamHagheSodoorVaKarmozd DECIMAL(13,5),
  Daryafti_ArzBarabari_MaliatArzeshAfzoodeh DECIMAL(13,5), Daryafti_ArzBarabari_AvarezArzeshAfzoodeh DECIMAL(13,5));
 
--- Lookup rows whose content 006's code gives (Index.2.cs, Index.3.cs); the upgrade on open inserts
+-- Lookup rows whose content 006's code gives (Index.Upgrade.cs, Index.UpgradeStatements.cs); the upgrade on open inserts
 -- the same rows and, finding them here, adds nothing. ShahrCode 1099909 is the row that code updates.
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (1099909, 'پردیس', 'تهران', 10);
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (9806016,'اسلواکی','ساير کشورها',98);
@@ -310,7 +310,7 @@ INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (9806050,'آذرب�
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (9806051,'بورکينافاسو','ساير کشورها',98);
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (9806052,'هنگ کنگ','ساير کشورها',98);
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (2399927,'پارسيان','هرمزگان',23);
--- Index.3.cs inserts this row with city and province swapped; here Shahr is the city.
+-- Index.UpgradeStatements.cs inserts this row with city and province swapped; here Shahr is the city.
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (6699920,'مهرستان','سيستان وبلوچستان',66);
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (9806053,'لیبی','ساير کشورها',98);
 INSERT INTO Zone (ShahrCode, Shahr, Ostan, OstanCode) VALUES (9806054,'پرو','ساير کشورها',98);

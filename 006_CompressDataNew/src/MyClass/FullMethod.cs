@@ -16,7 +16,7 @@ namespace CompressDataNew.MyClass
     /// <summary>
     /// The program's shared helpers: the data file's structure check, the lookup lists bound to
     /// the forms' combos, sums, the ribbon refresh and the Excel export. The field checks are in
-    /// FullMethod.2.cs. Every lookup opens a new DataAccess, so Global.AddressDataBase must be set.
+    /// FullMethod.FieldChecks.cs. Every lookup opens a new DataAccess, so Global.AddressDataBase must be set.
     /// </summary>
     public static partial class FullMethod
     {
