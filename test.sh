@@ -4,6 +4,8 @@
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# No X input method: Mono's X11 filter for it can crash a run whose forms come and go on several threads.
+export MONO_WINFORMS_XIM_STYLE=disabled
 out=.test-results
 rm -rf "$out" && mkdir -p "$out"
 if ! dotnet build Enterprise.sln -nologo -v q -clp:ErrorsOnly > "$out/build.log" 2>&1; then

@@ -86,17 +86,32 @@ namespace CompressDataNew.Tests
         // the service; beforeSignIn runs while the sign-in dialog is open. Returns the messages.
         static string Send(Index index, Action beforeSignIn)
         {
+            ManualResetEvent waiting = new ManualResetEvent(false), dialogDown = new ManualResetEvent(false);
+            Thread window = null;
             FormDriver.OnForm(add =>
             {
                 FormDriver.Find<ComboBox>(add, "txtSession").SelectedIndex = 1;
                 FormDriver.Find<Control>(add, "txtYear").Text = "1402";
+                // The send window opens on its own thread, and Mono's drawing is not safe on two
+                // threads at once: closing the dialog enables and redraws Index unless it is enabled
+                // already, and the window's thread waits while this one takes the dialog down (and
+                // this one waits, at the end, while that thread takes its window down).
+                index.Enabled = true;
                 FormDriver.Press(add, "btnGo");
+                FormDriver.Until(() => FormDriver.OpenForms().OfType<FrmForoushMain>().Any(f => f.Visible));
+                FormDriver.OpenForms().OfType<FrmForoushMain>().First().BeginInvoke(new Action(() =>
+                {
+                    window = Thread.CurrentThread;
+                    waiting.Set();
+                    dialogDown.WaitOne(10000);
+                }));
+                waiting.WaitOne(10000);
             });
             string messages = FormDriver.Message(() =>
             {
                 // The send window opens on its own thread; this one draws again once it has closed.
                 FormDriver.Press(index, "buttonItem5");
-                FormDriver.Until(() => FormDriver.OpenForms().OfType<FrmForoushMain>().Any(f => f.Visible));
+                dialogDown.Set();
                 Form main = FormDriver.OpenForms().OfType<FrmForoushMain>().First();
                 // The validation runs as it opens and closes once the rows pass.
                 main.BeginInvoke(new Action(() => FormDriver.Click(main, "btnSurvey")));
@@ -118,6 +133,7 @@ namespace CompressDataNew.Tests
                 FormDriver.Until(() => !stop.Enabled && main.Enabled || FormDriver.Showed(Refused));
                 if (!main.IsDisposed) main.BeginInvoke(new Action(main.Close));
                 FormDriver.Until(() => main.IsDisposed);
+                window.Join(10000);
             });
             return messages;
         }
