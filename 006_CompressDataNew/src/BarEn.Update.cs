@@ -10,8 +10,8 @@ namespace CompressDataNew
     {
         #region تغییر فاکتور
         /// <summary>
-        /// Saves the form into the existing Bar_Detail row identified by Id, warns if that record
-        /// was already sent, then reloads the grid and restores the selected row.
+        /// Saves the form into the existing Bar_Detail row identified by Id, or warns instead if
+        /// that record was already sent, then reloads the grid and restores the selected row.
         /// </summary>
         private void Virayesh()
         {
@@ -214,8 +214,6 @@ namespace CompressDataNew
                 // changes and the success message still shows.
                 _dataAccess.AddParametr("@Radif", Id);
 
-                _dataAccess.CmdExeNonQuery();
-
                 // The row index is captured before SetData reloads the grid, because the reload
                 // replaces the rows and CurrentRow. It is used afterwards to put the cursor back
                 // at the same position. This assumes the reloaded grid still has at least RowIndex
@@ -224,13 +222,15 @@ namespace CompressDataNew
                 int RowIndex = dataGridViewX1.CurrentRow.Index;
 
                 // Column 70 of the current grid row holds the already-sent flag, and the row is
-                // read before SetData and New reload the grid. If the flag is true, the update
-                // above has still run, so the local record changes while the sent copy does not.
-                // The message only tells the user to correct it on the site.
+                // read before SetData and New reload the grid. A sent row is left as it was sent,
+                // and the user is told to correct it on the site; only an unsent row is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells[70].Value))
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n");
+                }
 
                 // The grid is reloaded and the form cleared only after the message, so the user
                 // sees the result before the fields empty.

@@ -269,19 +269,19 @@ namespace CompressDataNew
                 // Id is the Radif of the row being edited. While it still holds its initial -1,
                 // the UPDATE has no target row.
                 _dataAccess.AddParametr("@Radif", Id);
-                // The update is written before the sent flag is checked, so a record already
-                // submitted is still changed locally. The message below only tells the user to
-                // correct it on the site as well.
-                _dataAccess.CmdExeNonQuery();
 
                 // The row position is captured before SetData reloads the grid, so the same
                 // position can be selected again afterwards.
                 int index = dataGridViewX1.CurrentRow.Index;
-                // Cell 66 of the current row holds the already-submitted flag.
+                // Cell 66 of the current row holds the already-submitted flag. A submitted
+                // record is left as it was sent; only an unsent one is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells[66].Value))
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n");
+                }
                 // Reload first, then clear the form, then restore the grid selection.
                 SetData();
                 New();

@@ -9,8 +9,8 @@ namespace CompressDataNew
     {
         #region ویرایش اطلاعات
         /// <summary>
-        /// Saves the edited payment record identified by Id, tells the user whether it was already
-        /// sent, then reloads the list and returns the selection to the same row position.
+        /// Saves the edited payment record identified by Id unless it was already sent, tells the
+        /// user which, then reloads the list and returns the selection to the same row position.
         /// </summary>
         private void Virayesh()
         {
@@ -134,15 +134,16 @@ namespace CompressDataNew
                 // Radif is the key in the WHERE clause. Id must hold the record being edited, or a
                 // different row is overwritten or none at all.
                 _dataAccess.AddParametr("@Radif", Id);
-                _dataAccess.CmdExeNonQuery();
-                // The update has already run at this point. The IsSent check only changes the
-                // message shown; a sent record is still overwritten locally, and the user is told
-                // to correct it on the site.
+                // A sent record is left as it was sent, and the user is told to correct it on the
+                // site; only an unsent record is updated.
                 int row = dataGridViewX1.CurrentRow.Index;
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells["IsSent"].Value))
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد");
+                }
                 SetData();
                 New();
                 // The row index was captured before SetData reloads the grid, so the same position

@@ -219,18 +219,20 @@ namespace CompressDataNew
                 // Radif is the stored record's key; Id starts at -1, so with no record loaded the
                 // update matches no row and nothing is changed.
                 this._dataAccess.AddParametr("@Radif", Id);
-                this._dataAccess.CmdExeNonQuery();
                 // The current row index is kept before SetData and New reset the grid and form, so
                 // the selection can be put back on the same row afterwards; this assumes the
                 // reloaded grid still has at least that many rows.
                 int CurrentRow = this.dataGridViewX1.CurrentRow.Index;
 
                 // The IsSent flag is read from the grid's current row before SetData reloads the
-                // grid, so the message reflects the record as it was before this save.
+                // grid. A sent record is left as it was sent; only an unsent one is updated.
                 if (Convert.ToBoolean(this.dataGridViewX1.CurrentRow.Cells["IsSent"].Value))
                     MessageBox.Show("این رکورد قبلا ارسال شده است."  + "جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    this._dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد" + "\n");
+                }
                 // SetData runs before New here, the reverse of the clear button, so the grid is
                 // refreshed with the edited values and then the entry fields are emptied.
                 this.SetData();

@@ -102,19 +102,20 @@ namespace CompressDataNew
                 // Parameter order must follow the placeholders in the SQL text, because OleDb
                 // binds parameters by position, not by name.
                 _dataAccess.AddParametr("@Radif", Id);
-                _dataAccess.CmdExeNonQuery();
                 
                 // The row index is read before SetData rebinds the grid, so the same position can
                 // be selected again afterwards. If the reload leaves fewer rows than this index,
                 // the assignment below throws, and the catch block reports it as a save failure.
                 var index = dataGridViewX1.CurrentRow.Index;
-                // The IsSent check runs after the update has already been executed, so a sent
-                // record is still changed locally; the message only tells the user to correct it
-                // on the site as well.
+                // A sent record is left as it was sent, and the user is told to correct it on the
+                // site; only an unsent record is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells["IsSent"].Value))
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n");
+                }
                 // SetData rebuilds the grid and resets the combos, and New clears the edit fields,
                 // so the reselection has to come last.
                 SetData();

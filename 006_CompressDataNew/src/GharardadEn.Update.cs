@@ -123,18 +123,20 @@ namespace CompressDataNew
                 _dataAccess.AddParametr("@GharardadActivityTypeCode", (GharardadActivityTypeCode.Enabled && (GharardadActivityTypeCode.SelectedValue.ToString()) != "0") ? GharardadActivityTypeCode.SelectedValue : DBNull.Value);
 
                 _dataAccess.AddParametr("@Radif", Id);
-                _dataAccess.CmdExeNonQuery();
                 // The row index is captured before SetData and New run, because those calls can
                 // reset CurrentRow. The index is restored afterwards, so it only points at the
                 // same record if the reload keeps the rows in the same order and count.
                 int Asli = dataGridViewX1.CurrentRow.Index;
                 // The submitted check reads IsSent from the grid row as it was loaded, not from
-                // the database. A sent record is still updated locally, and the message only tells
-                // the user the change has to be made on the site as well.
+                // the database. A sent record is left as it was sent, and the message tells the
+                // user the change has to be made on the site; only an unsent record is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells["IsSent"].Value))
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد");
+                }
                 
                 SetData();
                 New();

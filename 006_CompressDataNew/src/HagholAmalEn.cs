@@ -9,8 +9,8 @@ namespace CompressDataNew
 
         /// <summary>
         /// Saves the form's current edits over the stored row whose Radif equals Id. Each section's
-        /// flag decides whether its columns get the typed values or NULL. After a successful save
-        /// it warns if the row was already sent, reloads the grid and reselects the same row.
+        /// flag decides whether its columns get the typed values or NULL. A row already sent is not
+        /// saved but warned of; then the grid is reloaded and the same row reselected.
         /// </summary>
         private void Virayesh()
         {
@@ -304,21 +304,21 @@ namespace CompressDataNew
                 // Radif is the key of the row being updated. If no row matches Id, the statement
                 // changes nothing and the success message still appears.
                 _dataAccess.AddParametr("@Radif", Id);
-
-
-                _dataAccess.CmdExeNonQuery();
                 #endregion
 
                 // The row index is taken before New and SetData rebuild the grid. Line 270 then
                 // reselects by position and assumes the reloaded grid still has a row at that
                 // index.
                 int curentRow = dataGridViewX1.CurrentRow.Index;
-                // The update above has already run by this point. IsSent only decides which
-                // message is shown, not whether the change is written.
+                // A sent record is left as it was sent, and the user is told to correct it on the
+                // site; only an unsent record is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells["IsSent"].Value) == true)
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n" );
+                }
 
 
                 // The form is cleared and the data reloaded so the grid shows the saved values.

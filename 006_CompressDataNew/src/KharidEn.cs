@@ -545,7 +545,6 @@ namespace CompressDataNew
                 // Id is -1 until a row is loaded. Updating with that value matches no Radif, yet
                 // the success message still appears.
                 _dataAccess.AddParametr("@Radif", Id);
-                _dataAccess.CmdExeNonQuery();
                 // The grid position is captured before SetData reloads the grid, so the same row
                 // index can be selected again afterwards. If the reloaded grid has fewer rows,
                 // indexing by selectIndex throws, and the catch below reports it as a save
@@ -555,16 +554,19 @@ namespace CompressDataNew
                         CurrentRow.Index;
                 // The IsSent flag is read from the grid's current row, not from the row just
                 // updated by Radif. The two agree only while the current row is the one being
-                // edited. A sent row is still updated locally, and the user is only told to
-                // correct it on the site.
+                // edited. A sent row is left as it was sent, and the user is told to correct it
+                // on the site; only an unsent row is updated.
                 if (Convert.ToBoolean(((DataGridView)dataGridViewX1).CurrentRow.Cells["IsSent"].Value))
                     MessageBox.Show(
                         "این رکورد قبلا ارسال شده است." +
                         "جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show(
                         "اطلاعات شما با موفقیت ویرایش شد" +
                         "\n");
+                }
                 // Reload first, then clear the form. New resets several combos, and their change
                 // handlers may depend on data that SetData has just loaded.
                 SetData();

@@ -124,19 +124,19 @@ namespace CompressDataNew
                 // Id selects the row to update. If it matches no row, the update changes nothing
                 // and the success message is still shown.
                 this._dataAccess.AddParametr("@Radif", Id);
-                this._dataAccess.CmdExeNonQuery();
                 // The row index is captured before SetData and New run, so the same position can
                 // be selected again after the grid reloads. This assumes the grid still has at
                 // least that many rows afterwards.
                 var IndexRowSelect = ((DataGridView)dataGridViewX1).CurrentRow.Index;
-                // Column 62 of the current grid row is read as a boolean flag. When it is true a
-                // different message is shown, but the update above has already run either way.
+                // Column 62 of the current grid row is the sent flag. A sent row is left as it was
+                // sent; only an unsent row is updated.
                 if (Convert.ToBoolean(((DataGridView)dataGridViewX1).CurrentRow.Cells[62].Value))
                 {
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 }
                 else
                 {
+                    this._dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n");
 
                 }

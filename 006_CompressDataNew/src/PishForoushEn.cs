@@ -317,17 +317,19 @@ T_EconomicNO=@T_EconomicNO, T_NationalCode=@T_NationalCode, T_TellPishCode=@T_Te
                 // Id identifies the loaded record by its Radif. Id starts at -1 when no record has
                 // been loaded.
                 _dataAccess.AddParametr("@Radif", Id);
-                _dataAccess.CmdExeNonQuery();
                 // The row index is captured before SetData and New reload and reset the grid, so
                 // the selection can be put back on the same row position afterwards. This assumes
                 // the reloaded grid still has at least that many rows.
                 int i = dataGridViewX1.CurrentRow.Index;
-                // A record already marked IsSent is still updated locally, but the user is told
-                // that it must also be corrected on the website.
+                // A record already marked IsSent is left as it was sent, and the user is told to
+                // correct it on the website; only an unsent record is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells["IsSent"].Value))
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 else
+                {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n");
+                }
                 SetData();
                 New();
                 dataGridViewX1.CurrentCell = dataGridViewX1[0, i];

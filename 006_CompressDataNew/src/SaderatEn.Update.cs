@@ -15,8 +15,8 @@ namespace CompressDataNew
     {
         /// <summary>
         /// Writes every editable field of the row whose Radif equals Id back to Saderat_Detail in
-        /// one UPDATE. The row is saved even when it was already sent; the IsSent flag only changes
-        /// the message shown afterwards.
+        /// one UPDATE. A row that was already sent is left as it is, and the user is told to
+        /// correct it on the site.
         /// </summary>
         private void Virayesh()
         {
@@ -179,19 +179,18 @@ where Radif =@Radif";
                 // changes nothing and the success message is still shown.
                 _dataAccess.AddParametr("@Radif",Id);
 
-
-                _dataAccess.CmdExeNonQuery();
                 // The row position is taken before SetData rebinds the grid, so the same position
                 // can be selected again once the list has been reloaded.
                 int Index = dataGridViewX1.CurrentRow.Index;
-                // IsSent is read from the grid row as it was loaded before this save, not from the
-                // database after the UPDATE.
+                // IsSent is read from the grid row as it was loaded, not from the database. A sent
+                // row is left as it was sent; only an unsent row is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells["IsSent"].Value))
                 {
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 }
                 else
                 {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n");
                 }
 

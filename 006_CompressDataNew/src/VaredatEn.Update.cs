@@ -202,21 +202,20 @@ namespace CompressDataNew
                 // changes nothing.
                 _dataAccess.AddParametr("@Radif", this.Id);
 
-                _dataAccess.CmdExeNonQuery();
-                // The row index is read after the UPDATE but before SetData rebinds the grid, so
-                // the same position can be reselected once the list reloads; this assumes the grid
-                // has a current row, otherwise CurrentRow is null and the catch reports a save
-                // failure even though the update already ran.
+                // The row index is read before SetData rebinds the grid, so the same position can
+                // be reselected once the list reloads; this assumes the grid has a current row,
+                // otherwise CurrentRow is null and the catch reports a save failure.
                 int Ind = dataGridViewX1.CurrentRow.Index;
-                // The IsSent flag comes from the grid's cached row, not from the database, so the
-                // message reflects the state loaded by the last SetData call; the update itself is
-                // executed either way.
+                // The IsSent flag comes from the grid's cached row, not from the database, so it
+                // reflects the state loaded by the last SetData call. A sent row is left as it was
+                // sent; only an unsent row is updated.
                 if (Convert.ToBoolean(dataGridViewX1.CurrentRow.Cells["IsSent"].Value) == true)
                 {
                     MessageBox.Show("این رکورد قبلا ارسال شده است.جهت اصلاح اطلاعات به سایت مراجعه نمایید");
                 }
                 else
                 {
+                    _dataAccess.CmdExeNonQuery();
                     MessageBox.Show("اطلاعات شما با موفقیت ویرایش شد\n");
 
                 }

@@ -101,6 +101,13 @@ namespace CompressDataNew.Tests
                 Assert.Contains("اطلاعات شما با موفقیت ویرایش شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("2000000", grid.Rows[0].Cells[spec.AmountColumn].Value.ToString());
+                // Once sent, the row is not changed here: the user is sent to the site.
+                DataFile.MarkSent();
+                EntryFormsBTests.Reload(f);
+                CellClick(grid, 2);
+                Set(f, spec.Amount, "3000000");
+                Assert.Contains("قبلا ارسال شده است", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                Assert.Equal("2000000", grid.Rows[0].Cells[spec.AmountColumn].Value.ToString());
 
                 Assert.Equal("آیا از حذف اطمینان دارید؟ \nاطلاعات شما با موفقیت حذف شد", FormDriver.Message(() => CellClick(grid, 0), DialogResult.Yes));
                 Assert.Equal(0, grid.Rows.Count);

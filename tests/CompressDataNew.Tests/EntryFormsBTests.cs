@@ -54,6 +54,13 @@ namespace CompressDataNew.Tests
                 FormDriver.Find<Control>(f, required).Text = "کریمی";
                 Assert.Contains("با موفقیت ویرایش شد", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
                 Assert.Contains("کریمی", grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => "" + c.Value));
+                // Once sent, the row is not changed here: the user is sent to the site.
+                DataFile.MarkSent();
+                Reload(f);
+                CellClick(grid, 2);
+                FormDriver.Find<Control>(f, required).Text = "احمدی";
+                Assert.Contains("قبلا ارسال شده است", FormDriver.Message(() => FormDriver.Click(f, "buttonX1")));
+                Assert.Contains("کریمی", grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => "" + c.Value));
 
                 Tab(f, 2);
                 Assert.Equal(total, FormDriver.Find<Control>(f, totalBox).Text);
@@ -239,6 +246,12 @@ namespace CompressDataNew.Tests
                 FormDriver.OnForm(f => { drive(f); f.Close(); });
                 FormDriver.Click(index, ribbon);
             });
+        }
+
+        // Reloads the grid from the data file, as reopening the form does.
+        internal static void Reload(Form f)
+        {
+            f.GetType().GetMethod("SetData", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
         }
 
         // A click on a cell of the grid, as the mouse gives it.
