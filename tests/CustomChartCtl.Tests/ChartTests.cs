@@ -196,6 +196,10 @@ namespace CustomChartCtl.Tests
             Assert.Equal(Sales.Skip(10), Values(1));
             Click("btnBack");
             Assert.Equal(Sales.Skip(5).Take(5), Values(1));
+            // A page size of 0 is refused: the pages stay as they were.
+            Key("txtNumElm_KeyDown", "txtNumElm", "0");
+            Click("btnNext");
+            Assert.Equal(Sales.Skip(10), Values(1));
             Key("txtPage_KeyDown", "txtPage", "0");
             Assert.Equal(Sales.Take(5), Values(1));
             // A page past the last one is refused and the box is reset.

@@ -137,6 +137,7 @@ namespace CustomChartCtl
                     // nothing.
                     w = Convert.ToInt32(g.MeasureString(s + "_", AnnotFont).Width) + padding / 2;
                     h = Convert.ToInt32(g.MeasureString(s + "_", AnnotFont).Height) + padding / 2;
+                    g.Dispose();
                     Size size = new Size(w, h);
                     el.Annotation.Size = size;
                 }
@@ -644,12 +645,14 @@ namespace CustomChartCtl
         {
             try
             {
-                // A size of zero is rejected, and non-numeric text is ignored.
-                PageSize = Convert.ToInt32(txtNumElm.Text);
-                if (PageSize == 0)
+                // A size of zero is rejected, and non-numeric text is ignored; either keeps the
+                // page size in use.
+                int size = Convert.ToInt32(txtNumElm.Text);
+                if (size == 0)
                 {
                     return;
                 }
+                PageSize = size;
             }
             catch { return; }
             Page();
@@ -724,9 +727,17 @@ namespace CustomChartCtl
 
         private void btnSet_Click(object sender, EventArgs e)
         {
+            int width, height;
+            // An empty or non-numeric size is ignored, as the page-size box does.
+            try
+            {
+                width = Convert.ToInt32(txtWidth.Text);
+                height = Convert.ToInt32(txtHeight.Text);
+            }
+            catch { return; }
             this.chart1.Dock = DockStyle.None;
-            this.chart1.Width = Convert.ToInt32(txtWidth.Text);
-            this.chart1.Height = Convert.ToInt32(txtHeight.Text);
+            this.chart1.Width = width;
+            this.chart1.Height = height;
             this.chart1.RefreshChart();
         }
 
