@@ -158,7 +158,8 @@ namespace NetDRANELIAUIManager.Tests
         /// <summary>
         /// The "Ouj Segal" device on a serial port (a pseudo-terminal here): its text reaches the
         /// decoder through the port's DataReceived, and a caller number with a second ring pops the
-        /// contact's name.
+        /// contact's name. After that call rings out (20 rings), a call on line 4 pops its number,
+        /// is logged once, and its hang-up after 45 seconds stores that length on its row.
         /// </summary>
         [Fact]
         public void TheSerialDevicesCallerNumberPopsTheContactsName()
@@ -166,9 +167,17 @@ namespace NetDRANELIAUIManager.Tests
             int master = posix_openpt(2 | 0x100);  // O_RDWR | O_NOCTTY
             Assert.True(master >= 0 && grantpt(master) == 0 && unlockpt(master) == 0);
             string port = Marshal.PtrToStringAnsi(ptsname(master));
+            Action<string> send = text =>
+            {
+                byte[] data = System.Text.Encoding.ASCII.GetBytes(text);
+                write(master, data, (IntPtr)data.Length);
+            };
+            Func<string> line4 = () => "" + Ui.Sql("TESTBOOK", "SELECT CONCAT(COUNT(*), ' ', IFNULL(MAX(DurationTime), '')) FROM LogCallerId WHERE LineId = 'L4'");
+            Ui.Sql("TESTBOOK", "DELETE FROM LogCallerId");
             Ui.Sql("THR", "UPDATE SetPortConfig SET DeviceType = 'Ouj Segal', PortName = '" + port + "'");
             try
             {
+                bool secondShown = false;
                 var texts = Ui.Each(() =>
                 {
                     var login = new LoginForm();
@@ -176,19 +185,28 @@ namespace NetDRANELIAUIManager.Tests
                 }, f =>
                 {
                     if (f is MainForm)
-                    {
-                        byte[] data = System.Text.Encoding.ASCII.GetBytes("L1C09120000000@L1R2@");
-                        write(master, data, (IntPtr)data.Length);
-                    }
+                        send("L1C09120000000@L1R2@");
                     else if (f.GetType().Name == "DesktopAlertPopup")
                     {
                         Form main = Application.OpenForms.OfType<MainForm>().First();
-                        main.BeginInvoke(new Action(main.Close));
+                        send("L1R20@");
+                        DateTime sent = DateTime.Now;
+                        Ui.When(() => DateTime.Now > sent.AddSeconds(1), () =>
+                        {
+                            send("L4C09121111111@L4R2@");
+                            Ui.When(() => secondShown = Ui.All(f).Any(c => c.Text.Contains("09121111111")), () =>
+                            {
+                                send("L4HNT0045@");
+                                Ui.When(() => line4() == "1 45", main.Close);
+                            });
+                        });
                     }
                     else
                         Ui.Answer(f);
                 });
                 Assert.Contains(texts, t => t.StartsWith("DesktopAlertPopup") && t.Contains("09120000000") && t.Contains("علی آزمایشی"));
+                Assert.True(secondShown);
+                Assert.Equal("1 45", line4());
             }
             finally
             {

@@ -174,14 +174,14 @@ namespace NetDRANELIAUIManager.Tests
         /// <summary>
         /// After login: backup not set up, more than 100 deleted vouchers (test rows, b = 0), stock of
         /// inventory and accounting differing (book option IsDefferntQuantityEnvAndAcc, a test row) and
-        /// goods at their reorder point; yes to each; a news item (a test row) shown once.
+        /// goods at their reorder point; yes to each; a news item without a link (a test row) shown once.
         /// </summary>
         [Fact]
         public void PostLoginChecks_AskAndOpenWhatTheyOffer_AndShowTheNews()
         {
             Ui.Sql("TESTBOOK", "INSERT INTO v (b, Deleted) SELECT 0, TRUE FROM information_schema.columns LIMIT 101");
             Ui.Sql("TESTBOOK", "REPLACE INTO Options (a, b) VALUES ('IsDefferntQuantityEnvAndAcc', '1')");
-            Ui.Sql("THR", "INSERT INTO OnlineMessages (bodyText, Link) VALUES ('test row: news', 'http://127.0.0.1/')");
+            Ui.Sql("THR", "INSERT INTO OnlineMessages (bodyText, Link) VALUES ('test row: news', NULL)");
             try
             {
                 var opened = new System.Collections.Generic.List<string>();

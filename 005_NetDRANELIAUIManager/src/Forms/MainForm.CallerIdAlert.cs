@@ -234,7 +234,7 @@ namespace Net.DRANELIA.UIManager.Forms
             {
                 SaveL1(CallerIdState.Answer);
                 // The edit window opens even when SaveL1 returned without inserting. It then uses
-                // whatever L1insertedLogID already holds.
+                // the log ID of this call saved before, or 0 when the ring count kept it unsaved.
                 ShowEditCallerId(itemsL1.FName + " " + itemsL1.LName, L1insertedLogID, itemsL1.Date,rp1IDL1,rp2IDL1);
             }
             else if (datain.Contains("L2"))
@@ -318,9 +318,10 @@ namespace Net.DRANELIA.UIManager.Forms
                 return;
             }
             // Only a call whose ringNo is exactly 2 is inserted. Any other value returns silently
-            // with no row and no message.
+            // with no row and no message, and with no log ID, so no earlier call is edited.
             if (itemsL1.ringNo != 2)
             {
+                L1insertedLogID = 0;
                 return;
             }
             SO.OpenCloseConnection(SO.FiscalSqlConnection);
@@ -384,6 +385,7 @@ namespace Net.DRANELIA.UIManager.Forms
             }
             if (itemsL2.ringNo != 2)
             {
+                L2insertedLogID = 0;
                 return;
             }
             SO.OpenCloseConnection(SO.FiscalSqlConnection);
@@ -438,6 +440,7 @@ namespace Net.DRANELIA.UIManager.Forms
             }
             if (itemsL3.ringNo!=2)
             {
+                L3insertedLogID = 0;
                 return;
             }
             SO.OpenCloseConnection(SO.FiscalSqlConnection);
@@ -492,6 +495,7 @@ namespace Net.DRANELIA.UIManager.Forms
             }
             if (itemsL4.ringNo != 2)
             {
+                L4insertedLogID = 0;
                 return;
             }
             SO.OpenCloseConnection(SO.FiscalSqlConnection);
@@ -546,6 +550,7 @@ namespace Net.DRANELIA.UIManager.Forms
             }
             if (itemsL5.ringNo != 2)
             {
+                L5insertedLogID = 0;
                 return;
             }
             SO.OpenCloseConnection(SO.FiscalSqlConnection);

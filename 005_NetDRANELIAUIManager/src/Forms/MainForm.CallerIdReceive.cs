@@ -958,14 +958,14 @@ namespace Net.DRANELIA.UIManager.Forms
             }
             else if (DeviceType == "Ouj Segal")
             {
-                // This appends rather than replaces. The split below therefore runs over
-                // everything accumulated in datain, including commands already handled on earlier
-                // reads.
+                // This appends rather than replaces, so a command split over two reads is joined.
                 datain += IDcallerPort.ReadExisting();
 
                 // Each command is tested against every pattern below in turn, so a single command
-                // can set a number, a duration and a ring count in the same pass.
+                // can set a number, a duration and a ring count in the same pass. Only the text
+                // after the last '@', a command still arriving, is kept for the next read.
                 string[] commands = datain.Split('@');
+                datain = commands[commands.Length - 1];
                 for (int b = 0; b < commands.Length; b++)
                 {
 
@@ -1015,7 +1015,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     if (commands[b].Contains("HF")) AnsHF = true;
                     // As soon as a command contains "L1R20" to "L4R20", parsing of this read
                     // stops. The HN and R checks for that same command are skipped, and so are all
-                    // later commands in datain.
+                    // later commands of this read.
                     if (commands[b].Contains("L1R20") || commands[b].Contains("L2R20") || commands[b].Contains("L3R20") || commands[b].Contains("L4R20"))
                     {
                         break;
@@ -1126,6 +1126,8 @@ namespace Net.DRANELIA.UIManager.Forms
                     }
                     radDesktopAlert1.AutoCloseDelay = 25;
                     radDesktopAlert1.Show();
+                    // The number is cleared once shown, so a later read does not show it again.
+                    itemsL1.PhoneNumber1 = "";
 
 
                 }
@@ -1173,6 +1175,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     }
                     radDesktopAlert1.AutoCloseDelay = 25;
                     radDesktopAlert1.Show();
+                    itemsL2.PhoneNumber1 = "";
 
                 }
                 if (itemsL3.PhoneNumber1 != "" && itemsL3.PhoneNumber1 != null && itemsL3.ringNo > 1)
@@ -1219,6 +1222,7 @@ namespace Net.DRANELIA.UIManager.Forms
                     }
                     radDesktopAlert1.AutoCloseDelay = 25;
                     radDesktopAlert1.Show();
+                    itemsL3.PhoneNumber1 = "";
 
                 }
                 if (itemsL4.PhoneNumber1 != "" && itemsL4.PhoneNumber1 != null && itemsL4.ringNo > 1)
@@ -1306,6 +1310,8 @@ namespace Net.DRANELIA.UIManager.Forms
                         // leaves it NULL, Value.ToString() gives "" and Convert.ToInt64 throws
                         // FormatException.
                         L4insertedLogID = Convert.ToInt64(x.Parameters["id"].Value.ToString());
+                        // Cleared once logged, so a later read neither shows nor logs it again.
+                        itemsL4.PhoneNumber1 = "";
 
                     }
 
@@ -1317,14 +1323,14 @@ namespace Net.DRANELIA.UIManager.Forms
                         string SQLSentence = "";
                         string durationTime = null;
                         long logId = 0;
-                        if (itemsL1.LineNo != null && itemsL1.LineNo == "L1")
+                        if (itemsL1.LineNo != null && itemsL1.LineNo == "L1" && itemsL1.Time != "0" && itemsL1.Time != null)
                         {
                             SQLSentence = "update LogCallerId set DurationTime=@DurationTime where LogID=@LogID";
                             durationTime = itemsL1.Time;
                             logId = L1insertedLogID;
                             itemsL1.Time = "0";
                         }
-                        else if (itemsL2.LineNo != null && itemsL2.LineNo == "L2")
+                        else if (itemsL2.LineNo != null && itemsL2.LineNo == "L2" && itemsL2.Time != "0" && itemsL2.Time != null)
                         {
                             SQLSentence = "update LogCallerId set DurationTime=@DurationTime where LogID=@LogID";
                             durationTime = itemsL2.Time;
@@ -1332,14 +1338,14 @@ namespace Net.DRANELIA.UIManager.Forms
                             itemsL2.Time = "0";
 
                         }
-                        else if (itemsL3.LineNo != null && itemsL3.LineNo == "L3")
+                        else if (itemsL3.LineNo != null && itemsL3.LineNo == "L3" && itemsL3.Time != "0" && itemsL3.Time != null)
                         {
                             SQLSentence = "update LogCallerId set DurationTime=@DurationTime where LogID=@LogID";
                             durationTime = itemsL3.Time;
                             logId = L3insertedLogID;
                             itemsL3.Time = "0";
                         }
-                        else if (itemsL4.LineNo != null && itemsL4.LineNo == "L4")
+                        else if (itemsL4.LineNo != null && itemsL4.LineNo == "L4" && itemsL4.Time != "0" && itemsL4.Time != null)
                         {
                             SQLSentence = "update LogCallerId set DurationTime=@DurationTime where LogID=@LogID";
                             durationTime = itemsL4.Time;

@@ -261,6 +261,8 @@ namespace Net.DRANELIA.UIManager.Forms
                         L6insertedLogID = Convert.ToInt64(sqlcommand.Parameters["id"].Value.ToString());
                     }
                 }
+                else
+                    L6insertedLogID = 0;
             }
         }
         private void SaveL7(CallerIdState callerIdState)
@@ -316,6 +318,8 @@ namespace Net.DRANELIA.UIManager.Forms
                         L7insertedLogID = Convert.ToInt64(sqlcommand.Parameters["id"].Value.ToString());
                     }
                 }
+                else
+                    L7insertedLogID = 0;
             }
         }
         private void SaveL8(CallerIdState callerIdState)
@@ -371,6 +375,8 @@ namespace Net.DRANELIA.UIManager.Forms
                         L8insertedLogID = Convert.ToInt64(sqlcommand.Parameters["id"].Value.ToString());
                     }
                 }
+                else
+                    L8insertedLogID = 0;
             }
         }
 
@@ -410,8 +416,8 @@ namespace Net.DRANELIA.UIManager.Forms
 
                 radButtonElement3.Click += new System.EventHandler(this.radButtonElement3_Click);
                 radDesktopAlert2.ButtonItems.AddRange(new Telerik.WinControls.RadItem[] { this.radButtonElement2, this.radButtonElement3 });
-                radDesktopAlert2.Show();
             }
+            radDesktopAlert2.Show();
         }
         private int checkPkgState(bool ManagerMode)
         {
