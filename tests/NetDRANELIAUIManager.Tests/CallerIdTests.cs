@@ -185,20 +185,15 @@ namespace NetDRANELIAUIManager.Tests
                 }, f =>
                 {
                     if (f is MainForm)
-                        send("L1C09120000000@L1R2@");
+                        send("L1C09120000000@L1R2@L1R20@");
                     else if (f.GetType().Name == "DesktopAlertPopup")
                     {
                         Form main = Application.OpenForms.OfType<MainForm>().First();
-                        send("L1R20@");
-                        DateTime sent = DateTime.Now;
-                        Ui.When(() => DateTime.Now > sent.AddSeconds(1), () =>
+                        send("L4C09121111111@L4R2@");
+                        Ui.When(() => secondShown = Ui.All(f).Any(c => c.Text.Contains("09121111111")), () =>
                         {
-                            send("L4C09121111111@L4R2@");
-                            Ui.When(() => secondShown = Ui.All(f).Any(c => c.Text.Contains("09121111111")), () =>
-                            {
-                                send("L4HNT0045@");
-                                Ui.When(() => line4() == "1 45", main.Close);
-                            });
+                            send("L4HNT0045@");
+                            Ui.When(() => line4() == "1 45", main.Close);
                         });
                     }
                     else
